@@ -1,0 +1,95 @@
+using System;
+using System.Windows.Forms;
+using Base.Common;
+using Base.Logging;
+
+namespace Base.Windows.Forms
+{
+    /// <summary>
+    /// Sets control text from Localizer by TextId, recursing through the whole control tree.
+    /// </summary>
+    public static class ELRALIOLocalizer
+    {
+        public static void LocaliseControl(Control ctrl)
+        {
+            if (ctrl is IMultilanguage)
+            {
+                IMultilanguage l = ctrl as IMultilanguage;
+
+                // TextId 0 or below, or an id not in Localizer.Texte, leaves the current text
+                // unchanged.
+                if (l.TextId > 0 && Localizer.Texte.ContainsKey(l.TextId))
+                {
+                    if (l is ELRALIOButton)
+                    {
+                        var b = (ELRALIOButton)l;
+                        // The hotkey label is added after the translated text, so the key stays
+                        // visible in every language.
+                        if (b.Hotkey != System.Windows.Forms.Keys.None)
+                        {
+                            l.Text = string.Format("{0} {1}", Localizer.getText(l.TextId), b.HotkeyToString());
+                            // Translation finished
+                            b.OnTranslateControl();
+                        }
+                        else
+                        {
+                            l.Text = Localizer.getText(l.TextId);
+                            // Translation finished
+                            b.OnTranslateControl();
+                        }
+                    }
+                    else
+                    {
+                        l.Text = Localizer.getText(l.TextId);
+                    }
+                }
+                // Column headers are translated only when the list view itself is IMultilanguage.
+                if (ctrl is ELRALIOListView)
+                {
+                    var lv = (ELRALIOListView)ctrl;
+                    foreach (ColumnHeader item in lv.Columns)
+                    {
+                        if (item is ELRALIOColumnHeader)
+                        {
+                            ELRALIOColumnHeader si = (ELRALIOColumnHeader)item;
+                            if (si.TextId > 0 && Localizer.Texte.ContainsKey(si.TextId))
+                            {
+                                item.Text = Localizer.getText(si.TextId);
+                            }
+                        }
+                    }
+                }
+            }
+            else if (ctrl is ELRALIOComboBox)
+            {
+                var c = ctrl as ELRALIOComboBox;
+                c.reload();
+            }
+            else if (ctrl is TabControl)
+            {
+                foreach (TabPage tb in ((TabControl)ctrl).TabPages)
+                {
+                    try
+                    {
+                        // Tab pages hold their text id in their text, e.g. "###42" becomes text
+                        // 42; a non-numeric rest throws and is only logged.
+                        if (tb.Text.StartsWith("###"))
+                        {
+                            tb.Text = Localizer.getText(int.Parse(tb.Text.Replace("###", "")));
+                        }
+                    }
+                    catch (Exception)
+                    {
+                        ScanLog.err("Failed to localize TabPage.");
+                    }
+                } 
+            }
+            // Runs for every control type, so children are localized even when their parent is
+            // not.
+            foreach (Control c in ctrl.Controls)
+            {
+                LocaliseControl(c);
+            }
+        }
+    }
+}

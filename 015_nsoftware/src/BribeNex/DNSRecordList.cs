@@ -1,0 +1,133 @@
+using System;
+using System.Collections;
+
+using nsoftware.core;
+using nsoftware.core.j2cs;
+
+namespace nsoftware.BribeNex {
+	/// <summary>
+	/// Typed view over an internal list of ipw81f9 items. Callers see DNSRecord wrappers, while the
+	/// list itself stores only unwrapped items.
+	/// </summary>
+	public sealed class DNSRecordList : System.ICloneable, System.Collections.IList, System.Collections.ICollection, System.Collections.IEnumerable {
+		private IList m_List = null;
+		private bool readOnly = false;
+		
+		internal DNSRecordList(IList list, bool readOnly) {
+			m_List = list;
+			this.readOnly = readOnly;
+		}
+		
+		/// <summary>
+		/// Each mutator checks readOnly first, so a read-only list never changes and throws
+		/// NotSupportedException instead.
+		/// </summary>
+		public int Add(Object value) {
+			if (readOnly) throw new NotSupportedException("Operation prohibited: list is read-only.");
+			return m_List.Add(UnwrapHelper(value));
+		}
+		/// <summary>
+		/// Contains and IndexOf unwrap the argument first, because the list holds ipw81f9 items,
+		/// not wrappers.
+		/// </summary>
+		public bool Contains(Object value) {
+			return m_List.Contains(UnwrapHelper(value));
+		}
+		public int IndexOf(Object value) {
+			return m_List.IndexOf(UnwrapHelper(value));
+		}
+		public void Insert(int index, Object value) {
+			if (readOnly) throw new NotSupportedException("Operation prohibited: list is read-only.");
+			m_List.Insert(index, UnwrapHelper(value));
+		}
+		Object IList.this[int index] {
+			get { return WrapHelper(m_List[index]); }
+			set { 
+				if (readOnly) throw new NotSupportedException("Operation prohibited: list is read-only.");
+				m_List[index] = UnwrapHelper(value); 
+			}
+		}
+		public void Remove(Object value) {
+			if (readOnly) throw new NotSupportedException("Operation prohibited: list is read-only.");
+			m_List.Remove(UnwrapHelper(value));
+		}
+		
+		/// <summary>
+		/// Copying stops at the end of the array, not at the end of the list. With a 3-slot array,
+		/// index 1 and 5 items, only 2 items are copied and no error is raised.
+		/// </summary>
+		public void CopyTo(Array array, int index) {
+			IEnumerator it = m_List.GetEnumerator();
+			while (it.MoveNext() && index < array.Length)
+				array.SetValue(WrapHelper(it.Current), index++);
+		}
+
+		/// <summary>
+		/// Every read creates a new DNSRecord around the stored item, so two reads of one index
+		/// give different wrappers over the same item.
+		/// </summary>
+		private static object Wrap(Object o) {
+			if (o is DNSRecord) return o;
+			else return new DNSRecord((ipw81f9) o);
+		}
+
+		private static object Unwrap(Object o) {
+			if (o is ipw81f9) return o;
+			else return ((DNSRecord) o).Unwrap();
+		}
+
+		/// <summary>
+		/// A null stored item or argument passes through as null without being wrapped or
+		/// unwrapped.
+		/// </summary>
+		private object WrapHelper(Object o) { return o == null ? null : Wrap(o); }
+		private object UnwrapHelper(Object o) { return o == null ? null : Unwrap(o); }
+
+		public int Count { get { return m_List.Count; } }
+		public bool IsSynchronized { get { return m_List.IsSynchronized; } }
+		public Object SyncRoot { get { return m_List.SyncRoot; } }
+		/// <summary>
+		/// Items from coll are cloned before they are added, so the two lists never share an item.
+		/// If this list is read-only, the first Add throws.
+		/// </summary>
+		public void AddRange(DNSRecordList coll) {
+			foreach (DNSRecord current in coll)
+				this.Add((DNSRecord) current.Clone());
+		}
+		public void Clear() {
+			if (readOnly) throw new NotSupportedException("Operation prohibited: list is read-only.");
+			m_List.Clear();
+		}
+		public bool IsFixedSize { get { return m_List.IsFixedSize; } }
+		public bool IsReadOnly { get { return readOnly; } }
+		public void RemoveAt(int index) {
+			if (readOnly) throw new NotSupportedException("Operation prohibited: list is read-only.");
+			m_List.RemoveAt(index);
+		}
+		
+		public DNSRecord this[int index] {
+			get { return (DNSRecord) WrapHelper(m_List[index]); } 
+			set {
+				if (readOnly) throw new NotSupportedException("Operation prohibited: list is read-only.");
+				m_List[index] = UnwrapHelper((DNSRecord) value);
+			}
+		}
+		
+		IEnumerator IEnumerable.GetEnumerator() {
+			return new ipw81a0(m_List.GetEnumerator(), new ipw81cq(Wrap));
+		}
+		
+		/// <summary>
+		/// Deep copy: every item is cloned into a new list, and the copy keeps the read-only flag
+		/// of this list.
+		/// </summary>
+		public Object Clone() {
+			IList newList = new ipw81b();
+			for (int i = 0; i < Count; i++) {
+				newList.Add(this[i].Clone());
+			}
+			return new DNSRecordList(newList, readOnly);
+		}
+		
+	}
+}

@@ -1,0 +1,52 @@
+using System;
+using nsoftware.core.j2cs;
+
+namespace nsoftware.BribeNex {
+  /// <summary>
+  /// Event data for an element's start, with the same fields and defaults as the end-element event.
+  /// </summary>
+  public class RestStartElementEventArgs : EventArgs {
+   
+      /// <summary>
+      /// The namespace of the element.
+      /// </summary>
+      public String Namespace {
+         get { return _Namespace; }
+      }
+        internal String _Namespace = null;
+      
+   
+      /// <summary>
+      /// The name of the element.
+      /// </summary>
+      public String Element {
+         get { return _Element; }
+      }
+        internal String _Element = null;
+      
+   
+      /// <summary>
+      /// The qualified name (with prefix) of the element.
+      /// </summary>
+      public String QName {
+         get { return _QName; }
+      }
+        internal String _QName = null;
+      
+   
+      /// <summary>
+      /// Whether the element is empty.
+      /// </summary>
+      public bool IsEmpty {
+         get { return _IsEmpty; }
+      }
+        internal bool _IsEmpty = false;
+      
+   
+  
+      /// <summary>
+      /// Basic constructor.
+      /// </summary>
+      public RestStartElementEventArgs() {}
+    }
+}

@@ -1,0 +1,8 @@
+using System.Security.Cryptography;
+namespace Base.Data {
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class Config {
+    }
+}

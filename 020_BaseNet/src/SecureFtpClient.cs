@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Renci.SshNet;
+using Renci.SshNet.Common;
+using System.Net;
+using System.Text.RegularExpressions;
+
+namespace Base.Net
+{
+    /// <summary>
+    /// Ftp Client
+    /// </summary>
+    public class SecureFtpClient : IFtpClient
+    {
+        Stream _stream;
+
+        SftpClient _sftp;
+        ScpClient _scptest;
+
+        public event Base.Net.OnTransferHandler OnTransfer;
+
+        long _LastFileSize;
+
+        public SecureFtpClient(string host,string user, string pw ,bool passive,int FtpTimeout, int FtpPort)
+        {
+            ConnectionInfo ci = new ConnectionInfo(host, 22, user,new AuthenticationMethod[]{
+            new PasswordAuthenticationMethod(user,pw),
+            new PrivateKeyAuthenticationMethod("sftp-user",new PrivateKeyFile[]{new PrivateKeyFile("openssh.key","YOUR-KEY-PASSPHRASE"),})});
+
+            _sftp = new SftpClient(ci);
+            OnTransfer+= ftp_OnTransfer;
+            _sftp.ErrorOccurred += _sftp_ErrorOccurred;
+            _sftp.HostKeyReceived += _sftp_HostKeyReceived;
+        }
+
+        void _sftp_HostKeyReceived(object sender, HostKeyEventArgs e)
+        {
+            e.CanTrust = true;
+        }
+
+        void _sftp_ErrorOccurred(object sender, ExceptionEventArgs e)
+        {
+            
+        }
+
+        #region Proxy Methods
+
+        public string RemotePath
+        {
+            get { return _sftp.WorkingDirectory; }
+            set { _sftp.ChangeDirectory(value); }
+        }
+
+        public string RemoteFile { get; set; }
+
+        public string LocalFile { get; set; }
+
+        public bool Connected
+        {
+            get { return _sftp.IsConnected; }
+        }
+
+        public bool Overwrite
+        {
+            get { return !_sftp.GetStatus(RemotePath).IsReadOnly; }
+            set { throw new NotImplementedException("Overwrite is not allowed with sftp client"); }
+        }
+
+        public string LocalHost
+        {
+            get 
+            {
+                System.Net.IPHostEntry host = System.Net.Dns.GetHostEntry(Dns.GetHostName());
+                IPAddress[] address = host.AddressList;
+                string ip = string.Empty;
+                foreach (IPAddress addr in address)
+                {
+                    if (!Equals(addr, IPAddress.Loopback))//ループバックアドレス出ない場合
+                    {
+                        ip = addr.ToString();
+                        break;
+                    }
+                }
+                return ip;
+            }
+        }
+
+        public long StartByte
+        {
+            set { throw new NotImplementedException(); }
+        }
+
+        public long FileSize
+        {
+            get { return _LastFileSize; }
+        }
+
+        public void Logon()
+        {
+            try
+            {
+                _sftp.Connect();
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        public void Logoff()
+        {
+            _sftp.Disconnect();
+        }
+
+        public void MakeDirectory(string newDir)
+        {
+            _sftp.CreateDirectory(newDir);
+        }
+
+        public void Download()
+        {
+            _stream = new FileStream(LocalFile, FileMode.CreateNew);
+            _sftp.DownloadFile(RemoteFile, _stream, (b) =>
+            {
+                OnTransfer.Invoke("Download", new InternalFtpTransferEventArgs(_stream.Length, 0, 0, "", null));
+
+            });
+            _stream.Close();
+        }
+
+        public void Download(string filename)
+        {
+            RemoteFile = filename;
+            Download();
+        }
+
+        public void Interrupt()
+        {
+        }
+
+        public void Upload()
+        {
+            _stream = new FileStream(LocalFile, FileMode.Open);
+            _sftp.UploadFile(_stream, RemoteFile, (b) =>
+            {
+                OnTransfer.Invoke("Upload", new InternalFtpTransferEventArgs(_stream.Length, 0, 0, "", null));
+
+            });
+            _stream.Close();
+        }
+
+        public void Upload(string remotepath, string filename)
+        {
+            RemoteFile = remotepath + "/." + filename;
+            Upload();
+        }
+
+        public void Rename(string newName)
+        {
+            _sftp.RenameFile(RemoteFile, newName);
+        }
+
+        public void Abort()
+        {
+        }
+
+        public List<FtpClientFileInfo> GetFiles(string path)
+        {
+            return GetFiles(path,string.Empty);
+        }
+
+        public List<FtpClientFileInfo> GetFiles(string path, string filter)
+        {
+            if (!string.IsNullOrEmpty(path))
+            {
+                this.RemotePath = path;
+            }
+            if (!string.IsNullOrEmpty(filter))
+            {
+                this.RemoteFile = filter;
+            }
+            else
+            {
+                this.RemoteFile = "";
+            }
+            IEnumerable<FileInfo> syncfiles = _sftp.SynchronizeDirectories("",RemotePath,filter);
+
+            var rc = FtpClientFileInfo.Create(syncfiles);
+            
+            
+            return rc;
+        }
+
+        public List<FtpClientFileInfo> GetFiles(string path, Regex mask)
+        {
+            return GetFiles(path, mask == null ? string.Empty : mask.ToString());
+        }
+
+        public List<FtpClientFileInfo> GetFilesRegex(string path, string filter)
+        {
+            Regex mask = null;
+            if (!string.IsNullOrEmpty(filter))
+            {
+                mask = new Regex("^" + filter.Replace(".", "[.]").Replace("*", ".*").Replace("?", ".") + "$", RegexOptions.Singleline);
+            }
+            return GetFiles(path, mask);
+        }
+
+        public void RemoveDirectoryRecursive(string name)
+        {
+            _sftp.DeleteDirectory(name);
+        }
+
+        public void DeleteFile(string name)
+        {
+            _sftp.DeleteFile(name);
+        }
+
+        public bool RemotePathExists(string name)
+        {
+            return _sftp.Exists(name);
+        }
+
+        public bool FileExists(string name)
+        {
+            return _sftp.Exists(name);
+        }
+
+        #endregion
+
+        private void ftp_OnTransfer(object sender, InternalFtpTransferEventArgs e)
+        {
+            _LastFileSize = e.BytesTransferred;
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (_sftp != null)
+                {
+                    if (_sftp.IsConnected)
+                    {
+                        _sftp.Disconnect();
+                    }
+                    _sftp.Dispose();
+                    _sftp = null;
+                }
+            }
+            catch (Exception ex)
+            {
+                Base.Logging.ScanLog.warn("Failed Dispose FtpClient: " + ex.Message);
+            }
+        }
+
+        public delegate void OnTransferHandler(object sender, InternalFtpTransferEventArgs e);
+    }
+}

@@ -1,0 +1,46 @@
+namespace Core.Gui.Base
+{
+	/// <summary>
+	///  Contains all defined key commands
+	/// </summary>
+	public enum KeyCommands
+	{
+		/// <summary>
+		/// A not defined key command
+		/// </summary>
+		Unknown = 0,
+		/// <summary>
+		/// Each value is set explicitly, so moving a member keeps its number; a new command needs
+		/// an unused number, because duplicates still compile and compare equal.
+		/// </summary>
+		ColloLoadingScanShowShipmentInfo = 1,
+		ShowKeyCommandInfo = 2,
+		ShowFormOrderInfo = 3,
+		ShowFormShipmentInfo = 4,
+		ShowFormArticleInfo = 5,
+		ShowFormColloInfo = 6,
+		ShowFormLocationInfo = 7,
+		ShowFormSystemInfo = 8,
+		ShowFormTourTotals = 9,
+		ShowFormColloPrintInfo = 10,
+		ShowFormColloRelocate = 11,
+		WarehouseAutoFillDestLocation = 12,
+		WarehouseAutoFillQuantity = 13,
+		WarehouseLoadNextTransport = 14,
+		WarehouseTransportSkipAisle = 15,
+		IssuePackingLoadComLocation = 16,
+		GoodsReceiptAutoFillCharge = 17,
+		InventoryPrintColloArticleLabels = 18,
+		ReprintLastLabel = 19,
+		WarehouseTransportRelocateCollo = 20,
+		PrintColloLabel = 21,
+		PrintArticleLabel = 22,
+		LockUnlockCollo = 23,
+		UseKomma = 24,
+		WarehouseFillQuantity = 25,
+		WarehouseTransportInfo = 26,
+		ShowFormVolume = 27,
+		OpenLoadingScanColloBased = 28,
+		Exit = 29
+	}
+}

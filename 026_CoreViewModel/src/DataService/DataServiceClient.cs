@@ -1,0 +1,12 @@
+namespace Core.ViewModel.DataService 
+{
+    internal class DataServiceClient
+    {
+        /// <summary>
+        /// Has no state or behaviour.
+        /// </summary>
+        public DataServiceClient()
+        {
+        }
+    }
+}

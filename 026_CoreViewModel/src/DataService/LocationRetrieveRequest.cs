@@ -1,0 +1,36 @@
+namespace Core.ViewModel.DataService 
+{
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
+    [System.Xml.Serialization.XmlRootAttribute(ElementName="LocationRetrieve", Namespace="http://Core.Model")]
+    public class LocationRetrieveRequest {
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Namespace="http://Core.Model", Order=0)]
+        public string sessionID;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Namespace="http://Core.Model", Order=1)]
+        public System.Nullable<int> locationID;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Namespace="http://Core.Model", Order=2)]
+        public string locationNumber;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://Core.Model", Order=3)]
+        public bool isRequired;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://Core.Model", Order=4)]
+        public bool isInfoLoad;
+
+        public LocationRetrieveRequest()
+        {
+        }
+        
+        public LocationRetrieveRequest(string sessionID, System.Nullable<int> locationID, string locationNumber, bool isRequired, bool isInfoLoad)
+        {
+            this.sessionID = sessionID;
+            this.locationID = locationID;
+            this.locationNumber = locationNumber;
+            this.isRequired = isRequired;
+            this.isInfoLoad = isInfoLoad;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace Core.ViewModel.DataService
+{
+    /// <summary>
+    /// Each member is a separate bit, so requirements combine with OR, and zero means no
+    /// proof-of-delivery requirement.
+    /// </summary>
+    [Flags]
+    public enum PODRequirements
+    {
+        ColloScan = 1,
+        ReceiverCleartext = 2,
+        SignatureDigital = 4,
+        SignatureDeliverynote = 8,
+        GeoPositionCheck = 16,
+        PictureNeeded = 32,
+        PackageTypeScan = 64,
+        ShipmentReturn = 128,
+    }
+}

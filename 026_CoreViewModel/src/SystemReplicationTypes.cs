@@ -1,0 +1,32 @@
+using System.Xml.Serialization;
+
+
+namespace Core.ViewModel
+{
+    /// <summary>
+    /// Numbers follow declaration order. ShipmentPickupResult and AppConfig come after Upload, so
+    /// append new types at the end to keep the existing numbers.
+    /// </summary>
+    public enum SystemReplicationTypes
+    {
+        ColloList,
+        ColloListOSC,
+        DataForDevice,
+        DeviceInfo,
+        DeviceInfoSection,
+        DeviceProvisioning,
+        EfficiencyShipment,
+        LogRequest,
+        Message,
+        OrderPosStatus,
+        ResourcePackageInstance,
+        ScheduleItem,
+        Shipment,
+        ShipmentDeliveryResult,
+        ShipmentActivityRecord,
+        TransportPackageTypeTradedList,
+        Upload,
+        ShipmentPickupResult,
+        AppConfig
+    }
+}
