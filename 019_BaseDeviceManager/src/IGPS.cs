@@ -21,6 +21,8 @@ namespace Base.DeviceManager
 	}
 	public enum GPSTypeEnum {
 		Hardware,
-		Navi
+		Navi,
+		GPS3000,
+		GPS3800
 	}
 }

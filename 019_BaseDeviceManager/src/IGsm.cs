@@ -39,6 +39,8 @@ namespace Base.DeviceManager {
 		OUTGOING,
 		CALL,
 		HUNGUP,
-		OFFLINE
+		OFFLINE,
+		None,
+		NotReady
 	}
 }

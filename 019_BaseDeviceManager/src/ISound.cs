@@ -8,7 +8,9 @@ namespace Base.DeviceManager {
 		Error,
 		Info,
 		Ringtone,
-		NewData
+		NewData,
+		Confirm,
+		Deny
 	}
 
 	public interface ISound {
