@@ -229,7 +229,7 @@ namespace Velrara.API {
 
         public bool PostStopMsg(MessageWindow wnd, uint uDataMsg)
         {
-            return DecodeWrapApi.Unmanaged_DecodePostStartMsg(rcHandle.hFile, wnd.Hwnd, uDataMsg);
+            return DecodeWrapApi.Unmanaged_DecodePostStopMsg(rcHandle.hFile, wnd.Hwnd, uDataMsg);
         }
 
         public bool CancelNotifyStop()

@@ -42,14 +42,6 @@ namespace Velrara.API
 		}
 	}
 
-	// Delegates to handle decode events.
-	public delegate void DecodeScanPress(Object sender, DecodeEventArgs e);
-	public delegate void DecodeScanStart(Object sender, DecodeEventArgs e);
-	public delegate void DecodeScanned(Object sender, DecodeEventArgs e);
-	public delegate void DecodeTimeOut(Object sender, DecodeEventArgs e);
-	public delegate void DecodeScanStop(Object sender, DecodeEventArgs e);
-	public delegate void DecodeScanRelease(Object sender, DecodeEventArgs e);
-
 	/// <summary>
 	/// Listens for scan decode notifications.
 	/// </summary>
