@@ -12,6 +12,15 @@ namespace Mobile.Tests.Base
         /// </summary>
         public class FactoryRun : MarshalByRefObject
         {
+            public string DeviceFor(string manufacturer, string name)
+            {
+                DeviceFactory.gOemInfo = manufacturer;
+                DeviceFactory.gPlatformName = name;
+                DeviceFactory.gPlatformType = name;
+                DeviceFactory.gPlatformManuFacturer = manufacturer;
+                return DeviceFactory.Create().GetType().FullName;
+            }
+
             public string ScanThroughDesktopDevice()
             {
                 DeviceFactory.gOemInfo = "Microsoft";
@@ -27,19 +36,29 @@ namespace Mobile.Tests.Base
             }
         }
 
-        [Fact]
-        public void FactoryGivesTheDesktopDeviceWhoseScannerDeliversReads()
+        private static T InFreshFactory<T>(Func<FactoryRun, T> use)
         {
             AppDomain domain = AppDomain.CreateDomain("factory", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                var run = (FactoryRun)domain.CreateInstanceAndUnwrap(typeof(FactoryRun).Assembly.FullName, typeof(FactoryRun).FullName);
-                Assert.Equal("Base.DeviceManager.Windows.DeviceWindows 4012345678901", run.ScanThroughDesktopDevice());
+                return use((FactoryRun)domain.CreateInstanceAndUnwrap(typeof(FactoryRun).Assembly.FullName, typeof(FactoryRun).FullName));
             }
             finally
             {
                 AppDomain.Unload(domain);
             }
+        }
+
+        [Fact]
+        public void FactoryGivesTheDesktopDeviceWhoseScannerDeliversReads()
+        {
+            Assert.Equal("Base.DeviceManager.Windows.DeviceWindows 4012345678901", InFreshFactory(run => run.ScanThroughDesktopDevice()));
+        }
+
+        [Fact]
+        public void AnUnknownPlatformFallsBackToTheDefaultDevice()
+        {
+            Assert.Equal("Base.DeviceManager.DefaultDevice.Win32DefaultDevice", InFreshFactory(run => run.DeviceFor("Acme", "Terminal")));
         }
     }
 }
