@@ -8,7 +8,7 @@ using Base.Logging;
 namespace Base.DeviceManager.DefaultDevice {
 	/// <summary>
 	/// What the default adapters share: each reads the first network interface of its kind that
-	/// the system reports.
+	/// the system reports, preferring one that is up.
 	/// </summary>
 	public abstract class DefaultNetworkAdapter : INetworkAdapter {
 		private readonly eAdapterType type;
@@ -24,7 +24,11 @@ namespace Base.DeviceManager.DefaultDevice {
 
 		protected NetworkInterface Interface {
 			get {
-				return NetworkInterface.GetAllNetworkInterfaces().FirstOrDefault(ni => ni.NetworkInterfaceType != NetworkInterfaceType.Loopback && IsOfKind(ni));
+				// An interface that is up comes before those that are down.
+				return NetworkInterface.GetAllNetworkInterfaces()
+					.Where(ni => ni.NetworkInterfaceType != NetworkInterfaceType.Loopback && IsOfKind(ni))
+					.OrderBy(ni => ni.OperationalStatus == OperationalStatus.Up ? 0 : 1)
+					.FirstOrDefault();
 			}
 		}
 
