@@ -1,6 +1,6 @@
 using Core.Resource;
 
-namespace Core.Controls
+namespace Core.Base
 {
     /// <summary>
     /// Checks that Value parses as a decimal and lies within the optional bounds; bounds are
@@ -16,8 +16,13 @@ namespace Core.Controls
 
         public bool MaxValueIsInclusive { get; private set; }
 
-        public DecimalValidator(bool isRequired, decimal? minValue, decimal? maxValue)
+        public DecimalValidator(bool isRequired = false, decimal? minValue = null, decimal? maxValue = null)
             : this(isRequired, minValue, maxValue, true, true)
+        {
+        }
+
+        public DecimalValidator(bool isRequired, decimal? minimumValue)
+            : this(isRequired, minimumValue, null)
         {
         }
 
