@@ -1800,6 +1800,12 @@ namespace Core.Resource {
             }
         }
         
+        public static string Message_SaveFinished {
+            get {
+                return ResourceManager.GetString("Message_SaveFinished", resourceCulture);
+            }
+        }
+        
         public static string Message_SaveFailed {
             get {
                 return ResourceManager.GetString("Message_SaveFailed", resourceCulture);

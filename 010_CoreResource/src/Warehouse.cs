@@ -757,5 +757,11 @@ namespace Core.Resource {
                 return ResourceManager.GetString("Field_Zone", resourceCulture);
             }
         }
+        
+        public static string Error_AllRequirementsHaveToBeFilled {
+            get {
+                return ResourceManager.GetString("Error_AllRequirementsHaveToBeFilled", resourceCulture);
+            }
+        }
     }
 }
