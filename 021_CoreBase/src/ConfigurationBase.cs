@@ -235,7 +235,7 @@ namespace Core.Base
 		public static void LoadFromFile()
 		{
 			// Get the application exe path
-			string exePath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+			string exePath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 			// Extend exe path(folder where the exe is)
 			exePath = Path.Combine(exePath,"app.config.xml");
 
@@ -418,7 +418,7 @@ namespace Core.Base
 			cw.UpdateFolderName = UpdateFolderName;
 
 
-            string sDirectoryPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string sDirectoryPath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
             sDirectoryPath = Path.Combine(sDirectoryPath, "app.config.xml");
 
             FileInfo ConfigFile = new FileInfo(sDirectoryPath);

@@ -61,7 +61,7 @@ namespace Core.Base
 		{
 
 			// Get the application exe path
-			string exePath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+			string exePath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 			// Extend exe path(folder where the exe is)
 			exePath = Path.Combine(exePath, "user.config.xml");
 
@@ -105,7 +105,7 @@ namespace Core.Base
 				uw.PrintTransportLabels = PrintTransportLabels;
 
 				// Get the application exe path
-				string exePath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+				string exePath = Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 				// Extend exe path(folder where the exe is)
 
 				exePath = Path.Combine(exePath, "user.config.xml");
