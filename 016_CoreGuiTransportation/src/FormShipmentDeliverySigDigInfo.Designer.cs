@@ -44,7 +44,7 @@ namespace Core.Gui.Transportation
                 ViewModel.StatusText = "";
                 //ugly hack because of Bug in .NET CF implementation of Windows Forms!
                 var vBar = (VScrollBar)
-                    this.gridPackageTypes.GetType().GetField("m_sbVert", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField).GetValue(this.gridPackageTypes);
+                    this.gridPackageTypes.GetType().GetProperty("VertScrollBar", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField).GetValue(this.gridPackageTypes);
 
                 //Resize manually
                 vBar.Width = 80;
@@ -81,7 +81,7 @@ namespace Core.Gui.Transportation
 
                 //ugly hack because of Bug in .NET CF implementation of Windows Forms!
                 var vBar = (VScrollBar)
-                    this.gridPackageTypes.GetType().GetField("m_sbVert", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField).GetValue(this.gridPackageTypes);
+                    this.gridPackageTypes.GetType().GetProperty("VertScrollBar", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.GetField).GetValue(this.gridPackageTypes);
 
                 //Resize manually
                 vBar.Width = 80;

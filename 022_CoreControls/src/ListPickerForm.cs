@@ -156,7 +156,7 @@ namespace Core.Controls
 
             _bindingName = bindingName;
 
-            ((VScrollBar)gridElements.GetType().GetField("m_sbVert", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Width = 80/_multi;
+            ((VScrollBar)gridElements.GetType().GetProperty("VertScrollBar", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Width = 80/_multi;
 
             // The style is applied after DataSource and SelectedItem are set, so the constructor's
             // row height and layout come last.
@@ -183,9 +183,8 @@ namespace Core.Controls
             column.MappingName = _bindingName;
             column.HeaderText = "";
 
-            // Reads the grid's non-public m_sbVert field by reflection. If that field does not
-            // exist, GetField returns null and this line throws.
-            column.Width = ((VScrollBar) gridElements.GetType().GetField("m_sbVert", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Visible ? 380 / _multi : 460 / _multi;
+            // Reads the grid's protected VertScrollBar by reflection.
+            column.Width = ((VScrollBar) gridElements.GetType().GetProperty("VertScrollBar", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Visible ? 380 / _multi : 460 / _multi;
 
             tableStyle.GridColumnStyles.Add(column);
 
@@ -274,7 +273,7 @@ namespace Core.Controls
             // gives a scroll value of 10 - 3 = 7.
             base.OnActivated(e);
 
-            ((VScrollBar)gridElements.GetType().GetField("m_sbVert", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Value = gridElements.CurrentRowIndex > (gridElements.CurrentRowIndex - gridElements.VisibleRowCount / 2) ? gridElements.CurrentRowIndex - gridElements.VisibleRowCount / 2 : gridElements.CurrentRowIndex;
+            ((VScrollBar)gridElements.GetType().GetProperty("VertScrollBar", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Value = gridElements.CurrentRowIndex > (gridElements.CurrentRowIndex - gridElements.VisibleRowCount / 2) ? gridElements.CurrentRowIndex - gridElements.VisibleRowCount / 2 : gridElements.CurrentRowIndex;
             _currentRowIndex = gridElements.CurrentRowIndex;
         }
 

@@ -117,7 +117,7 @@ namespace Core.Gui.Base
             tableStyle.GridColumnStyles.Add(textColumn);
 
             // set scrollbar gelijk aan rowheight
-            ((VScrollBar)(this.gridPackageTypes.GetType().GetField("m_sbVert", System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(this.gridPackageTypes))).Width = 40 * 2 / Core.ViewModel.DataStoreManager.Multiplicator;
+            ((VScrollBar)(this.gridPackageTypes.GetType().GetProperty("VertScrollBar", System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(this.gridPackageTypes))).Width = 40 * 2 / Core.ViewModel.DataStoreManager.Multiplicator;
             this.gridPackageTypes.TableStyles.Clear();
             this.gridPackageTypes.TableStyles.Add(tableStyle);
         }

@@ -48,7 +48,7 @@ namespace Core.Gui.Shipping
                 // has bound TransportList. If it throws, the catch below only logs the exception.
                 ApplyTableLayoutDataFound();
                 ViewModel.StatusText = "";
-                (gridTransportList.GetType().GetField("m_sbVert",
+                (gridTransportList.GetType().GetProperty("VertScrollBar",
                 System.Reflection.BindingFlags.NonPublic |
                 System.Reflection.BindingFlags.GetField |
                 System.Reflection.BindingFlags.Instance).GetValue(gridTransportList) as VScrollBar).Width = 80 / DataStoreManager.Multiplicator;

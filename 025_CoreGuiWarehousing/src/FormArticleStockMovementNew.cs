@@ -370,14 +370,13 @@ namespace Core.Gui.Warehousing
                 // Must run after SetDataBindings. The table style's MappingName is taken from
                 // gridColloArticles.DataSource, which only the ColloArticleList binding fills, so
                 // a null source here would throw. The reflection step after the next line reads
-                // the grid's private field m_sbVert and widens its vertical scrollbar to 60 /
-                // Multiplicator. If that field is not found, GetField returns null, GetValue
-                // throws, and the catch below logs it and shows the message.
+                // the grid's protected VertScrollBar and widens its vertical scrollbar to 60 /
+                // Multiplicator.
                 ApplyTablePackedListLayoutDataFound();
 
                 // Replaces the designer's fixed caption with the localized one.
                 Text = Caption.BTN_ArticleRelocate;
-                ((VScrollBar)gridColloArticles.GetType().GetField("m_sbVert", System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gridColloArticles)).Width=60/DataStoreManager.Multiplicator;
+                ((VScrollBar)gridColloArticles.GetType().GetProperty("VertScrollBar", System.Reflection.BindingFlags.GetField | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(gridColloArticles)).Width=60/DataStoreManager.Multiplicator;
             }
             catch (Exception ex)
             {

@@ -321,14 +321,14 @@ using Core.ViewModel.Warehousing;
 
 			columnDisplayNumber.MappingName = "DisplayNumber";
 			columnDisplayNumber.HeaderText = Resource.Common.Field_DisplayNumber;
-			// Reads the grid's private vertical scroll bar field by reflection. The number column
+			// Reads the grid's protected vertical scroll bar by reflection. The number column
 			// is narrower when that bar is visible so the row still fits; with Multiplicator 2 the
 			// width is 185 instead of 225.
-			columnDisplayNumber.Width = ((VScrollBar)(gridColloList.GetType().GetField("m_sbVert", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField).GetValue(gridColloList))).Visible 
+			columnDisplayNumber.Width = ((VScrollBar)(gridColloList.GetType().GetProperty("VertScrollBar", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField).GetValue(gridColloList))).Visible 
 				? 370/DataStoreManager.Multiplicator : 450/DataStoreManager.Multiplicator;
 			ts.GridColumnStyles.Add(columnDisplayNumber);
 
-			((VScrollBar)(gridColloList.GetType().GetField("m_sbVert", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField).GetValue(gridColloList))).Width = 80/DataStoreManager.Multiplicator;
+			((VScrollBar)(gridColloList.GetType().GetProperty("VertScrollBar", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField).GetValue(gridColloList))).Width = 80/DataStoreManager.Multiplicator;
 
 			// Clearing first keeps exactly one table style on the grid across repeated layouts.
 			this.gridColloList.TableStyles.Clear();

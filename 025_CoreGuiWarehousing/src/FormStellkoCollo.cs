@@ -497,10 +497,9 @@ namespace Core.Gui.Warehousing
 
         private static VScrollBar GetVerticalScrollBar(DataGridExtended grid)
         {
-            // Reads the grid's private vertical scroll bar through reflection by its field name.
-            // If that field is renamed or missing, GetField returns null and GetValue throws a
-            // NullReferenceException.
-            return (VScrollBar)grid.GetType().GetField("m_sbVert", BindingFlags.GetField | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            // Reads the grid's protected vertical scroll bar through reflection by its property
+            // name.
+            return (VScrollBar)grid.GetType().GetProperty("VertScrollBar", BindingFlags.GetField | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
         }
 
         /// <summary>

@@ -20,10 +20,10 @@ namespace Core.Controls.Styling
         [XmlAttribute]
         public string Name { get; set; }
 
-        [XmlAttribute]
+        [XmlElement]
         public int? Width { get; set; }
 
-        [XmlAttribute]
+        [XmlElement]
         public int? Height { get; set; }
 
         /// <summary>

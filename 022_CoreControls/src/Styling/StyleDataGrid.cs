@@ -6,7 +6,7 @@ namespace Core.Controls.Styling
 {
 	/// <summary>
 	/// Style for DataGridExtended that round-trips through XML serialization; colours are stored as
-	/// SerializableColor elements, the rest as optional attributes.
+	/// SerializableColor elements, the rest as optional elements.
 	/// </summary>
 	public class StyleDataGrid : Style
 	{
@@ -47,10 +47,10 @@ namespace Core.Controls.Styling
 		public SerializableColor GridLineColorSerializable { get; set; }
 
 		/// <summary>
-		/// Nullable so a style can leave the grid's own line style alone when the attribute is
+		/// Nullable so a style can leave the grid's own line style alone when the element is
 		/// absent.
 		/// </summary>
-		[XmlAttribute]
+		[XmlElement]
 		public System.Windows.Forms.DataGridLineStyle? GridLineStyle { get; set; }
 
 		[XmlIgnore]
@@ -116,13 +116,13 @@ namespace Core.Controls.Styling
 		/// <summary>
 		/// Null means the style does not touch header visibility.
 		/// </summary>
-		[XmlAttribute]
+		[XmlElement]
 		public bool? ColumnHeadersVisible { get; set;}
 
-		[XmlAttribute]
+		[XmlElement]
 		public bool? RowHeadersVisible { get; set; }
 
-		[XmlAttribute]
+		[XmlElement]
 		public int? PreveredRowHeight { get; set; }
 
 		#endregion

@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Core.Controls.Styling;
+
+namespace Core.Controls
+{
+    /// <summary>
+    /// Grid whose SelectedItem is the list item of the current row. The current row is shown
+    /// selected, and SelectedItemChanged lets a binding write the item back to its source.
+    /// </summary>
+    public class DataGridExtended : DataGrid, IStyleable
+    {
+        private string _StyleName = "DataGridDefault";
+
+        public event EventHandler SelectedItemChanged;
+
+        public string StyleName
+        {
+            get { return _StyleName; }
+            set
+            {
+                _StyleName = value;
+                StyleManager.ApplyStyle(_StyleName, this);
+            }
+        }
+
+        private IList List
+        {
+            get
+            {
+                if (DataSource == null || BindingContext == null)
+                    return DataSource as IList;
+                var manager = BindingContext[DataSource, DataMember] as CurrencyManager;
+                return manager != null ? manager.List : DataSource as IList;
+            }
+        }
+
+        /// <summary>
+        /// The number of rows of the data source.
+        /// </summary>
+        public int Count
+        {
+            get
+            {
+                IList list = List;
+                return list != null ? list.Count : 0;
+            }
+        }
+
+        /// <summary>
+        /// Null when the grid has no current row. Setting an item the list does not hold changes
+        /// nothing.
+        /// </summary>
+        public object SelectedItem
+        {
+            get
+            {
+                IList list = List;
+                int index = CurrentRowIndex;
+                if (list == null || index < 0 || index >= list.Count)
+                    return null;
+                return list[index];
+            }
+            set
+            {
+                IList list = List;
+                if (list == null || value == null)
+                    return;
+                int index = list.IndexOf(value);
+                if (index >= 0 && index != CurrentRowIndex)
+                    CurrentRowIndex = index;
+            }
+        }
+
+        protected override void OnCurrentCellChanged(EventArgs e)
+        {
+            int index = CurrentRowIndex;
+            if (index >= 0 && index < Count)
+                Select(index);
+            base.OnCurrentCellChanged(e);
+            OnSelectedItemChanged(EventArgs.Empty);
+        }
+
+        protected virtual void OnSelectedItemChanged(EventArgs e)
+        {
+            if (SelectedItemChanged != null)
+                SelectedItemChanged(this, e);
+        }
+    }
+}

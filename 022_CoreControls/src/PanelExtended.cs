@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Core.Controls
+{
+    public class PanelExtended : Panel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Core.Controls.Styling
+{
+    /// <summary>
+    /// Style of a button: the size, colours and font of Style.
+    /// </summary>
+    public class StyleButton : Style
+    {
+    }
+}

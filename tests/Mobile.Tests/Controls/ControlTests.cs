@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Core.Base;
+using Core.Controls;
+using Xunit;
+
+namespace Mobile.Tests.Controls
+{
+    /// <summary>
+    /// The rules of the Core.Controls controls, on forms shown under Xvfb.
+    /// </summary>
+    [Collection("WinForms")]
+    public class ControlTests
+    {
+        public class Item
+        {
+            public string Name { get; set; }
+        }
+
+        public class Model : INotifyPropertyChanged
+        {
+            private Item _Current;
+            public List<Item> Items { get; set; }
+            public Item Current
+            {
+                get { return _Current; }
+                set
+                {
+                    _Current = value;
+                    if (PropertyChanged != null)
+                        PropertyChanged(this, new PropertyChangedEventArgs("Current"));
+                }
+            }
+            public event PropertyChangedEventHandler PropertyChanged;
+        }
+
+        /// <summary>Types a key the way the native box does: KeyPress first, then the character.</summary>
+        public class TypingBox : TextBoxExtended
+        {
+            public void Type(string keys)
+            {
+                foreach (char c in keys)
+                {
+                    var e = new KeyPressEventArgs(c);
+                    OnKeyPress(e);
+                    if (!e.Handled && !char.IsControl(c))
+                        SelectedText = c.ToString();
+                }
+            }
+        }
+
+        private static Model NewModel()
+        {
+            var model = new Model { Items = new[] { "Anton", "Berta", "Caesar", "Dora" }.Select(n => new Item { Name = n }).ToList() };
+            model.Current = model.Items[0];
+            return model;
+        }
+
+        private static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void StylesComeByNameFromTheShippedStyleFile()
+        {
+            var label = new LabelExtended { StyleName = "LabelDefault" };
+            Assert.Equal(Color.FromArgb(220, 220, 220).ToArgb(), label.ForeColor.ToArgb());
+
+            var grid = new DataGridExtended { StyleName = "DataGridHeaderInvisible40" };
+            Assert.False(grid.ColumnHeadersVisible);
+            Assert.Equal(40, grid.PreferredRowHeight);
+        }
+
+        [Fact]
+        public void NumericBoxTakesOnlyNumbersAndEnterMovesOnUnlessDisabled()
+        {
+            using (var form = new Form())
+            {
+                var box = new TypingBox { IsNumeric = true, TabIndex = 1 };
+                var next = new TextBoxExtended { Top = 30, TabIndex = 2 };
+                form.Controls.Add(box);
+                form.Controls.Add(next);
+                form.Show();
+                Application.DoEvents();
+
+                box.Type("1a2-b");
+                Assert.Equal("12-", box.Text);
+
+                box.Focus();
+                box.DisableNextEnter();
+                box.Type("\r");
+                Assert.True(box.Focused);
+                box.Type("\r");
+                Assert.True(next.Focused);
+            }
+        }
+
+        [Fact]
+        public void ValidatorColoursTheBoxWhenTheTextOrItsOwnerValidates()
+        {
+            var box = new TextBoxExtended { BackColor = Color.White, InvalidValueBackColor = Color.Yellow, DisabledBackColor = Color.Gray };
+            var validator = new IntegerValidator(true, 1, 10);
+            box.FieldValidator = validator;
+            Assert.Equal(Color.Yellow, box.BackColor);
+
+            box.Text = "5";
+            Assert.Equal("5", validator.Value);
+            Assert.Equal(Color.White, box.BackColor);
+
+            validator.Value = "42";
+            validator.Validate();
+            Assert.Equal(Color.Yellow, box.BackColor);
+
+            box.Enabled = false;
+            Assert.Equal(Color.Gray, box.BackColor);
+        }
+
+        [Fact]
+        public void GridSelectedItemFollowsTheCurrentRowAndReachesItsSource()
+        {
+            var model = NewModel();
+            using (var form = new Form())
+            {
+                var grid = new DataGridExtended { Size = new Size(200, 200) };
+                form.Controls.Add(grid);
+                form.Show();
+                grid.DataBindings.Add(new XBinding("DataSource", model, "Items"));
+                grid.DataBindings.Add(new XBinding("SelectedItem", model, "Current", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                Application.DoEvents();
+
+                grid.CurrentRowIndex = 2;
+                Assert.Same(model.Items[2], model.Current);
+                Assert.True(grid.IsSelected(2));
+
+                grid.SelectedItem = model.Items[1];
+                Assert.Equal(1, grid.CurrentRowIndex);
+                Assert.Same(model.Items[1], model.Current);
+                Assert.Equal(4, grid.Count);
+            }
+        }
+    }
+}
