@@ -3,11 +3,10 @@ using Base.Logging;
 namespace Base.DeviceManager.Windows {
 	/// <summary>
 	/// The desktop has no scan engine: a code reaches the program when something hands it to
-	/// Read, as a keyboard-wedge scanner or a test does.
+	/// Read.
 	/// </summary>
 	public class WindowsScanner : IScanner {
 		private OnReadEventHandler onRead;
-		private bool reading;
 
 		public OnReadEventHandler OnReadDelegate {
 			set { onRead = value; }
@@ -17,12 +16,13 @@ namespace Base.DeviceManager.Windows {
 
 		public IPhoto PhotoDevice { get; set; }
 
+		/// <summary>
+		/// There is no trigger to pull: codes arrive through Read.
+		/// </summary>
 		public void StartRead() {
-			reading = true;
 		}
 
 		public void StopRead() {
-			reading = false;
 		}
 
 		/// <summary>
@@ -30,7 +30,7 @@ namespace Base.DeviceManager.Windows {
 		/// the program's choice, as with a read that is under way when the scanner is switched off.
 		/// </summary>
 		public void Read(BarCode bcd) {
-			ScanLog.info("WindowsScanner read " + bcd.Data + (reading ? " (trigger)" : ""));
+			ScanLog.info("WindowsScanner read " + bcd.Data);
 			if (onRead != null) onRead(this, bcd);
 		}
 
