@@ -3,6 +3,7 @@ using Xunit;
 
 namespace Mobile.Tests.Core
 {
+    [Collection("ConfigurationBase")]
     public class ConfigurationTests
     {
         [Fact]
