@@ -717,7 +717,7 @@ namespace Core.Base {
 		/// <param name="uiParam">Depends on the parameter passed in above.</param>
 		/// <param name="pvParam">Depends on the parameter passed in above.</param>
 		/// <param name="fWinIni">Depends on the parameter passed in above.</param>
-		[System.Runtime.InteropServices.DllImport("coredll", SetLastError = true)]
+		[System.Runtime.InteropServices.DllImport("coredll", SetLastError = true, CharSet = CharSet.Unicode)]
 		private static extern bool SystemParametersInfo(uint uiAction, uint uiParam, StringBuilder pvParam, uint fWinIni);
 
 		#endregion

@@ -83,3 +83,389 @@ BOOL SystemParametersInfo(unsigned action, unsigned param, void *pv, unsigned wi
 void SystemIdleTimerReset(void)
 {
 }
+
+/* ---- Core.Base (021): device id, processor, memory, power, message queue, input, volume ---- */
+#include <errno.h>
+#include <stdlib.h>
+#include <unistd.h>
+#include <dlfcn.h>
+#include <dirent.h>
+#include <time.h>
+#include <pthread.h>
+#include <sys/utsname.h>
+#include <sys/sysinfo.h>
+
+#define IOCTL_HAL_GET_DEVICEID 0x01010054
+
+/*
+ * The device id block of IOCTL_HAL_GET_DEVICEID (size, preset id offset and length, platform id
+ * offset and length, then the ids), both ids taken from the machine's id. Other codes are not
+ * supported.
+ */
+BOOL KernelIoControl(uint32_t code, void *in, uint32_t inSize, uint8_t *out, uint32_t outSize, uint32_t *returned)
+{
+    char id[64];
+    uint8_t bytes[16];
+    uint32_t header[5] = { 20 + 16 + 16, 20, 16, 36, 16 };
+    int i;
+
+    if (code != IOCTL_HAL_GET_DEVICEID || !read_line("/etc/machine-id", id, sizeof id) || strlen(id) < 32)
+        return FALSE;
+    if (!out || outSize < header[0])
+        return FALSE;
+    for (i = 0; i < 16; i++) {
+        unsigned v;
+        sscanf(id + 2 * i, "%2x", &v);
+        bytes[i] = (uint8_t)v;
+    }
+    memcpy(out, header, sizeof header);
+    memcpy(out + 20, bytes, 16);
+    memcpy(out + 36, bytes, 16);
+    if (returned)
+        *returned = header[0];
+    return TRUE;
+}
+
+typedef struct {
+    uint16_t wProcessorArchitecture, wReserved;
+    uint32_t dwPageSize;
+    int32_t lpMinimumApplicationAddress, lpMaximumApplicationAddress;
+    uint32_t dwActiveProcessorMask, dwNumberOfProcessors, dwProcessorType, dwAllocationGranularity;
+    uint16_t wProcessorLevel, wProcessorRevision;
+} SYSTEM_INFO;
+
+/* PROCESSOR_ARCHITECTURE_* of this machine's processor family. */
+static uint16_t architecture(void)
+{
+    struct utsname u;
+    uname(&u);
+    if (strstr(u.machine, "86"))
+        return 0;
+    if (!strncmp(u.machine, "arm", 3) || !strncmp(u.machine, "aarch64", 7))
+        return 5;
+    if (!strncmp(u.machine, "mips", 4))
+        return 1;
+    return 0xFFFF;
+}
+
+void GetSystemInfo(SYSTEM_INFO *info)
+{
+    long cpus = sysconf(_SC_NPROCESSORS_ONLN);
+    memset(info, 0, sizeof *info);
+    info->wProcessorArchitecture = architecture();
+    info->dwPageSize = (uint32_t)sysconf(_SC_PAGESIZE);
+    info->dwAllocationGranularity = info->dwPageSize;
+    info->dwNumberOfProcessors = (uint32_t)cpus;
+    info->dwActiveProcessorMask = cpus >= 32 ? 0xFFFFFFFFu : ((1u << cpus) - 1);
+}
+
+/* The base instruction set of the processor family (x86 32-bit, ARMv4, MIPS IV). */
+BOOL QueryInstructionSet(uint32_t wanted, uint32_t *current)
+{
+    switch (architecture()) {
+    case 0: *current = 0x00010001; return TRUE;
+    case 5: *current = 0x05050000; return TRUE;
+    case 1: *current = 0x01030000; return TRUE;
+    default: return FALSE;
+    }
+}
+
+typedef struct {
+    uint32_t dwLength, dwMemoryLoad, dwTotalPhys, dwAvailPhys, dwTotalPageFile, dwAvailPageFile, dwTotalVirtual, dwAvailVirtual;
+} MEMORYSTATUS;
+
+static uint32_t clamp32(unsigned long long v)
+{
+    return v > 0xFFFFFFFFull ? 0xFFFFFFFFu : (uint32_t)v;
+}
+
+/* Memory figures of this machine (sizes above 4 GB are reported as 4 GB, as the fields are 32-bit). */
+void GlobalMemoryStatus(MEMORYSTATUS *m)
+{
+    struct sysinfo s;
+    unsigned long long total, avail, swap, freeswap;
+
+    if (sysinfo(&s) != 0)
+        return;
+    total = (unsigned long long)s.totalram * s.mem_unit;
+    avail = (unsigned long long)(s.freeram + s.bufferram) * s.mem_unit;
+    swap = (unsigned long long)s.totalswap * s.mem_unit;
+    freeswap = (unsigned long long)s.freeswap * s.mem_unit;
+    m->dwMemoryLoad = total ? (uint32_t)(100 - avail * 100 / total) : 0;
+    m->dwTotalPhys = clamp32(total);
+    m->dwAvailPhys = clamp32(avail);
+    m->dwTotalPageFile = clamp32(swap);
+    m->dwAvailPageFile = clamp32(freeswap);
+    m->dwTotalVirtual = clamp32(total + swap);
+    m->dwAvailVirtual = clamp32(avail + freeswap);
+}
+
+typedef struct {
+    void *BaseAddress, *AllocationBase;
+    uint32_t AllocationProtect;
+    size_t RegionSize;
+    uint32_t State, Protect, Type;
+} MEMORY_BASIC_INFORMATION;
+
+/* The mapping of this process that holds the address, read from /proc/self/maps. */
+int VirtualQuery(void *address, MEMORY_BASIC_INFORMATION *info, int length)
+{
+    FILE *f = fopen("/proc/self/maps", "r");
+    char line[512], perms[8];
+    unsigned long start, end, a = (unsigned long)address;
+
+    if (!f)
+        return 0;
+    while (fgets(line, sizeof line, f)) {
+        if (sscanf(line, "%lx-%lx %7s", &start, &end, perms) != 3 || a < start || a >= end)
+            continue;
+        fclose(f);
+        memset(info, 0, sizeof *info);
+        info->BaseAddress = info->AllocationBase = (void *)start;
+        info->RegionSize = end - start;
+        info->State = 0x1000; /* MEM_COMMIT */
+        if (perms[2] == 'x')
+            info->Protect = perms[1] == 'w' ? 0x40 : 0x20; /* PAGE_EXECUTE_READWRITE / _READ */
+        else
+            info->Protect = perms[1] == 'w' ? 0x04 : (perms[0] == 'r' ? 0x02 : 0x01);
+        info->AllocationProtect = info->Protect;
+        info->Type = perms[3] == 'p' ? 0x20000 : 0x40000; /* MEM_PRIVATE / MEM_MAPPED */
+        return (int)sizeof *info;
+    }
+    fclose(f);
+    return 0;
+}
+
+typedef struct {
+    uint8_t ACLineStatus, BatteryFlag, BatteryLifePercent, Reserved1;
+    uint32_t BatteryLifeTime, BatteryFullLifeTime;
+    uint8_t Reserved2, BackupBatteryFlag, BackupBatteryLifePercent, Reserved3;
+    uint32_t BackupBatteryLifeTime, BackupBatteryFullLifeTime, BatteryVoltage;
+    int32_t BatteryCurrent, BatteryAverageCurrent;
+    uint32_t BatteryAverageInterval;
+    int32_t BatterymAHourConsumed, BatteryTemperature;
+    uint32_t BackupBatteryVoltage;
+    uint8_t BatteryChemistry;
+} SYSTEM_POWER_STATUS_EX2;
+
+static long read_number(const char *dir, const char *name, long fallback)
+{
+    char path[600], line[64];
+    snprintf(path, sizeof path, "%s/%s", dir, name);
+    return read_line(path, line, sizeof line) ? atol(line) : fallback;
+}
+
+/*
+ * Power state from /sys/class/power_supply: mains online or not, and the first battery's
+ * charge, voltage, current and temperature. Without a battery the flags say "no battery"
+ * and the unknown values are 255 / 0xFFFFFFFF; there is no backup battery.
+ */
+uint32_t GetSystemPowerStatusEx2(SYSTEM_POWER_STATUS_EX2 *p, uint32_t len, BOOL update)
+{
+    const char *root = "/sys/class/power_supply";
+    char dir[300], path[600], type[32];
+    int mains = -1, battery = 0;
+    DIR *d;
+    struct dirent *e;
+
+    if (!p || len < sizeof *p)
+        return 0;
+    memset(p, 0, sizeof *p);
+    p->BatteryFlag = p->BackupBatteryFlag = 128; /* BATTERY_FLAG_NO_BATTERY */
+    p->BatteryLifePercent = p->BackupBatteryLifePercent = 255;
+    p->BatteryLifeTime = p->BatteryFullLifeTime = 0xFFFFFFFF;
+    p->BackupBatteryLifeTime = p->BackupBatteryFullLifeTime = 0xFFFFFFFF;
+    if ((d = opendir(root)) != NULL) {
+        while ((e = readdir(d)) != NULL) {
+            if (e->d_name[0] == '.')
+                continue;
+            snprintf(dir, sizeof dir, "%s/%s", root, e->d_name);
+            snprintf(path, sizeof path, "%s/type", dir);
+            if (!read_line(path, type, sizeof type))
+                continue;
+            if (!strcmp(type, "Mains")) {
+                if (mains != 1)
+                    mains = read_number(dir, "online", 0) ? 1 : 0;
+            } else if (!strcmp(type, "Battery") && !battery) {
+                long percent = read_number(dir, "capacity", -1);
+                battery = 1;
+                p->BatteryLifePercent = percent < 0 ? 255 : (uint8_t)percent;
+                p->BatteryFlag = percent < 0 ? 255 : (percent > 66 ? 1 : percent > 33 ? 0 : percent > 5 ? 2 : 4);
+                p->BatteryVoltage = (uint32_t)(read_number(dir, "voltage_now", 0) / 1000); /* mV */
+                p->BatteryCurrent = (int32_t)(read_number(dir, "current_now", 0) / 1000);  /* mA */
+                p->BatteryTemperature = (int32_t)read_number(dir, "temp", 0);              /* 0.1 C */
+            }
+        }
+        closedir(d);
+    }
+    /* A machine without battery or mains entry runs from the mains. */
+    p->ACLineStatus = mains < 0 ? (battery ? 255 : 1) : (uint8_t)mains;
+    return sizeof *p;
+}
+
+/*
+ * The native message queue of this process. Under Mono, Windows Forms keeps its window messages
+ * in its own managed queue, so the native queue holds no message: PeekMessage finds none.
+ */
+typedef struct { void *hwnd; int32_t message; intptr_t wParam, lParam; int32_t time, x, y; } MSG;
+
+BOOL PeekMessage(MSG *msg, void *hwnd, unsigned min, unsigned max, unsigned remove) { return FALSE; }
+BOOL GetMessageW(MSG *msg, void *hwnd, unsigned min, unsigned max) { return FALSE; }
+BOOL TranslateMessage(MSG *msg) { return FALSE; }
+BOOL DispatchMessage(MSG *msg) { return 0; }
+
+/* The soft input panel: this machine has a keyboard and no input panel to show. */
+BOOL SipShowIM(int flag)
+{
+    return FALSE;
+}
+
+/* The wave-out volume of this process (both channels in one 32-bit value). */
+static uint32_t wave_volume = 0xFFFFFFFF;
+
+unsigned waveOutSetVolume(void *device, uint32_t volume)
+{
+    wave_volume = volume;
+    return 0; /* MMSYSERR_NOERROR */
+}
+
+unsigned waveOutGetVolume(void *device, uint32_t *volume)
+{
+    *volume = wave_volume;
+    return 0;
+}
+
+/* Virtual-key code to X keysym for the keys the programs send. */
+static unsigned long keysym_of(uint8_t vk)
+{
+    if (vk == 27) return 0xff1b;                      /* Escape */
+    if (vk == 13) return 0xff0d;                      /* Return */
+    if (vk == 188) return 0x2c;                       /* comma */
+    if (vk >= 0x70 && vk <= 0x87) return 0xffbe + (vk - 0x70); /* F1..F24 */
+    if ((vk >= '0' && vk <= '9') || (vk >= 'A' && vk <= 'Z')) return vk | 0x20;
+    return 0;
+}
+
+/* Sends the key to the X display the program runs on, through the XTest extension. */
+void keybd_event(uint8_t vk, uint8_t scan, int32_t flags, int32_t extra)
+{
+    static void *x11, *xtst, *display;
+    static void *(*open_display)(const char *);
+    static unsigned char (*keysym_to_keycode)(void *, unsigned long);
+    static int (*fake_key)(void *, unsigned, int, unsigned long);
+    static int (*flush)(void *);
+    unsigned long sym = keysym_of(vk);
+
+    if (!display) {
+        if (!x11) x11 = dlopen("libX11.so.6", RTLD_NOW);
+        if (!xtst) xtst = dlopen("libXtst.so.6", RTLD_NOW);
+        if (!x11 || !xtst) return;
+        open_display = (void *(*)(const char *))dlsym(x11, "XOpenDisplay");
+        keysym_to_keycode = (unsigned char (*)(void *, unsigned long))dlsym(x11, "XKeysymToKeycode");
+        flush = (int (*)(void *))dlsym(x11, "XFlush");
+        fake_key = (int (*)(void *, unsigned, int, unsigned long))dlsym(xtst, "XTestFakeKeyEvent");
+        if (!open_display || !keysym_to_keycode || !flush || !fake_key) return;
+        display = open_display(NULL);
+        if (!display) return;
+    }
+    if (!sym) return;
+    fake_key(display, keysym_to_keycode(display, sym), (flags & 2) ? 0 : 1, 0); /* KEYEVENTF_KEYUP */
+    flush(display);
+}
+
+typedef struct { int16_t wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds; } SYSTEMTIME;
+
+/*
+ * Setting the device clock. This machine's clock is not the program's to set (it serves every
+ * other program here), so the request is refused as without the privilege to change it.
+ */
+BOOL SetSystemTime(const SYSTEMTIME *time)
+{
+    errno = EPERM;
+    return FALSE;
+}
+
+/*
+ * Power notifications: a message queue that RequestPowerNotifications subscribes to. This machine
+ * sends no power transitions to programs, so the queue stays empty; WaitForSingleObject on it
+ * waits until the queue is closed (then WAIT_FAILED) or the timeout passes (WAIT_TIMEOUT).
+ */
+typedef struct {
+    pthread_mutex_t lock;
+    pthread_cond_t changed;
+    int closed;
+    unsigned count;
+} MSGQUEUE;
+
+typedef struct { uint32_t dwSize, dwFlags, dwMaxMessages, cbMaxMessage; BOOL bReadAccess; } MSGQUEUEOPTIONS;
+
+void *CreateMsgQueue(const char *name, MSGQUEUEOPTIONS *options)
+{
+    MSGQUEUE *q = calloc(1, sizeof *q);
+    if (!q)
+        return NULL;
+    pthread_mutex_init(&q->lock, NULL);
+    pthread_cond_init(&q->changed, NULL);
+    return q;
+}
+
+void *RequestPowerNotifications(void *queue, uint32_t flags)
+{
+    return queue;
+}
+
+BOOL StopPowerNotifications(void *notifications)
+{
+    return notifications != NULL;
+}
+
+/* Opens or closes the device's unattended mode; there is no power manager to tell here. */
+BOOL PowerPolicyNotify(int message, int flags)
+{
+    return TRUE;
+}
+
+uint32_t WaitForSingleObject(void *handle, int32_t milliseconds)
+{
+    MSGQUEUE *q = handle;
+    uint32_t result;
+    struct timespec until;
+
+    if (!q)
+        return 0xFFFFFFFF;
+    clock_gettime(CLOCK_REALTIME, &until);
+    until.tv_sec += milliseconds / 1000;
+    until.tv_nsec += (long)(milliseconds % 1000) * 1000000;
+    if (until.tv_nsec >= 1000000000) { until.tv_sec++; until.tv_nsec -= 1000000000; }
+    pthread_mutex_lock(&q->lock);
+    while (!q->closed && q->count == 0) {
+        if (milliseconds == -1)
+            pthread_cond_wait(&q->changed, &q->lock);
+        else if (pthread_cond_timedwait(&q->changed, &q->lock, &until) == ETIMEDOUT)
+            break;
+    }
+    result = q->closed ? 0xFFFFFFFF : (q->count ? 0 : 0x102); /* WAIT_FAILED / WAIT_OBJECT_0 / WAIT_TIMEOUT */
+    pthread_mutex_unlock(&q->lock);
+    return result;
+}
+
+BOOL ReadMsgQueue(void *handle, void *buffer, uint32_t size, uint32_t *read, int32_t timeout, uint32_t *flags)
+{
+    MSGQUEUE *q = handle;
+    if (!q || WaitForSingleObject(q, timeout) != 0)
+        return FALSE;
+    return FALSE;
+}
+
+/* Closing wakes the waiters; the queue's memory stays, as a waiter may still hold the handle. */
+BOOL CloseMsgQueue(void *handle)
+{
+    MSGQUEUE *q = handle;
+    if (!q)
+        return FALSE;
+    pthread_mutex_lock(&q->lock);
+    q->closed = 1;
+    pthread_cond_broadcast(&q->changed);
+    pthread_mutex_unlock(&q->lock);
+    return TRUE;
+}

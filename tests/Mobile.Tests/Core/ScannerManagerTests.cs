@@ -1,0 +1,27 @@
+using System;
+using Core.Base;
+using Xunit;
+
+namespace Mobile.Tests.Core
+{
+    public class ScannerManagerTests
+    {
+        [Fact]
+        public void AScanReachesTheSubscribersDecoded()
+        {
+            Barcode received = null;
+            EventHandler<ScannerDataReceivedEventArgs> handler = (s, e) => { received = e.Barcode; e.Handled = true; };
+            ScannerManager.DataReceived += handler;
+            try
+            {
+                ScannerManager.TestScanner(BarcodeType.EAN13, "4006381333931\r\n");
+            }
+            finally
+            {
+                ScannerManager.DataReceived -= handler;
+            }
+
+            Assert.Equal("4006381333931", received.BarcodeData.ArticleNumber);
+        }
+    }
+}
