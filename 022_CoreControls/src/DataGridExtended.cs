@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Core.Controls.Styling;
 
@@ -14,6 +15,36 @@ namespace Core.Controls
         private string _StyleName = "DataGridDefault";
 
         public event EventHandler SelectedItemChanged;
+
+        /// <summary>
+        /// Like the handheld grid: no caption bar, no editing, and a table style added takes the
+        /// grid's own look.
+        /// </summary>
+        public DataGridExtended()
+        {
+            CaptionVisible = false;
+            ReadOnly = true;
+            TableStyles.CollectionChanged += TableStylesCollectionChanged;
+        }
+
+        private void TableStylesCollectionChanged(object sender, CollectionChangeEventArgs e)
+        {
+            var tableStyle = e.Element as DataGridTableStyle;
+            if (e.Action != CollectionChangeAction.Add || tableStyle == null)
+                return;
+            tableStyle.ReadOnly = ReadOnly;
+            tableStyle.ColumnHeadersVisible = ColumnHeadersVisible;
+            tableStyle.RowHeadersVisible = RowHeadersVisible;
+            tableStyle.PreferredRowHeight = PreferredRowHeight;
+            tableStyle.BackColor = BackColor;
+            tableStyle.ForeColor = ForeColor;
+            tableStyle.GridLineColor = GridLineColor;
+            tableStyle.GridLineStyle = GridLineStyle;
+            tableStyle.HeaderBackColor = HeaderBackColor;
+            tableStyle.HeaderForeColor = HeaderForeColor;
+            tableStyle.SelectionBackColor = SelectionBackColor;
+            tableStyle.SelectionForeColor = SelectionForeColor;
+        }
 
         public string StyleName
         {
