@@ -29,8 +29,8 @@ namespace Core.Base
 
         public void Start()
         {
-            _DecodeHandle = new DecodeHandle(DecodeDeviceCap.BARCODE);
-            _DecodeEvent = new DecodeEvent(_DecodeHandle, DecodeRequest.READ_LOOP, ScannerManager.SafetyControl);
+            _DecodeHandle = new DecodeHandle(DecodeDeviceCap.Barcode);
+            _DecodeEvent = new DecodeEvent(_DecodeHandle, DecodeRequest.PostRecurring, ScannerManager.SafetyControl);
             _DecodeEvent.Scanned += new DecodeScanned(DcdEventScanned);
             _DecodeEvent.TimeOut += new DecodeTimeOut(dcdEvent_TimeOut);
         }
@@ -46,7 +46,7 @@ namespace Core.Base
 
         void DcdEventScanned(object sender, DecodeEventArgs e)
         {
-            var typeCode = CodeId.NONE;
+            var typeCode = CodeId.NoData;
 
             try
             {
@@ -63,29 +63,29 @@ namespace Core.Base
         {
             switch (c)
             {
-                case CodeId.CODABAR:
+                case CodeId.Codabar:
                     return BarcodeType.Codabar;
-                case CodeId.CODE128:
+                case CodeId.Code128:
                     return BarcodeType.Code128;
-                case CodeId.CODE25:
+                case CodeId.Standard25:
                     return BarcodeType.Code25;
-                case CodeId.CODE25INTER:
+                case CodeId.Interleaved25:
                     return BarcodeType.Code25Interleaved;
-                case CodeId.CODE39:
+                case CodeId.Code39:
                     return BarcodeType.Code39;
-                case CodeId.CODE93:
+                case CodeId.Code93:
                     return BarcodeType.Code93;
                 case CodeId.EAN13:
                     return BarcodeType.EAN13;
                 case CodeId.EAN8:
                     return BarcodeType.EAN8;
-                case CodeId.PLESSEY:
+                case CodeId.MSI:
                     return BarcodeType.MSIPlessey;
                 case CodeId.UPCA:
                     return BarcodeType.UPCA;
                 case CodeId.UPCE:
                     return BarcodeType.UPCE;
-                case CodeId.QRCODE:
+                case CodeId.QRCode:
                     return BarcodeType.QRCode;
                 default:
                     return BarcodeType.UNKNOWN;
