@@ -248,7 +248,7 @@ namespace Core.ViewModel.DataService {
         /// still encodes as a full ten-byte varint.
         /// </summary>
         private static void Write(ColloScanMode value, ProtoWriter dest) {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
             ProtoWriter.WriteInt32((int)value, dest);
         }
         /// <summary>
@@ -270,7 +270,7 @@ namespace Core.ViewModel.DataService {
             if (instance.ColloIDSpecified) {
                 int tmpint = instance.ColloID;
 
-                ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmpint, dest);
             }
             if (instance.Description == null) {} else {
@@ -288,7 +288,7 @@ namespace Core.ViewModel.DataService {
                 if (tmpvalue != null) {
                     int tmpint = tmpvalue.GetValueOrDefault();
 
-                    ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpint, dest);
                 }
             }
@@ -301,7 +301,7 @@ namespace Core.ViewModel.DataService {
             if (instance.IDSpecified) {
                 int tmpint = instance.ID;
 
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmpint, dest);
             }
             if (instance.LatitudeSpecified) {
@@ -335,7 +335,7 @@ namespace Core.ViewModel.DataService {
             if (instance.MultimediaFileUploadedSpecified) {
                 bool tmpbool = instance.MultimediaFileUploaded;
 
-                ProtoWriter.WriteFieldHeader(9, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                 ProtoWriter.WriteBoolean(tmpbool, dest);
             }
             if (instance.ReferenceIDSpecified) {
@@ -344,7 +344,7 @@ namespace Core.ViewModel.DataService {
                 if (tmpvalue != null) {
                     int tmpint = tmpvalue.GetValueOrDefault();
 
-                    ProtoWriter.WriteFieldHeader(10, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpint, dest);
                 }
             }
@@ -354,7 +354,7 @@ namespace Core.ViewModel.DataService {
                 if (tmpvalue != null) {
                     int tmpint = tmpvalue.GetValueOrDefault();
 
-                    ProtoWriter.WriteFieldHeader(11, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpint, dest);
                 }
             }
@@ -384,7 +384,7 @@ namespace Core.ViewModel.DataService {
                 if (tmpvalue != null) {
                     int tmpint = tmpvalue.GetValueOrDefault();
 
-                    ProtoWriter.WriteFieldHeader(15, WireType.Varint, dest);
+                    ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(tmpint, dest);
                 }
             }
@@ -581,7 +581,7 @@ namespace Core.ViewModel.DataService {
             if (instance.NumberSpecified) {
                 int tmpint = instance.Number;
 
-                ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(tmpint, dest);
             }
         }

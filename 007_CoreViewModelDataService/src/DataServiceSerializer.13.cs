@@ -1,6 +1,4 @@
-using Core.ViewModel.DataModel;
 using Core.ViewModel.DataService;
-using Core.ViewModel.SystemModel;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using System;
@@ -60,7 +58,7 @@ namespace Core.ViewModel.DataService
                             // Passing null means every element is a fresh instance from the
                             // matching Read overload. Elements are not merged into existing
                             // entries, and a null element is never added here.
-                            AccountingRecordSubType instance = Read(null, source);
+                            AccountingRecordSubType instance = Read((AccountingRecordSubType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -83,7 +81,7 @@ namespace Core.ViewModel.DataService
                             List<CarrierG> obj = list3;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            CarrierG instance = Read(null, source);
+                            CarrierG instance = Read((CarrierG)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -103,7 +101,7 @@ namespace Core.ViewModel.DataService
                             List<CarrierRelation> obj = list5;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            CarrierRelation instance = Read(null, source);
+                            CarrierRelation instance = Read((CarrierRelation)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -123,7 +121,7 @@ namespace Core.ViewModel.DataService
                             List<CashOnDeliveryMeansOfPayment> obj = list7;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            CashOnDeliveryMeansOfPayment instance = Read(null, source);
+                            CashOnDeliveryMeansOfPayment instance = Read((CashOnDeliveryMeansOfPayment)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -143,7 +141,7 @@ namespace Core.ViewModel.DataService
                             List<ClientConfigNameValue> obj = list9;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            ClientConfigNameValue instance = Read(null, source);
+                            ClientConfigNameValue instance = Read((ClientConfigNameValue)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -163,7 +161,7 @@ namespace Core.ViewModel.DataService
                             List<ColloArticleLockReason> obj = list11;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            ColloArticleLockReason instance = Read(null, source);
+                            ColloArticleLockReason instance = Read((ColloArticleLockReason)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -183,7 +181,7 @@ namespace Core.ViewModel.DataService
                             List<Country> obj = list13;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            Country instance = Read(null, source);
+                            Country instance = Read((Country)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -205,7 +203,7 @@ namespace Core.ViewModel.DataService
                             BindingList<DeviceInfoSectionType> obj = list15;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            DeviceInfoSectionType item = Read(null, source);
+                            DeviceInfoSectionType item = Read((DeviceInfoSectionType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(item);
                         }
@@ -225,7 +223,7 @@ namespace Core.ViewModel.DataService
                             List<DispatchType> obj = list17;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            DispatchType instance = Read(null, source);
+                            DispatchType instance = Read((DispatchType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -245,7 +243,7 @@ namespace Core.ViewModel.DataService
                             List<InventoryInputType> obj = list19;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            InventoryInputType instance = Read(null, source);
+                            InventoryInputType instance = Read((InventoryInputType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -265,7 +263,7 @@ namespace Core.ViewModel.DataService
                             List<Language> obj = list21;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            Language instance = Read(null, source);
+                            Language instance = Read((Language)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -286,7 +284,7 @@ namespace Core.ViewModel.DataService
                             List<NumberRange> obj = list23;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            NumberRange instance = Read(null, source);
+                            NumberRange instance = Read((NumberRange)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -306,7 +304,7 @@ namespace Core.ViewModel.DataService
                             List<NumberType> obj = list25;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            NumberType instance = Read(null, source);
+                            NumberType instance = Read((NumberType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -326,7 +324,7 @@ namespace Core.ViewModel.DataService
                             List<PackageType> obj = list27;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            PackageType instance = Read(null, source);
+                            PackageType instance = Read((PackageType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -346,7 +344,7 @@ namespace Core.ViewModel.DataService
                             List<PartyType> obj = list29;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            PartyType instance = Read(null, source);
+                            PartyType instance = Read((PartyType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -366,7 +364,7 @@ namespace Core.ViewModel.DataService
                             List<Printer> obj = list31;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            Printer instance = Read(null, source);
+                            Printer instance = Read((Printer)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -386,7 +384,7 @@ namespace Core.ViewModel.DataService
                             List<ReplicationSchedule> obj = list33;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            ReplicationSchedule instance = Read(null, source);
+                            ReplicationSchedule instance = Read((ReplicationSchedule)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -407,7 +405,7 @@ namespace Core.ViewModel.DataService
                             BindingList<ResourcePackageTemplate> obj = list35;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            ResourcePackageTemplate item = Read(null, source);
+                            ResourcePackageTemplate item = Read((ResourcePackageTemplate)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(item);
                         }
@@ -428,7 +426,7 @@ namespace Core.ViewModel.DataService
                             BindingList<ResourceType> obj = list37;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            ResourceType item = Read(null, source);
+                            ResourceType item = Read((ResourceType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(item);
                         }
@@ -449,7 +447,7 @@ namespace Core.ViewModel.DataService
                             List<NumberRange> obj = list39;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            NumberRange instance = Read(null, source);
+                            NumberRange instance = Read((NumberRange)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -470,7 +468,7 @@ namespace Core.ViewModel.DataService
                             List<Status> obj = list41;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            Status instance = Read(null, source);
+                            Status instance = Read((Status)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -491,7 +489,7 @@ namespace Core.ViewModel.DataService
                             List<Status> obj = list43;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            Status instance = Read(null, source);
+                            Status instance = Read((Status)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -514,7 +512,7 @@ namespace Core.ViewModel.DataService
                                 List<Strategy> obj = list45;
                                 SubItemToken token = default(SubItemToken);
                                 token = ProtoReader.StartSubItem(source);
-                                Strategy instance = Read(null, source);
+                                Strategy instance = Read((Strategy)null, source);
                                 ProtoReader.EndSubItem(token, source);
                                 obj.Add(instance);
                             }
@@ -550,7 +548,7 @@ namespace Core.ViewModel.DataService
                             List<TransportUnit> obj = list46;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            TransportUnit instance = Read(null, source);
+                            TransportUnit instance = Read((TransportUnit)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -570,7 +568,7 @@ namespace Core.ViewModel.DataService
                             List<TransportUnitType> obj = list49;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            TransportUnitType instance = Read(null, source);
+                            TransportUnitType instance = Read((TransportUnitType)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -590,7 +588,7 @@ namespace Core.ViewModel.DataService
                             List<Unit> obj = list52;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            Unit instance = Read(null, source);
+                            Unit instance = Read((Unit)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }
@@ -610,7 +608,7 @@ namespace Core.ViewModel.DataService
                             List<User> obj = list55;
                             SubItemToken token = default(SubItemToken);
                             token = ProtoReader.StartSubItem(source);
-                            User instance = Read(null, source);
+                            User instance = Read((User)null, source);
                             ProtoReader.EndSubItem(token, source);
                             obj.Add(instance);
                         }

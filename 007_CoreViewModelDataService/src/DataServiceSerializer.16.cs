@@ -5,7 +5,7 @@ using ProtoBuf.Meta;
 
 namespace Core.ViewModel.DataService
 {
-    public sealed class DataServiceSerializer : ProtoBuf.Meta.TypeModel
+    public sealed partial class DataServiceSerializer : ProtoBuf.Meta.TypeModel
     {
         #if !NO_RUNTIME
         private static Core.ViewModel.DataService.GoodsReceiptTransaction Read(Core.ViewModel.DataService.GoodsReceiptTransaction instance, ProtoBuf.ProtoReader source)

@@ -18,7 +18,7 @@ namespace Core.ViewModel.DataService {
 			if(obj.ArticleIDSpecified)
 			{
 				int val0 = obj.ArticleID;
-				ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val0, dest);
 			}
 			string val1 = obj.ArticleName;
@@ -86,7 +86,7 @@ namespace Core.ViewModel.DataService {
 				// ID is a plain int guarded only by IDSpecified, so an ID of 0 is still written
 				// when the flag is set.
 				int val11 = obj.ID;
-				ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val11, dest);
 			}
 			string val12 = obj.InputTypeID;
@@ -113,7 +113,7 @@ namespace Core.ViewModel.DataService {
 				if(val15 != null)
 				{
 					int val16 = (int)val15.GetValueOrDefault();
-					ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Varint, dest);
+					ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val16, dest);
 				}
 			}
@@ -185,7 +185,7 @@ namespace Core.ViewModel.DataService {
 				if(val28 != null)
 				{
 					int val29 = (int)val28.GetValueOrDefault();
-					ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Varint, dest);
+					ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val29, dest);
 				}
 			}
@@ -423,20 +423,20 @@ namespace Core.ViewModel.DataService {
 					// ColloCount and ResolveColloID are nullable, so a specified null is omitted
 					// from the wire.
 					int val3 = (int)val2.GetValueOrDefault();
-					ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Varint, dest);
+					ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val3, dest);
 				}
 			}
 			if(obj.IDSpecified)
 			{
 				int val4 = obj.ID;
-				ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val4, dest);
 			}
 			if(obj.IsGateSpecified)
 			{
 				bool val5 = obj.IsGate;
-				ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(val5, dest);
 			}
 			string val6 = obj.Name;
@@ -448,7 +448,7 @@ namespace Core.ViewModel.DataService {
 			if(obj.ResolveColloSpecified)
 			{
 				bool val7 = obj.ResolveCollo;
-				ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteBoolean(val7, dest);
 			}
 			if(obj.ResolveColloIDSpecified)
@@ -457,7 +457,7 @@ namespace Core.ViewModel.DataService {
 				if(val8 != null)
 				{
 					int val9 = (int)val8.GetValueOrDefault();
-					ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Varint, dest);
+					ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val9, dest);
 				}
 			}
@@ -470,7 +470,7 @@ namespace Core.ViewModel.DataService {
 			if(obj.SortOrderSpecified)
 			{
 				int val11 = obj.SortOrder;
-				ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val11, dest);
 			}
 			string val12 = obj.StatusCurrentID;
@@ -585,7 +585,7 @@ namespace Core.ViewModel.DataService {
 			if(obj.IDSpecified)
 			{
 				int val2 = obj.ID;
-				ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val2, dest);
 			}
 			Status val3 = obj.Status;
@@ -622,7 +622,7 @@ namespace Core.ViewModel.DataService {
 				if(val7 != null)
 				{
 					int val8 = (int)val7.GetValueOrDefault();
-					ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Varint, dest);
+					ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, dest);
 					ProtoWriter.WriteInt32(val8, dest);
 				}
 			}

@@ -23,7 +23,7 @@ namespace Core.ViewModel.DataService
 			if (article.AllowDynamicColliSpecified)
 			{
 				bool val = article.AllowDynamicColli;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			// Each list element becomes its own repeated field 2 entry. An empty list writes
@@ -48,7 +48,7 @@ namespace Core.ViewModel.DataService
 				int? val = article.ArticleGroupID;
 				if (val != null)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 				}
 			}
@@ -74,25 +74,25 @@ namespace Core.ViewModel.DataService
 			if (article.BestBeforeDateRequiredSpecified)
 			{
 				bool val = article.BestBeforeDateRequired;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.BestBeforeDateRequiredOnPackingSpecified)
 			{
 				bool val = article.BestBeforeDateRequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.ChargeRequiredSpecified)
 			{
 				bool val = article.ChargeRequired;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.ChargeRequiredOnPackingSpecified)
 			{
 				bool val = article.ChargeRequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			
@@ -123,25 +123,25 @@ namespace Core.ViewModel.DataService
 			if (article.ExpirationDateRequiredSpecified)
 			{
 				bool val = article.ExpirationDateRequired;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.ExpirationDateRequiredOnPackingSpecified)
 			{
 				bool val = article.ExpirationDateRequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.HasAlternativeIdentificationSpecified)
 			{
 				bool val = article.HasAlternativeIdentification;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.HasPartsSpecified)
 			{
 				bool val = article.HasParts;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			// The ID is a plain int guarded only by its flag. An ID of 0 with the flag set is
@@ -149,7 +149,7 @@ namespace Core.ViewModel.DataService
 			if (article.IDSpecified)
 			{
 				int val = article.ID;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
 			}
 			
@@ -170,7 +170,7 @@ namespace Core.ViewModel.DataService
 				int? val = article.LocationPickID;
 				if (val != null)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 				}
 			}
@@ -225,13 +225,13 @@ namespace Core.ViewModel.DataService
 			if (article.SerialNumberRequiredSpecified)
 			{
 				bool val = article.SerialNumberRequired;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.SerialNumberRequiredOnPackingSpecified)
 			{
 				bool val = article.SerialNumberRequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.StrategyInIDSpecified)
@@ -239,7 +239,7 @@ namespace Core.ViewModel.DataService
 				int? val = article.StrategyInID;
 				if (val != null)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(28, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 				}
 			}
@@ -259,7 +259,7 @@ namespace Core.ViewModel.DataService
 				int? val = article.SystemArticlePackageTypeID;
 				if (val != null)
 				{
-					global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Varint, dest);
+					global::ProtoBuf.ProtoWriter.WriteFieldHeader(30, global::ProtoBuf.WireType.Variant, dest);
 					global::ProtoBuf.ProtoWriter.WriteInt32((int)val, dest);
 				}
 			}
@@ -286,49 +286,49 @@ namespace Core.ViewModel.DataService
 			if (article.VariantCode1RequiredSpecified)
 			{
 				bool val = article.VariantCode1Required;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(33, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.VariantCode1RequiredOnPackingSpecified)
 			{
 				bool val = article.VariantCode1RequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(34, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(34, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.VariantCode2RequiredSpecified)
 			{
 				bool val = article.VariantCode2Required;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(35, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(35, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.VariantCode2RequiredOnPackingSpecified)
 			{
 				bool val = article.VariantCode2RequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(36, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.VariantCode3RequiredSpecified)
 			{
 				bool val = article.VariantCode3Required;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(37, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.VariantCode3RequiredOnPackingSpecified)
 			{
 				bool val = article.VariantCode3RequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(38, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.VariantCode4RequiredSpecified)
 			{
 				bool val = article.VariantCode4Required;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 			if (article.VariantCode4RequiredOnPackingSpecified)
 			{
 				bool val = article.VariantCode4RequiredOnPacking;
-				global::ProtoBuf.ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.Varint, dest);
+				global::ProtoBuf.ProtoWriter.WriteFieldHeader(40, global::ProtoBuf.WireType.Variant, dest);
 				global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
 			}
 		}

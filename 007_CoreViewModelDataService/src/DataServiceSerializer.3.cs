@@ -1,7 +1,6 @@
 namespace Core.ViewModel.DataService {
   using global::System;
   using global::System.Collections.Generic;
-  using global::Mobile.Core.ViewModel.Base;
   
   public sealed partial class DataServiceSerializer : global::ProtoBuf.Meta.TypeModel {
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Core.ViewModel.Interface;
 using System.Security.Cryptography;
 using ProtoBuf;
 using ProtoBuf.Serializers;

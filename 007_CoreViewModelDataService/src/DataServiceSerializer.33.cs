@@ -1,15 +1,15 @@
 namespace Core.ViewModel.DataService {
     public sealed partial class DataServiceSerializer : ProtoBuf.Meta.TypeModel {
-        private static void Write(Core.ViewModel.TransportPackageTypeTraded item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.TransportPackageTypeTraded item, ProtoBuf.ProtoWriter writer)
         {
             // The exact-type check means a subclass of TransportPackageTypeTraded cannot be
             // serialized through this path. The model carries no subtype field numbers, so
             // ThrowUnexpectedSubtype raises an exception instead of silently dropping the derived
             // members.
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.TransportPackageTypeTraded))
+            if (type != typeof(Core.ViewModel.DataService.TransportPackageTypeTraded))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.TransportPackageTypeTraded), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.TransportPackageTypeTraded), type);
             }
             // String fields are written only when they are non-null. An empty string is still
             // written, as a header followed by a zero length, so null and empty can be told apart
@@ -60,7 +60,7 @@ namespace Core.ViewModel.DataService {
         /// the stream keep their current values, including their Specified flags, so passing an
         /// existing item merges the stream into it.
         /// </summary>
-        private static Core.ViewModel.TransportPackageTypeTraded Read(Core.ViewModel.TransportPackageTypeTraded item, ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.TransportPackageTypeTraded Read(Core.ViewModel.DataService.TransportPackageTypeTraded item, ProtoBuf.ProtoReader reader)
         {
             int fieldNumber;
             // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends
@@ -77,11 +77,11 @@ namespace Core.ViewModel.DataService {
                             // so the reader knows this object while its fields are being filled.
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTraded created = new Core.ViewModel.TransportPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportPackageTypeTraded created = new Core.ViewModel.DataService.TransportPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportPackageTypeTraded target = item;
+                            Core.ViewModel.DataService.TransportPackageTypeTraded target = item;
                             // A string that is read never replaces an existing value with null.
                             // The null check keeps a previous value, in line with the merge
                             // behaviour.
@@ -96,11 +96,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTraded created = new Core.ViewModel.TransportPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportPackageTypeTraded created = new Core.ViewModel.DataService.TransportPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportPackageTypeTraded target = item;
+                            Core.ViewModel.DataService.TransportPackageTypeTraded target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -112,7 +112,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTraded created = new Core.ViewModel.TransportPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportPackageTypeTraded created = new Core.ViewModel.DataService.TransportPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -126,7 +126,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTraded created = new Core.ViewModel.TransportPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportPackageTypeTraded created = new Core.ViewModel.DataService.TransportPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -138,7 +138,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTraded created = new Core.ViewModel.TransportPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportPackageTypeTraded created = new Core.ViewModel.DataService.TransportPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -153,7 +153,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTraded created = new Core.ViewModel.TransportPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportPackageTypeTraded created = new Core.ViewModel.DataService.TransportPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -169,7 +169,7 @@ namespace Core.ViewModel.DataService {
             // field at its default. Callers therefore never receive null from this method.
             if (item == null)
             {
-                Core.ViewModel.TransportPackageTypeTraded created = new Core.ViewModel.TransportPackageTypeTraded();
+                Core.ViewModel.DataService.TransportPackageTypeTraded created = new Core.ViewModel.DataService.TransportPackageTypeTraded();
                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                 item = created;
             }
@@ -179,12 +179,12 @@ namespace Core.ViewModel.DataService {
         /// The field numbers for this type are independent of those in TransportPackageTypeTraded:
         /// here field 1 is the varint Anzahl and field 2 is the ID string.
         /// </summary>
-        private static void Write(Core.ViewModel.TransportPackageTypeTradedInfo item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.TransportPackageTypeTradedInfo item, ProtoBuf.ProtoWriter writer)
         {
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.TransportPackageTypeTradedInfo))
+            if (type != typeof(Core.ViewModel.DataService.TransportPackageTypeTradedInfo))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.TransportPackageTypeTradedInfo), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.TransportPackageTypeTradedInfo), type);
             }
             // AnzahlSpecified gates the count in the same way as the quantities above. A count of
             // 0 is sent only when the flag is set.
@@ -206,7 +206,7 @@ namespace Core.ViewModel.DataService {
         /// This follows the same merge and lazy-creation rules as the other readers. A field-1
         /// payload sets both Anzahl and AnzahlSpecified.
         /// </summary>
-        private static Core.ViewModel.TransportPackageTypeTradedInfo Read(Core.ViewModel.TransportPackageTypeTradedInfo item, ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.TransportPackageTypeTradedInfo Read(Core.ViewModel.DataService.TransportPackageTypeTradedInfo item, ProtoBuf.ProtoReader reader)
         {
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -217,7 +217,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTradedInfo created = new Core.ViewModel.TransportPackageTypeTradedInfo();
+                                Core.ViewModel.DataService.TransportPackageTypeTradedInfo created = new Core.ViewModel.DataService.TransportPackageTypeTradedInfo();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -229,11 +229,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTradedInfo created = new Core.ViewModel.TransportPackageTypeTradedInfo();
+                                Core.ViewModel.DataService.TransportPackageTypeTradedInfo created = new Core.ViewModel.DataService.TransportPackageTypeTradedInfo();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportPackageTypeTradedInfo target = item;
+                            Core.ViewModel.DataService.TransportPackageTypeTradedInfo target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -245,7 +245,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportPackageTypeTradedInfo created = new Core.ViewModel.TransportPackageTypeTradedInfo();
+                                Core.ViewModel.DataService.TransportPackageTypeTradedInfo created = new Core.ViewModel.DataService.TransportPackageTypeTradedInfo();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -256,7 +256,7 @@ namespace Core.ViewModel.DataService {
             }
             if (item == null)
             {
-                Core.ViewModel.TransportPackageTypeTradedInfo created = new Core.ViewModel.TransportPackageTypeTradedInfo();
+                Core.ViewModel.DataService.TransportPackageTypeTradedInfo created = new Core.ViewModel.DataService.TransportPackageTypeTradedInfo();
                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                 item = created;
             }
@@ -267,12 +267,12 @@ namespace Core.ViewModel.DataService {
         /// here is ShipmentID and TransportID moves to field 6. The two messages are therefore not
         /// interchangeable on the wire, even though their leading fields match.
         /// </summary>
-        private static void Write(Core.ViewModel.TransportShipmentPackageTypeTraded item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.TransportShipmentPackageTypeTraded item, ProtoBuf.ProtoWriter writer)
         {
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.TransportShipmentPackageTypeTraded))
+            if (type != typeof(Core.ViewModel.DataService.TransportShipmentPackageTypeTraded))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.TransportShipmentPackageTypeTraded), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.TransportShipmentPackageTypeTraded), type);
             }
             string text = item.PackageTypeID;
             if (!(text == null))
@@ -318,7 +318,7 @@ namespace Core.ViewModel.DataService {
         /// This follows the same merge rules. Field 5 fills ShipmentID and field 6 fills
         /// TransportID, matching the writer above.
         /// </summary>
-        private static Core.ViewModel.TransportShipmentPackageTypeTraded Read(Core.ViewModel.TransportShipmentPackageTypeTraded item, ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.TransportShipmentPackageTypeTraded Read(Core.ViewModel.DataService.TransportShipmentPackageTypeTraded item, ProtoBuf.ProtoReader reader)
         {
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -329,11 +329,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportShipmentPackageTypeTraded target = item;
+                            Core.ViewModel.DataService.TransportShipmentPackageTypeTraded target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -345,11 +345,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportShipmentPackageTypeTraded target = item;
+                            Core.ViewModel.DataService.TransportShipmentPackageTypeTraded target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -361,7 +361,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -373,7 +373,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -385,7 +385,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -397,7 +397,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -409,7 +409,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -420,7 +420,7 @@ namespace Core.ViewModel.DataService {
             }
             if (item == null)
             {
-                Core.ViewModel.TransportShipmentPackageTypeTraded created = new Core.ViewModel.TransportShipmentPackageTypeTraded();
+                Core.ViewModel.DataService.TransportShipmentPackageTypeTraded created = new Core.ViewModel.DataService.TransportShipmentPackageTypeTraded();
                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                 item = created;
             }
@@ -430,12 +430,12 @@ namespace Core.ViewModel.DataService {
         /// A status carries both a numeric ID (field 3) and a string StatusID (field 7). Each is
         /// written independently according to its own presence rule.
         /// </summary>
-        private static void Write(Core.ViewModel.TransportStatus item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.TransportStatus item, ProtoBuf.ProtoWriter writer)
         {
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.TransportStatus))
+            if (type != typeof(Core.ViewModel.DataService.TransportStatus))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.TransportStatus), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.TransportStatus), type);
             }
             // A bool is written as a varint of 0 or 1, and only when DeletedSpecified is set. A
             // Deleted value of false with the flag set is still sent.
@@ -490,7 +490,7 @@ namespace Core.ViewModel.DataService {
         /// This follows the same merge rules as the other readers. The date in field 6 uses the BCL
         /// helper, and the remaining fields are plain strings and varints.
         /// </summary>
-        private static Core.ViewModel.TransportStatus Read(Core.ViewModel.TransportStatus item, ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.TransportStatus Read(Core.ViewModel.DataService.TransportStatus item, ProtoBuf.ProtoReader reader)
         {
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -501,7 +501,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -514,11 +514,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportStatus target = item;
+                            Core.ViewModel.DataService.TransportStatus target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -530,7 +530,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -542,11 +542,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportStatus target = item;
+                            Core.ViewModel.DataService.TransportStatus target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -558,11 +558,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportStatus target = item;
+                            Core.ViewModel.DataService.TransportStatus target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -574,7 +574,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -588,11 +588,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportStatus target = item;
+                            Core.ViewModel.DataService.TransportStatus target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -604,7 +604,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -615,7 +615,7 @@ namespace Core.ViewModel.DataService {
             }
             if (item == null)
             {
-                Core.ViewModel.TransportStatus created = new Core.ViewModel.TransportStatus();
+                Core.ViewModel.DataService.TransportStatus created = new Core.ViewModel.DataService.TransportStatus();
                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                 item = created;
             }
@@ -625,12 +625,12 @@ namespace Core.ViewModel.DataService {
         /// This writer differs from the others by using nullable members (AllowSortOnPick, Mileage)
         /// alongside Specified flags, and by nesting a TransportUnitType message in field 6.
         /// </summary>
-        private static void Write(Core.ViewModel.TransportUnit item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.TransportUnit item, ProtoBuf.ProtoWriter writer)
         {
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.TransportUnit))
+            if (type != typeof(Core.ViewModel.DataService.TransportUnit))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.TransportUnit), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.TransportUnit), type);
             }
             // Field 1 is written only when the Specified flag is set and the nullable also holds a
             // value. If the flag is true but the value is null, nothing is written, and the reader
@@ -676,7 +676,7 @@ namespace Core.ViewModel.DataService {
                     ProtoBuf.BclHelpers.WriteDecimal(amount, writer);
                 }
             }
-            Core.ViewModel.TransportUnitType unitType = item.TransportUnitType;
+            Core.ViewModel.DataService.TransportUnitType unitType = item.TransportUnitType;
             if (!(unitType == null))
             {
                 // Field 6 with wire type String gives the header byte 6*8+2 = 50 (0x32), followed
@@ -703,7 +703,7 @@ namespace Core.ViewModel.DataService {
         /// This follows the same merge rules. Field 6 is the only field here that recurses into
         /// another reader.
         /// </summary>
-        private static Core.ViewModel.TransportUnit Read(Core.ViewModel.TransportUnit item, ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.TransportUnit Read(Core.ViewModel.DataService.TransportUnit item, ProtoBuf.ProtoReader reader)
         {
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -714,7 +714,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -729,11 +729,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportUnit target = item;
+                            Core.ViewModel.DataService.TransportUnit target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -745,7 +745,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -757,11 +757,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportUnit target = item;
+                            Core.ViewModel.DataService.TransportUnit target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -773,7 +773,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -788,22 +788,22 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportUnit target = item;
+                            Core.ViewModel.DataService.TransportUnit target = item;
                             // The vehicle's current type, if any, is passed into the nested Read,
                             // so the incoming fields are merged into that instance rather than
                             // replacing it. A type that is already set keeps any field that the
                             // stream does not carry.
-                            Core.ViewModel.TransportUnitType existingType = item.TransportUnitType;
+                            Core.ViewModel.DataService.TransportUnitType existingType = item.TransportUnitType;
                             // The nested Read must run between StartSubItem and EndSubItem. The
                             // token limits the reader to the sub-message's length, so the nested
                             // loop stops at its end instead of consuming the vehicle's remaining
                             // fields.
                             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
-                            Core.ViewModel.TransportUnitType readType = Core.ViewModel.DataService.DataServiceSerializer.Read(existingType, reader);
+                            Core.ViewModel.DataService.TransportUnitType readType = Core.ViewModel.DataService.DataServiceSerializer.Read(existingType, reader);
                             ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             // With the Read shown here, readType is never null, because it creates
                             // an instance when none was passed in. The check only matters if that
@@ -818,11 +818,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportUnit target = item;
+                            Core.ViewModel.DataService.TransportUnit target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -834,7 +834,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -845,7 +845,7 @@ namespace Core.ViewModel.DataService {
             }
             if (item == null)
             {
-                Core.ViewModel.TransportUnit created = new Core.ViewModel.TransportUnit();
+                Core.ViewModel.DataService.TransportUnit created = new Core.ViewModel.DataService.TransportUnit();
                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                 item = created;
             }
@@ -855,12 +855,12 @@ namespace Core.ViewModel.DataService {
         /// This is the nested vehicle type. It is serialized on its own and also inside
         /// TransportUnit field 6, so changing its field numbers affects both uses.
         /// </summary>
-        private static void Write(Core.ViewModel.TransportUnitType item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.TransportUnitType item, ProtoBuf.ProtoWriter writer)
         {
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.TransportUnitType))
+            if (type != typeof(Core.ViewModel.DataService.TransportUnitType))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.TransportUnitType), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.TransportUnitType), type);
             }
             if (item.IDSpecified)
             {
@@ -888,7 +888,7 @@ namespace Core.ViewModel.DataService {
         /// When this reader is called from the TransportUnit reader, the loop ends at the sub-item
         /// boundary rather than at the end of the stream.
         /// </summary>
-        private static Core.ViewModel.TransportUnitType Read(Core.ViewModel.TransportUnitType item, ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.TransportUnitType Read(Core.ViewModel.DataService.TransportUnitType item, ProtoBuf.ProtoReader reader)
         {
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -899,7 +899,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnitType created = new Core.ViewModel.TransportUnitType();
+                                Core.ViewModel.DataService.TransportUnitType created = new Core.ViewModel.DataService.TransportUnitType();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -911,7 +911,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnitType created = new Core.ViewModel.TransportUnitType();
+                                Core.ViewModel.DataService.TransportUnitType created = new Core.ViewModel.DataService.TransportUnitType();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -923,11 +923,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnitType created = new Core.ViewModel.TransportUnitType();
+                                Core.ViewModel.DataService.TransportUnitType created = new Core.ViewModel.DataService.TransportUnitType();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.TransportUnitType target = item;
+                            Core.ViewModel.DataService.TransportUnitType target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -939,7 +939,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.TransportUnitType created = new Core.ViewModel.TransportUnitType();
+                                Core.ViewModel.DataService.TransportUnitType created = new Core.ViewModel.DataService.TransportUnitType();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -950,7 +950,7 @@ namespace Core.ViewModel.DataService {
             }
             if (item == null)
             {
-                Core.ViewModel.TransportUnitType created = new Core.ViewModel.TransportUnitType();
+                Core.ViewModel.DataService.TransportUnitType created = new Core.ViewModel.DataService.TransportUnitType();
                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                 item = created;
             }
@@ -960,12 +960,12 @@ namespace Core.ViewModel.DataService {
         /// All three members are strings. Each one is written only when it is non-null, and an
         /// object whose strings are all null produces a zero-length message.
         /// </summary>
-        private static void Write(Core.ViewModel.Unit item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.Unit item, ProtoBuf.ProtoWriter writer)
         {
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.Unit))
+            if (type != typeof(Core.ViewModel.DataService.Unit))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.Unit), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.Unit), type);
             }
             string text = item.ID;
             if (!(text == null))
@@ -991,7 +991,7 @@ namespace Core.ViewModel.DataService {
         /// This follows the same merge rules as the other readers. A zero-length message yields a
         /// new Unit with all strings null.
         /// </summary>
-        private static Core.ViewModel.Unit Read(Core.ViewModel.Unit item, ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.Unit Read(Core.ViewModel.DataService.Unit item, ProtoBuf.ProtoReader reader)
         {
             int fieldNumber;
             while ((fieldNumber = reader.ReadFieldHeader()) > 0)
@@ -1002,11 +1002,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.Unit created = new Core.ViewModel.Unit();
+                                Core.ViewModel.DataService.Unit created = new Core.ViewModel.DataService.Unit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.Unit target = item;
+                            Core.ViewModel.DataService.Unit target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -1018,11 +1018,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.Unit created = new Core.ViewModel.Unit();
+                                Core.ViewModel.DataService.Unit created = new Core.ViewModel.DataService.Unit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.Unit target = item;
+                            Core.ViewModel.DataService.Unit target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -1034,11 +1034,11 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.Unit created = new Core.ViewModel.Unit();
+                                Core.ViewModel.DataService.Unit created = new Core.ViewModel.DataService.Unit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
-                            Core.ViewModel.Unit target = item;
+                            Core.ViewModel.DataService.Unit target = item;
                             string text = reader.ReadString();
                             if (text != null)
                             {
@@ -1050,7 +1050,7 @@ namespace Core.ViewModel.DataService {
                         {
                             if (item == null)
                             {
-                                Core.ViewModel.Unit created = new Core.ViewModel.Unit();
+                                Core.ViewModel.DataService.Unit created = new Core.ViewModel.DataService.Unit();
                                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                                 item = created;
                             }
@@ -1061,7 +1061,7 @@ namespace Core.ViewModel.DataService {
             }
             if (item == null)
             {
-                Core.ViewModel.Unit created = new Core.ViewModel.Unit();
+                Core.ViewModel.DataService.Unit created = new Core.ViewModel.DataService.Unit();
                 ProtoBuf.ProtoReader.NoteObject(created, reader);
                 item = created;
             }
@@ -1071,12 +1071,12 @@ namespace Core.ViewModel.DataService {
         /// The seven string fields come first, and the repeated role messages follow in field 8.
         /// Readers accept any field order, but this writer always emits them in this sequence.
         /// </summary>
-        private static void Write(Core.ViewModel.User item, ProtoBuf.ProtoWriter writer)
+        private static void Write(Core.ViewModel.DataService.User item, ProtoBuf.ProtoWriter writer)
         {
             System.Type type = ((System.Object)item).GetType();
-            if (type != typeof(Core.ViewModel.User))
+            if (type != typeof(Core.ViewModel.DataService.User))
             {
-                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.User), type);
+                ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.User), type);
             }
             string text = item.Firstname;
             if (!(text == null))
@@ -1123,13 +1123,13 @@ namespace Core.ViewModel.DataService {
             // Roles go out as a repeated field 8, with one header and one length-prefixed
             // sub-message per element, in list order. An empty list and a null list both produce
             // no bytes, so a reader cannot tell them apart.
-            global::System.Collections.Generic.List<Core.ViewModel.UsersInRole> roles = item.UsersInRoleList;
+            global::System.Collections.Generic.List<Core.ViewModel.DataService.UsersInRole> roles = item.UsersInRoleList;
             if (!(roles == null))
             {
                 // Each element is passed to the UsersInRole writer through its own sub-item token.
                 // The token has to be closed before the next header is written, or the lengths of
                 // the nested messages would overlap.
-                foreach (Core.ViewModel.UsersInRole role in roles)
+                foreach (Core.ViewModel.DataService.UsersInRole role in roles)
                 {
                     ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, writer);
                     ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(((System.Object)role), writer);

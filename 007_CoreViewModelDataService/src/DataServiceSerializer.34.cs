@@ -127,7 +127,7 @@ namespace Core.ViewModel.DataService
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
                                 // Each element is decoded with a null instance, so every list
                                 // entry is a fresh object and never merges into an existing one.
-                                UsersInRole __value = Read(null, reader);
+                                UsersInRole __value = Read((UsersInRole)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 __list.Add(__value);
                             } while (reader.TryReadFieldHeader(fieldNumber));
@@ -303,7 +303,7 @@ namespace Core.ViewModel.DataService
                             {
                                 List<RoleContentPanel> __list = oldValue;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                RoleContentPanel __value = Read(null, reader);
+                                RoleContentPanel __value = Read((RoleContentPanel)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 __list.Add(__value);
                             } while (reader.TryReadFieldHeader(fieldNumber));
@@ -331,7 +331,7 @@ namespace Core.ViewModel.DataService
                             {
                                 List<RoleUseCase> __list = oldValue;
                                 SubItemToken token = ProtoReader.StartSubItem(reader);
-                                RoleUseCase __value = Read(null, reader);
+                                RoleUseCase __value = Read((RoleUseCase)null, reader);
                                 ProtoReader.EndSubItem(token, reader);
                                 __list.Add(__value);
                             } while (reader.TryReadFieldHeader(fieldNumber));

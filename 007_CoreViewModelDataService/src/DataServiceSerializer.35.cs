@@ -648,7 +648,7 @@ namespace Core.ViewModel.DataService
 			// values, so renumbering XColloScanMode does not change the format. Read below must
 			// keep the same table. Example: Cumulative goes out as tag byte 0x08 (field 1 << 3,
 			// varint) followed by 0x02.
-			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+			ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 			switch (value)
 			{
 			case XColloScanMode.Unscanned:
@@ -708,7 +708,7 @@ namespace Core.ViewModel.DataService
 			if (value.IDSpecified)
 			{
 				int val = value.ID;
-				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}
 			string valRef = value.Name;
@@ -791,7 +791,7 @@ namespace Core.ViewModel.DataService
 			return knownTypes.TryGetValue(type, out key) ? key : -1;
 		}
 		
-		protected internal override void Serialize(int key, object value, ProtoWriter dest)
+		protected override void Serialize(int key, object value, ProtoWriter dest)
 		{
 			// The key comes from GetKeyImpl. The cast in each case throws if value is not the type
 			// registered under that key. A key with no case writes nothing and raises no error.

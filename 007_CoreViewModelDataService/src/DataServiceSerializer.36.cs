@@ -1,5 +1,4 @@
 #pragma warning disable 1591, 0612, 0618
-using Core.ViewModel.DataService.ProtoBuf;
 using ProtoBuf.Meta;
 using ProtoBuf;
 namespace Core.ViewModel.DataService {
@@ -9,7 +8,7 @@ namespace Core.ViewModel.DataService {
     /// The key numbering is positional, so inserting or reordering a case shifts every later key
     /// and makes existing streams decode into the wrong type.
     /// </summary>
-    protected internal object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader source) {
       // Each case casts value to the exact type for its key. A non-null value of another type
       // throws InvalidCastException, and a null value is passed through to Read unchanged.
       switch (key) {

@@ -4,7 +4,6 @@ using Core.ViewModel;
 using Core.ViewModel.DataService;
 using System.Windows.Forms;
 
-using OpenNETCF.Drawing;
 
 namespace Core.ViewModel
 {

@@ -7,7 +7,6 @@ using Core.Base;
 using Core.ViewModel.DataService;
 using Core.ViewModel.DataService.DeviceExtension;
 using Core.ViewModel.DataService.DeviceExtension.GPSTracker;
-using Core.ViewModel.Exchange;
 namespace Core.ViewModel
 {
     public class DataStoreTaskManagerTaskReachedEventArgs : EventArgs

@@ -42,7 +42,7 @@ namespace Core.ViewModel
         /// <summary>
         /// Both strings are trimmed first, so " abc " equals "ABC". Null equals only null.
         /// </summary>
-        public static bool EqualsIgnoreCase(string s1, string s2)
+        public static bool EqualsIgnoreCase(this string s1, string s2)
         {
             return string.Equals(!String.IsNullOrEmpty(s1) ? s1.Trim() : s1, !String.IsNullOrEmpty(s2) ? s2.Trim() : s2, StringComparison.CurrentCultureIgnoreCase);
         }
@@ -55,7 +55,7 @@ namespace Core.ViewModel
              return items.Contains(item);
         }
 
-        public static string DecimalToString(decimal? inputNumber)
+        public static string DecimalToString(this decimal? inputNumber)
         {
             return DecimalToString(inputNumber, 2);
         }
@@ -65,7 +65,7 @@ namespace Core.ViewModel
         /// with 2 places gives "3", and 2.5 gives "2.50". Rounding is to even, so 0.125 gives
         /// "0.12".
         /// </summary>
-        public static string DecimalToString(decimal? inputNumber, uint fractionalPart)
+        public static string DecimalToString(this decimal? inputNumber, uint fractionalPart)
         {
             if(inputNumber == null) { 
                 return "";

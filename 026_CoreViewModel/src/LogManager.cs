@@ -15,6 +15,7 @@ using OpenNETCF.Diagnostics;
 #endif
 
 #if NETFX
+using System.IO.Compression;
 #endif
 
 namespace Core.ViewModel
@@ -49,7 +50,7 @@ namespace Core.ViewModel
     /// </summary>
     public static void StartPerformanceLogging()
     {
-      if (!Base.ConfigurationBase.IsDebugMode)
+      if (!Core.Base.ConfigurationBase.IsDebugMode)
         return;
 
       if(!_isLoggingStarted)
@@ -110,9 +111,9 @@ namespace Core.ViewModel
       }
     }
 
-    public static void UploadLogs(DateTime? minDate)
+    public static void UploadLogs(DateTime? minDate = null)
     {
-      var loggingDirectory = new DirectoryInfo(Base.LogManagerBase.LoggingPath);
+      var loggingDirectory = new DirectoryInfo(Core.Base.LogManagerBase.LoggingPath);
       if (!loggingDirectory.Exists)
       {
         loggingDirectory.Create();

@@ -5,7 +5,7 @@ namespace Core.ViewModel
     using System.Runtime.CompilerServices;
     using System.Text.RegularExpressions;
     using System.Windows.Forms;
-    using Base;
+    using Core.Base;
     using DataService.Wcf;
 
     /// <summary>

@@ -3,7 +3,7 @@ namespace Core.ViewModel
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Base;
+    using Core.Base;
     using DataService;
 
     /// <summary>

@@ -11,7 +11,7 @@ namespace Core.ViewModel
 	/// Pages query results; CurrentPage is always clamped to 1..NumberOfPages, and NextQueryPage
 	/// lets a caller set the page without triggering another query.
 	/// </summary>
-	public class VMListBase : VMBase, IPageable, IQueryable
+	public class VMListBase : VMBase, IPageable, Core.Base.IQueryable
 	{
 		#region private 
 

@@ -2,7 +2,6 @@ using Core.Base;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core.ViewModel.DataService.Wcf.Responses.Http;
 
 namespace Core.ViewModel
 {

@@ -7,7 +7,6 @@ namespace Core.ViewModel {
     using System.Reflection;
     using System.Security.Cryptography;
     using System.Threading;
-    using Microsoft.WindowsCE.Forms;
     using Core.Base;
     using Core.Resource;
     using Core.ViewModel;

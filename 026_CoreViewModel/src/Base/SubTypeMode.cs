@@ -6,6 +6,7 @@ namespace Core.ViewModel.Base
     public enum SubTypeMode
     {
         Collo,
-        Shipment
+        Shipment,
+        Colli = Collo
     }
 }

@@ -5,7 +5,6 @@ using System.Linq;
 using Core.Base;
 using Core.Resource;
 using Core.ViewModel.DataService;
-using Core.ViewModel.Providers;
 
 namespace Core.ViewModel.Base
 {
@@ -553,7 +552,7 @@ namespace Core.ViewModel.Base
                 ColloScan result = DataServiceClient.ColloScanIndependent(Session.Current.ID, number, Collo, out _ShipmentInfoReturn, mode, false);
 				// Shows the carrier service warning when the result has a color code, unless the
 				// client config suppresses it.
-				if (result != null && !string.IsNullOrEmpty(result.CarrierServiceColorCode) && !Core.Base.Configuration.IsClientConfigSet(ClientConfigNames.MobileShippingUSCSupressCarrierServiceWarning))
+				if (result != null && !string.IsNullOrEmpty(result.CarrierServiceColorCode) && !Configuration.IsClientConfigSet(ClientConfigNames.MobileShippingUSCSupressCarrierServiceWarning))
 				{
 					SoundManager.PlayIncoming();
 					ShowMessageBox("Service", result.CarrierServiceName, 20, result.CarrierServiceColorCode, System.Windows.Forms.MessageBoxButtons.OK, true, true);

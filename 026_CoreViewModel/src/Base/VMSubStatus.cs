@@ -1,7 +1,6 @@
 using Core.Base;
 using Core.Resource;
 using Core.ViewModel.DataService;
-using Core.ViewModel.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Core.ViewModel.ServiceModel.Interfaces;
 using ProtoBuf;
 
 

@@ -8,7 +8,7 @@ namespace Core.ViewModel.DataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [ProtoBuf.ProtoContractAttribute(InferTagFromName=true)]
-    public partial class Inventory : GenericModel, System.ComponentModel.INotifyPropertyChanged {
+    public partial class Inventory {
         [System.NonSerializedAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -1272,7 +1272,7 @@ namespace Core.ViewModel.DataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [ProtoBuf.ProtoContractAttribute(InferTagFromName=true)]
-    public partial class WarehouseTransportRecord : object, System.ComponentModel.INotifyPropertyChanged {
+    public partial class WarehouseTransportRecord {
         [System.NonSerializedAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
@@ -1286,7 +1286,7 @@ namespace Core.ViewModel.DataService {
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [ProtoBuf.ProtoContractAttribute(InferTagFromName=true)]
-    public partial class Question : System.ComponentModel.INotifyPropertyChanged {
+    public partial class Question {
         [System.NonSerializedAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         [System.Xml.Serialization.XmlIgnoreAttribute()]

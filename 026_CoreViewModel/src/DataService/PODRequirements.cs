@@ -17,5 +17,22 @@ namespace Core.ViewModel.DataService
         PictureNeeded = 32,
         PackageTypeScan = 64,
         ShipmentReturn = 128,
+        // The names the callers use for the same requirements.
+        ShipmentReceiverSignature = ReceiverCleartext,
+        Name = ReceiverCleartext,
+        RecipientName = ReceiverCleartext,
+        Cleartext = ReceiverCleartext,
+        ShipmentReceiverSignatureDigital = SignatureDigital,
+        DigitalSignature = SignatureDigital,
+        ShipmentDeliveryNoteSignature = SignatureDeliverynote,
+        Signature = SignatureDeliverynote,
+        PhysicalSignature = SignatureDeliverynote,
+        SignaturePhysical = SignatureDeliverynote,
+        ShipmentPhoto = PictureNeeded,
+        Photo = PictureNeeded,
+        POD_GeoTracking = GeoPositionCheck,
+        PackageType = PackageTypeScan,
+        Package = PackageTypeScan,
+        HasGoodsReturned = ShipmentReturn,
     }
 }

@@ -17,5 +17,15 @@ namespace Core.ViewModel.DataService
         PictureNeeded = 32,
         PackageTypeScan = 64,
         ShipmentReturn = 128,
+        // The names the callers use for the same requirements.
+        ShipmentReceiverSignature = ReceiverCleartext,
+        ReceiverCleartextRequired = ReceiverCleartext,
+        ShipmentReceiverSignatureDigital = SignatureDigital,
+        DigitalSignature = SignatureDigital,
+        DigitalSignatureRequired = SignatureDigital,
+        Signature = SignatureDeliverynote,
+        ShipmentPhoto = PictureNeeded,
+        PackageTypeRequired = PackageTypeScan,
+        Scan = ColloScan,
     }
 }

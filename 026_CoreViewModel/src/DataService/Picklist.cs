@@ -18,7 +18,7 @@ namespace Core.ViewModel.DataService
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [ProtoContractAttribute(InferTagFromName=true)]
-    public class Picklist : Core.ViewModel.DataService.ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
+    public class Picklist : ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
 		
 		private string descriptionField;
 		

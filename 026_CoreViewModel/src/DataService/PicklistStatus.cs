@@ -18,7 +18,7 @@ namespace Core.ViewModel.DataService
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [ProtoContractAttribute(InferTagFromName=true)]
-    public class PicklistStatus : Core.ViewModel.DataService.ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
+    public class PicklistStatus : ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
 		
 		private string descriptionField;
 		

@@ -18,7 +18,7 @@ namespace Core.ViewModel.DataService
 	[System.ComponentModel.DesignerCategoryAttribute("code")]
 	[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [ProtoContractAttribute(InferTagFromName=true)]
-    public class ResourcePackageInstance : Core.ViewModel.DataService.ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
+    public class ResourcePackageInstance : ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
 		
 		private int idField;
 		

@@ -4,17 +4,13 @@ namespace Core.ViewModel.DataService {
     using System;
     using System.CodeDom.Compiler;
     using System.Web.Services.Protocols;
-    using OpenNETCF.Web.Services2;
     using System.Xml;
     using System.ComponentModel;
     using System.ServiceModel;
     using System.ServiceModel.Dispatcher;
     using System.ServiceModel.Description;
     using System.ServiceModel.Channels;
-    using OpenNETCF.ServiceModel.Configuration;
     using System.ServiceModel.Configuration;
-    using OpenNETCF.Runtime.Serialization;
-    using OpenNETCF.ServiceModel;
     
     
     [GeneratedCodeAttribute("NetCFSvcUtil", "3.5.0.0")]

@@ -1511,13 +1511,13 @@ namespace Core.ViewModel.DataService
             get
             {
                 string shipmentInfo = "";
-                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     shipmentInfo += this.OUUnloadingPointAddress.Name1.PadRight(15, ' ').Substring(0, 15).Trim() + Environment.NewLine;
                     shipmentInfo += this.OUUnloadingPointAddress.AddressLine1.PadRight(28, ' ').Substring(0, 28).Trim() + " " + this.OUUnloadingPointAddress.HouseNumber + Environment.NewLine;
                     shipmentInfo += (!String.IsNullOrEmpty(this.OUUnloadingPointAddress.CountryID) ? this.OUUnloadingPointAddress.CountryID + "-" : "") + this.OUUnloadingPointAddress.PostalCode + " " + this.OUUnloadingPointAddress.City.PadRight(10, ' ').Substring(0, 10).Trim() + Environment.NewLine;
                 }
-                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Pickup)
+                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     shipmentInfo += Resource.Common.Field_ShipmentLoadingPoint + " ";
                     shipmentInfo += this.OULoadingPointAddress.Name1.PadRight(20, ' ').Substring(0, 20).Trim() + Environment.NewLine;
@@ -1547,7 +1547,7 @@ namespace Core.ViewModel.DataService
                 if (this.OUShipperAddress != null && Core.Base.ConfigurationBase.ClientID == 30)
                 {
                     shipmentInfo += Resource.Common.Field_ShipmentShipper + " ";
-                    if (this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                    if (this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                     {
                         shipmentInfo += this.OUShipperAddress.Name1.PadRight(10, ' ').Substring(0, 10).Trim() + ", ";
                         shipmentInfo += ((!String.IsNullOrEmpty(this.OUShipperAddress.CountryID) ? this.OUShipperAddress.CountryID + "-" : "") + this.OUShipperAddress.PostalCode + " " + this.OUShipperAddress.City).PadRight(10, ' ').Substring(0, 10).Trim() + Environment.NewLine;
@@ -1561,7 +1561,7 @@ namespace Core.ViewModel.DataService
                 }
 
                 if (this.OUShipperAddress != null && Core.Base.ConfigurationBase.ClientID == 2250
-                  && this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                  && this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
 
                     shipmentInfo += Resource.Common.Field_ShipmentShipper + " ";
@@ -1571,7 +1571,7 @@ namespace Core.ViewModel.DataService
                 }
 
 
-                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     if (Core.Base.ConfigurationBase.ClientID != 110)
                         shipmentInfo += Resource.Common.Field_ShipmentReceiver + " ";
@@ -1591,7 +1591,7 @@ namespace Core.ViewModel.DataService
                     if (Core.Base.ConfigurationBase.ClientID == 40161)
                         shipmentInfo += String.IsNullOrEmpty(this.OURecipientContactPerson) ? this.OURecipientAddress.Tel1 : this.OURecipientContactPerson;
                 }
-                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Pickup)
+                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     if (Core.Base.ConfigurationBase.ClientID == 2100 && this.OUUnloadingPointAddress != null)
                         shipmentInfo += Resource.Common.Field_ShipmentReceiver + " " + (!String.IsNullOrEmpty(this.OUUnloadingPointAddress.CountryID) ? this.OUUnloadingPointAddress.CountryID + "-" : "") + this.OUUnloadingPointAddress.PostalCode + " " + this.OUUnloadingPointAddress.Name1.PadRight(15, ' ').Substring(0, 15).Trim() + Environment.NewLine;
@@ -1640,10 +1640,10 @@ namespace Core.ViewModel.DataService
             {
                 if (this.ShipmentStatusCurrent != null)
                 {
-                    if (this.RoutingTypeID == (int)ShipmentRoutingType.Pickup
+                    if (this.RoutingTypeID == (int)RoutingTypeE.Pickup
                         && DataCacheManager.Current.ShipmentStatusPickupCompletedList.Contains(this.ShipmentStatusCurrent.StatusID))
                         return true;
-                    else if (this.RoutingTypeID == (int)ShipmentRoutingType.Delivery
+                    else if (this.RoutingTypeID == (int)RoutingTypeE.Delivery
                         && DataCacheManager.Current.ShipmentStatusDeliveryCompletedList.Contains(this.ShipmentStatusCurrent.StatusID))
                         return true;
                 }
@@ -1660,7 +1660,7 @@ namespace Core.ViewModel.DataService
             {
                 string shipmentData = "";
 
-                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     shipmentData += this.OUUnloadingPointAddress.Name1 + " " + this.OUUnloadingPointAddress.Name2 + Environment.NewLine;
                     shipmentData += this.OUUnloadingPointAddress.AddressLine1 + " " + this.OUUnloadingPointAddress.AddressLine2 + Environment.NewLine;
@@ -1668,7 +1668,7 @@ namespace Core.ViewModel.DataService
                     shipmentData += !String.IsNullOrEmpty(this.OUUnloadingPointAddress.Tel1) ? this.OUUnloadingPointAddress.Tel1 + Environment.NewLine : "";
                     shipmentData += !String.IsNullOrEmpty(this.OURecipientContactPerson) ? this.OURecipientContactPerson + Environment.NewLine : "";
                 }
-                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Pickup)
+                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     shipmentData += this.OULoadingPointAddress.Name1 + " " + this.OULoadingPointAddress.Name2 + Environment.NewLine;
                     shipmentData += this.OULoadingPointAddress.AddressLine1 + " " + this.OULoadingPointAddress.AddressLine2 + Environment.NewLine;
@@ -1694,7 +1694,7 @@ namespace Core.ViewModel.DataService
                 shipmentData += this.OUFreightPayerAddress.Name1 + Environment.NewLine;
 
 
-                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     if (this.OULoadingPointAddress != null)
                         shipmentData += Resource.Common.Field_ShipmentShipper + " " + this.OULoadingPointAddress.CountryID + "-" + this.OULoadingPointAddress.PostalCode + " " + this.OULoadingPointAddress.Name1 + Environment.NewLine;
@@ -1707,7 +1707,7 @@ namespace Core.ViewModel.DataService
                     shipmentData += !String.IsNullOrEmpty(this.OURecipientContactPerson) ? this.OURecipientContactPerson + Environment.NewLine : "";
                     shipmentData += this.NumberOfColliToDeliver + Resource.Common.Field_Cll + ": " + this.DeliveryInstruction + Environment.NewLine;
                 }
-                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Pickup)
+                else if (this.OULoadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     if (this.OUUnloadingPointAddress != null)
                         shipmentData += Resource.Common.Field_ShipmentReceiver + " " + this.OUUnloadingPointAddress.CountryID + "-" + this.OUUnloadingPointAddress.PostalCode + " " + this.OUUnloadingPointAddress.Name1 + Environment.NewLine;
@@ -1742,7 +1742,7 @@ namespace Core.ViewModel.DataService
                 }
 
 
-                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     shipmentInfo += Resource.Common.Field_ShipmentReceiver + " ";
                     shipmentInfo += this.OUUnloadingPointAddress.Name1.PadRight(20, ' ').Substring(0, 15).Trim() + Environment.NewLine;
@@ -1931,7 +1931,7 @@ namespace Core.ViewModel.DataService
         {
             get
             {
-                if (this.RoutingTypeID == (int)ShipmentRoutingType.Delivery)
+                if (this.RoutingTypeID == (int)RoutingTypeE.Delivery)
                     return NumberOfColliToDeliver ?? 0;
                 else
                     return NumberOfColliToPick ?? 0;

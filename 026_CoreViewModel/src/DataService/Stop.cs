@@ -200,9 +200,9 @@ namespace Core.ViewModel.DataService
                         // delivery shipments against the delivery-completed list. Other routing
                         // types never count.
                         if (s.ShipmentStatusCurrent != null &&
-                            (s.RoutingTypeID == (int)RoutingTypeCode.Pickup &&
+                            (s.RoutingTypeID == (int)RoutingTypeE.Pickup &&
                                DataCacheManager.Current.ShipmentStatusPickupCompletedList.Contains(s.ShipmentStatusCurrent.StatusID) ||
-                            s.RoutingTypeID == (int)RoutingTypeCode.Delivery &&
+                            s.RoutingTypeID == (int)RoutingTypeE.Delivery &&
                                DataCacheManager.Current.ShipmentStatusDeliveryCompletedList.Contains(s.ShipmentStatusCurrent.StatusID)))
                             return true;
                         else
@@ -263,7 +263,7 @@ namespace Core.ViewModel.DataService
         {
             get 
             {
-                if (CurrentShipment != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                if (CurrentShipment != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     return true;
                 }
@@ -278,7 +278,7 @@ namespace Core.ViewModel.DataService
             {
                 // Requires a delivery current shipment and at least one shipment that asks for
                 // ShipmentReturn.
-                if (CurrentShipment != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Delivery && ValidatePODRequirements(PODRequirements.ShipmentReturn))
+                if (CurrentShipment != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Delivery && ValidatePODRequirements(PODRequirements.ShipmentReturn))
                 {
                     return true;
                 }
@@ -292,7 +292,7 @@ namespace Core.ViewModel.DataService
         {
             get
             {
-                if (CurrentShipment != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Pickup)
+                if (CurrentShipment != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     return true;
                 }
@@ -438,7 +438,7 @@ namespace Core.ViewModel.DataService
                 if (_TransportShipmentPackageTypeTradedList == null)
                 {
                     _TransportShipmentPackageTypeTradedList = new List<TransportShipmentPackageTypeTraded>();
-                    foreach (Resource.PackageType pt in DataCacheManager.Current.PackageTypeList.FindAll(pt => pt.Reuseable == true).OrderBy(x => x.SortOrder))
+                    foreach (DataService.PackageType pt in DataCacheManager.Current.PackageTypeList.FindAll(pt => pt.Reuseable == true).OrderBy(x => x.SortOrder))
                     {
                         _TransportShipmentPackageTypeTradedList.Add(new TransportShipmentPackageTypeTraded()
                         {
@@ -477,7 +477,7 @@ namespace Core.ViewModel.DataService
                 if (_TransportShipmentPackageTypeTradedList == null)
                 {
                     _TransportShipmentPackageTypeTradedList = new List<TransportShipmentPackageTypeTraded>();
-                    foreach (Resource.PackageType pt in DataCacheManager.Current.PackageTypeList.FindAll(pt => pt.Reuseable == true))
+                    foreach (DataService.PackageType pt in DataCacheManager.Current.PackageTypeList.FindAll(pt => pt.Reuseable == true))
                     {
                         _TransportShipmentPackageTypeTradedList.Add(new TransportShipmentPackageTypeTraded()
                         {
@@ -553,11 +553,11 @@ namespace Core.ViewModel.DataService
                             s += " " + Resource.Common.Field_WithDamage;
                         }
                     }
-                    else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                    else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                     {
                         s = s + Resource.Common.Field_Not + " " + Resource.Common.Field_Delivered + " " + CurrentShipment.ShipmentStatusCurrent.StatusData;
                     }
-                    else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Pickup)
+                    else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                     {
                         s = s + Resource.Common.Field_Not + " " + Resource.Common.Field_PickedUp + " " + CurrentShipment.ShipmentStatusCurrent.StatusData;
                     }
@@ -680,11 +680,11 @@ namespace Core.ViewModel.DataService
 
                     foreach (Shipment shp in ShipmentList)
                     {
-                        if (shp.RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                        if (shp.RoutingTypeID == (int)RoutingTypeE.Delivery)
                         {
                             result = result + shp.NumberOfColliToDeliver + "C: " + shp.DeliveryInstruction + System.Environment.NewLine;
                         }
-                        else if (shp.RoutingTypeID == (int)RoutingTypeCode.Pickup)
+                        else if (shp.RoutingTypeID == (int)RoutingTypeE.Pickup)
                         {
                             result = result + shp.NumberOfColliToPick + "C: " + shp.PickupInstruction + System.Environment.NewLine;
                         }
@@ -754,7 +754,7 @@ namespace Core.ViewModel.DataService
                 {
                     return "";
                 }
-                if (CurrentShipment.OUUnloadingPointAddress != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                if (CurrentShipment.OUUnloadingPointAddress != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     adresse = adresse + Resource.Common.Field_ShipmentReceiver + " ";
                     // Padding to 50 first lets Substring cut short values without throwing. Names
@@ -763,7 +763,7 @@ namespace Core.ViewModel.DataService
                     adresse = adresse + CurrentShipment.OUUnloadingPointAddress.AddressLine1.PadRight(50, ' ').Substring(0, 28) + System.Environment.NewLine;
                     adresse = adresse + CurrentShipment.OUUnloadingPointAddress.CountryID + "-" + CurrentShipment.OUUnloadingPointAddress.PostalCode + " " + CurrentShipment.OUUnloadingPointAddress.City.PadRight(20, ' ').Substring(0, 20) + System.Environment.NewLine;
                 }
-                else if (CurrentShipment.OULoadingPointAddress != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Pickup)
+                else if (CurrentShipment.OULoadingPointAddress != null && CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     adresse = adresse + Resource.Common.Field_ShipmentReceiver + " ";
                     adresse = adresse + CurrentShipment.OULoadingPointAddress.Name1.PadRight(50, ' ').Substring(0, 20) + System.Environment.NewLine;
@@ -819,7 +819,7 @@ namespace Core.ViewModel.DataService
                     daten += CurrentShipment.Damaged ? System.Environment.NewLine + Resource.SystemMessage.Message_ShipmentDamaged : "";
                     if (CurrentShipment.IsDeliveryAppointment)
                     {
-                        if (CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                        if (CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                         {
                             // With both window ends, a time range is added on a new line. With
                             // only one end, it is added on the same line with a from or until
@@ -856,13 +856,13 @@ namespace Core.ViewModel.DataService
                 }
 
                 Decimal? gross = null;
-                if (CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                if (CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     // Delivery sums gross weight and pickup sums planned pickup weight. Null
                     // weights are skipped, and a total of 0 hides the weight.
                     gross = ShipmentList.Sum(s => s.GrossWeight);
                 }
-                else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Pickup)
+                else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     gross = ShipmentList.Sum(s => s.PickupWeightPlaned);
                 }
@@ -912,7 +912,7 @@ namespace Core.ViewModel.DataService
                                 daten += sendungen[0].Damaged ? System.Environment.NewLine + Resource.SystemMessage.Message_ShipmentDamaged : "";
                                 if (sendungen[0].IsDeliveryAppointment)
                                 {
-                                    if (sendungen[0].RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                                    if (sendungen[0].RoutingTypeID == (int)RoutingTypeE.Delivery)
                                     {
                                         if (sendungen[0].DeliveryDateTimeFrom != null)
                                         {
@@ -973,11 +973,11 @@ namespace Core.ViewModel.DataService
                     }
                 }
                 Decimal? gross = null;
-                if (CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Delivery)
+                if (CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                 {
                     gross = ShipmentList.Sum(s => s.GrossWeight);
                 }
-                else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Pickup)
+                else if (CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     gross = ShipmentList.Sum(s => s.PickupWeightPlaned);
                 }
@@ -1048,7 +1048,7 @@ namespace Core.ViewModel.DataService
         {
             get
             {
-                if (this.CurrentShipment.RoutingTypeID == (int)RoutingTypeCode.Pickup)
+                if (this.CurrentShipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                 {
                     object[] data = new object[13];
                     // Fixed-width layout: each time is padded to 6 characters, and a missing time

@@ -10,8 +10,6 @@ namespace Core.ViewModel.DataService {
     using System.Linq;
     using System.Linq.Expressions;
     using System.ComponentModel;
-    using InTheHand.Net;
-    using InTheHand.Net.Sockets;
     
     
     /// <remarks/>

@@ -5,8 +5,6 @@ namespace Core.ViewModel.DataService {
     using System.Collections.Generic;
     using System.ServiceModel;
     using System.ComponentModel;
-    using Core.Model;
-    using NetCFServiceReference;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("NetCFSvcUtil", "3.5.0.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using MobileApp.Model;
 #endif
 using ProtoBuf;
-using Core.ViewModel.Service;
 
 namespace Core.ViewModel.DataService
 {
@@ -21,16 +20,16 @@ namespace Core.ViewModel.DataService
     {
 
         /// <remarks/>
-        Scan,
+        Unscanned,
 
         /// <remarks/>
-        CreateNewCollo,
+        Single,
 
         /// <remarks/>
-        Save,
+        Cumulative,
 
         /// <remarks/>
-        ReDispatch,
+        Overscanned,
 
     }
     #endregion

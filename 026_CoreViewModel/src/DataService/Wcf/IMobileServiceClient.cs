@@ -5,12 +5,8 @@ namespace Core.ViewModel.DataService.Wcf
     using System.Collections.Generic;
     using System.ServiceModel;
     using System.ServiceModel.Dispatcher;
-    using Core.Entities;
 
-    using Core.Entities.Core;
     using Core.ViewModel.DataService;
-    using Core.Base.Data;
-    using Core.Entities.WarehouseManagement;
 
     [ServiceContract(Name = "IMobileServiceClient")]
     public interface IMobileServiceClient

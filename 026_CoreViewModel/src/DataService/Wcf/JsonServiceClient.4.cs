@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Linq;
-using Microsoft.WindowsCE.Forms;
 
 namespace Core.ViewModel.DataService.Wcf
 {

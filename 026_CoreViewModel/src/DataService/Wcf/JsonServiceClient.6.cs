@@ -5,10 +5,8 @@ namespace Core.ViewModel.DataService.Wcf {
     using System.Linq;
     using System.Windows.Forms;
     using Newtonsoft.Json;
-    using Core.ViewModel.DataService.Wcf.RequestItems;
-    using Core.ViewModel.DataService.Wcf.PublishItems;
     
-    public class JsonServiceClient : IMobileServiceClient
+    public partial class JsonServiceClient : IMobileServiceClient
     {
 
         #region OfflineCommissioning

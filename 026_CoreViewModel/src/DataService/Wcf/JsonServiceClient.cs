@@ -2,7 +2,6 @@ namespace Core.ViewModel.DataService.Wcf
 {
   using System;
   using System.Collections.Generic;
-  using Model.Transfer;
 
   public partial class JsonServiceClient : IMobileServiceClient
   {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization.Json;
 using System.Windows.Forms;
-using Core.ViewModel.Resource;
 
 namespace Core.ViewModel.DataService.Wcf
 {

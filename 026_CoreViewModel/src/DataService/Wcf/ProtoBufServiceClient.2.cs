@@ -6,13 +6,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO.Compression;
 using Newtonsoft.Json;
-using Norretia.Database;
 using System.Xml.Serialization;
-using Norretia.Mobile.Core.BaseObjects;
-using Norretia.Mobile.Core.Archive;
 using Core.ViewModel.DataService;
 using Core.ViewModel.DataService.Wcf;
-using Core.ViewModel.WcfContract;
 
 namespace Core.ViewModel.DataService.Wcf
 {
@@ -31,10 +27,10 @@ namespace Core.ViewModel.DataService.Wcf
 			// The type is passed explicitly rather than taken from the value, so a null value
 			// still has a declared type.
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("newSession", newSession, typeof(Norretia.Mobile.Core.BaseObjects.Session), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("newSession", newSession, typeof(Session), WcfParameterDirection.In));
 
 
-			Session result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Session>
+			Session result = Handler.CallService<Session>
 				("SessionUpdate",
 				parameterList);
 			return result;
@@ -63,10 +59,10 @@ namespace Core.ViewModel.DataService.Wcf
 			// Out entries start with a null value. The explicit type argument is the only type
 			// information they carry until the call fills them. They sit between the In entries in
 			// the same order as the method signature.
-			parameterList.Add(new WcfParameter("orgUnitList", null, typeof(List<Norretia.Mobile.Core.BaseObjects.OrgUnit>), WcfParameterDirection.Out));
-			parameterList.Add(new WcfParameter("orgUnitSelected", null, typeof(Norretia.Mobile.Core.BaseObjects.OrgUnit), WcfParameterDirection.Out));
-			parameterList.Add(new WcfParameter("transport", null, typeof(Norretia.Mobile.Core.BaseObjects.Transport), WcfParameterDirection.Out));
-			parameterList.Add(new WcfParameter("relation", null, typeof(Norretia.Mobile.Core.BaseObjects.Relation), WcfParameterDirection.Out));
+			parameterList.Add(new WcfParameter("orgUnitList", null, typeof(List<OrgUnit>), WcfParameterDirection.Out));
+			parameterList.Add(new WcfParameter("orgUnitSelected", null, typeof(OrgUnit), WcfParameterDirection.Out));
+			parameterList.Add(new WcfParameter("transport", null, typeof(Transport), WcfParameterDirection.Out));
+			parameterList.Add(new WcfParameter("relation", null, typeof(Relation), WcfParameterDirection.Out));
 			parameterList.Add(new WcfParameter("iccid", iccid, typeof(System.String), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("imsi", imsi, typeof(System.String), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("platformManufacturer", platformManufacturer, typeof(System.String), WcfParameterDirection.In));
@@ -80,7 +76,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("product", product, typeof(System.String), WcfParameterDirection.In));
 
 
-			Session result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Session>
+			Session result = Handler.CallService<Session>
 				("UserProofLogin",
 				parameterList);
 			// These reads depend on CallService writing each server-returned value into the Value
@@ -100,7 +96,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
 
 
-			List<ReplicationSchedule> result = Handler.CallService<List<Norretia.Mobile.Core.BaseObjects.ReplicationSchedule>>
+			List<ReplicationSchedule> result = Handler.CallService<List<ReplicationSchedule>>
 				("ReplicationGetScheduleList",
 				parameterList);
 			return result;
@@ -112,7 +108,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
 
 
-			List<Replication> result = Handler.CallService<List<Norretia.Mobile.Core.BaseObjects.Replication>>
+			List<Replication> result = Handler.CallService<List<Replication>>
 				("ReplicationGetDataForDevice",
 				parameterList);
 			return result;
@@ -122,7 +118,7 @@ namespace Core.ViewModel.DataService.Wcf
 		{
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("replication", replication, typeof(Norretia.Mobile.Core.BaseObjects.Replication), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("replication", replication, typeof(Replication), WcfParameterDirection.In));
 
 
 			int result = Handler.CallService<System.Int32>
@@ -171,7 +167,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("shipmentNumber", shipmentNumber, typeof(System.String), WcfParameterDirection.In));
 
 
-			Shipment result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Shipment>
+			Shipment result = Handler.CallService<Shipment>
 				("ShipmentLoadDeliveryFastEntryDetails",
 				parameterList);
 			return result;
@@ -181,7 +177,7 @@ namespace Core.ViewModel.DataService.Wcf
 		{
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("shipment", shipment, typeof(Norretia.Mobile.Core.BaseObjects.Shipment), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("shipment", shipment, typeof(Shipment), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("isDamaged", isDamaged, typeof(System.Boolean), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("damageSubStatusID", damageSubStatusID, typeof(System.Int32), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("damageDescription", damageDescription, typeof(System.String), WcfParameterDirection.In));
@@ -197,7 +193,7 @@ namespace Core.ViewModel.DataService.Wcf
 		{
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("shipment", shipment, typeof(Norretia.Mobile.Core.BaseObjects.Shipment), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("shipment", shipment, typeof(Shipment), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("isDamaged", isDamaged, typeof(System.Boolean), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("damageSubStatusID", damageSubStatusID, typeof(System.Int32), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("damageDescription", damageDescription, typeof(System.String), WcfParameterDirection.In));
@@ -236,7 +232,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("groupName", groupName, typeof(System.String), WcfParameterDirection.In));
 
 
-			Shipment result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Shipment>
+			Shipment result = Handler.CallService<Shipment>
 				("ShipmentGetDataFromFileExchange",
 				parameterList);
 			return result;
@@ -293,7 +289,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
 
 
-			List<Shipment> result = Handler.CallService<List<Norretia.Mobile.Core.BaseObjects.Shipment>>
+			List<Shipment> result = Handler.CallService<List<Shipment>>
 				("ShipmentGetListWithoutSDS",
 				parameterList);
 			return result;
@@ -309,7 +305,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("shipmentNumber", shipmentNumber, typeof(System.String), WcfParameterDirection.In));
 
 
-			Shipment result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Shipment>
+			Shipment result = Handler.CallService<Shipment>
 				("ShipmentLoadDetails",
 				parameterList);
 			return result;
@@ -323,7 +319,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("shipmentNumber", shipmentNumber, typeof(System.String), WcfParameterDirection.In));
 
 
-			Shipment result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Shipment>
+			Shipment result = Handler.CallService<Shipment>
 				("ColloUnloadingScanLookupShipment",
 				parameterList);
 			return result;
@@ -337,7 +333,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("stati", stati, typeof(System.String), WcfParameterDirection.In));
 
 
-			List<ShipmentSummary> result = Handler.CallService<List<Norretia.Mobile.Core.BaseObjects.ShipmentSummary>>
+			List<ShipmentSummary> result = Handler.CallService<List<ShipmentSummary>>
 				("GetInfoOverStatiToShipmentSummary",
 				parameterList);
 			return result;
@@ -347,14 +343,14 @@ namespace Core.ViewModel.DataService.Wcf
 		{
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("transport", transport, typeof(Norretia.Mobile.Core.BaseObjects.Transport), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("transport", transport, typeof(Transport), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("relationID", relationID, typeof(System.Nullable<System.Int32>), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("relationName", relationName, typeof(System.String), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("relationThirdPartyID", relationThirdPartyID, typeof(System.String), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("includeResourcePackageInstance", includeResourcePackageInstance, typeof(System.Boolean), WcfParameterDirection.In));
 
 
-			Transport result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Transport>
+			Transport result = Handler.CallService<Transport>
 				("TransportCreateFromRelation",
 				parameterList);
 			return result;
@@ -364,12 +360,12 @@ namespace Core.ViewModel.DataService.Wcf
 		{
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("transport", transport, typeof(Norretia.Mobile.Core.BaseObjects.Transport), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("transport", transport, typeof(Transport), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("includeResourcePackageInstance", includeResourcePackageInstance, typeof(System.Boolean), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("mode", mode, typeof(System.String), WcfParameterDirection.In));
 
 
-			Transport result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Transport>
+			Transport result = Handler.CallService<Transport>
 				("TransportGetByNumber",
 				parameterList);
 			return result;
@@ -379,12 +375,12 @@ namespace Core.ViewModel.DataService.Wcf
 		{
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("transport", transport, typeof(Norretia.Mobile.Core.BaseObjects.Transport), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("transport", transport, typeof(Transport), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("sendDataToDevice", sendDataToDevice, typeof(System.Boolean), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("includeResourcePackageInstance", includeResourcePackageInstance, typeof(System.Boolean), WcfParameterDirection.In));
 
 
-			Transport result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Transport>
+			Transport result = Handler.CallService<Transport>
 				("TransportPreparation",
 				parameterList);
 			return result;
@@ -410,7 +406,7 @@ namespace Core.ViewModel.DataService.Wcf
 		{
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("transport", transport, typeof(Norretia.Mobile.Core.BaseObjects.Transport), WcfParameterDirection.In));
+			parameterList.Add(new WcfParameter("transport", transport, typeof(Transport), WcfParameterDirection.In));
 
 
 			Handler.CallService
@@ -427,7 +423,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("searchString", searchString, typeof(System.String), WcfParameterDirection.In));
 
 
-			List<Transport> result = Handler.CallService<List<Norretia.Mobile.Core.BaseObjects.Transport>>
+			List<Transport> result = Handler.CallService<List<Transport>>
 				("TransportGetListForLoadUnloadScan",
 				parameterList);
 			return result;
@@ -443,7 +439,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("statusID", statusID, typeof(System.String), WcfParameterDirection.In));
 
 
-			List<TransportPackageTypeTradedInfo> result = Handler.CallService<List<Norretia.Mobile.Core.BaseObjects.TransportPackageTypeTradedInfo>>
+			List<TransportPackageTypeTradedInfo> result = Handler.CallService<List<TransportPackageTypeTradedInfo>>
 				("PackageTypeGetListByTransport",
 				parameterList);
 			return result;
@@ -454,10 +450,10 @@ namespace Core.ViewModel.DataService.Wcf
 			List<WcfParameter> parameterList = new List<WcfParameter>();
 			parameterList.Add(new WcfParameter("sessionID", sessionID, typeof(System.String), WcfParameterDirection.In));
 			parameterList.Add(new WcfParameter("transportID", transportID, typeof(System.Int32), WcfParameterDirection.In));
-			parameterList.Add(new WcfParameter("colloList", null, typeof(List<Norretia.Mobile.Core.BaseObjects.LORRILIAOnlineColloInfo>), WcfParameterDirection.Out));
+			parameterList.Add(new WcfParameter("colloList", null, typeof(List<LORRILIAOnlineColloInfo>), WcfParameterDirection.Out));
 
 
-			List<LORRILIAOnlineShipmentInfo> result = Handler.CallService<List<Norretia.Mobile.Core.BaseObjects.LORRILIAOnlineShipmentInfo>>
+			List<LORRILIAOnlineShipmentInfo> result = Handler.CallService<List<LORRILIAOnlineShipmentInfo>>
 				("LORRILIAOnlineGetList",
 				parameterList);
 			// The colloList is only available after the call. CallService must fill the Out entry
@@ -475,7 +471,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("transportID", transportID, typeof(System.Int32), WcfParameterDirection.In));
 
 
-			LORRILIAOnlineColloInfo result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.LORRILIAOnlineColloInfo>
+			LORRILIAOnlineColloInfo result = Handler.CallService<LORRILIAOnlineColloInfo>
 				("LORRILIAColloLookup",
 				parameterList);
 			return result;
@@ -488,7 +484,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("relationID", relationID, typeof(System.Nullable<System.Int32>), WcfParameterDirection.In));
 
 
-			Transport result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Transport>
+			Transport result = Handler.CallService<Transport>
 				("TransportLinehaulGetTransport",
 				parameterList);
 			return result;
@@ -503,7 +499,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("colloNumber", colloNumber, typeof(System.String), WcfParameterDirection.In));
 
 
-			Transport result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Transport>
+			Transport result = Handler.CallService<Transport>
 				("TransportLineHaulCreateFromRelation",
 				parameterList);
 			return result;
@@ -527,7 +523,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameterList.Add(new WcfParameter("colloLoadingScanDifferenceRelationError", null, typeof(System.Int32), WcfParameterDirection.Out));
 
 
-			Collo result = Handler.CallService<Norretia.Mobile.Core.BaseObjects.Collo>
+			Collo result = Handler.CallService<Collo>
 				("TransportLineHaulLoadingScan",
 				parameterList);
 			// Unlike the reference-type reads elsewhere, this one unboxes to int. If the Out

@@ -1,12 +1,10 @@
 using System;
-using Mobile.Core.Base;
+using Core.Base;
 using System.ServiceModel.Channels;
 using System.Collections.Generic;
-using static Mobile.Core.Base.Logger;
 using System.Linq;
 using System.Security;
-using Mobile.Core.Resource;
-using OpenNETCF;
+using Core.Resource;
 using ProtoBuf;
 
 namespace Core.ViewModel.DataService.Wcf

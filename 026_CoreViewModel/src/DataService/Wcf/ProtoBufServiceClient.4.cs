@@ -2,17 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Core.Base;
-using Core.Base.Config;
-using Core.Base.Login;
-using Core.Base.Status;
-using Core.Base.Status.Data;
-using Core.Base.Status.Data.ViewModel;
-using Core.Base.Util;
 using Core.Resource;
-using Core.ViewModel.Configuration;
-using Core.ViewModel.Device;
-using Core.ViewModel.Screen;
-using Core.ViewModel.Screen.Util;
 using Newtonsoft.Json;
 using ProtoBuf;
 

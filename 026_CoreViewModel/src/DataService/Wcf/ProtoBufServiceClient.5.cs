@@ -4,7 +4,6 @@ namespace Core.ViewModel.DataService.Wcf
 	using System.Collections.Generic;
 	using System.Linq;
 
-	using Core.ViewModel.DataService.EntityFramework;
 
 	public partial class ProtoBufServiceClient: IMobileServiceClient
 	{

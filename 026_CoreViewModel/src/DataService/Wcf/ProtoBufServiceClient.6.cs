@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ServiceModel;
-using Core.ViewModel.DataService.Wcf.Packet;
 using System.IO;
 using ProtoBuf;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using Core.Base;
-using Microsoft.WindowsCE.Forms;
 using Core.ViewModel.DataService;
 
 

@@ -15,7 +15,7 @@ namespace Core.ViewModel.DataService.Wcf
 		/// Uses the non-generic CallService because the operation returns nothing. Any result or
 		/// fault is handled only by Handler.
 		/// </summary>
-		public void AvisoInsertStatus(System.String sessionID, System.Int32 avisoID, Core.ViewModel.DataService.Wcf.AvisoStatus avisoStatus)
+		public void AvisoInsertStatus(System.String sessionID, System.Int32 avisoID, Core.ViewModel.DataService.AvisoStatus avisoStatus)
 		{
 			// Each entry carries a name, a value, a declared type and a direction. The declared
 			// type is given explicitly because a null value, such as a null string or
@@ -24,7 +24,7 @@ namespace Core.ViewModel.DataService.Wcf
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
 				new WcfParameter("avisoID", avisoID, typeof(int), WcfParameterDirection.In),
-				new WcfParameter("avisoStatus", avisoStatus, typeof(Core.ViewModel.DataService.Wcf.AvisoStatus), WcfParameterDirection.In)
+				new WcfParameter("avisoStatus", avisoStatus, typeof(Core.ViewModel.DataService.AvisoStatus), WcfParameterDirection.In)
 			};
 			
 			Handler.CallService("AvisoInsertStatus", parameters);
@@ -35,7 +35,7 @@ namespace Core.ViewModel.DataService.Wcf
 		/// Returns the matching advices together with two out values. colloID may be null, and
 		/// colloNumber is taken as the service returns it.
 		/// </summary>
-		public List<Core.ViewModel.DataService.Wcf.Aviso> AvisoLookup(System.String sessionID, System.String searchString, out Nullable<int> colloID, out System.String colloNumber)
+		public List<Core.ViewModel.DataService.Aviso> AvisoLookup(System.String sessionID, System.String searchString, out Nullable<int> colloID, out System.String colloNumber)
 		{
 			var parameters = new List<WcfParameter>()
 			{
@@ -45,7 +45,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("colloNumber", null, typeof(string), WcfParameterDirection.Out)
 			};
 			
-			var result = Handler.CallService<List<Core.ViewModel.DataService.Wcf.Aviso>>("AvisoLookup", parameters);
+			var result = Handler.CallService<List<Core.ViewModel.DataService.Aviso>>("AvisoLookup", parameters);
 			// Out values are read back from the same WcfParameter objects passed to CallService,
 			// so the handler must write each result into Value. Reading the list before the call
 			// would only return the null placeholders.
@@ -55,7 +55,7 @@ namespace Core.ViewModel.DataService.Wcf
 		}
 		
 		
-		public Core.ViewModel.DataService.Wcf.Collo ColloLookup(System.String sessionID, System.String colloCode, System.Int32 shipmentID)
+		public Core.ViewModel.DataService.Collo ColloLookup(System.String sessionID, System.String colloCode, System.Int32 shipmentID)
 		{
 			var parameters = new List<WcfParameter>()
 			{
@@ -64,7 +64,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("shipmentID", shipmentID, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloLookup", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloLookup", parameters);
 			return result;
 		}
 		
@@ -73,7 +73,7 @@ namespace Core.ViewModel.DataService.Wcf
 		/// printLabel is filled only from the service response. It is null if the handler leaves
 		/// the slot untouched, so callers should test it before iterating.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.ScanStationGetDataResult ScanStationGetData(System.String sessionID, System.String colloCode, Nullable<int> printerID, out List<System.String> printLabel)
+		public Core.ViewModel.DataService.ScanStationGetDataResult ScanStationGetData(System.String sessionID, System.String colloCode, Nullable<int> printerID, out List<System.String> printLabel)
 		{
 			var parameters = new List<WcfParameter>()
 			{
@@ -83,7 +83,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("printLabel", null, typeof(List<System.String>), WcfParameterDirection.Out)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.ScanStationGetDataResult>("ScanStationGetData", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.ScanStationGetDataResult>("ScanStationGetData", parameters);
 			printLabel = parameters.Where(x => x.Name == "printLabel").Select(x => (List<System.String>)x.Value).First();
 			return result;
 		}
@@ -93,13 +93,13 @@ namespace Core.ViewModel.DataService.Wcf
 		/// Returns the service's Int32 result together with the labels to print for the given
 		/// printer. printerID may be null.
 		/// </summary>
-		public System.Int32 ScanStationSave(System.String sessionID, Core.ViewModel.DataService.Wcf.Shipment shipment, Core.ViewModel.DataService.Wcf.Collo collo, Nullable<int> printerID, out List<System.String> printLabel)
+		public System.Int32 ScanStationSave(System.String sessionID, Core.ViewModel.DataService.Shipment shipment, Core.ViewModel.DataService.Collo collo, Nullable<int> printerID, out List<System.String> printLabel)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("shipment", shipment, typeof(Core.ViewModel.DataService.Wcf.Shipment), WcfParameterDirection.In),
-				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Wcf.Collo), WcfParameterDirection.In),
+				new WcfParameter("shipment", shipment, typeof(Core.ViewModel.DataService.Shipment), WcfParameterDirection.In),
+				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Collo), WcfParameterDirection.In),
 				new WcfParameter("printerID", printerID, typeof(Nullable<int>), WcfParameterDirection.In),
 				new WcfParameter("printLabel", null, typeof(List<System.String>), WcfParameterDirection.Out)
 			};
@@ -113,19 +113,19 @@ namespace Core.ViewModel.DataService.Wcf
 		/// <summary>
 		/// Takes only the session ID and returns the Collo built by the service.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.Collo ColloInsert(System.String sessionID)
+		public Core.ViewModel.DataService.Collo ColloInsert(System.String sessionID)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloInsert", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsert", parameters);
 			return result;
 		}
 		
 		
-		public Core.ViewModel.DataService.Wcf.Collo ColloInsertWithShipmentID(System.String sessionID, System.Int32 shipmentID)
+		public Core.ViewModel.DataService.Collo ColloInsertWithShipmentID(System.String sessionID, System.Int32 shipmentID)
 		{
 			var parameters = new List<WcfParameter>()
 			{
@@ -133,7 +133,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("shipmentID", shipmentID, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloInsertWithShipmentID", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsertWithShipmentID", parameters);
 			return result;
 		}
 		
@@ -142,25 +142,25 @@ namespace Core.ViewModel.DataService.Wcf
 		/// Sends the given Collo and returns the Collo from the service, which is a separate object
 		/// from the one passed in.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.Collo ColloInsertWithData(System.String sessionID, Core.ViewModel.DataService.Wcf.Collo collo)
+		public Core.ViewModel.DataService.Collo ColloInsertWithData(System.String sessionID, Core.ViewModel.DataService.Collo collo)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Wcf.Collo), WcfParameterDirection.In)
+				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Collo), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloInsertWithData", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsertWithData", parameters);
 			return result;
 		}
 		
 		
-		public System.Int32 ColloSave(System.String sessionID, Core.ViewModel.DataService.Wcf.Collo collo)
+		public System.Int32 ColloSave(System.String sessionID, Core.ViewModel.DataService.Collo collo)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Wcf.Collo), WcfParameterDirection.In)
+				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Collo), WcfParameterDirection.In)
 			};
 			
 			var result = Handler.CallService<System.Int32>("ColloSave", parameters);
@@ -188,7 +188,7 @@ namespace Core.ViewModel.DataService.Wcf
 		/// <summary>
 		/// numberOfWarehouseLocations is sent as given, with no range check on this side.
 		/// </summary>
-		public List<Core.ViewModel.DataService.Wcf.Location> ColloFreeWarehouseLocationGetList(System.String sessionID, System.Int32 colloID, System.Int32 numberOfWarehouseLocations)
+		public List<Core.ViewModel.DataService.Location> ColloFreeWarehouseLocationGetList(System.String sessionID, System.Int32 colloID, System.Int32 numberOfWarehouseLocations)
 		{
 			var parameters = new List<WcfParameter>()
 			{
@@ -197,7 +197,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("numberOfWarehouseLocations", numberOfWarehouseLocations, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<List<Core.ViewModel.DataService.Wcf.Location>>("ColloFreeWarehouseLocationGetList", parameters);
+			var result = Handler.CallService<List<Core.ViewModel.DataService.Location>>("ColloFreeWarehouseLocationGetList", parameters);
 			return result;
 		}
 		
@@ -206,19 +206,19 @@ namespace Core.ViewModel.DataService.Wcf
 		/// The out slot shipmentInfo sits between in parameters because the list follows the
 		/// method's declaration order, with out slots kept in place.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.ColloScan ColloScanIndependent(System.String sessionID, System.String number, Core.ViewModel.DataService.Wcf.ColloScan colloScan, out System.String shipmentInfo, Core.ViewModel.DataService.Wcf.ColloScanMode mode, System.Boolean isSCN)
+		public Core.ViewModel.DataService.ColloScan ColloScanIndependent(System.String sessionID, System.String number, Core.ViewModel.DataService.ColloScan colloScan, out System.String shipmentInfo, Core.ViewModel.DataService.ColloScanMode mode, System.Boolean isSCN)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
 				new WcfParameter("number", number, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("colloScan", colloScan, typeof(Core.ViewModel.DataService.Wcf.ColloScan), WcfParameterDirection.In),
+				new WcfParameter("colloScan", colloScan, typeof(Core.ViewModel.DataService.ColloScan), WcfParameterDirection.In),
 				new WcfParameter("shipmentInfo", null, typeof(string), WcfParameterDirection.Out),
-				new WcfParameter("mode", mode, typeof(Core.ViewModel.DataService.Wcf.ColloScanMode), WcfParameterDirection.In),
+				new WcfParameter("mode", mode, typeof(Core.ViewModel.DataService.ColloScanMode), WcfParameterDirection.In),
 				new WcfParameter("isSCN", isSCN, typeof(bool), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.ColloScan>("ColloScanIndependent", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.ColloScan>("ColloScanIndependent", parameters);
 			shipmentInfo = parameters.Where(x => x.Name == "shipmentInfo").Select(x => (string)x.Value).First();
 			return result;
 		}
@@ -229,7 +229,7 @@ namespace Core.ViewModel.DataService.Wcf
 		/// needs both a placeholder entry below and a matching read after CallService, or the
 		/// compiler rejects the unassigned out.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.ColloScan ColloUnloadingScan(System.String sessionID, System.Int32 transportID, System.String number, Core.ViewModel.DataService.Wcf.ColloScan colloScan, Nullable<int> printerID, out List<System.String> printLabel, out System.String shipmentInfo, out System.String transportInfo, out System.String packageTypeInfo, Core.ViewModel.DataService.Wcf.ColloScanMode mode, Nullable<int> LocationGateID)
+		public Core.ViewModel.DataService.ColloScan ColloUnloadingScan(System.String sessionID, System.Int32 transportID, System.String number, Core.ViewModel.DataService.ColloScan colloScan, Nullable<int> printerID, out List<System.String> printLabel, out System.String shipmentInfo, out System.String transportInfo, out System.String packageTypeInfo, Core.ViewModel.DataService.ColloScanMode mode, Nullable<int> LocationGateID)
 		{
 			// Note that the key LocationGateID starts with a capital letter, unlike the other
 			// names. Lookups are exact, so the spelling must be kept as it is.
@@ -238,19 +238,19 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
 				new WcfParameter("transportID", transportID, typeof(int), WcfParameterDirection.In),
 				new WcfParameter("number", number, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("colloScan", colloScan, typeof(Core.ViewModel.DataService.Wcf.ColloScan), WcfParameterDirection.In),
+				new WcfParameter("colloScan", colloScan, typeof(Core.ViewModel.DataService.ColloScan), WcfParameterDirection.In),
 				new WcfParameter("printerID", printerID, typeof(Nullable<int>), WcfParameterDirection.In),
 				new WcfParameter("printLabel", null, typeof(List<System.String>), WcfParameterDirection.Out),
 				new WcfParameter("shipmentInfo", null, typeof(string), WcfParameterDirection.Out),
 				new WcfParameter("transportInfo", null, typeof(string), WcfParameterDirection.Out),
 				new WcfParameter("packageTypeInfo", null, typeof(string), WcfParameterDirection.Out),
-				new WcfParameter("mode", mode, typeof(Core.ViewModel.DataService.Wcf.ColloScanMode), WcfParameterDirection.In),
+				new WcfParameter("mode", mode, typeof(Core.ViewModel.DataService.ColloScanMode), WcfParameterDirection.In),
 				new WcfParameter("LocationGateID", LocationGateID, typeof(Nullable<int>), WcfParameterDirection.In)
 			};
 			
 			// Out values are assigned only after CallService returns. If the call throws, none of
 			// them are read and the exception propagates to the caller.
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.ColloScan>("ColloUnloadingScan", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.ColloScan>("ColloUnloadingScan", parameters);
 			printLabel = parameters.Where(x => x.Name == "printLabel").Select(x => (List<System.String>)x.Value).First();
 			shipmentInfo = parameters.Where(x => x.Name == "shipmentInfo").Select(x => (string)x.Value).First();
 			transportInfo = parameters.Where(x => x.Name == "transportInfo").Select(x => (string)x.Value).First();
@@ -315,26 +315,26 @@ namespace Core.ViewModel.DataService.Wcf
 		/// Works like ColloUnloadingScan but has no packageTypeInfo. It adds
 		/// differentTransportNumber as a fifth out value, which is read last.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.ColloScan ColloLoadingScan(System.String sessionID, System.Int32 transportID, System.String number, Core.ViewModel.DataService.Wcf.ColloScan colloScan, Nullable<int> printerID, out List<System.String> printLabel, out System.String shipmentInfo, out System.String transportInfo, Core.ViewModel.DataService.Wcf.ColloScanMode mode, Nullable<int> LocationGateID, out System.String differentTransportNumber)
+		public Core.ViewModel.DataService.ColloScan ColloLoadingScan(System.String sessionID, System.Int32 transportID, System.String number, Core.ViewModel.DataService.ColloScan colloScan, Nullable<int> printerID, out List<System.String> printLabel, out System.String shipmentInfo, out System.String transportInfo, Core.ViewModel.DataService.ColloScanMode mode, Nullable<int> LocationGateID, out System.String differentTransportNumber)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
 				new WcfParameter("transportID", transportID, typeof(int), WcfParameterDirection.In),
 				new WcfParameter("number", number, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("colloScan", colloScan, typeof(Core.ViewModel.DataService.Wcf.ColloScan), WcfParameterDirection.In),
+				new WcfParameter("colloScan", colloScan, typeof(Core.ViewModel.DataService.ColloScan), WcfParameterDirection.In),
 				new WcfParameter("printerID", printerID, typeof(Nullable<int>), WcfParameterDirection.In),
 				new WcfParameter("printLabel", null, typeof(List<System.String>), WcfParameterDirection.Out),
 				new WcfParameter("shipmentInfo", null, typeof(string), WcfParameterDirection.Out),
 				new WcfParameter("transportInfo", null, typeof(string), WcfParameterDirection.Out),
-				new WcfParameter("mode", mode, typeof(Core.ViewModel.DataService.Wcf.ColloScanMode), WcfParameterDirection.In),
+				new WcfParameter("mode", mode, typeof(Core.ViewModel.DataService.ColloScanMode), WcfParameterDirection.In),
 				new WcfParameter("LocationGateID", LocationGateID, typeof(Nullable<int>), WcfParameterDirection.In),
 				new WcfParameter("differentTransportNumber", null, typeof(string), WcfParameterDirection.Out)
 			};
 			
 			// The result and every out value come from this single call, so they all reflect the
 			// same service response.
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.ColloScan>("ColloLoadingScan", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.ColloScan>("ColloLoadingScan", parameters);
 			printLabel = parameters.Where(x => x.Name == "printLabel").Select(x => (List<System.String>)x.Value).First();
 			shipmentInfo = parameters.Where(x => x.Name == "shipmentInfo").Select(x => (string)x.Value).First();
 			transportInfo = parameters.Where(x => x.Name == "transportInfo").Select(x => (string)x.Value).First();
@@ -358,7 +358,7 @@ namespace Core.ViewModel.DataService.Wcf
 		/// <summary>
 		/// The three Boolean flags are forwarded unchanged. Their effect is decided by the service.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.Collo ColloRetrieve(System.String sessionID, Nullable<int> colloID, System.String colloNumber, System.Boolean checkResolveCollo, System.Boolean isRequired, System.Boolean loadStock)
+		public Core.ViewModel.DataService.Collo ColloRetrieve(System.String sessionID, Nullable<int> colloID, System.String colloNumber, System.Boolean checkResolveCollo, System.Boolean isRequired, System.Boolean loadStock)
 		{
 			var parameters = new List<WcfParameter>()
 			{
@@ -370,7 +370,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("loadStock", loadStock, typeof(bool), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloRetrieve", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloRetrieve", parameters);
 			return result;
 		}
 		
@@ -413,16 +413,16 @@ namespace Core.ViewModel.DataService.Wcf
 		/// colloList is sent as a single parameter of type List&lt;Collo&gt;. A null list is still
 		/// sent, with its declared type.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.Collo ColloConsolidateMasterLookup(System.String sessionID, System.String masterColloNumber, List<Core.ViewModel.DataService.Wcf.Collo> colloList)
+		public Core.ViewModel.DataService.Collo ColloConsolidateMasterLookup(System.String sessionID, System.String masterColloNumber, List<Core.ViewModel.DataService.Collo> colloList)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
 				new WcfParameter("masterColloNumber", masterColloNumber, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Wcf.Collo>), WcfParameterDirection.In)
+				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Collo>), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloConsolidateMasterLookup", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloConsolidateMasterLookup", parameters);
 			return result;
 		}
 		
@@ -431,18 +431,18 @@ namespace Core.ViewModel.DataService.Wcf
 		/// actual and total are non-nullable ints. The handler has to fill both slots, or the
 		/// unboxing casts below fail.
 		/// </summary>
-		public Core.ViewModel.DataService.Wcf.Collo ColloConsolidateLookup(System.String sessionID, System.String colloNumberToAdd, List<Core.ViewModel.DataService.Wcf.Collo> colloList, out System.Int32 actual, out System.Int32 total)
+		public Core.ViewModel.DataService.Collo ColloConsolidateLookup(System.String sessionID, System.String colloNumberToAdd, List<Core.ViewModel.DataService.Collo> colloList, out System.Int32 actual, out System.Int32 total)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
 				new WcfParameter("colloNumberToAdd", colloNumberToAdd, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Wcf.Collo>), WcfParameterDirection.In),
+				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Collo>), WcfParameterDirection.In),
 				new WcfParameter("actual", null, typeof(int), WcfParameterDirection.Out),
 				new WcfParameter("total", null, typeof(int), WcfParameterDirection.Out)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloConsolidateLookup", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloConsolidateLookup", parameters);
 			// The cast unboxes Value to int, so if the handler leaves this out slot null, this
 			// line throws a NullReferenceException instead of yielding zero. The same applies to
 			// total on the next line.
@@ -455,13 +455,13 @@ namespace Core.ViewModel.DataService.Wcf
 		/// <summary>
 		/// Returns the service's Int32 result for consolidating colloList into targetCollo.
 		/// </summary>
-		public System.Int32 ColloConsolidate(System.String sessionID, Core.ViewModel.DataService.Wcf.Collo targetCollo, List<Core.ViewModel.DataService.Wcf.Collo> colloList)
+		public System.Int32 ColloConsolidate(System.String sessionID, Core.ViewModel.DataService.Collo targetCollo, List<Core.ViewModel.DataService.Collo> colloList)
 		{
 			var parameters = new List<WcfParameter>()
 			{
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In),
-				new WcfParameter("targetCollo", targetCollo, typeof(Core.ViewModel.DataService.Wcf.Collo), WcfParameterDirection.In),
-				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Wcf.Collo>), WcfParameterDirection.In)
+				new WcfParameter("targetCollo", targetCollo, typeof(Core.ViewModel.DataService.Collo), WcfParameterDirection.In),
+				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Collo>), WcfParameterDirection.In)
 			};
 			
 			var result = Handler.CallService<System.Int32>("ColloConsolidate", parameters);
@@ -550,7 +550,7 @@ namespace Core.ViewModel.DataService.Wcf
 		}
 		
 		
-		public Core.ViewModel.DataService.Wcf.Collo ColloLoadDetails(System.String sessionID, System.Int32 colloID)
+		public Core.ViewModel.DataService.Collo ColloLoadDetails(System.String sessionID, System.Int32 colloID)
 		{
 			var parameters = new List<WcfParameter>()
 			{
@@ -558,7 +558,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("colloID", colloID, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Wcf.Collo>("ColloLoadDetails", parameters);
+			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloLoadDetails", parameters);
 			return result;
 		}
 	}

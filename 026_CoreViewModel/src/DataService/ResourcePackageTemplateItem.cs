@@ -1,0 +1,85 @@
+namespace Core.ViewModel.DataService {
+    using System.Xml.Serialization;
+    using System;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using ProtoBuf;
+    using Newtonsoft.Json;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NetCFSvcUtil", "3.5.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [ProtoBuf.ProtoContractAttribute(InferTagFromName=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
+    public partial class ResourcePackageTemplateItem : ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
+        
+        private int idField;
+
+        private bool idFieldSpecified;
+        
+        private int resourceTypeIDField;
+
+        private bool resourceTypeIDFieldSpecified;
+        
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=0)]
+        public int ID {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+                this.RaisePropertyChanged("ID");
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public bool IDSpecified {
+            get {
+                return this.idFieldSpecified;
+            }
+            set {
+                this.idFieldSpecified = value;
+                this.RaisePropertyChanged("IDSpecified");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(Order=1)]
+        public int ResourceTypeID {
+            get {
+                return this.resourceTypeIDField;
+            }
+            set {
+                this.resourceTypeIDField = value;
+                this.RaisePropertyChanged("ResourceTypeID");
+            }
+        }
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public bool ResourceTypeIDSpecified {
+            get {
+                return this.resourceTypeIDFieldSpecified;
+            }
+            set {
+                this.resourceTypeIDFieldSpecified = value;
+                this.RaisePropertyChanged("ResourceTypeIDSpecified");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            this.SetSpecifiedProperty(propertyName);
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}

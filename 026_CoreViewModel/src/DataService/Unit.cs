@@ -1,0 +1,68 @@
+namespace Core.ViewModel.DataService {
+    using System.Xml.Serialization;
+    using System;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using ProtoBuf;
+    using Newtonsoft.Json;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("NetCFSvcUtil", "3.5.0.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [ProtoBuf.ProtoContractAttribute(InferTagFromName=true)]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
+    public partial class Unit : ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
+        
+        private string idField;
+        
+        private string nameField;
+        
+        private string shortnameField;
+        
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=0)]
+        public string ID {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+                this.RaisePropertyChanged("ID");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=1)]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+                this.RaisePropertyChanged("Name");
+            }
+        }
+
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=2)]
+        public string Shortname {
+            get {
+                return this.shortnameField;
+            }
+            set {
+                this.shortnameField = value;
+                this.RaisePropertyChanged("Shortname");
+            }
+        }
+
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            this.SetSpecifiedProperty(propertyName);
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+}
