@@ -41,7 +41,13 @@ namespace Core.ViewModel.DataService
         InfoWarehouseLocation,
         InfoSystem,
         AllowEditArticle,
-        TaskListVisible
+        TaskListVisible,
+        ChangeArticlePackageType,
+        CollosplitWarehouse,
+        OrderGoodsIssue,
+        StockMovementArticle,
+        StockMovementCollo,
+        WarehouseLocationAssign
     }
 
     public enum ActivityStatus

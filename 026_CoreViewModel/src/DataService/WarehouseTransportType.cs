@@ -16,5 +16,8 @@ namespace Core.ViewModel.DataService
         InventoryCount = 40,
         Sort = 50,
         WorkInstruction = 100,
+        // The names the callers use for the inventory count.
+        Inventory = InventoryCount,
+        OfflineInventory = InventoryCount,
     }
 }
