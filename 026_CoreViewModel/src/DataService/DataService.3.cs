@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using Core.ViewModel.ServiceModel.Interfaces;
 using ProtoBuf;
 
 
@@ -42,7 +41,13 @@ namespace Core.ViewModel.DataService
         InfoWarehouseLocation,
         InfoSystem,
         AllowEditArticle,
-        TaskListVisible
+        TaskListVisible,
+        ChangeArticlePackageType,
+        CollosplitWarehouse,
+        OrderGoodsIssue,
+        StockMovementArticle,
+        StockMovementCollo,
+        WarehouseLocationAssign
     }
 
     public enum ActivityStatus
