@@ -1,4 +1,4 @@
-namespace Core.ViewModel
+namespace Core.Base
 {
     using System;
     using System.IO;
