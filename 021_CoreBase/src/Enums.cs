@@ -48,7 +48,8 @@ namespace Core.Base
         SCC14 = 30,
         EAN18NVE = 31,
         SSCC18 = 32,
-        QRCode = 33
+        QRCode = 33,
+        Dalvolor_Scanner = 34
     }
 
     public enum ScannerType

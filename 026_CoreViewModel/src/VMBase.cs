@@ -296,6 +296,17 @@ namespace Core.ViewModel
 
 
         /// <summary>
+        /// Shows the message box with minimum font size and an OK button
+        /// </summary>
+        /// <param name="title">The title.</param>
+        /// <param name="message">The message.</param>
+        /// <returns></returns>
+        public virtual DialogResult ShowMessageBox(string title, string message)
+        {
+            return this.ShowMessageBox(title, message, MessageBoxButtons.OK);
+        }
+
+        /// <summary>
         /// Shows the message box with minimum font size
         /// </summary>
         /// <param name="title">The title.</param>

@@ -6,7 +6,7 @@ using System.IO;
 using Core.ViewModel.DataService;
 using System.Linq;
 using System.Collections.Generic;
-using ExceptionUtils = Core.Base.ExceptionUtils;
+using ExceptionUtils = Core.ViewModel.ExceptionUtils;
 using LogManagerBase = Core.Base.LogManagerBase;
 
 
@@ -16,13 +16,13 @@ namespace Core.ViewModel.Warehousing
     /// Keeps offline inventory records and completed counting transports as XML files in one
     /// folder, and later uploads, cancels or merges them. All members do nothing in test mode.
     /// </summary>
-    public class OfflineManager : DataService.VMBase
+    public class OfflineManager : Core.ViewModel.VMBase
     {
         /// <summary>
         /// Queue folder shared by both record types. Every file in it counts toward the limits and
         /// is picked up by the upload, whatever its name.
         /// </summary>
-        public static readonly string workingPath = Path.Combine(ConfigurationBase.ApplicationDataPath, @"SendingQueue\OfflineInventory");
+        public static readonly string workingPath = Path.Combine(ConfigurationBase.ApplicationDataPath, "SendingQueue", "OfflineInventory");
 
         /// <summary>
         /// Get files in the directory

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Core.ViewModel.DataService;
 using Core.Base;
+using Core.Resource;
 
 namespace Core.ViewModel.Warehousing
 {

@@ -93,7 +93,7 @@ namespace Core.ViewModel.Warehousing
                 // Assigns the field directly, so no LocationGate change is raised and the new
                 // location has no ID until LookupLocation succeeds.
                 _LocationGate = new Location { Name = value };
-                this.RaisePropertyChanged(GetPropertyName(() => LocationgateNumber));
+                this.RaisePropertyChanged(this.GetPropertyName(() => LocationgateNumber));
             }
         }
 

@@ -13,10 +13,9 @@ namespace Core.ViewModel.Warehousing
 
         /// <summary>
         /// A quantity may be left empty, and a given value must lie within 0.0001 to 999999.
-        /// Negative input is allowed by the validator, but booking still requires a quantity above
-        /// 0.
+        /// Booking requires a quantity above 0.
         /// </summary>
-        private Core.Base.DecimalValidator _QuantityValidator = new Core.Base.DecimalValidator(allowNone: true, minValue: decimal.Parse("0.0001"), maxValue: 999999, allowNegative: true, isMethodNameVisible: true);
+        private Core.Base.DecimalValidator _QuantityValidator = new Core.Base.DecimalValidator(isRequired: false, minValue: decimal.Parse("0.0001"), maxValue: 999999);
         private readonly Core.Base.DateTimeValidator _DateTimeValidator = new Core.Base.DateTimeValidator();
         private List<Core.ViewModel.DataService.AlternativeIdentification> _AlternativeIdentificationList = new List<Core.ViewModel.DataService.AlternativeIdentification>();
         public Core.ViewModel.DataService.AlternativeIdentification _AlternativeIdentificationSelected;
@@ -506,7 +505,7 @@ namespace Core.ViewModel.Warehousing
                 if (String.IsNullOrEmpty(Location.Name))
                     return;
                 
-                Location location = DataServiceClient.LocationRetrieve(Session.Current.ID, null, Location.Name, false, full: true);
+                Location location = DataServiceClient.LocationRetrieve(Session.Current.ID, null, Location.Name, false, isInfoLoad: true);
 
                 if (location != null)
                 {

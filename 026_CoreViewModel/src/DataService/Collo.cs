@@ -51,7 +51,7 @@ namespace Core.ViewModel.DataService {
         
         private CarrierService deliveryServiceField;
         
-        private decimal heightField;
+        private System.Nullable<decimal> heightField;
 
         private bool heightFieldSpecified;
         
@@ -63,13 +63,13 @@ namespace Core.ViewModel.DataService {
 
         private bool isResolvedFieldSpecified;
         
-        private decimal lengthField;
+        private System.Nullable<decimal> lengthField;
 
         private bool lengthFieldSpecified;
         
         private System.Collections.Generic.List<int> listTransportShipmentIDField;
         
-        private decimal loadingMetreField;
+        private System.Nullable<decimal> loadingMetreField;
 
         private bool loadingMetreFieldSpecified;
         
@@ -83,7 +83,7 @@ namespace Core.ViewModel.DataService {
 
         private bool narcotigGoodFieldSpecified;
         
-        private decimal netWeightField;
+        private System.Nullable<decimal> netWeightField;
 
         private bool netWeightFieldSpecified;
         
@@ -107,7 +107,7 @@ namespace Core.ViewModel.DataService {
 
         private bool pieceCounterFieldSpecified;
         
-        private int qtyPackageTypeField;
+        private System.Nullable<int> qtyPackageTypeField;
 
         private bool qtyPackageTypeFieldSpecified;
         
@@ -133,15 +133,15 @@ namespace Core.ViewModel.DataService {
         
         private string unloadingPointAddressPostalCodeField;
         
-        private decimal volumeField;
+        private System.Nullable<decimal> volumeField;
 
         private bool volumeFieldSpecified;
         
-        private decimal weightField;
+        private System.Nullable<decimal> weightField;
 
         private bool weightFieldSpecified;
         
-        private decimal widthField;
+        private System.Nullable<decimal> widthField;
 
         private bool widthFieldSpecified;
         
@@ -394,7 +394,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=16)]
-        public decimal Height {
+        public System.Nullable<decimal> Height {
             get {
                 return this.heightField;
             }
@@ -466,7 +466,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=19)]
-        public decimal Length {
+        public System.Nullable<decimal> Length {
             get {
                 return this.lengthField;
             }
@@ -501,7 +501,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=21)]
-        public decimal LoadingMetre {
+        public System.Nullable<decimal> LoadingMetre {
             get {
                 return this.loadingMetreField;
             }
@@ -584,7 +584,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=25)]
-        public decimal NetWeight {
+        public System.Nullable<decimal> NetWeight {
             get {
                 return this.netWeightField;
             }
@@ -724,7 +724,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=33)]
-        public int QtyPackageType {
+        public System.Nullable<int> QtyPackageType {
             get {
                 return this.qtyPackageTypeField;
             }
@@ -877,7 +877,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=41)]
-        public decimal Volume {
+        public System.Nullable<decimal> Volume {
             get {
                 return this.volumeField;
             }
@@ -901,7 +901,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=42)]
-        public decimal Weight {
+        public System.Nullable<decimal> Weight {
             get {
                 return this.weightField;
             }
@@ -925,7 +925,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=43)]
-        public decimal Width {
+        public System.Nullable<decimal> Width {
             get {
                 return this.widthField;
             }

@@ -328,7 +328,7 @@ namespace Core.ViewModel.DataService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public class NumberType : ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
+    public partial class NumberType : ObjectPropertySpecified, System.ComponentModel.INotifyPropertyChanged {
         
         private int barcodeTypeIDField;
         

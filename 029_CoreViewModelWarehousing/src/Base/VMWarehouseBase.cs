@@ -1,7 +1,9 @@
+using Core.Base.Attribute;
 using Core.ViewModel.DataService;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Linq.Expressions;
 
 namespace Core.ViewModel.Warehousing.Base
 {
@@ -88,6 +90,14 @@ namespace Core.ViewModel.Warehousing.Base
 
         protected VMWarehouseBase()
         {
+        }
+
+        /// <summary>
+        /// Raises PropertyChanged for the property the lambda names.
+        /// </summary>
+        protected void RaisePropertyChanged<T>(Expression<Func<T>> property)
+        {
+            RaisePropertyChanged(this.GetPropertyName(property));
         }
 
         public bool RequirementsEnabled
