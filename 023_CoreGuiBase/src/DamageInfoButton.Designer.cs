@@ -1,21 +1,13 @@
 using System;
 using System.ComponentModel;
 using Core.Base;
-using Core.Communication;
 using Core.Controls;
 using Core.Controls.Styling;
-using Core.Controls.Utils;
 using Core.ViewModel.Base;
 using Core.ViewModel.DataService;
-using Core.ViewModel.ErrorMessage;
 using Core.ViewModel.Information;
-using Core.ViewModel.Start;
-using Core.ViewModel.Warehouse;
-using Core.Voyage;
-using DataServiceProxy;
 using Core.Resource;
 using Microsoft.WindowsMobile.Forms;
-using Core.ViewModel.Information.Circle;
 
 namespace Core.Gui.Base
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Core.Base;
 using Core.Controls;
-using Core.Gui.Common;
 using Core.Resource;
 using Core.ViewModel;
 using System.Drawing;

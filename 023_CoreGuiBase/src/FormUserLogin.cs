@@ -439,7 +439,7 @@ namespace Core.Gui.Base
             this.lblUserName.TabIndex = 6;
             this.lblUserName.TabStop = false;
             this.lblUserName.Text = "Username:";
-            this.lblUserName.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Center;
+            this.lblUserName.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblUserName.WordWrap = false;
             // 
             // lblPassword
@@ -455,7 +455,7 @@ namespace Core.Gui.Base
             this.lblPassword.TabIndex = 5;
             this.lblPassword.TabStop = false;
             this.lblPassword.Text = "Password:";
-            this.lblPassword.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Center;
+            this.lblPassword.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblPassword.WordWrap = false;
             // 
             // btnCancel
@@ -494,7 +494,7 @@ namespace Core.Gui.Base
             this.lblVersion.TabIndex = 4;
             this.lblVersion.TabStop = false;
             this.lblVersion.Text = "Version:";
-            this.lblVersion.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Center;
+            this.lblVersion.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblVersion.WordWrap = false;
             // 
             // lblVersionValue
@@ -512,7 +512,7 @@ namespace Core.Gui.Base
             this.lblVersionValue.TabIndex = 3;
             this.lblVersionValue.TabStop = false;
             this.lblVersionValue.Text = "<Version>";
-            this.lblVersionValue.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Center;
+            this.lblVersionValue.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblVersionValue.WordWrap = false;
             // 
             // lblLanguageValue
@@ -530,7 +530,7 @@ namespace Core.Gui.Base
             this.lblLanguageValue.TabIndex = 1;
             this.lblLanguageValue.TabStop = false;
             this.lblLanguageValue.Text = "<Sprache>";
-            this.lblLanguageValue.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Center;
+            this.lblLanguageValue.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblLanguageValue.WordWrap = false;
             // 
             // lblLanguage
@@ -548,7 +548,7 @@ namespace Core.Gui.Base
             this.lblLanguage.TabIndex = 2;
             this.lblLanguage.TabStop = false;
             this.lblLanguage.Text = "Sprache:";
-            this.lblLanguage.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Center;
+            this.lblLanguage.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblLanguage.WordWrap = false;
             // 
             // StatusBar
@@ -620,7 +620,7 @@ namespace Core.Gui.Base
             this.lblRelation.TabIndex = 13;
             this.lblRelation.TabStop = false;
             this.lblRelation.Text = "Tour:";
-            this.lblRelation.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Bottom;
+            this.lblRelation.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Bottom;
             this.lblRelation.WordWrap = false;
             // 
             // txtRelation
@@ -653,7 +653,7 @@ namespace Core.Gui.Base
             this.lblTransport.TabIndex = 15;
             this.lblTransport.TabStop = false;
             this.lblTransport.Text = "Transport:";
-            this.lblTransport.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Bottom;
+            this.lblTransport.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Bottom;
             this.lblTransport.WordWrap = false;
             // 
             // txtTransport
@@ -695,7 +695,7 @@ namespace Core.Gui.Base
             this.lblDestinationSystem.TabIndex = 17;
             this.lblDestinationSystem.TabStop = false;
             this.lblDestinationSystem.Text = "labelExtended1";
-            this.lblDestinationSystem.VerticalContentAlignment = Controls.Styling.VerticalAlignment.Center;            
+            this.lblDestinationSystem.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;            
             this.lblDestinationSystem.WordWrap = false;
             // 
             // FormUserLogin

@@ -681,9 +681,9 @@ namespace Core.ViewModel.Information
                     isScanSucceeded = true;
                     // For GS1-128 the article number element is staged instead of the raw data.
                     // Its length picks the symbology used to filter NumberTypeList: 13 digits give
-                    // EAN13, 14 give ITF14, and any other length gives CODE128. With no article
+                    // EAN13, 14 give EAN14, and any other length gives Code128. With no article
                     // number element the scan counts as failed.
-                    if (singleBarcode.BarcodeType == BarcodeType.GS1_128)
+                    if (singleBarcode.BarcodeType == BarcodeType.EAN128)
                     {
                         if (singleBarcode.ArticleNumber != null)
                         {
@@ -694,11 +694,11 @@ namespace Core.ViewModel.Information
                                     break;
 
                                 case 14:
-                                    this.DecodeDataForBarcode(singleBarcode.ArticleNumber, BarcodeType.ITF14);
+                                    this.DecodeDataForBarcode(singleBarcode.ArticleNumber, BarcodeType.EAN14);
                                     break;
 
                                 default:
-                                    this.DecodeDataForBarcode(singleBarcode.ArticleNumber, BarcodeType.CODE128);
+                                    this.DecodeDataForBarcode(singleBarcode.ArticleNumber, BarcodeType.Code128);
                                     break;
                             }
                         }
@@ -772,7 +772,7 @@ namespace Core.ViewModel.Information
                     // article.
                     if (!isScanSucceeded && !string.IsNullOrEmpty(singleBarcode.Data))
                     {
-                        if (singleBarcode.BarcodeType == BarcodeType.GS1_128)
+                        if (singleBarcode.BarcodeType == BarcodeType.EAN128)
                         {
                             if (singleBarcode.ArticleNumber != null)
                             {
@@ -780,7 +780,7 @@ namespace Core.ViewModel.Information
                                 // ITF14; for example, 13 digits "4006381333931" become
                                 // "04006381333931". When the article number is null nothing is
                                 // staged, yet the scan is still reported as succeeded.
-                                this.DecodeDataForBarcode(singleBarcode.ArticleNumber.PadLeft(14, '0'), BarcodeType.ITF14);
+                                this.DecodeDataForBarcode(singleBarcode.ArticleNumber.PadLeft(14, '0'), BarcodeType.EAN14);
                             }
                         }
                         else

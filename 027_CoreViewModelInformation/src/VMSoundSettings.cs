@@ -1,6 +1,5 @@
 using Core.Base;
 using Core.Resource;
-using Core.Resource.Adc;
 
 namespace Core.ViewModel.Information
 {

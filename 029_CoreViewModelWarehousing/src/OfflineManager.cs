@@ -6,7 +6,7 @@ using System.IO;
 using Core.ViewModel.DataService;
 using System.Linq;
 using System.Collections.Generic;
-using ExceptionUtils = Core.ViewModel.ExceptionUtils;
+using ExceptionUtils = Core.Base.ExceptionUtils;
 using LogManagerBase = Core.Base.LogManagerBase;
 
 

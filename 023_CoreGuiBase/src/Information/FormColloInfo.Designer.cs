@@ -52,7 +52,7 @@ namespace Core.Gui.Base.Information
             this.btnPrintOptions = new Core.Controls.ButtonExtended();
             this.btnColloNotAvailable = new Core.Controls.ButtonExtended();
             this.btnChangeLock = new Core.Controls.ButtonExtended();
-            this.btnDamagedAndInfo = new Core.Gui.Base.Information.DamageInfoButton();
+            this.btnDamagedAndInfo = new Core.Gui.Base.DamageInfoButton();
             this.SuspendLayout();
             // 
             // StatusBar

@@ -6,7 +6,6 @@ using Core.Base;
 using Core.Resource;
 using Core.ViewModel;
 using Core.ViewModel.Information;
-using Core.ViewModel.Interface;
 
 namespace Core.Gui.Base.Information
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using Core.Base;
 using Core.Resource;
 using Core.ViewModel.Information;
-using Core.Gui.Base.Common;
-using Core.Gui.Base.Navigation;
 
 namespace Core.Gui.Base.Information
 {

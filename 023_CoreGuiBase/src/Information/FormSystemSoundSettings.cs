@@ -95,7 +95,7 @@ namespace Core.Gui.Base.Information
     }
     void btnVolumeHigh_Click(object sender, EventArgs e)
     {
-      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.High);
+      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.HIGH);
       // Reads the level back from the device instead of using the requested one, so the view model
       // shows what was applied.
       this.ViewModel.Loudness = (uint)Core.Base.Tools.GetVolume();
@@ -105,21 +105,21 @@ namespace Core.Gui.Base.Information
 
     void btnVolumeNormal_Click(object sender, EventArgs e)
     {
-      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.Normal);
+      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.NORMAL);
       this.ViewModel.Loudness = (uint)Core.Base.Tools.GetVolume();
       SoundManager.PlaySuccess();
     }
 
     void btnVolumeLow_Click(object sender, EventArgs e)
     {
-      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.Low);
+      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.LOW);
       this.ViewModel.Loudness = (uint)Core.Base.Tools.GetVolume();
       SoundManager.PlaySuccess();
     }
 
     void btnVolumeOff_Click(object sender, EventArgs e)
     {
-      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.Off);
+      Core.Base.Tools.SetVolumeTo(Core.Base.Volume.OFF);
       this.ViewModel.Loudness = (uint)Core.Base.Tools.GetVolume();
       SoundManager.PlaySuccess();
     }

@@ -1,0 +1,11 @@
+namespace Core.Gui.Base
+{
+    /// <summary>
+    /// Client IDs (ConfigurationBase.ClientID) that the screens name. RENVITEC is the client whose
+    /// cancelled damage dialog is answered with the rejection notice (DamageInfoButton tests 2040).
+    /// </summary>
+    public enum ClientID
+    {
+        RENVITEC = 2040
+    }
+}
