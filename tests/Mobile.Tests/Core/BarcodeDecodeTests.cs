@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Mobile.Tests.Core
 {
-    [Collection("ConfigurationBase")]
+    [Collection("ViewModel")]
     public class BarcodeDecodeTests
     {
         [Fact]

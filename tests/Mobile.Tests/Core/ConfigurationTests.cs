@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Mobile.Tests.Core
 {
-    [Collection("ConfigurationBase")]
+    [Collection("ViewModel")]
     public class ConfigurationTests
     {
         [Fact]
