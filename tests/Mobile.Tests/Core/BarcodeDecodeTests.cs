@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Mobile.Tests.Core
 {
-    [Collection("ViewModel")]
+    [Collection("ConfigurationBase")]
     public class BarcodeDecodeTests
     {
         [Fact]

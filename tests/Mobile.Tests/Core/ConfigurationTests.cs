@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Mobile.Tests.Core
 {
-    [Collection("ViewModel")]
+    [Collection("ConfigurationBase")]
     public class ConfigurationTests
     {
         [Fact]
