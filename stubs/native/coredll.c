@@ -469,3 +469,130 @@ BOOL CloseMsgQueue(void *handle)
     pthread_mutex_unlock(&q->lock);
     return TRUE;
 }
+
+/*
+ * Program start (Core.Gui.Base ProgramBase): the single-instance mutex, finding the running
+ * copy's window and bringing it to the front, and AllKeys.
+ */
+#include <fcntl.h>
+#include <sys/file.h>
+#include <stdint.h>
+
+#define ERROR_ALREADY_EXISTS 183
+
+/*
+ * A named mutex shared by every process of this user: a lock file in the temporary folder, held
+ * with flock for as long as the handle (the open file) lives. Another holder means the name
+ * already exists (error 183), as on Windows CE, and the caller still gets a handle.
+ */
+void *CreateMutex(void *attributes, BOOL initialOwner, const char *name)
+{
+    char path[512];
+    int fd, i, n;
+
+    n = snprintf(path, sizeof path, "/tmp/coredll-mutex-%u-", (unsigned)getuid());
+    for (i = 0; name && name[i] && n + 1 < (int)sizeof path; i++)
+        path[n++] = (name[i] == '/' || name[i] == '\\') ? '_' : name[i];
+    path[n] = 0;
+
+    fd = open(path, O_CREAT | O_RDWR | O_CLOEXEC, 0600);
+    if (fd < 0)
+        return NULL;
+    if (flock(fd, LOCK_EX | LOCK_NB) != 0) {
+        errno = ERROR_ALREADY_EXISTS;
+        return (void *)(intptr_t)(fd + 1);
+    }
+    errno = 0;
+    return (void *)(intptr_t)(fd + 1);
+}
+
+typedef struct { char *res_name; char *res_class; } XCLASSHINT;
+
+static void *x_display(void **x11)
+{
+    static void *lib, *display;
+    static void *(*open_display)(const char *);
+    if (!lib) lib = dlopen("libX11.so.6", RTLD_NOW);
+    *x11 = lib;
+    if (!lib) return NULL;
+    if (!display) {
+        open_display = (void *(*)(const char *))dlsym(lib, "XOpenDisplay");
+        if (open_display) display = open_display(NULL);
+    }
+    return display;
+}
+
+/*
+ * Looks through the top-level windows of the X display for one whose window class (WM_CLASS) is
+ * className and, when windowName is not empty, whose title is windowName. 0 when none is found.
+ */
+void *FindWindow(const char *className, const char *windowName)
+{
+    void *x11, *display = x_display(&x11);
+    int (*query_tree)(void *, unsigned long, unsigned long *, unsigned long *, unsigned long **, unsigned *);
+    int (*get_class_hint)(void *, unsigned long, XCLASSHINT *);
+    int (*fetch_name)(void *, unsigned long, char **);
+    int (*x_free)(void *);
+    unsigned long (*default_root)(void *);
+    unsigned long root, parent, *children = NULL, found = 0;
+    unsigned count = 0, i;
+
+    if (!display) return NULL;
+    query_tree = dlsym(x11, "XQueryTree");
+    get_class_hint = dlsym(x11, "XGetClassHint");
+    fetch_name = dlsym(x11, "XFetchName");
+    x_free = dlsym(x11, "XFree");
+    default_root = dlsym(x11, "XDefaultRootWindow");
+    if (!query_tree || !get_class_hint || !fetch_name || !x_free || !default_root) return NULL;
+
+    if (!query_tree(display, default_root(display), &root, &parent, &children, &count))
+        return NULL;
+    for (i = 0; i < count && !found; i++) {
+        XCLASSHINT hint = { NULL, NULL };
+        char *title = NULL;
+        int match = 0;
+        if (get_class_hint(display, children[i], &hint)) {
+            match = className && hint.res_class && strcmp(hint.res_class, className) == 0;
+            if (hint.res_name) x_free(hint.res_name);
+            if (hint.res_class) x_free(hint.res_class);
+        }
+        if (match && windowName && windowName[0]) {
+            match = fetch_name(display, children[i], &title) && title && strcmp(title, windowName) == 0;
+            if (title) x_free(title);
+        }
+        if (match) found = children[i];
+    }
+    if (children) x_free(children);
+    return (void *)found;
+}
+
+/* Raises the window and gives it the keyboard focus; 0 when the display cannot be reached. */
+int SetForegroundWindow(void *hWnd)
+{
+    void *x11, *display = x_display(&x11);
+    int (*raise_window)(void *, unsigned long);
+    int (*set_focus)(void *, unsigned long, int, unsigned long);
+    int (*flush)(void *);
+
+    if (!display || !hWnd) return 0;
+    raise_window = dlsym(x11, "XRaiseWindow");
+    set_focus = dlsym(x11, "XSetInputFocus");
+    flush = dlsym(x11, "XFlush");
+    if (!raise_window || !set_focus || !flush) return 0;
+    raise_window(display, (unsigned long)hWnd);
+    set_focus(display, (unsigned long)hWnd, 1 /* RevertToPointerRoot */, 0 /* CurrentTime */);
+    flush(display);
+    return 1;
+}
+
+/*
+ * Windows CE lets the shell keep some hardware keys unless AllKeys(TRUE) hands all of them to the
+ * program. Here no shell takes keys from the program's window, so every key already reaches it.
+ */
+static BOOL all_keys;
+
+BOOL AllKeys(BOOL allKeys)
+{
+    all_keys = allKeys;
+    return TRUE;
+}
