@@ -47,7 +47,7 @@ namespace MobileService
         public string UpdateType { get; set; }
     }
 
-    public class ServiceData
+    public partial class ServiceData
     {
         public List<Client> Clients { get; set; } = new List<Client>();
         public List<OrgUnit> OrgUnits { get; set; } = new List<OrgUnit>();

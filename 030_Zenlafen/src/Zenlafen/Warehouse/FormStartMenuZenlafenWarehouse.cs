@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Mobile.Core.Gui.Base;
-using Mobile.Core.Base;
-using Mobile.Core.Controls;
-using Mobile.Core.Resource;
-using Mobile.Core.ViewModel;
-using VMStartMenu = Mobile.Core.ViewModel.VMStartMenu;
+using Core.Gui.Base;
+using Core.Base;
+using Core.Controls;
+using Core.Resource;
+using Core.ViewModel;
+using VMStartMenu = Core.ViewModel.VMStartMenu;
 
 namespace Zenlafen.Warehouse
 {
@@ -117,7 +117,7 @@ namespace Zenlafen.Warehouse
             if (!this.ViewModel.UserLoggedIn)
             {
                 // Login-Fenster öffnen
-                this.ViewModel.VMUserLogin = new Mobile.Core.ViewModel.VMUserLogin(false, false, true);
+                this.ViewModel.VMUserLogin = new Core.ViewModel.VMUserLogin(false, false, true);
                 // The modal call returns only after the login form closes, so its DialogResult is
                 // final here.
                 FormUserLogin formLogin = new FormUserLogin(ViewModel.VMUserLogin);
@@ -154,7 +154,7 @@ namespace Zenlafen.Warehouse
         private void btnMenuInfo_Click(object sender, EventArgs e)
         {
             // The child menu shares this form's ViewModel, so closing it must not dispose it.
-            this.ShowForm(new Mobile.Core.Gui.Base.FormMenuInfo(this.ViewModel) { DisposeViewModelOnFormDispose = false });
+            this.ShowForm(new Core.Gui.Base.FormMenuInfo(this.ViewModel) { DisposeViewModelOnFormDispose = false });
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace Zenlafen.Warehouse
         /// </summary>
         private void btnMenuSystemInfo_Click(object sender, EventArgs e)
         {
-            this.ShowForm(new Mobile.Core.Gui.Base.Information.FormMenuSystemInfo());
+            this.ShowForm(new Core.Gui.Base.Information.FormMenuSystemInfo());
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace Zenlafen.Warehouse
         private void btnShipmentManager_Click(object sender, EventArgs e)
         {
             // Wired to btnMenuWarehouse; it opens the warehousing menu.
-            this.ShowForm(new Mobile.Core.Gui.Warehousing.FormMenuWarehousing(this.ViewModel) { DisposeViewModelOnFormDispose = false });
+            this.ShowForm(new Core.Gui.Warehousing.FormMenuWarehousing(this.ViewModel) { DisposeViewModelOnFormDispose = false });
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace Zenlafen.Warehouse
         /// </summary>
         private void btnMenuShipping_Click(object sender, EventArgs e)
         {
-            this.ShowForm(new Mobile.Core.Gui.Shipping.FormMenuShipping(this.ViewModel) { DisposeViewModelOnFormDispose = false });
+            this.ShowForm(new Core.Gui.Shipping.FormMenuShipping(this.ViewModel) { DisposeViewModelOnFormDispose = false });
         }
 
         /// <summary>
@@ -256,14 +256,14 @@ namespace Zenlafen.Warehouse
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormStartMenuZenlafenWarehouse));
-            this.btnMenuInfo = new Mobile.Core.Controls.ButtonExtended();
-            this.btnMenuSystemInfo = new Mobile.Core.Controls.ButtonExtended();
-            this.btnLogoff = new Mobile.Core.Controls.ButtonExtended();
+            this.btnMenuInfo = new Core.Controls.ButtonExtended();
+            this.btnMenuSystemInfo = new Core.Controls.ButtonExtended();
+            this.btnLogoff = new Core.Controls.ButtonExtended();
             this.Logo = new System.Windows.Forms.PictureBox();
-            this.btnMenuWarehouse = new Mobile.Core.Controls.ButtonExtended();
-            this.btnMenuShipping = new Mobile.Core.Controls.ButtonExtended();
-            this.btnRefresh = new Mobile.Core.Controls.ButtonExtended();
-            this.lpOrgUnit = new Mobile.Core.Controls.ListPickerExtended();
+            this.btnMenuWarehouse = new Core.Controls.ButtonExtended();
+            this.btnMenuShipping = new Core.Controls.ButtonExtended();
+            this.btnRefresh = new Core.Controls.ButtonExtended();
+            this.lpOrgUnit = new Core.Controls.ListPickerExtended();
             this.SuspendLayout();
             // 
             // btnMenuInfo

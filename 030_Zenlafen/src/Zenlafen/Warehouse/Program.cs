@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Mobile.Core.Gui.Base;
+using Core.Gui.Base;
 
 namespace Zenlafen.Warehouse
 {

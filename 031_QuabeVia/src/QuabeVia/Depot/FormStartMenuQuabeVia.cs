@@ -2,14 +2,14 @@ using Mobile.QuabeVia.Depot.Properties;
 using System;
 using System.Windows.Forms;
 
-using Mobile.Core.Base;
-using Mobile.Core.Controls;
-using Mobile.Core.Gui.Base;
-using Mobile.Core.Gui.Warehousing;
-using Mobile.Core.Gui.Shipping;
-using Mobile.Core.Resource;
-using Mobile.Core.ViewModel;
-using Mobile.Core.Gui.Base.Information;
+using Core.Base;
+using Core.Controls;
+using Core.Gui.Base;
+using Core.Gui.Warehousing;
+using Core.Gui.Shipping;
+using Core.Resource;
+using Core.ViewModel;
+using Core.Gui.Base.Information;
 
 namespace QuabeVia.Depot
 {
@@ -246,13 +246,13 @@ namespace QuabeVia.Depot
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormStartMenuQuabeVia));
             this.Logo = new System.Windows.Forms.PictureBox();
-            this.btnMenuInfo = new Mobile.Core.Controls.ButtonExtended();
-            this.btnMenuWarehouse = new Mobile.Core.Controls.ButtonExtended();
-            this.btnMenuSystemInfo = new Mobile.Core.Controls.ButtonExtended();
-            this.btnLogoff = new Mobile.Core.Controls.ButtonExtended();
-            this.btnMenuShipping = new Mobile.Core.Controls.ButtonExtended();
-            this.btnRefresh = new Mobile.Core.Controls.ButtonExtended();
-            this.lpOrgUnit = new Mobile.Core.Controls.ListPickerExtended();
+            this.btnMenuInfo = new Core.Controls.ButtonExtended();
+            this.btnMenuWarehouse = new Core.Controls.ButtonExtended();
+            this.btnMenuSystemInfo = new Core.Controls.ButtonExtended();
+            this.btnLogoff = new Core.Controls.ButtonExtended();
+            this.btnMenuShipping = new Core.Controls.ButtonExtended();
+            this.btnRefresh = new Core.Controls.ButtonExtended();
+            this.lpOrgUnit = new Core.Controls.ListPickerExtended();
             this.SuspendLayout();
             // 
             // Logo

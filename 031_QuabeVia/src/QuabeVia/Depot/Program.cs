@@ -1,5 +1,5 @@
 using System;
-using Mobile.Core.Gui.Base;
+using Core.Gui.Base;
 
 namespace QuabeVia.Depot
 {

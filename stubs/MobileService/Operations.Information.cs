@@ -1,0 +1,155 @@
+// Stands in for the data server of the Core programs: the lookups of the information screens
+// (collo, article with its label, order, location, free location, shipment).
+namespace MobileService
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Linq;
+    using System.Text;
+    using Core.ViewModel.DataService;
+
+    public partial class Operations
+    {
+        /// <summary>
+        /// The articles of this ID, or whose number or one of whose codes is articleNumber.
+        /// </summary>
+        public List<Article> ArticleLookup(string sessionID, int? articleID, string articleNumber, string context, string contextValue)
+        {
+            GetSession(sessionID);
+            return data.Articles.Where(a => articleID.HasValue
+                    ? a.ID == articleID.Value
+                    : a.Number == articleNumber || (a.ArticleCodeList != null && a.ArticleCodeList.Any(c => c.Code == articleNumber)))
+                .ToList();
+        }
+
+        /// <summary>
+        /// The collo of this ID, or one of whose codes is colloNumber. None found: an error when it
+        /// is required, else an empty collo (ID 0).
+        /// </summary>
+        public Collo ColloRetrieve(string sessionID, int? colloID, string colloNumber, bool checkResolveCollo, bool isRequired, bool loadStock)
+        {
+            GetSession(sessionID);
+            var collo = data.Colli.Select(r => r.Item).FirstOrDefault(c => colloID.HasValue
+                ? c.ID == colloID.Value
+                : c.ColloCodeList != null && c.ColloCodeList.Any(code => code.Code == colloNumber));
+            if (collo == null && isRequired)
+                throw new ServiceFault("Collo " + (colloID.HasValue ? colloID.ToString() : colloNumber) + " not found.");
+            return collo ?? new Collo();
+        }
+
+        /// <summary>
+        /// The colli the filter selects (see Query), sorted and paged.
+        /// </summary>
+        public List<Collo> ColloQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
+        {
+            var session = GetSession(sessionID);
+            return Query.Select(data.Colli, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords).Select(r => r.Item).ToList();
+        }
+
+        /// <summary>
+        /// The location of this ID, or whose code or name is locationNumber; an error when it is
+        /// required and not there, else null.
+        /// </summary>
+        public Location LocationRetrieve(string sessionID, int? locationID, string locationNumber, bool isRequired, bool isInfoLoad)
+        {
+            GetSession(sessionID);
+            var location = data.Locations.FirstOrDefault(l => locationID.HasValue
+                ? l.ID == locationID.Value
+                : l.Code == locationNumber || l.Name == locationNumber);
+            if (location == null && isRequired)
+                throw new ServiceFault("Location " + (locationID.HasValue ? locationID.ToString() : locationNumber) + " not found.");
+            return location;
+        }
+
+        /// <summary>
+        /// Locks or unlocks the location: the status becomes its current status.
+        /// </summary>
+        public void LocationInsertStatus(string sessionID, int wmLocationID, LocationStatus wmLocationStatus)
+        {
+            GetSession(sessionID);
+            var location = data.Locations.FirstOrDefault(l => l.ID == wmLocationID);
+            if (location == null)
+                throw new ServiceFault("Location " + wmLocationID + " not found.");
+            location.StatusCurrentID = wmLocationStatus.StatusID;
+        }
+
+        /// <summary>
+        /// The orders the filter selects (see Query), sorted and paged.
+        /// </summary>
+        public List<Order> OrderQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
+        {
+            var session = GetSession(sessionID);
+            return Query.Select(data.Orders, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords).Select(r => r.Item).ToList();
+        }
+
+        /// <summary>
+        /// The shipment of this ID or number with its colli, or null.
+        /// </summary>
+        public Shipment ShipmentLoadDetails(string sessionID, int? shipmentID, string shipmentNumber)
+        {
+            GetSession(sessionID);
+            return data.Shipments.FirstOrDefault(s => shipmentID.HasValue ? s.ID == shipmentID.Value : s.Number == shipmentNumber);
+        }
+
+        /// <summary>
+        /// The free locations of the put-away strategy (all of them without one).
+        /// </summary>
+        public List<FreeLocationInfo> GetFreeLocationForArticle(string sessionID, int? strategyID)
+        {
+            GetSession(sessionID);
+            return data.FreeLocations.Where(f => !strategyID.HasValue || f.StrategyID == strategyID.Value).Select(f => f.Info).ToList();
+        }
+
+        /// <summary>
+        /// One ZPL label per article for the printer: number, name, and the charge, serial number,
+        /// expiry date and variant codes given; the article number as a Code 128 barcode.
+        /// </summary>
+        public List<string> ArticleGetWarehouseLabelData(string sessionID, int printerID, List<int> articleIDList, string charge, string serialNumber, DateTime? expirationDate, string variantCode1, string variantCode2, string variantCode3, string variantCode4)
+        {
+            GetSession(sessionID);
+            if (!data.Printers.Any(p => p.ID == printerID))
+                throw new ServiceFault("Printer " + printerID + " not found.");
+            var labels = new List<string>();
+            foreach (var articleID in articleIDList ?? new List<int>())
+            {
+                var article = data.Articles.FirstOrDefault(a => a.ID == articleID);
+                if (article == null)
+                    throw new ServiceFault("Article " + articleID + " not found.");
+                var lines = new List<string> { article.Number, article.Name };
+                if (!string.IsNullOrEmpty(charge)) lines.Add("Charge " + charge);
+                if (!string.IsNullOrEmpty(serialNumber)) lines.Add("SN " + serialNumber);
+                if (expirationDate.HasValue) lines.Add("Exp " + expirationDate.Value.ToString("yyyy-MM-dd"));
+                foreach (var code in new[] { variantCode1, variantCode2, variantCode3, variantCode4 }.Where(v => !string.IsNullOrEmpty(v)))
+                    lines.Add("Var " + code);
+                labels.Add(Zpl(article.Number, lines));
+            }
+            return labels;
+        }
+
+        static string Zpl(string barcode, IEnumerable<string> lines)
+        {
+            var label = new StringBuilder("^XA");
+            var y = 30;
+            foreach (var line in lines)
+            {
+                label.AppendFormat("^FO30,{0}^A0N,30,30^FD{1}^FS", y, line);
+                y += 40;
+            }
+            label.AppendFormat("^FO30,{0}^BCN,80,Y,N,N^FD{1}^FS^XZ\n", y, barcode);
+            return label.ToString();
+        }
+
+        /// <summary>
+        /// The filter's parameters by name; @ClientID is the session's client when not given.
+        /// </summary>
+        static Dictionary<string, object> Parameters(Session session, List<FilterParameter> filterParams)
+        {
+            var parameters = (filterParams ?? new List<FilterParameter>()).ToDictionary(p => p.Name, p => (object)p.Value);
+            if (!parameters.ContainsKey("ClientID") && session.Client != null)
+                parameters["ClientID"] = session.Client.ID;
+            return parameters;
+        }
+    }
+}
