@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Core.ViewModel.DataService;
 using Core.Resource;
 using Core.Base;
-using Core.ViewModel.Wizard;
 using Core.ViewModel.Base;
 
 namespace Core.ViewModel.Shipping

@@ -1,6 +1,5 @@
 using Core.Base;
 using Core.Resource;
-using Core.Util;
 using Core.ViewModel.Base;
 using Core.ViewModel.DataService;
 using System;
@@ -40,9 +39,9 @@ namespace Core.ViewModel.Shipping
                 // built on a later read.
                 if (!this._ColloPackageTypeList.Any())
                 {
-                    if (Core.ViewModel.DataService.DataCacheManager.Current.PackageTypeList != null)
+                    if (DataCacheManager.Current.PackageTypeList != null)
                     {
-                        foreach (var item in Core.ViewModel.DataService.DataCacheManager.Current.PackageTypeList.Where(x => x.ID != "0"))
+                        foreach (var item in DataCacheManager.Current.PackageTypeList.Where(x => x.ID != "0"))
                         {
                             this._ColloPackageTypeList.Add(new ColloPackageType()
                             {
@@ -147,7 +146,7 @@ namespace Core.ViewModel.Shipping
         {
             get
             {
-                var status = DataService.DataCacheManager.Current.CllDMGStatus;
+                var status = DataCacheManager.Current.CllDMGStatus;
                 var sl = status.SubStatusList;
                 return sl;
             }
@@ -208,7 +207,7 @@ namespace Core.ViewModel.Shipping
         {
             get
             {
-                return DataService.DataCacheManager.Current.CountryList;
+                return DataCacheManager.Current.CountryList;
             }
         }
         private Country _CountrySelected;
@@ -241,7 +240,7 @@ namespace Core.ViewModel.Shipping
         {
             get
             {
-                return DataService.DataCacheManager.Current.DispatchTypeList;
+                return DataCacheManager.Current.DispatchTypeList;
             }
         }
         private DispatchType _DispatchTypeSelected;
@@ -268,7 +267,7 @@ namespace Core.ViewModel.Shipping
         {
             get
             {
-                return DataService.DataCacheManager.Current.PackageTypeList;
+                return DataCacheManager.Current.PackageTypeList;
             }
         }
         public PackageType PackageTypeSelected
@@ -424,7 +423,7 @@ namespace Core.ViewModel.Shipping
                     PrinterID = null;
                 }
 
-                var data = VMBase.DataServiceClient.ScanStationGetData(DataService.Session.Current.ID, this.ColloNumber, PrinterID, ref labels);
+                var data = VMBase.DataServiceClient.ScanStationGetData(DataService.Session.Current.ID, this.ColloNumber, PrinterID, out labels);
                 Collo = data.Collo;
 
                 // A shipment without a recipient country gets "AT", so the country selection in
@@ -446,7 +445,7 @@ namespace Core.ViewModel.Shipping
                     {
                         // Reusable package types play a separate sound, so staff can tell them
                         // apart by ear.
-                        if (DataService.DataCacheManager.Current.PackageTypeList.Any(pt => pt.ID == Collo.PackageTypeID && pt.Reuseable))
+                        if (DataCacheManager.Current.PackageTypeList.Any(pt => pt.ID == Collo.PackageTypeID && pt.Reuseable))
                         {
                             SoundManager.PlayEP();
                         }
@@ -596,7 +595,7 @@ namespace Core.ViewModel.Shipping
 
                     // The server returns the collo ID, which a new collo takes here; later saves
                     // and transport label printing use it.
-                    this.Collo.ID = VMBase.DataServiceClient.ScanStationSave(DataService.Session.Current.ID, Shipment, Collo, PrinterID, ref labels);
+                    this.Collo.ID = VMBase.DataServiceClient.ScanStationSave(DataService.Session.Current.ID, Shipment, Collo, PrinterID, out labels);
 
                     base.RaisePropertyChanged("Collo");
                     SoundManager.PlaySuccess();
@@ -675,13 +674,13 @@ namespace Core.ViewModel.Shipping
                 if (this.Collo.ID > 0)
                 {
                     Core.Base.LogManagerBase.WriteToLog("Vor ServiceCall");
-                    var labels = VMBase.DataServiceClient.ColloGetTransportLabelData(DataService.Session.Current.ID, Core.ViewModel.Base.PrinterManager.GetPrinter(1).ID, new List<int>() { this.Collo.ID } );
+                    var labels = VMBase.DataServiceClient.ColloGetTransportLabelData(DataService.Session.Current.ID, PrinterManager.GetPrinter(1).ID, new List<int>() { this.Collo.ID } );
                     Core.Base.LogManagerBase.WriteToLog("Vor Drucken");
-                    Core.ViewModel.Base.PrinterManager.PrintLabels(labels, 1, true);
+                    PrinterManager.PrintLabels(labels, 1, true);
                     Core.Base.LogManagerBase.WriteToLog("Nach Drucken");
                 }
             }
-            catch (Core.ViewModel.Base.PrinterNotConfiguredException ex)
+            catch (PrinterNotConfiguredException ex)
             {
                 this.IsProcessing = false;
                 Core.Base.LogManagerBase.WriteToLog(ex);

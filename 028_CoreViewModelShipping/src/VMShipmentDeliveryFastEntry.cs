@@ -311,9 +311,9 @@ namespace Core.ViewModel.Shipping
                 List<string> lstLabels = null;
                 // Only a package with a shipment is saved; otherwise nothing is sent to the
                 // service, yet the status still reads saved and the screen resets.
-                if (Collo.ShipmentID.HasValue) {
+                if (Collo.ShipmentID != 0) {
                     Shipment shipment = new Shipment() {
-                        ID = Collo.ShipmentID.Value
+                        ID = Collo.ShipmentID
                     };
                     // A fresh list is built so only counted reusable packaging is sent; rows with
                     // a quantity of zero are dropped, e.g. counts 2, 0 and 1 send two rows.

@@ -773,7 +773,7 @@ namespace Core.ViewModel.Shipping
                 IsProcessing = true;
                 if (Collo != null && Collo.ID > 0)
                 {
-                    DataServiceClient.ColloInsertStatusExtended(Session.Current.ID, Collo.ID, null, StatusId.Information.ToString(), null, null, null,
+                    DataServiceClient.ColloInsertStatusExtended(Session.Current.ID, Collo.ID, null, "INF", null, null, null,
                                                                 "Picture Unloading Scan", PictureFileName);
                     StatusText = Common.Field_Cll + " " + Collo.Number + " " + Common.Field_Photo;
                     RaisePropertyChanged("IsButtonEnabled");
@@ -1307,10 +1307,10 @@ namespace Core.ViewModel.Shipping
             {
                 if(_ColloData == null)
                     _ColloData = new Collo();
-                _ColloData.Width = Collo.Width;
-                _ColloData.Height = Collo.Height;
-                _ColloData.Length = Collo.Length;
-                _ColloData.Weight = Collo.Weight;
+                _ColloData.Width = Collo.Width ?? 0;
+                _ColloData.Height = Collo.Height ?? 0;
+                _ColloData.Length = Collo.Length ?? 0;
+                _ColloData.Weight = Collo.Weight ?? 0;
                 _ColloData.PackageTypeID = Collo.PackageTypeID;
             }
 

@@ -74,6 +74,12 @@ namespace Core.ViewModel.DataService
         Scan = 1,
         CreateNewCollo = 2,
         Save = 4,
-        ReDispatch = 8
+        ReDispatch = 8,
+        ReadOnly = 16,
+        WriteOnly = 32,
+        CheckingAndCreate = 64,
+        SpnInputRequired = 128,
+        StoreOnly = 256,
+        ScanOrDuplicate = 512
     }
 }
