@@ -1177,10 +1177,10 @@ namespace Core.ViewModel.Shipping
                 {
                     _ColloData = new Collo();
                 }
-                _ColloData.Width = Collo.Width ?? 0;
-                _ColloData.Height = Collo.Height ?? 0;
-                _ColloData.Length = Collo.Length ?? 0;
-                _ColloData.Weight = Collo.Weight ?? 0;
+                _ColloData.Width = Collo.Width;
+                _ColloData.Height = Collo.Height;
+                _ColloData.Length = Collo.Length;
+                _ColloData.Weight = Collo.Weight;
                 _ColloData.PackageTypeID = Collo.PackageTypeID;
             }
 
@@ -1244,10 +1244,10 @@ namespace Core.ViewModel.Shipping
                 if (ColloData != null)
                 {
                     ColloData.PackageTypeID = Collo.PackageTypeID;
-                    ColloData.Length = Collo.Length ?? 0;
-                    ColloData.Weight = Collo.Weight ?? 0;
-                    ColloData.Height = Collo.Height ?? 0;
-                    ColloData.Width = Collo.Width ?? 0;
+                    ColloData.Length = Collo.Length;
+                    ColloData.Weight = Collo.Weight;
+                    ColloData.Height = Collo.Height;
+                    ColloData.Width = Collo.Width;
                 }
 
                 Reset();

@@ -133,11 +133,11 @@ namespace Core.ViewModel.Shipping
                     // Dimensions and weights are copied after the package type and shipment are
                     // set. These direct values therefore win over anything the package type setter
                     // filled in. Missing values become 0, not null.
-                    this.Length = _MasterCollo.Length;
-                    this.Width = _MasterCollo.Width;
-                    this.Height = _MasterCollo.Height;
-                    this.NetWeight = _MasterCollo.NetWeight;
-                    this.Weight = _MasterCollo.Weight;
+                    this.Length = _MasterCollo.Length ?? 0;
+                    this.Width = _MasterCollo.Width ?? 0;
+                    this.Height = _MasterCollo.Height ?? 0;
+                    this.NetWeight = _MasterCollo.NetWeight ?? 0;
+                    this.Weight = _MasterCollo.Weight ?? 0;
                 }
             }
         }
@@ -668,11 +668,11 @@ namespace Core.ViewModel.Shipping
                 _MasterCollo.DeliveryService = DeliveryServiceSelected;
                 _MasterCollo.DeliveryRelationCalcAutomatic = AutoRelation;
                 _MasterCollo.DeliveryRelation = DeliveryRelationSelected;
-                _MasterCollo.Length = Length ?? 0;
-                _MasterCollo.Width = Width ?? 0;
-                _MasterCollo.Height = Height ?? 0;
-                _MasterCollo.NetWeight = _NetWeight ?? 0;
-                _MasterCollo.Weight = _Weight ?? 0;
+                _MasterCollo.Length = Length;
+                _MasterCollo.Width = Width;
+                _MasterCollo.Height = Height;
+                _MasterCollo.NetWeight = _NetWeight;
+                _MasterCollo.Weight = _Weight;
                 // The ID returned by the server drives both label printing and the
                 // SaveCompletedNew event. If it stays 0, because saving failed, the event is not
                 // raised.

@@ -1307,10 +1307,10 @@ namespace Core.ViewModel.Shipping
             {
                 if(_ColloData == null)
                     _ColloData = new Collo();
-                _ColloData.Width = Collo.Width ?? 0;
-                _ColloData.Height = Collo.Height ?? 0;
-                _ColloData.Length = Collo.Length ?? 0;
-                _ColloData.Weight = Collo.Weight ?? 0;
+                _ColloData.Width = Collo.Width;
+                _ColloData.Height = Collo.Height;
+                _ColloData.Length = Collo.Length;
+                _ColloData.Weight = Collo.Weight;
                 _ColloData.PackageTypeID = Collo.PackageTypeID;
             }
 
