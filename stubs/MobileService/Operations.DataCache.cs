@@ -9,7 +9,8 @@ namespace MobileService
         /// <summary>
         /// The lists of the session's client: its client configs (with the shared ones it does not
         /// set itself), its users, and the statuses, package types, printers, number types and
-        /// ranges, replication schedules, languages, units and transport units. The service sends
+        /// ranges, replication schedules, languages, units and transport units, countries, dispatch
+        /// types and carriers. The service sends
         /// every list whatever typesToLoad names.
         /// </summary>
         public DataCache LoadDataCache(string sessionID, string typesToLoad)
@@ -35,6 +36,9 @@ namespace MobileService
                 UnitList = data.Units,
                 TransportUnitTypeList = data.TransportUnitTypes,
                 TransportUnitList = data.TransportUnits,
+                CountryList = data.Countries,
+                DispatchTypeList = data.DispatchTypes,
+                CarrierList = data.Carriers,
             };
         }
     }

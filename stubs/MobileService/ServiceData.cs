@@ -47,7 +47,7 @@ namespace MobileService
         public string UpdateType { get; set; }
     }
 
-    public class ServiceData
+    public partial class ServiceData
     {
         public List<Client> Clients { get; set; } = new List<Client>();
         public List<OrgUnit> OrgUnits { get; set; } = new List<OrgUnit>();
@@ -83,9 +83,17 @@ namespace MobileService
         [JsonIgnore]
         public Dictionary<string, Session> Sessions { get; } = new Dictionary<string, Session>();
 
+        /// <summary>
+        /// The data file, then each "<data file name>.<area>.json" beside it (the lists it holds are
+        /// added to those of the data file).
+        /// </summary>
         public static ServiceData Load(string path)
         {
-            return JsonConvert.DeserializeObject<ServiceData>(File.ReadAllText(path));
+            var data = JsonConvert.DeserializeObject<ServiceData>(File.ReadAllText(path));
+            var folder = Path.GetDirectoryName(Path.GetFullPath(path));
+            foreach (var part in Directory.GetFiles(folder, Path.GetFileNameWithoutExtension(path) + ".*.json").OrderBy(f => f))
+                JsonConvert.PopulateObject(File.ReadAllText(part), data);
+            return data;
         }
 
         public UserAccount FindUser(string userName)

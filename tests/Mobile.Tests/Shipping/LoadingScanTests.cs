@@ -1,0 +1,83 @@
+using System.Linq;
+using Core.Resource;
+using Core.ViewModel.Shipping;
+using Xunit;
+
+namespace Mobile.Tests.Shipping
+{
+    [Collection("ViewModel")]
+    public class LoadingScanTests : ShippingServerFixture
+    {
+        /// <summary>
+        /// Carrier, transport, colli scanned onto it (one of another transport flagged, an unknown
+        /// one refused), completion with its totals, missing shipments and package types traded.
+        /// </summary>
+        [Fact]
+        public void ColliAreScannedOntoTheTransportUntilItIsComplete()
+        {
+            var vm = Watch(new VMLoadingScan());
+            Assert.Equal("Demo Carrier", vm.CarrierCurrent.Name);
+            vm.LoadTransportList();
+            vm.TransportCurrent = vm.TransportList.Single(t => t.Number == "L-2001");
+
+            vm.ColloNumber = "100000000000000011";
+            vm.ColloWork();
+            Assert.Equal(1, vm.Collo.ID);
+            Assert.Equal("1/2", vm.LoadedCount);
+            Assert.Equal("", vm.DifferentTransportNumber);
+
+            vm.ColloNumber = "100000000000000012";
+            vm.ColloWork();
+            Assert.Equal("2/2", vm.LoadedCount);
+
+            vm.ColloNumber = "100000000000000031";
+            vm.ColloWork();
+            Assert.Equal("L-2002", vm.DifferentTransportNumber);
+
+            vm.ColloNumber = "999999999999999999";
+            vm.ColloWork();
+            Assert.Equal(SystemMessage.Message_DataLoadingFailed, vm.StatusText);
+            Assert.Null(vm.Collo.ID);
+
+            var transport = vm.TransportCurrent;
+            Assert.True(vm.SetTransportLORRILIA());
+            Assert.Equal("LCP", Data.FindTransport(101).TransportStatusList.Last().StatusID);
+
+            var completion = new VMUSCLSCCompletion { TransportCurrent = transport, StatiToFilter = "|LORRILIA|" };
+            completion.GetCompleteInfo();
+            Assert.Equal(new[] { "3", "1", "6", "2" }, new[] { completion.SdgDebit, completion.SdgTotal, completion.CllSCNDebit, completion.CllSCNTotal });
+
+            var missing = new VMTransportShipmentInfo(transport.ID, "|LORRILIA|");
+            Assert.Equal("1 / 2", missing.CountFormatted);
+            Assert.Equal("S-1002", missing.SSCurrent.Number);
+
+            var packageTypes = new VMShipmentPackageTypeSummary { TransportID = transport.ID, StatusID = "LORRILIA" };
+            packageTypes.GetList();
+            Assert.Equal("Euro pallet", packageTypes.TransportPackageTypeTradedInfoList.Single().ID);
+            Assert.Equal(1, packageTypes.TransportPackageTypeTradedInfoList.Single().Anzahl);
+
+            vm.LoadTransportList();
+            Assert.DoesNotContain(vm.TransportList, t => t.Number == "L-2001");
+            Assert.Empty(Faults);
+        }
+
+        /// <summary>
+        /// The collo-based loading: a collo, then the transport number it goes onto.
+        /// </summary>
+        [Fact]
+        public void ColloBasedLoadingPutsTheColloOnTheScannedTransport()
+        {
+            var vm = Watch(new VMLoadingScanColloBased());
+            vm.ColloNumber = "100000000000000021";
+            vm.LookupCollo();
+            Assert.Equal(3, vm.Collo.ID);
+
+            vm.TransportNumber = "l-2002";
+            Assert.True(vm.LoadingScan());
+            Assert.Contains(Data.FindCollo(3).ColloStatusList, s => s.StatusID == "LORRILIA" && s.ReferenceID == 102);
+
+            vm.TransportNumber = "CAR-NONE";
+            Assert.False(vm.LoadingScan());
+        }
+    }
+}
