@@ -73,14 +73,11 @@ namespace Core.Base
         {
             this._SourceParts = new Dictionary<int, INotifyPropertyChanged>();
             
-            var sourceNotifier = this.DataSource as INotifyPropertyChanged;
+            var sourceNotifier = dataSource as INotifyPropertyChanged;
             if (sourceNotifier!=null)
             {
-                this.PathParts = this.BindingMemberInfo.BindingMember.Split('.');
-                if (this.PathParts.Length > 1)
-                {
-                    this.UpdateChildProperty(sourceNotifier, 0);
-                }
+                this.PathParts = dataMember.Split('.');
+                this.UpdateChildProperty(sourceNotifier, 0);
             }
 
             this.SetTypeSpecificFormat(dataSource, dataMember);
@@ -172,7 +169,7 @@ namespace Core.Base
         {
             var notificationObject = sender as INotifyPropertyChanged;
 
-            if (this.PathParts.Length > 1 && this._SourceParts.ContainsValue(notificationObject)
+            if (this._SourceParts.ContainsValue(notificationObject)
                 && this.PathParts.Contains(e.PropertyName))
             {
                 var childProperty = (from x in this._SourceParts where x.Value == sender select x.Key).FirstOrDefault();

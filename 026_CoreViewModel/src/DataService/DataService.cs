@@ -1219,11 +1219,10 @@ namespace Core.ViewModel.DataService {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://Core.Model")]
     [ProtoBuf.ProtoContractAttribute(InferTagFromName=true)]
     public partial class Collo : System.ComponentModel.INotifyPropertyChanged {
-        [System.NonSerializedAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [Newtonsoft.Json.JsonIgnoreAttribute()]
-        public string DisplayNumber;
+        public string DisplayNumber { get; set; }
         
         [System.NonSerializedAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]

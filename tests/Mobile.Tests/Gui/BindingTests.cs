@@ -1,0 +1,38 @@
+using System.Windows.Forms;
+using Core.Base;
+using Core.ViewModel.DataService;
+using Core.ViewModel.Information;
+using Xunit;
+
+namespace Mobile.Tests.Gui
+{
+    [Collection("ViewModel")]
+    public class BindingTests
+    {
+        /// <summary>
+        /// The screens bind their controls with XBinding to view model paths; a new value at any
+        /// step of the path reaches the control.
+        /// </summary>
+        [Fact]
+        public void XBindingFollowsTheViewModelPath()
+        {
+            var vm = new VMColloInfo();
+            using (var form = new Form())
+            {
+                var status = new Label();
+                var number = new Label();
+                form.Controls.Add(status);
+                form.Controls.Add(number);
+                status.DataBindings.Add(new XBinding("Text", vm, "StatusText", true, DataSourceUpdateMode.OnValidation, ""));
+                number.DataBindings.Add(new XBinding("Text", vm, "Collo.DisplayNumber", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+                form.Show();
+
+                vm.StatusText = "Found";
+                vm.Collo = new Collo { DisplayNumber = "C-1" };
+
+                Assert.Equal("Found", status.Text);
+                Assert.Equal("C-1", number.Text);
+            }
+        }
+    }
+}
