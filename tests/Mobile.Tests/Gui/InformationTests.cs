@@ -90,6 +90,7 @@ namespace Mobile.Tests.Gui
             vm.LookupCollo();
             Assert.Equal(9001, vm.Collo.ID);
             Assert.Equal("4001234567890", vm.Collo.ColloArticleList[0].ArticleNumber);
+            Assert.False(vm.IsLocked);
         }
 
         [Fact]
