@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Core.Controls;
 using Core.Controls.Styling;
-using Core.Controls.Helpers;
 
 using Core.Resource;
 

@@ -7,6 +7,7 @@ namespace Core.ViewModel.Base
     {
         Collo,
         Shipment,
-        Colli = Collo
+        Colli = Collo,
+        Collection = Collo
     }
 }
