@@ -9,20 +9,18 @@ namespace MobileService
     public partial class Operations
     {
         /// <summary>
-        /// The collo of colloCode with its shipment (an empty shipment for a collo on none); its
-        /// transport label when a printer is given and it has none yet.
+        /// The collo of colloCode (none when it is unknown) with its shipment (an empty shipment
+        /// for a collo on none); its transport label when a printer is given and it has none yet.
         /// </summary>
         public ScanStationGetDataResult ScanStationGetData(string sessionID, string colloCode, int? printerID, out List<string> printLabel)
         {
             GetSession(sessionID);
             var collo = data.FindCollo(colloCode);
-            if (collo == null)
-                throw new ServiceFault("Collo " + colloCode + " is unknown.");
-            var shipment = data.FindShipment(collo.ShipmentID);
-            printLabel = LabelsOnScan(collo, printerID);
+            var shipment = collo == null ? null : data.FindShipment(collo.ShipmentID);
+            printLabel = collo == null ? new List<string>() : LabelsOnScan(collo, printerID);
             return new ScanStationGetDataResult
             {
-                Collo = data.ToClient(collo),
+                Collo = collo == null ? null : data.ToClient(collo),
                 Shipment = shipment == null ? new Shipment { OURecipient = new OrgUnit() } : data.ToClient(shipment),
             };
         }

@@ -49,7 +49,8 @@ namespace MobileService
                 if (operation == null)
                     throw new ServiceFault("Unknown operation " + call.LocalName + ".");
 
-                // The in-parameters come in the order of the operation's parameters, out-parameters left out.
+                // The in-parameters come in the order of the operation's parameters, out-parameters
+                // left out; an in-out (ref) parameter comes in and goes back like an out-parameter.
                 var parameters = operation.GetParameters();
                 var values = call.ChildNodes.OfType<XmlElement>().ToList();
                 var arguments = new object[parameters.Length];
@@ -58,7 +59,8 @@ namespace MobileService
                 {
                     if (next >= values.Count)
                         throw new ServiceFault(operation.Name + ": parameter " + parameter.Name + " is missing.");
-                    arguments[parameter.Position] = ReadValue(values[next++], parameter.ParameterType);
+                    var type = parameter.ParameterType.IsByRef ? parameter.ParameterType.GetElementType() : parameter.ParameterType;
+                    arguments[parameter.Position] = ReadValue(values[next++], type);
                 }
 
                 var result = operations.Invoke(operation, arguments);
@@ -68,7 +70,7 @@ namespace MobileService
                     writer.WriteStartElement(operation.Name + "Response", ModelNamespace);
                     if (operation.ReturnType != typeof(void))
                         WriteValue(writer, operation.Name + "Result", operation.ReturnType, result);
-                    foreach (var parameter in parameters.Where(p => p.IsOut))
+                    foreach (var parameter in parameters.Where(p => p.ParameterType.IsByRef))
                         WriteValue(writer, parameter.Name, parameter.ParameterType.GetElementType(), arguments[parameter.Position]);
                     writer.WriteEndElement();
                 });

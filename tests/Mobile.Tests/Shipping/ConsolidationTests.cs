@@ -1,0 +1,63 @@
+using System.Linq;
+using Core.Resource;
+using Core.ViewModel.Shipping;
+using Xunit;
+
+namespace Mobile.Tests.Shipping
+{
+    [Collection("ViewModel")]
+    public class ConsolidationTests : ShippingServerFixture
+    {
+        /// <summary>
+        /// Colli of a shipment scanned (one twice, refused) and put into a new master collo.
+        /// </summary>
+        [Fact]
+        public void ColliOfAShipmentGoIntoANewMasterCollo()
+        {
+            var vm = Watch(new VMShipmentColloConsolidate());
+            vm.ColloNumber = "500000000000000011";
+            vm.ColloScan(1);
+            vm.ColloNumber = "500000000000000012";
+            vm.ColloScan(1);
+            Assert.Equal(2, vm.ColloList.Count);
+            Assert.Equal("0/3", vm.ShipmentInfo);
+
+            vm.ColloNumber = "500000000000000011";
+            vm.ColloScan(1);
+            Assert.Equal(SystemMessage.Message_DataLoadingFailed, vm.StatusText);
+            Assert.Equal(2, vm.ColloList.Count);
+
+            vm.ColloNumber = "M-5001";
+            vm.ColloScan(2);
+            vm.PackageTypeSelected = vm.PackageTypeList.Single(p => p.ID == "EUP");
+            vm.Save();
+
+            var master = Data.FindCollo("M-5001");
+            Assert.Equal(5001, master.ShipmentID);
+            Assert.Equal("EUP", master.PackageTypeID);
+            Assert.Equal(new[] { 11, 12 }, Data.Colli.Where(c => c.ParentID == master.ID).Select(c => c.ID));
+        }
+
+        /// <summary>
+        /// Bundling: a collo, then the master collo it goes into; an unknown collo is refused.
+        /// </summary>
+        [Fact]
+        public void BundlingPutsTheColloIntoTheMasterScannedNext()
+        {
+            var vm = Watch(new VMColloBundelingScan());
+            vm.ColloNumber = "999999999999999999";
+            vm.LoadCollo();
+            Assert.Null(vm.ColloID);
+            Assert.Contains(Faults, f => f.Contains("999999999999999999"));
+
+            vm.ColloNumber = "600000000000000011";
+            vm.LoadCollo();
+            Assert.Equal(14, vm.ColloID);
+            vm.MasterColloNumber = "600000000000000012";
+            vm.LoadMasterCollo();
+
+            Assert.Equal(SystemMessage.Message_Saved, vm.StatusText);
+            Assert.Equal(15, Data.FindCollo(14).ParentID);
+        }
+    }
+}
