@@ -54,6 +54,27 @@ namespace MobileService
         }
 
         /// <summary>
+        /// The article's stock: one line per collo line of the article, with the collo's number and
+        /// location. The picking plan is not kept here, so substractPickingPlan changes nothing.
+        /// </summary>
+        public List<ArticleInventoryDetails> ArticleGetInventoryDetailsList(string sessionID, int articleID, bool substractPickingPlan)
+        {
+            GetSession(sessionID);
+            return (from collo in data.Colli
+                    where collo.ColloArticleList != null
+                    from line in collo.ColloArticleList
+                    where line.Article != null && line.Article.ID == articleID
+                    select new ArticleInventoryDetails
+                    {
+                        ColloDisplayNumber = collo.DisplayNumber,
+                        LocationName = collo.Location != null ? collo.Location.Name : null,
+                        ColloArticleQuantity = line.Quantity ?? 0,
+                        ColloArticleFIFODate = line.FIFODate,
+                        ArticleUnitID = line.Article.SystemUnit != null ? line.Article.SystemUnit.ID : null,
+                    }).ToList();
+        }
+
+        /// <summary>
         /// One ZPL label per article for the printer: number, name, and the charge, serial number,
         /// expiry date and variant codes given; the article number as a Code 128 barcode.
         /// </summary>

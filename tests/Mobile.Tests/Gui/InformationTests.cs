@@ -100,6 +100,29 @@ namespace Mobile.Tests.Gui
             var vm = new VMArticleInfo { ArticleSearchString = "FILM500" };
             vm.LookupArticle(null);
             Assert.Equal(501, vm.Article.ID);
+            Assert.Equal(24, vm.ArticleInventoryList.Single().ColloArticleQuantity);
+        }
+
+        [Fact]
+        public void ArticleLabelGoesToTheChosenPrinter()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                // As the printer screen chooses it: the local printer of the data cache.
+                PrinterManager.CurrentLocalPrinter = DataCacheManager.Current.PrinterList.Single(p => !p.IsMobile);
+                PrinterManager.CurrentLocalPrinter.Port = printer.Port;
+
+                var vm = new VMArticleInfo { ArticleSearchString = "FILM500" };
+                vm.LookupArticle(null);
+                vm.NumberOfLabels = 1;
+                vm.PrintArticleLabel();
+
+                Assert.True(printer.WaitForJobs(1, 5000), vm.StatusText);
+                Assert.Contains("^FD4001234567890^FS", printer.Jobs[0]);
+                PrinterManager.CurrentLocalPrinter = null;
+            }
         }
 
         [Fact]
