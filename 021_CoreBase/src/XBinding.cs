@@ -10,6 +10,8 @@ namespace Core.Base
     {
         private Dictionary<int, INotifyPropertyChanged> _SourceParts;
 
+        private bool _Reading;
+
         private string[] PathParts
         {
             get;
@@ -147,7 +149,20 @@ namespace Core.Base
                     source.PropertyChanged += SourcePropertyChanged;
                 }
 
-                this.ReadValue();
+                // The control's new value can flow back into the source (a grid's DataSource),
+                // whose change would read it again.
+                if (!this._Reading)
+                {
+                    this._Reading = true;
+                    try
+                    {
+                        this.ReadValue();
+                    }
+                    finally
+                    {
+                        this._Reading = false;
+                    }
+                }
             }
         }
 

@@ -1,3 +1,5 @@
+using System.Linq;
+
 namespace Core.ViewModel.DataService
 {
     // Members the information screens (027 view models, 023 forms) read from the model.
@@ -30,6 +32,26 @@ namespace Core.ViewModel.DataService
                 if (LA == null || LO == null)
                     return "";
                 return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{0:0.000000}, {1:0.000000}", LA, LO);
+            }
+        }
+    }
+}
+
+namespace Core.ViewModel.DataService
+{
+    public partial class Address
+    {
+        /// <summary>The address as the order info screen shows it: names, street, and country-postal code city, one per line.</summary>
+        [ProtoBuf.ProtoIgnore]
+        [Newtonsoft.Json.JsonIgnore]
+        [System.Xml.Serialization.XmlIgnore]
+        public string AddressFormatted
+        {
+            get
+            {
+                var street = string.Join(" ", new[] { AddressLine1, HouseNumber }.Where(p => !string.IsNullOrEmpty(p)).ToArray());
+                var place = string.Join(" ", new[] { string.Join("-", new[] { CountryID, PostalCode }.Where(p => !string.IsNullOrEmpty(p)).ToArray()), City }.Where(p => !string.IsNullOrEmpty(p)).ToArray());
+                return string.Join(System.Environment.NewLine, new[] { Name1, Name2, street, place }.Where(p => !string.IsNullOrEmpty(p)).ToArray());
             }
         }
     }
