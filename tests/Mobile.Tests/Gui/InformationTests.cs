@@ -173,6 +173,41 @@ namespace Mobile.Tests.Gui
         }
 
         [Fact]
+        public void SystemInfoPrinterChoiceAndTestPrint()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                var vm = new VMSystemInfo();
+                var chosen = vm.LocalPrinterList.Single(p => p.ID == 1);
+                chosen.Port = printer.Port;
+                vm.LocalPrinterSelected = chosen;
+                Assert.True(vm.PrintLocalTestPageEnabled);
+
+                vm.LocalPrinterTestprint();
+                Assert.True(printer.WaitForJobs(1, 5000), vm.StatusText);
+                Assert.Contains(chosen.Name, printer.Jobs[0]);
+                PrinterManager.CurrentLocalPrinter = null;
+            }
+        }
+
+        [Fact]
+        public void SystemInfoSettingsChangeTheSessionLanguage()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            var vm = new VMSystemInfo();
+            var other = vm.LanguageList.First(l => l.ID != Session.Current.LanguageID);
+
+            vm.UpdateLanguage(other);
+
+            Assert.Equal(other.ID, data.Sessions[Session.Current.ID].LanguageID);
+            Assert.Null(DataCacheManager.Current);
+            global::Core.Resource.ResourceManagerExtended.OverrideCultureInfo = new System.Globalization.CultureInfo("en");
+        }
+
+        [Fact]
         public void UpdateCheckFindsTheNewerVersion()
         {
             data.Updates.Add(new UpdatePackage { Name = "SYRINEX.Depot", Version = "2.0.0", File = "SYRINEX.Depot.cab" });
