@@ -17,6 +17,12 @@ namespace Mobile.Tests.Controls
     [Collection("WinForms")]
     public class ControlTests
     {
+        public ControlTests()
+        {
+            // The first FormExtended of a run anchors the captions; here each test starts anew.
+            FormExtended.AnchorForm = null;
+        }
+
         public class Item
         {
             public string Name { get; set; }
@@ -143,6 +149,63 @@ namespace Mobile.Tests.Controls
                 Assert.Same(model.Items[1], model.Current);
                 Assert.Equal(4, grid.Count);
             }
+        }
+
+        [Fact]
+        public void PickerOpensTheListAndHandsThePickedItemToItsSource()
+        {
+            var model = NewModel();
+            using (var form = new FormExtended())
+            {
+                var picker = new ListPickerExtended { DisplayMember = "Name", Size = new Size(150, 21) };
+                form.Controls.Add(picker);
+                form.Show();
+                picker.DataBindings.Add(new XBinding("DataSource", model, "Items", false, DataSourceUpdateMode.OnPropertyChanged));
+                picker.DataBindings.Add(new XBinding("SelectedItem", model, "Current", false, DataSourceUpdateMode.OnPropertyChanged));
+                Application.DoEvents();
+
+                // While the list is open, move to the third row and press Next.
+                ListPickerForm opened = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += delegate
+                {
+                    opened = Application.OpenForms.OfType<ListPickerForm>().FirstOrDefault();
+                    if (opened == null || !opened.Visible)
+                        return;
+                    timer.Stop();
+                    var grid = opened.Controls.OfType<DataGridExtended>().Single();
+                    Assert.Same(model.Items[0], grid.SelectedItem);
+                    grid.CurrentRowIndex = 2;
+                    Click(opened.Controls.OfType<ButtonExtended>().Single(b => b.Name == "btnNext"));
+                };
+                timer.Start();
+                Click(picker);
+                timer.Dispose();
+
+                Assert.NotNull(opened);
+                Assert.Same(model.Items[2], picker.SelectedItem);
+                Assert.Same(model.Items[2], model.Current);
+            }
+        }
+
+        [Fact]
+        public void MessageBoxAnswersWithThePressedButtonAndClosesOnAScanWhenAsked()
+        {
+            var box = new MessageBoxExtended("Question", "Go on?", MessageBoxButtons.YesNo);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                timer.Stop();
+                Click(box.Controls.OfType<Panel>().Single().Controls.OfType<ButtonExtended>().ElementAt(1));
+            };
+            timer.Start();
+            Assert.Equal(DialogResult.No, box.ShowDialog());
+            timer.Dispose();
+
+            var scanned = new MessageBoxExtended("Error", "Scan the next collo", MessageBoxButtons.OK, true);
+            ScannerManager.SafetyControl = scanned;
+            scanned.Shown += delegate { ScannerManager.TestScanner("4711"); };
+            Assert.Equal(DialogResult.Cancel, scanned.ShowDialog());
         }
     }
 }
