@@ -104,6 +104,33 @@ namespace Core.Controls
             }
         }
 
+        /// <summary>
+        /// Enter moves no row here: like any other key it reaches KeyPress, of the grid and of a
+        /// form that previews keys.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter)
+                return false;
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>
+        /// A key typed while the cell under the cursor has the focus is a key press of the grid.
+        /// </summary>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            const int WM_CHAR = 0x0102;
+            if (m.Msg == WM_CHAR)
+            {
+                var e = new KeyPressEventArgs((char)m.WParam.ToInt32());
+                OnKeyPress(e);
+                if (e.Handled)
+                    return true;
+            }
+            return base.ProcessKeyPreview(ref m);
+        }
+
         protected override void OnCurrentCellChanged(EventArgs e)
         {
             int index = CurrentRowIndex;
