@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 using Core.Controls.Styling;
 
@@ -7,6 +8,11 @@ namespace Core.Controls
     {
         private string _StyleName = "ComboBoxDefault";
 
+        /// <summary>
+        /// Lets a SelectedItem binding write the chosen item back to its source.
+        /// </summary>
+        public event EventHandler SelectedItemChanged;
+
         public string StyleName
         {
             get { return _StyleName; }
@@ -15,6 +21,13 @@ namespace Core.Controls
                 _StyleName = value;
                 StyleManager.ApplyStyle(_StyleName, this);
             }
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (SelectedItemChanged != null)
+                SelectedItemChanged(this, e);
         }
     }
 }

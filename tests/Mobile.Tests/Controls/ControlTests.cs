@@ -152,6 +152,23 @@ namespace Mobile.Tests.Controls
         }
 
         [Fact]
+        public void ComboBoxChoiceReachesItsSource()
+        {
+            var model = NewModel();
+            using (var form = new Form())
+            {
+                var combo = new ComboBoxExtended { DisplayMember = "Name" };
+                form.Controls.Add(combo);
+                form.Show();
+                combo.DataBindings.Add(new XBinding("DataSource", model, "Items", true, DataSourceUpdateMode.OnPropertyChanged));
+                combo.DataBindings.Add(new XBinding("SelectedItem", model, "Current", true, DataSourceUpdateMode.OnPropertyChanged));
+
+                combo.SelectedIndex = 3;
+                Assert.Same(model.Items[3], model.Current);
+            }
+        }
+
+        [Fact]
         public void PickerOpensTheListAndHandsThePickedItemToItsSource()
         {
             var model = NewModel();
