@@ -40,7 +40,7 @@ namespace MobileService
         /// <summary>
         /// Runs the operation on the data, one call at a time. The out parameters are left in arguments.
         /// </summary>
-        public object Invoke(MethodInfo operation, object[] arguments)
+        internal object Invoke(MethodInfo operation, object[] arguments)
         {
             Console.WriteLine("MobileService: {0}", operation.Name);
             lock (data)
