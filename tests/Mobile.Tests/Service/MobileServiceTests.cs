@@ -18,6 +18,7 @@ namespace Mobile.Tests.Service
     [Collection("ViewModel")]
     public class MobileServiceTests : IDisposable
     {
+        readonly ServiceData data;
         readonly ServiceHost host;
         readonly string url;
 
@@ -29,7 +30,8 @@ namespace Mobile.Tests.Service
             listener.Stop();
 
             var folder = AppDomain.CurrentDomain.BaseDirectory;
-            host = new ServiceHost(port, ServiceData.Load(Path.Combine(folder, "MobileService.data.json")), folder);
+            data = ServiceData.Load(Path.Combine(folder, "MobileService.data.json"));
+            host = new ServiceHost(port, data, folder);
             host.Start();
             url = "http://127.0.0.1:" + port;
 
@@ -98,6 +100,21 @@ namespace Mobile.Tests.Service
 
             Assert.Equal("Depot North", Session.Current.OrgUnitSelected.Name);
             Assert.Equal("EUP", DataCacheManager.Current.PackageTypeList[0].ID);
+        }
+
+        [Fact]
+        public void UpdateCheckFallsBackToTheApplicationNameAndFindsTheNewerVersion()
+        {
+            ConfigurationBase.UpdateUrl = url + "/update";
+            ConfigurationBase.UpdateApplicationName = "Demo";
+            data.Updates.Add(new UpdatePackage { Name = "Demo", Version = "2.1.0", File = "demo.cab", UpdateType = "Update" });
+            var manager = new UpdateManager(new Version(2, 0, 5), false);
+
+            manager.CheckForNewVersion(false);
+
+            Assert.True(manager.UpdateInfo.IsAvailable);
+            Assert.Equal("2.1.0", manager.UpdateInfo.NewVersion);
+            Assert.Equal(url + "/update/demo.cab", manager.UpdateInfo.Url);
         }
     }
 }
