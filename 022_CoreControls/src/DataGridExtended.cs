@@ -100,7 +100,12 @@ namespace Core.Controls
                     return;
                 int index = list.IndexOf(value);
                 if (index >= 0 && index != CurrentRowIndex)
+                {
+                    // This framework's grid takes a current row only once it has its window.
+                    if (!IsHandleCreated)
+                        CreateHandle();
                     CurrentRowIndex = index;
+                }
             }
         }
 
