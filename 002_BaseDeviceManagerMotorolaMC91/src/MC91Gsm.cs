@@ -15,6 +15,7 @@ namespace Base.DeviceManager.Motorola.MC91
         public MC91Gsm()
         {
             internalGsm = new DefaultGsm();
+            internalGsm.PhoneEvent += new EventHandler<PhoneEventArgs>(BribeNexGSM_PhoneEvent);
         }
         
         public Lorvalix.GSM.GSMLib GSMInstance { 

@@ -1,5 +1,6 @@
 using System;
 using Base.DeviceManager.DefaultDevice;
+using Enums = Base.DeviceManager.DefaultDevice.Enums;
 using System.Runtime.InteropServices;
 using Base.Logging;
 

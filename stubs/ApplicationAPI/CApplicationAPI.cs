@@ -41,6 +41,11 @@ namespace ApplicationAPI
 
     public struct SGpsPosition
     {
+        public double Latitude;
+        public double Longitude;
+        public int SatellitesUsed;
+        public bool Fix;
+        public DateTime Time;
     }
 
     public struct SRouteInfo

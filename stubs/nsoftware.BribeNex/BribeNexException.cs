@@ -15,4 +15,9 @@ namespace nsoftware.BribeNex
         public BribeNexFtpException(string msg) : base(msg) { }
         public BribeNexFtpException(string msg, Exception e) : base(msg, e) { }
     }
+
+    public class BribeNexNetdialException : BribeNexException
+    {
+        public BribeNexNetdialException(string msg) : base(msg) { }
+    }
 }
