@@ -37,18 +37,13 @@ namespace HandHeldProducts.Embedded.Decoding
         /// <summary>Whether the scan key triggers the imager.</summary>
         public bool Enabled { get; set; }
 
-        /// <summary>True from a triggered scan until it is stopped.</summary>
-        public bool Scanning { get; private set; }
-
-        /// <summary>Triggers the imager; a disabled decoder does not scan.</summary>
+        /// <summary>Triggers the imager; there is none here to decode anything.</summary>
         public void StartScan()
         {
-            Scanning = Enabled;
         }
 
         public void StopScan()
         {
-            Scanning = false;
         }
 
         public void Dispose()
