@@ -5,8 +5,8 @@ using HandHeldProducts.Embedded.Decoding;
 namespace Base.DeviceManager.Honeywell
 {
     /// <summary>
-    /// The Dolphin's imager through the Honeywell decoder: each decoded code goes to the read
-    /// delegate while the scanner is enabled.
+    /// The Dolphin's imager through the Honeywell decoder: enabling lets the scan key trigger it,
+    /// and each decoded code goes to the read delegate.
     /// </summary>
     public class HoneywellScanner : IScanner
     {
@@ -48,7 +48,7 @@ namespace Base.DeviceManager.Honeywell
         private void decoder_Decoded(object sender, DecodedEventArgs e)
         {
             ScanLog.info("HoneywellScanner read " + e.Data);
-            if (Enabled && onRead != null) onRead(this, new BarCode(e.Data, GetBarcodeType(e.Symbology)));
+            if (onRead != null) onRead(this, new BarCode(e.Data, GetBarcodeType(e.Symbology)));
         }
 
         private static eBarcodeType GetBarcodeType(Symbology symbology)
