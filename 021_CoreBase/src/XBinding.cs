@@ -154,8 +154,10 @@ namespace Core.Base
             }
         }
 
-        private class ObjectWrapper
+        private class ObjectWrapper : INotifyPropertyChanged
         {
+            public event PropertyChangedEventHandler PropertyChanged;
+
             public ObjectWrapper(object obj)
             {
                 this.MyObject = obj;

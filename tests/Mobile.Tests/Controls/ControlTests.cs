@@ -148,6 +148,9 @@ namespace Mobile.Tests.Controls
                 Assert.Equal(1, grid.CurrentRowIndex);
                 Assert.Same(model.Items[1], model.Current);
                 Assert.Equal(4, grid.Count);
+
+                model.Current = model.Items[3];
+                Assert.Equal(3, grid.CurrentRowIndex);
             }
         }
 
