@@ -11,6 +11,7 @@ namespace Mobile.Tests.Core
         {
             Barcode received = null;
             EventHandler<ScannerDataReceivedEventArgs> handler = (s, e) => { received = e.Barcode; e.Handled = true; };
+            ScannerManager.SafetyControl = null; // handlers run at once, not later on a form's thread
             ScannerManager.DataReceived += handler;
             try
             {
