@@ -530,6 +530,7 @@ namespace Core.ViewModel
             if(!di.Exists)
             {
                 di.Create();
+                di.Refresh(); // Mono keeps the "does not exist" it read before Create
                 di.Attributes = FileAttributes.Temporary;
             }
 
@@ -573,6 +574,7 @@ namespace Core.ViewModel
                     if (!di.Exists)
                     {
                         di.Create();
+                        di.Refresh(); // Mono keeps the "does not exist" it read before Create
                         di.Attributes = FileAttributes.Temporary;
                     }
 
