@@ -13,5 +13,8 @@ namespace Core.ViewModel
         Read = 0,
         FullAccess = 1,
         Undefined = -999,
+        // The names the task screens use for full access.
+        Enabled = FullAccess,
+        Processing = FullAccess,
     }
 }

@@ -7,6 +7,9 @@ namespace Core.ViewModel.Base
     {
         Collo,
         Shipment,
-        Colli = Collo
+        // The names the callers use: a collo (Colli, Collection) or a shipment (Transport).
+        Colli = Collo,
+        Collection = Collo,
+        Transport = Shipment
     }
 }
