@@ -23,11 +23,11 @@ namespace Core.ViewModel.DataService {
         
         private System.Collections.Generic.List<ColloStatus> colloStatusListField;
         
-        private int customDataINT1Field;
+        private System.Nullable<int> customDataINT1Field;
 
         private bool customDataINT1FieldSpecified;
         
-        private int dMGSubStatusIDField;
+        private System.Nullable<int> dMGSubStatusIDField;
 
         private bool dMGSubStatusIDFieldSpecified;
         
@@ -51,7 +51,7 @@ namespace Core.ViewModel.DataService {
         
         private CarrierService deliveryServiceField;
         
-        private decimal heightField;
+        private System.Nullable<decimal> heightField;
 
         private bool heightFieldSpecified;
         
@@ -63,19 +63,19 @@ namespace Core.ViewModel.DataService {
 
         private bool isResolvedFieldSpecified;
         
-        private decimal lengthField;
+        private System.Nullable<decimal> lengthField;
 
         private bool lengthFieldSpecified;
         
         private System.Collections.Generic.List<int> listTransportShipmentIDField;
         
-        private decimal loadingMetreField;
+        private System.Nullable<decimal> loadingMetreField;
 
         private bool loadingMetreFieldSpecified;
         
         private Location locationField;
         
-        private int masterColloCountField;
+        private System.Nullable<int> masterColloCountField;
 
         private bool masterColloCountFieldSpecified;
         
@@ -83,11 +83,11 @@ namespace Core.ViewModel.DataService {
 
         private bool narcotigGoodFieldSpecified;
         
-        private decimal netWeightField;
+        private System.Nullable<decimal> netWeightField;
 
         private bool netWeightFieldSpecified;
         
-        private int numberOfPiecesField;
+        private System.Nullable<int> numberOfPiecesField;
 
         private bool numberOfPiecesFieldSpecified;
         
@@ -99,21 +99,21 @@ namespace Core.ViewModel.DataService {
         
         private string packageTypeIDField;
         
-        private int parentIDField;
+        private System.Nullable<int> parentIDField;
 
         private bool parentIDFieldSpecified;
         
-        private int pieceCounterField;
+        private System.Nullable<int> pieceCounterField;
 
         private bool pieceCounterFieldSpecified;
         
-        private int qtyPackageTypeField;
+        private System.Nullable<int> qtyPackageTypeField;
 
         private bool qtyPackageTypeFieldSpecified;
         
         private RefrigeratedCargoType refrigeratedCargoTypeField;
         
-        private int shipmentIDField;
+        private System.Nullable<int> shipmentIDField;
 
         private bool shipmentIDFieldSpecified;
         
@@ -133,15 +133,15 @@ namespace Core.ViewModel.DataService {
         
         private string unloadingPointAddressPostalCodeField;
         
-        private decimal volumeField;
+        private System.Nullable<decimal> volumeField;
 
         private bool volumeFieldSpecified;
         
-        private decimal weightField;
+        private System.Nullable<decimal> weightField;
 
         private bool weightFieldSpecified;
         
-        private decimal widthField;
+        private System.Nullable<decimal> widthField;
 
         private bool widthFieldSpecified;
         
@@ -229,8 +229,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public int CustomDataINT1 {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public System.Nullable<int> CustomDataINT1 {
             get {
                 return this.customDataINT1Field;
             }
@@ -253,8 +253,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public int DMGSubStatusID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public System.Nullable<int> DMGSubStatusID {
             get {
                 return this.dMGSubStatusIDField;
             }
@@ -393,8 +393,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
-        public decimal Height {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+        public System.Nullable<decimal> Height {
             get {
                 return this.heightField;
             }
@@ -465,8 +465,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=19)]
-        public decimal Length {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
+        public System.Nullable<decimal> Length {
             get {
                 return this.lengthField;
             }
@@ -500,8 +500,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=21)]
-        public decimal LoadingMetre {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+        public System.Nullable<decimal> LoadingMetre {
             get {
                 return this.loadingMetreField;
             }
@@ -535,8 +535,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=23)]
-        public int MasterColloCount {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public System.Nullable<int> MasterColloCount {
             get {
                 return this.masterColloCountField;
             }
@@ -583,8 +583,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=25)]
-        public decimal NetWeight {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+        public System.Nullable<decimal> NetWeight {
             get {
                 return this.netWeightField;
             }
@@ -607,8 +607,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=26)]
-        public int NumberOfPieces {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public System.Nullable<int> NumberOfPieces {
             get {
                 return this.numberOfPiecesField;
             }
@@ -675,8 +675,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=31)]
-        public int ParentID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=31)]
+        public System.Nullable<int> ParentID {
             get {
                 return this.parentIDField;
             }
@@ -699,8 +699,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=32)]
-        public int PieceCounter {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=32)]
+        public System.Nullable<int> PieceCounter {
             get {
                 return this.pieceCounterField;
             }
@@ -723,8 +723,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=33)]
-        public int QtyPackageType {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=33)]
+        public System.Nullable<int> QtyPackageType {
             get {
                 return this.qtyPackageTypeField;
             }
@@ -758,8 +758,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=35)]
-        public int ShipmentID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=35)]
+        public System.Nullable<int> ShipmentID {
             get {
                 return this.shipmentIDField;
             }
@@ -876,8 +876,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=41)]
-        public decimal Volume {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=41)]
+        public System.Nullable<decimal> Volume {
             get {
                 return this.volumeField;
             }
@@ -900,8 +900,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=42)]
-        public decimal Weight {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=42)]
+        public System.Nullable<decimal> Weight {
             get {
                 return this.weightField;
             }
@@ -924,8 +924,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=43)]
-        public decimal Width {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=43)]
+        public System.Nullable<decimal> Width {
             get {
                 return this.widthField;
             }
