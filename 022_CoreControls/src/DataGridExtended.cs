@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Core.Controls.Styling;
 
@@ -14,6 +15,36 @@ namespace Core.Controls
         private string _StyleName = "DataGridDefault";
 
         public event EventHandler SelectedItemChanged;
+
+        /// <summary>
+        /// Like the handheld grid: no caption bar, no editing, and a table style added takes the
+        /// grid's own look.
+        /// </summary>
+        public DataGridExtended()
+        {
+            CaptionVisible = false;
+            ReadOnly = true;
+            TableStyles.CollectionChanged += TableStylesCollectionChanged;
+        }
+
+        private void TableStylesCollectionChanged(object sender, CollectionChangeEventArgs e)
+        {
+            var tableStyle = e.Element as DataGridTableStyle;
+            if (e.Action != CollectionChangeAction.Add || tableStyle == null)
+                return;
+            tableStyle.ReadOnly = ReadOnly;
+            tableStyle.ColumnHeadersVisible = ColumnHeadersVisible;
+            tableStyle.RowHeadersVisible = RowHeadersVisible;
+            tableStyle.PreferredRowHeight = PreferredRowHeight;
+            tableStyle.BackColor = BackColor;
+            tableStyle.ForeColor = ForeColor;
+            tableStyle.GridLineColor = GridLineColor;
+            tableStyle.GridLineStyle = GridLineStyle;
+            tableStyle.HeaderBackColor = HeaderBackColor;
+            tableStyle.HeaderForeColor = HeaderForeColor;
+            tableStyle.SelectionBackColor = SelectionBackColor;
+            tableStyle.SelectionForeColor = SelectionForeColor;
+        }
 
         public string StyleName
         {
@@ -71,6 +102,33 @@ namespace Core.Controls
                 if (index >= 0 && index != CurrentRowIndex)
                     CurrentRowIndex = index;
             }
+        }
+
+        /// <summary>
+        /// Enter moves no row here: like any other key it reaches KeyPress, of the grid and of a
+        /// form that previews keys.
+        /// </summary>
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Enter)
+                return false;
+            return base.ProcessDialogKey(keyData);
+        }
+
+        /// <summary>
+        /// A key typed while the cell under the cursor has the focus is a key press of the grid.
+        /// </summary>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            const int WM_CHAR = 0x0102;
+            if (m.Msg == WM_CHAR)
+            {
+                var e = new KeyPressEventArgs((char)m.WParam.ToInt32());
+                OnKeyPress(e);
+                if (e.Handled)
+                    return true;
+            }
+            return base.ProcessKeyPreview(ref m);
         }
 
         protected override void OnCurrentCellChanged(EventArgs e)
