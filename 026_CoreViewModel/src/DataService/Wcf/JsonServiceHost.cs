@@ -13,8 +13,10 @@ namespace Core.ViewModel.DataService.Wcf
     /// The JSON transport of JsonServiceClient. One call is a POST of the in-parameters as a JSON
     /// object (parameter name to value) to ConfigurationBase.JsonCoreUrl + "/" + operation name.
     /// The answer is a JSON object { "Result": value, "Out": [ { "Name", "Type", "Value" } ] };
-    /// "Type" is the .NET type name of an out value, so it is read back as that type. A failed
-    /// operation answers { "Fault": message }, which is thrown as a DataServiceException.
+    /// "Type" is the .NET type name of an out value as Type.GetType reads it (types of mscorlib and
+    /// of this assembly by full name, others assembly-qualified), so the value is read back as that
+    /// type. A failed operation answers { "Fault": message }, which is thrown as a
+    /// DataServiceException.
     /// </summary>
     public class JsonServiceHost<T>
     {
