@@ -23,11 +23,11 @@ namespace Core.ViewModel.DataService {
         
         private System.Collections.Generic.List<ColloStatus> colloStatusListField;
         
-        private int customDataINT1Field;
+        private System.Nullable<int> customDataINT1Field;
 
         private bool customDataINT1FieldSpecified;
         
-        private int dMGSubStatusIDField;
+        private System.Nullable<int> dMGSubStatusIDField;
 
         private bool dMGSubStatusIDFieldSpecified;
         
@@ -75,7 +75,7 @@ namespace Core.ViewModel.DataService {
         
         private Location locationField;
         
-        private int masterColloCountField;
+        private System.Nullable<int> masterColloCountField;
 
         private bool masterColloCountFieldSpecified;
         
@@ -87,7 +87,7 @@ namespace Core.ViewModel.DataService {
 
         private bool netWeightFieldSpecified;
         
-        private int numberOfPiecesField;
+        private System.Nullable<int> numberOfPiecesField;
 
         private bool numberOfPiecesFieldSpecified;
         
@@ -99,11 +99,11 @@ namespace Core.ViewModel.DataService {
         
         private string packageTypeIDField;
         
-        private int parentIDField;
+        private System.Nullable<int> parentIDField;
 
         private bool parentIDFieldSpecified;
         
-        private int pieceCounterField;
+        private System.Nullable<int> pieceCounterField;
 
         private bool pieceCounterFieldSpecified;
         
@@ -113,7 +113,7 @@ namespace Core.ViewModel.DataService {
         
         private RefrigeratedCargoType refrigeratedCargoTypeField;
         
-        private int shipmentIDField;
+        private System.Nullable<int> shipmentIDField;
 
         private bool shipmentIDFieldSpecified;
         
@@ -229,8 +229,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public int CustomDataINT1 {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public System.Nullable<int> CustomDataINT1 {
             get {
                 return this.customDataINT1Field;
             }
@@ -253,8 +253,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public int DMGSubStatusID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public System.Nullable<int> DMGSubStatusID {
             get {
                 return this.dMGSubStatusIDField;
             }
@@ -393,7 +393,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
+>>>>>>> i9
         public System.Nullable<decimal> Height {
             get {
                 return this.heightField;
@@ -465,7 +469,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=19)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
+>>>>>>> i9
         public System.Nullable<decimal> Length {
             get {
                 return this.lengthField;
@@ -500,7 +508,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=21)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
+>>>>>>> i9
         public System.Nullable<decimal> LoadingMetre {
             get {
                 return this.loadingMetreField;
@@ -535,8 +547,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=23)]
-        public int MasterColloCount {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public System.Nullable<int> MasterColloCount {
             get {
                 return this.masterColloCountField;
             }
@@ -583,7 +595,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=25)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
+>>>>>>> i9
         public System.Nullable<decimal> NetWeight {
             get {
                 return this.netWeightField;
@@ -607,8 +623,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=26)]
-        public int NumberOfPieces {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public System.Nullable<int> NumberOfPieces {
             get {
                 return this.numberOfPiecesField;
             }
@@ -675,8 +691,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=31)]
-        public int ParentID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=31)]
+        public System.Nullable<int> ParentID {
             get {
                 return this.parentIDField;
             }
@@ -699,8 +715,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=32)]
-        public int PieceCounter {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=32)]
+        public System.Nullable<int> PieceCounter {
             get {
                 return this.pieceCounterField;
             }
@@ -723,7 +739,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=33)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=33)]
+>>>>>>> i9
         public System.Nullable<int> QtyPackageType {
             get {
                 return this.qtyPackageTypeField;
@@ -758,8 +778,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=35)]
-        public int ShipmentID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=35)]
+        public System.Nullable<int> ShipmentID {
             get {
                 return this.shipmentIDField;
             }
@@ -876,7 +896,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=41)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=41)]
+>>>>>>> i9
         public System.Nullable<decimal> Volume {
             get {
                 return this.volumeField;
@@ -900,7 +924,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=42)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=42)]
+>>>>>>> i9
         public System.Nullable<decimal> Weight {
             get {
                 return this.weightField;
@@ -924,7 +952,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+<<<<<<< HEAD
         [System.Xml.Serialization.XmlElementAttribute(Order=43)]
+=======
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=43)]
+>>>>>>> i9
         public System.Nullable<decimal> Width {
             get {
                 return this.widthField;
