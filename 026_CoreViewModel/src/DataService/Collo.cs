@@ -393,11 +393,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
->>>>>>> i9
         public System.Nullable<decimal> Height {
             get {
                 return this.heightField;
@@ -469,11 +465,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=19)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
->>>>>>> i9
         public System.Nullable<decimal> Length {
             get {
                 return this.lengthField;
@@ -508,11 +500,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=21)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
->>>>>>> i9
         public System.Nullable<decimal> LoadingMetre {
             get {
                 return this.loadingMetreField;
@@ -595,11 +583,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=25)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
->>>>>>> i9
         public System.Nullable<decimal> NetWeight {
             get {
                 return this.netWeightField;
@@ -739,11 +723,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=33)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=33)]
->>>>>>> i9
         public System.Nullable<int> QtyPackageType {
             get {
                 return this.qtyPackageTypeField;
@@ -896,11 +876,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=41)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=41)]
->>>>>>> i9
         public System.Nullable<decimal> Volume {
             get {
                 return this.volumeField;
@@ -924,11 +900,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=42)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=42)]
->>>>>>> i9
         public System.Nullable<decimal> Weight {
             get {
                 return this.weightField;
@@ -952,11 +924,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-<<<<<<< HEAD
-        [System.Xml.Serialization.XmlElementAttribute(Order=43)]
-=======
         [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=43)]
->>>>>>> i9
         public System.Nullable<decimal> Width {
             get {
                 return this.widthField;

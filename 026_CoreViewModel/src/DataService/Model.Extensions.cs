@@ -78,39 +78,4 @@ namespace Core.ViewModel.DataService {
             get { return packageTypeCodeListField == null ? 0 : packageTypeCodeListField.Count; }
         }
     }
-
-    public partial class ColloArticle {
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        [ProtoBuf.ProtoIgnoreAttribute()]
-        [Newtonsoft.Json.JsonIgnoreAttribute()]
-        public string ArticleNumber {
-            get { return Article != null ? Article.Number : null; }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        [ProtoBuf.ProtoIgnoreAttribute()]
-        [Newtonsoft.Json.JsonIgnoreAttribute()]
-        public string ArticleName {
-            get { return Article != null ? Article.Name : null; }
-        }
-
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        [ProtoBuf.ProtoIgnoreAttribute()]
-        [Newtonsoft.Json.JsonIgnoreAttribute()]
-        public string ArticleSystemUnitName {
-            get { return Article != null && Article.SystemUnit != null ? Article.SystemUnit.Name : null; }
-        }
-    }
-
-    public partial class Collo {
-        /// <summary>
-        /// True once the collo has its loading scan status, as Shipment.IsLoaded reads it.
-        /// </summary>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        [ProtoBuf.ProtoIgnoreAttribute()]
-        [Newtonsoft.Json.JsonIgnoreAttribute()]
-        public bool Loaded {
-            get { return ColloStatusList != null && ColloStatusList.Exists(s => s.StatusID == "LORRILIA"); }
-        }
-    }
 }
