@@ -67,8 +67,8 @@ namespace BRINENOR.NET.UI
             }
             TabOriginalHeight = Height;
             //muss vor dem jetztigen phys. Setzen der Fonts sein, da auswendung des Scalierungsfaktors
-            htmlLabel1.Font = new System.Drawing.Font(Base.Common.Setting.Font, (float)Base.Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
-            dataGridView1.Font = new System.Drawing.Font(Base.Common.Setting.Font, (float)Base.Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
+            htmlLabel1.Font = new System.Drawing.Font(Common.Setting.Font, (float)Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
+            dataGridView1.Font = new System.Drawing.Font(Common.Setting.Font, (float)Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
             //Konstruktor für Delegat
             dataGridView1.ControlClick += new TouchListView.EventHandler(dataGridView1_Click);
 
@@ -126,7 +126,7 @@ namespace BRINENOR.NET.UI
                         // Everything after the first '=' must parse as an integer, e.g.
                         // "fontsize=12" gives 12. Any other text there throws and is caught below.
                         fontsize = int.Parse(_toBeSeparated.Substring(_toBeSeparated.IndexOf('=') + 1));
-                        dataGridView1.Font =new System.Drawing.Font(Base.Common.Setting.Font, (float)fontsize , System.Drawing.FontStyle.Regular);
+                        dataGridView1.Font =new System.Drawing.Font(Common.Setting.Font, (float)fontsize , System.Drawing.FontStyle.Regular);
                     }
 
                     //Propertywert steht nur in plainParameter
@@ -315,7 +315,7 @@ namespace BRINENOR.NET.UI
             try
             {
                 txtInput.Text = ((ParaItem)dataGridView1.SelectedItem).Key;
-                if (Base.Common.Setting.ButtonActImmediately)
+                if (Common.Setting.ButtonActImmediately)
                 {
                     btnOk_Click(sender, e);
                 }
@@ -519,7 +519,7 @@ namespace BRINENOR.NET.UI
 
         private void txtInput_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (Base.Common.Setting.InputIsUpperCase)
+            if (Common.Setting.InputIsUpperCase)
             {
                 if (Regex.Match(e.KeyChar.ToString(CultureInfo.InvariantCulture), "[a-z]").Success)
                 {

@@ -98,7 +98,7 @@ namespace BRINENOR.NET.UI
 			try
 			{
 				Thread.Sleep(100);
-				var path = GlobalValues.PathApplication + @"\" + _subdir;
+				var path = Path.Combine(GlobalValues.PathApplication, _subdir);
 				if (IsContainedRelativePath(_subdir) && IsContainedRelativePath(_filename) && Directory.Exists(path))
 				{
 					string localfilename = Path.Combine(path, _filename);

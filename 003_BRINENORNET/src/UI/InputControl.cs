@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Common;
+using static BRINENOR.NET.Common;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Microsoft.WindowsCE.Forms;

@@ -312,7 +312,7 @@ namespace BRINENOR.NET.UI
                 btnSavePhotoNew.Enabled = false;
                 // Pfad zum Speichern des Bildes kreiieren
 
-                string pathToSavePhoto = GlobalValues.PathApplication + "\\Export";
+                string pathToSavePhoto = Path.Combine(GlobalValues.PathApplication, "Export");
                 // The Export folder is created on first use.
                 if (!Directory.Exists(pathToSavePhoto))
                     Directory.CreateDirectory(pathToSavePhoto);

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
-using Common;
+using static BRINENOR.NET.Common;
 using System.Text;
 using System.Linq;
 
