@@ -1,5 +1,7 @@
 // Stands in for Microsoft.WindowsCE.Forms.InputPanel of the .NET Compact Framework: the soft
-// keyboard (SIP) at the bottom of the screen. Called members only.
+// input panel (on-screen keyboard) of Windows CE. Here the panel is a strip of the usual CE
+// keyboard height along the bottom of the primary screen's working area; showing it shrinks the
+// visible desktop by that strip. Called members only.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -7,12 +9,10 @@ using System.Windows.Forms;
 
 namespace Microsoft.WindowsCE.Forms
 {
-    /// <summary>
-    /// While enabled, the keyboard takes the lowest quarter of the screen's working area, and
-    /// VisibleDesktop is what it leaves above it.
-    /// </summary>
     public class InputPanel : Component
     {
+        private const int PanelHeight = 80;
+
         private bool enabled;
 
         public event EventHandler EnabledChanged;
@@ -26,6 +26,9 @@ namespace Microsoft.WindowsCE.Forms
             container.Add(this);
         }
 
+        /// <summary>
+        /// Whether the panel is shown; EnabledChanged follows each change.
+        /// </summary>
         public bool Enabled
         {
             get { return enabled; }
@@ -33,7 +36,8 @@ namespace Microsoft.WindowsCE.Forms
             {
                 if (enabled == value) return;
                 enabled = value;
-                if (EnabledChanged != null) EnabledChanged(this, EventArgs.Empty);
+                if (EnabledChanged != null)
+                    EnabledChanged(this, EventArgs.Empty);
             }
         }
 
@@ -41,18 +45,22 @@ namespace Microsoft.WindowsCE.Forms
         {
             get
             {
-                Rectangle area = Screen.PrimaryScreen.WorkingArea;
-                int height = enabled ? area.Height / 4 : 0;
-                return new Rectangle(area.Left, area.Bottom - height, area.Width, height);
+                Rectangle screen = Screen.PrimaryScreen.WorkingArea;
+                return new Rectangle(screen.Left, screen.Bottom - PanelHeight, screen.Width, PanelHeight);
             }
         }
 
+        /// <summary>
+        /// The part of the desktop the panel leaves free.
+        /// </summary>
         public Rectangle VisibleDesktop
         {
             get
             {
-                Rectangle area = Screen.PrimaryScreen.WorkingArea;
-                return new Rectangle(area.Left, area.Top, area.Width, Bounds.Top - area.Top);
+                Rectangle screen = Screen.PrimaryScreen.WorkingArea;
+                if (enabled)
+                    screen.Height -= PanelHeight;
+                return screen;
             }
         }
     }
