@@ -267,8 +267,8 @@ namespace BRINENOR.NET
                 {
                     // The previous dialog is only hidden when the same cached instance is not
                     // about to be shown again, which avoids flicker on repeated dialogs of one
-                    // type.
-                    if (!formcache.ContainsKey(type) || formcache[type] != _actControl)
+                    // type. A dialog the user has closed (the error) is gone already.
+                    if ((!formcache.ContainsKey(type) || formcache[type] != _actControl) && !((Form)_actControl).IsDisposed)
                     {
                         BringParentToFront();
                         hideForm((Form)_actControl);

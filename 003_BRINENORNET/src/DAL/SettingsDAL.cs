@@ -24,7 +24,7 @@ namespace BRINENOR.NET.DAL
             var settings = new List<Setting>();
 
             string assemblyPath = Assembly.GetCallingAssembly().GetName().CodeBase;
-            string pathfile = Path.Combine(Path.GetDirectoryName(assemblyPath), "settings.xml");
+            string pathfile = Path.Combine(Path.GetDirectoryName(new Uri(assemblyPath).LocalPath), "settings.xml");
             var xDoc = XDocument.Load(pathfile);
             var root = xDoc.Descendants("settings").Select(x=>x);
 

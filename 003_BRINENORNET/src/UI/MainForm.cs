@@ -82,7 +82,7 @@ namespace BRINENOR.NET.UI
                 DeviceFactory.gPlatformManuFacturer = "Microsoft";
             }
 
-            string PathApplication = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+            string PathApplication = LI.Program.AppPath;
 
 
             if (Common.isWindowsMobile)
