@@ -8,6 +8,9 @@
 #include <stdint.h>
 #include <stdio.h>
 #include <string.h>
+#include <time.h>
+#include <unistd.h>
+#include <sys/types.h>
 
 typedef uint16_t WCHAR;
 typedef int BOOL;
@@ -82,4 +85,78 @@ BOOL SystemParametersInfo(unsigned action, unsigned param, void *pv, unsigned wi
  */
 void SystemIdleTimerReset(void)
 {
+}
+
+/* A FILETIME counts 100 ns from 1601-01-01; this many seconds lie between then and 1970. */
+#define FILETIME_UNIX_SECONDS 11644473600LL
+
+typedef struct {
+    uint16_t wYear, wMonth, wDayOfWeek, wDay, wHour, wMinute, wSecond, wMilliseconds;
+} SYSTEMTIME;
+
+/* Shifts a UTC file time by the offset of the local time zone at that moment. */
+BOOL FileTimeToLocalFileTime(const int64_t *fileTime, int64_t *localFileTime)
+{
+    time_t t = (time_t)(*fileTime / 10000000LL - FILETIME_UNIX_SECONDS);
+    struct tm local;
+    if (localtime_r(&t, &local) == NULL)
+        return FALSE;
+    *localFileTime = *fileTime + (int64_t)local.tm_gmtoff * 10000000LL;
+    return TRUE;
+}
+
+/* Splits a file time into its calendar fields, in the time the file time is given in. */
+BOOL FileTimeToSystemTime(const int64_t *fileTime, SYSTEMTIME *systemTime)
+{
+    time_t t = (time_t)(*fileTime / 10000000LL - FILETIME_UNIX_SECONDS);
+    struct tm tm;
+    if (gmtime_r(&t, &tm) == NULL)
+        return FALSE;
+    systemTime->wYear = (uint16_t)(tm.tm_year + 1900);
+    systemTime->wMonth = (uint16_t)(tm.tm_mon + 1);
+    systemTime->wDayOfWeek = (uint16_t)tm.tm_wday;
+    systemTime->wDay = (uint16_t)tm.tm_mday;
+    systemTime->wHour = (uint16_t)tm.tm_hour;
+    systemTime->wMinute = (uint16_t)tm.tm_min;
+    systemTime->wSecond = (uint16_t)tm.tm_sec;
+    systemTime->wMilliseconds = (uint16_t)((*fileTime / 10000LL) % 1000);
+    return TRUE;
+}
+
+/*
+ * Starts a program at the given local time (BRINENOR.NET's restart after idle time): a detached
+ * child process waits until then and runs it, a .NET program, through mono.
+ */
+BOOL CeRunAppAtTime(const WCHAR *appName, const SYSTEMTIME *runTime)
+{
+    char path[4096];
+    size_t i;
+    for (i = 0; appName[i] != 0 && i < sizeof path - 1; i++)
+        path[i] = appName[i] < 0x80 ? (char)appName[i] : '?';
+    path[i] = 0;
+
+    struct tm at = {0};
+    at.tm_year = runTime->wYear - 1900;
+    at.tm_mon = runTime->wMonth - 1;
+    at.tm_mday = runTime->wDay;
+    at.tm_hour = runTime->wHour;
+    at.tm_min = runTime->wMinute;
+    at.tm_sec = runTime->wSecond;
+    at.tm_isdst = -1;
+    time_t when = mktime(&at);
+    if (when == (time_t)-1)
+        return FALSE;
+
+    pid_t pid = fork();
+    if (pid < 0)
+        return FALSE;
+    if (pid == 0) {
+        setsid();
+        time_t now = time(NULL);
+        if (when > now)
+            sleep((unsigned)(when - now));
+        execlp("mono", "mono", path, (char *)NULL);
+        _exit(127);
+    }
+    return TRUE;
 }

@@ -1,0 +1,250 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Base.DeviceManager;
+using Base.DeviceManager.Windows;
+using BRINENOR.NET.Data;
+using BRINENOR.NET.UI;
+using Xunit;
+
+namespace Mobile.Tests.Brinenor
+{
+    /// <summary>
+    /// The terminal as a user drives it: MainForm on its own UI thread, the profile of settings.xml,
+    /// Start, then the dialogs the LI stand-in sends. It lives in its own AppDomain, because
+    /// DeviceFactory keeps the first device it creates.
+    /// </summary>
+    public class Terminal : MarshalByRefObject
+    {
+        private MainForm main;
+
+        public Terminal()
+        {
+            var ready = new ManualResetEvent(false);
+            var ui = new Thread(() => { try { main = new MainForm(); main.Load += (s, e) => ready.Set(); Application.Run(main); } catch (Exception e) { Console.Error.WriteLine("TERMINAL " + e); ready.Set(); } });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+            ready.WaitOne(20000);
+        }
+
+        private T OnUi<T>(Func<T> f) { return (T)main.Invoke(f); }
+
+        private static Control Find(Control parent, Func<Control, bool> match)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (match(c)) return c;
+                var inner = Find(c, match);
+                if (inner != null) return inner;
+            }
+            return null;
+        }
+
+        public void Start(int port)
+        {
+            StartScreenShown();
+            OnUi(() =>
+            {
+                ((Setting)((ComboBox)Find(main, c => c is ComboBox)).SelectedItem).LIPort = port;
+                ((Button)Find(main, c => c.Text == "Start")).PerformClick();
+                return 0;
+            });
+        }
+
+        /// <summary>
+        /// The visible dialog of the given type, or null.
+        /// </summary>
+        private Form Dialog(string type)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                Form f = OnUi(() => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == type && x.Visible));
+                if (f != null) return f;
+                Thread.Sleep(100);
+            }
+            return null;
+        }
+
+        public bool Shows(string type)
+        {
+            return Dialog(type) != null;
+        }
+
+        public string Text(string type)
+        {
+            Form f = Dialog(type);
+            return OnUi(() => Find(f, c => c is Label).Text);
+        }
+
+        public void Menu(string type, string item)
+        {
+            Form f = Dialog(type);
+            OnUi(() => { f.Menu.MenuItems.Cast<MenuItem>().First(m => m.Text == item).PerformClick(); return 0; });
+        }
+
+        public void Button(string type, string text)
+        {
+            Form f = Dialog(type);
+            OnUi(() => { ((Button)Find(f, c => c is Button && c.Text == text)).PerformClick(); return 0; });
+        }
+
+        public void Scan(string code)
+        {
+            ((WindowsScanner)DeviceFactory.Create().Scanner).Read(new BarCode(code, eBarcodeType.Code128));
+        }
+
+        public bool StartScreenShown()
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                if (OnUi(() => Find(main, c => c.Text == "Start").Visible)) return true;
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+    }
+
+    public class TerminalFixture : IDisposable
+    {
+        private readonly AppDomain domain;
+        public readonly Terminal Terminal;
+
+        public TerminalFixture()
+        {
+            // Not shadow-copied, so that Mono finds libcoredll.so beside the assemblies.
+            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
+            setup.ShadowCopyFiles = "false";
+            domain = AppDomain.CreateDomain("terminal", null, setup);
+            Terminal = (Terminal)domain.CreateInstanceAndUnwrap(typeof(Terminal).Assembly.FullName, typeof(Terminal).FullName);
+        }
+
+        public void Dispose()
+        {
+            AppDomain.Unload(domain);
+        }
+    }
+
+    public class ControllerTests : IClassFixture<TerminalFixture>
+    {
+        private readonly Terminal terminal;
+
+        public ControllerTests(TerminalFixture fixture)
+        {
+            terminal = fixture.Terminal;
+        }
+
+        /// <summary>
+        /// Starts a session on a stand-in with these script steps (after which it ends the
+        /// session) and returns its log.
+        /// </summary>
+        private StringWriter Session(string script, out LIServer.Server server)
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, script + "\n\nEND 0 done\n");
+            var log = new StringWriter();
+            server = new LIServer.Server(0, file, log);
+            server.Start();
+            terminal.Start(server.Port);
+            return log;
+        }
+
+        private static string WaitFor(StringWriter log, string text)
+        {
+            for (int i = 0; i < 100 && !Read(log).Contains(text); i++) Thread.Sleep(100);
+            return Read(log);
+        }
+
+        private static string Read(StringWriter log)
+        {
+            lock (log) return log.ToString();
+        }
+
+        [Fact]
+        public void PickListAnswersTheIndexOfTheScannedItem()
+        {
+            var log = Session("FORM 0\n1\nChoose /*HIDDEN*/PROPERTY:TRENNER=|&SCANCOL=1\nA7\n4711|Berlin\nB9\n4712|Hamburg", out var server);
+            Assert.True(terminal.Shows("AuswahlControl"));
+            terminal.Scan("4712");
+            Assert.Contains("answer to FORM 0: 2", WaitFor(log, "answer to FORM 0"));
+            Assert.Contains("MODUL = MOBIL", Read(log));
+            Assert.True(terminal.StartScreenShown());
+            server.Stop();
+        }
+
+        [Fact]
+        public void MessageAnswersOk()
+        {
+            var log = Session("FORM 1\nTour loaded.", out var server);
+            Assert.Equal("Tour loaded.", terminal.Text("PromptControl"));
+            terminal.Menu("PromptControl", "OK");
+            Assert.Contains("answer to FORM 1: [OK]", WaitFor(log, "answer to FORM 1"));
+            server.Stop();
+        }
+
+        [Fact]
+        public void YesNoMessageAnswersNo()
+        {
+            var log = Session("FORM 5\nPrint?", out var server);
+            terminal.Menu("PromptControl", "Nein");
+            Assert.Contains("answer to FORM 5: 0", WaitFor(log, "answer to FORM 5"));
+            server.Stop();
+        }
+
+        [Fact]
+        public void PromptAnswersAnUnsetFKeyWithItsMarker()
+        {
+            var log = Session("FORM 2\nArticle /*HIDDEN*/PROPERTY=VISIBLE;F-TASTEN=F1F3", out var server);
+            terminal.Button("InputControl", "F3");
+            Assert.Contains("answer to FORM 2: *F3*", WaitFor(log, "answer to FORM 2"));
+            server.Stop();
+        }
+
+        /// <summary>
+        /// A scan while a message is up goes to the fast-scan buffer, and the next prompt is
+        /// answered from it without being shown.
+        /// </summary>
+        [Fact]
+        public void ScanDuringAMessageAnswersTheNextPrompt()
+        {
+            var log = Session("FORM 1\nScan now\n\nFORM 2\nLabel", out var server);
+            Assert.True(terminal.Shows("PromptControl"));
+            terminal.Scan("LBL-77");
+            terminal.Menu("PromptControl", "OK");
+            Assert.Contains("answer to FORM 2: LBL-77", WaitFor(log, "answer to FORM 2"));
+            server.Stop();
+        }
+
+        [Fact]
+        public void ErrorIsShownAndAnswersNothing()
+        {
+            var log = Session("FORM 6\nArticle 0815 is unknown.\n\nWAIT 2", out var server);
+            Assert.Equal("Article 0815 is unknown.", terminal.Text("ErrorControl"));
+            Assert.DoesNotContain("answer", WaitFor(log, "session closed"));
+            server.Stop();
+        }
+
+        [Fact]
+        public void FtpUploadIsRefusedAndKeepsTheFile()
+        {
+            string export = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Export");
+            Directory.CreateDirectory(export);
+            File.WriteAllText(Path.Combine(export, "up.txt"), "x");
+            var log = Session("FORM 3\nFILENAME=up.txt;SERVER=127.0.0.1;USER=u;PASSWORD=p;SERVERPATH=/in", out var server);
+            Assert.Contains("answer to FORM 3: 0", WaitFor(log, "answer to FORM 3"));
+            Assert.True(File.Exists(Path.Combine(export, "up.txt")));
+            server.Stop();
+        }
+
+        [Fact]
+        public void PhotoCancelAnswersZero()
+        {
+            var log = Session("FORM 4\nFILENAME=p.jpg", out var server);
+            terminal.Menu("PhotoControl", "Abbrechen");
+            Assert.Contains("answer to FORM 4: 0", WaitFor(log, "answer to FORM 4"));
+            server.Stop();
+        }
+    }
+}
