@@ -435,8 +435,8 @@ namespace BRINENOR.NET.Network
 
         /// <summary>
         /// Ends the receive, decodes the bytes and adds them to _data. Once a null character shows
-        /// up, it raises OnReceived with the text so far. After that it always starts the next
-        /// receive while the socket is still connected.
+        /// up, it raises OnReceived with the text so far. After that it starts the next receive
+        /// while the socket is still connected; a read of no bytes closes the socket.
         /// </summary>
         private void ReadData(IAsyncResult asyn)
         {
@@ -506,7 +506,12 @@ namespace BRINENOR.NET.Network
                         ScanLog.err("hier sollte er nicht hin kommen");
                     }
                 }
-                if (this.Connected)
+                if (iRx == 0)
+                {
+                    // No bytes: the backend has closed the connection.
+                    this.closeSocket();
+                }
+                else if (this.Connected)
                 {
                     // Continue the waiting for data on the Socket
                     WaitForData();

@@ -238,6 +238,25 @@ namespace Mobile.Tests.Brinenor
             server.Stop();
         }
 
+        /// <summary>
+        /// A backend that drops the connection ends the session: the start screen comes back.
+        /// </summary>
+        [Fact]
+        public void ClosedConnectionEndsTheSession()
+        {
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            terminal.Start(((System.Net.IPEndPoint)listener.LocalEndpoint).Port);
+            listener.AcceptTcpClient().Close(); // the connection test
+            using (var client = listener.AcceptTcpClient())
+            {
+                Assert.Contains("[AUFTRAG(", new StreamReader(client.GetStream()).ReadLine());
+                Thread.Sleep(1000);
+            }
+            Assert.True(terminal.StartScreenShown());
+            listener.Stop();
+        }
+
         [Fact]
         public void PhotoCancelAnswersZero()
         {
