@@ -280,10 +280,10 @@ namespace BRINENOR.NET
                 }
 
                 // On WinCE the Auswahl entry is dropped from the cache, so a new instance is
-                // created every time.
-                if (formcache.ContainsKey(type) && type == Controller.DialogType.Auswahl && DeviceFactory.isWinCE)
+                // created every time; so is a dialog the user has closed (the error).
+                if (formcache.ContainsKey(type) && ((type == Controller.DialogType.Auswahl && DeviceFactory.isWinCE) || ((Form)formcache[type]).IsDisposed))
                 {
-                    formcache.Remove(Controller.DialogType.Auswahl);
+                    formcache.Remove(type);
                 }
 
                 // Fast scan: a pending scan answers a Prompt directly and nothing is shown. Any

@@ -217,11 +217,16 @@ namespace Mobile.Tests.Brinenor
             server.Stop();
         }
 
+        /// <summary>
+        /// The error is closed by the user and answers nothing; the next error shows again.
+        /// </summary>
         [Fact]
         public void ErrorIsShownAndAnswersNothing()
         {
-            var log = Session("FORM 6\nArticle 0815 is unknown.\n\nWAIT 2", out var server);
+            var log = Session("FORM 6\nArticle 0815 is unknown.\n\nWAIT 3\n\nFORM 6\nNo tour.\n\nWAIT 2", out var server);
             Assert.Equal("Article 0815 is unknown.", terminal.Text("ErrorControl"));
+            terminal.Menu("ErrorControl", "OK");
+            Assert.Equal("No tour.", terminal.Text("ErrorControl"));
             Assert.DoesNotContain("answer", WaitFor(log, "session closed"));
             server.Stop();
         }
