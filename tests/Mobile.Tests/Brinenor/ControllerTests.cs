@@ -114,10 +114,7 @@ namespace Mobile.Tests.Brinenor
 
         public TerminalFixture()
         {
-            // Not shadow-copied, so that Mono finds libcoredll.so beside the assemblies.
-            AppDomainSetup setup = AppDomain.CurrentDomain.SetupInformation;
-            setup.ShadowCopyFiles = "false";
-            domain = AppDomain.CreateDomain("terminal", null, setup);
+            domain = AppDomain.CreateDomain("terminal", null, AppDomain.CurrentDomain.SetupInformation);
             Terminal = (Terminal)domain.CreateInstanceAndUnwrap(typeof(Terminal).Assembly.FullName, typeof(Terminal).FullName);
         }
 
