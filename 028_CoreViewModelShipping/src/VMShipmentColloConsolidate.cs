@@ -108,7 +108,7 @@ namespace Core.ViewModel.Shipping
                     }
 
                     // add Shipment
-                    if (_MasterCollo.ShipmentID != 0)
+                    if (_MasterCollo.ShipmentID != null)
                     {
                         // Adds to the backing field without going through ShipmentList, so the
                         // lazy build from ColloList does not run. A loaded master whose shipment
@@ -116,7 +116,7 @@ namespace Core.ViewModel.Shipping
                         // still goes to the first match by ID.
                         _ShipmentList.Add(new Shipment()
                         {
-                            ID = _MasterCollo.ShipmentID,
+                            ID = _MasterCollo.ShipmentID.Value,
                             Number = _MasterCollo.ShipmentNumber,
                             ColloList = new BindingList<Collo>()
                         }
@@ -201,7 +201,7 @@ namespace Core.ViewModel.Shipping
                     {
                         if (collo.ShipmentID == null)
                             continue;
-                        int id = collo.ShipmentID;
+                        int id = collo.ShipmentID ?? 0;
                         if (id > 0 && _ShipmentList.Count(sl => sl.ID == id) == 0)
                         {
                             _ShipmentList.Add(new Shipment()

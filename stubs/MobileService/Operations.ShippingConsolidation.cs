@@ -25,7 +25,7 @@ namespace MobileService
             if (colloList != null && colloList.Any(c => c.ID == collo.ID))
                 throw new ServiceFault("Collo " + colloNumberToAdd + " is already scanned.");
             if (collo.ParentID > 0)
-                throw new ServiceFault("Collo " + colloNumberToAdd + " is already in master collo " + data.FindCollo(collo.ParentID).DisplayNumber + ".");
+                throw new ServiceFault("Collo " + colloNumberToAdd + " is already in master collo " + data.FindCollo(collo.ParentID.Value).DisplayNumber + ".");
             var shipment = data.FindShipment(collo.ShipmentID);
             if (shipment != null)
             {

@@ -23,11 +23,11 @@ namespace Core.ViewModel.DataService {
         
         private System.Collections.Generic.List<ColloStatus> colloStatusListField;
         
-        private int customDataINT1Field;
+        private System.Nullable<int> customDataINT1Field;
 
         private bool customDataINT1FieldSpecified;
         
-        private int dMGSubStatusIDField;
+        private System.Nullable<int> dMGSubStatusIDField;
 
         private bool dMGSubStatusIDFieldSpecified;
         
@@ -75,7 +75,7 @@ namespace Core.ViewModel.DataService {
         
         private Location locationField;
         
-        private int masterColloCountField;
+        private System.Nullable<int> masterColloCountField;
 
         private bool masterColloCountFieldSpecified;
         
@@ -87,7 +87,7 @@ namespace Core.ViewModel.DataService {
 
         private bool netWeightFieldSpecified;
         
-        private int numberOfPiecesField;
+        private System.Nullable<int> numberOfPiecesField;
 
         private bool numberOfPiecesFieldSpecified;
         
@@ -99,11 +99,11 @@ namespace Core.ViewModel.DataService {
         
         private string packageTypeIDField;
         
-        private int parentIDField;
+        private System.Nullable<int> parentIDField;
 
         private bool parentIDFieldSpecified;
         
-        private int pieceCounterField;
+        private System.Nullable<int> pieceCounterField;
 
         private bool pieceCounterFieldSpecified;
         
@@ -113,7 +113,7 @@ namespace Core.ViewModel.DataService {
         
         private RefrigeratedCargoType refrigeratedCargoTypeField;
         
-        private int shipmentIDField;
+        private System.Nullable<int> shipmentIDField;
 
         private bool shipmentIDFieldSpecified;
         
@@ -229,8 +229,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=6)]
-        public int CustomDataINT1 {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=6)]
+        public System.Nullable<int> CustomDataINT1 {
             get {
                 return this.customDataINT1Field;
             }
@@ -253,8 +253,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=7)]
-        public int DMGSubStatusID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=7)]
+        public System.Nullable<int> DMGSubStatusID {
             get {
                 return this.dMGSubStatusIDField;
             }
@@ -393,7 +393,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=16)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=16)]
         public System.Nullable<decimal> Height {
             get {
                 return this.heightField;
@@ -465,7 +465,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=19)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=19)]
         public System.Nullable<decimal> Length {
             get {
                 return this.lengthField;
@@ -500,7 +500,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=21)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=21)]
         public System.Nullable<decimal> LoadingMetre {
             get {
                 return this.loadingMetreField;
@@ -535,8 +535,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=23)]
-        public int MasterColloCount {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=23)]
+        public System.Nullable<int> MasterColloCount {
             get {
                 return this.masterColloCountField;
             }
@@ -583,7 +583,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=25)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=25)]
         public System.Nullable<decimal> NetWeight {
             get {
                 return this.netWeightField;
@@ -607,8 +607,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=26)]
-        public int NumberOfPieces {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=26)]
+        public System.Nullable<int> NumberOfPieces {
             get {
                 return this.numberOfPiecesField;
             }
@@ -675,8 +675,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=31)]
-        public int ParentID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=31)]
+        public System.Nullable<int> ParentID {
             get {
                 return this.parentIDField;
             }
@@ -699,8 +699,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=32)]
-        public int PieceCounter {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=32)]
+        public System.Nullable<int> PieceCounter {
             get {
                 return this.pieceCounterField;
             }
@@ -723,7 +723,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=33)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=33)]
         public System.Nullable<int> QtyPackageType {
             get {
                 return this.qtyPackageTypeField;
@@ -758,8 +758,8 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=35)]
-        public int ShipmentID {
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=35)]
+        public System.Nullable<int> ShipmentID {
             get {
                 return this.shipmentIDField;
             }
@@ -876,7 +876,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=41)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=41)]
         public System.Nullable<decimal> Volume {
             get {
                 return this.volumeField;
@@ -900,7 +900,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=42)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=42)]
         public System.Nullable<decimal> Weight {
             get {
                 return this.weightField;
@@ -924,7 +924,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(Order=43)]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=43)]
         public System.Nullable<decimal> Width {
             get {
                 return this.widthField;

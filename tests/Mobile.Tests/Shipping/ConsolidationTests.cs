@@ -20,7 +20,7 @@ namespace Mobile.Tests.Shipping
             vm.ColloNumber = "500000000000000012";
             vm.ColloScan(1);
             Assert.Equal(2, vm.ColloList.Count);
-            Assert.Equal("0/3", vm.ShipmentInfo);
+            Assert.Equal("2/3", vm.ShipmentInfo);
 
             vm.ColloNumber = "500000000000000011";
             vm.ColloScan(1);
