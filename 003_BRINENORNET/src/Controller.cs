@@ -267,8 +267,8 @@ namespace BRINENOR.NET
                 {
                     // The previous dialog is only hidden when the same cached instance is not
                     // about to be shown again, which avoids flicker on repeated dialogs of one
-                    // type.
-                    if (!formcache.ContainsKey(type) || formcache[type] != _actControl)
+                    // type. A dialog the user has closed (the error) is gone already.
+                    if ((!formcache.ContainsKey(type) || formcache[type] != _actControl) && !((Form)_actControl).IsDisposed)
                     {
                         BringParentToFront();
                         hideForm((Form)_actControl);
@@ -280,10 +280,10 @@ namespace BRINENOR.NET
                 }
 
                 // On WinCE the Auswahl entry is dropped from the cache, so a new instance is
-                // created every time.
-                if (formcache.ContainsKey(type) && type == Controller.DialogType.Auswahl && DeviceFactory.isWinCE)
+                // created every time; so is a dialog the user has closed (the error).
+                if (formcache.ContainsKey(type) && ((type == Controller.DialogType.Auswahl && DeviceFactory.isWinCE) || ((Form)formcache[type]).IsDisposed))
                 {
-                    formcache.Remove(Controller.DialogType.Auswahl);
+                    formcache.Remove(type);
                 }
 
                 // Fast scan: a pending scan answers a Prompt directly and nothing is shown. Any

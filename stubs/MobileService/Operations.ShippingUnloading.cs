@@ -62,7 +62,7 @@ namespace MobileService
                     if (colloScan == null || string.IsNullOrEmpty(colloScan.PostalCode))
                         throw new ServiceFault("Collo " + number + " needs a postal code.");
                     var shipment = colloScan.ShipmentID == null ? null : data.FindShipment(colloScan.ShipmentID.Value);
-                    collo = new ShippingCollo { ID = data.NextColloID(), ShipmentID = shipment == null ? 0 : shipment.ID, UnloadingPointAddressPostalCode = colloScan.PostalCode };
+                    collo = new ShippingCollo { ID = data.NextColloID(), ShipmentID = shipment == null ? (int?)null : shipment.ID, UnloadingPointAddressPostalCode = colloScan.PostalCode };
                     collo.DisplayNumber = number;
                     data.Colli.Add(collo);
                 }

@@ -51,7 +51,7 @@ namespace MobileService
             return Colli.FirstOrDefault(c => c.ID == id);
         }
 
-        public Shipment FindShipment(int id)
+        public Shipment FindShipment(int? id)
         {
             return Shipments.FirstOrDefault(s => s.ID == id);
         }
@@ -113,7 +113,7 @@ namespace MobileService
             {
                 ID = Colli.Where(c => c.ColloStatusList != null).SelectMany(c => c.ColloStatusList).Select(s => s.ID).DefaultIfEmpty(0).Max() + 1,
                 ColloID = collo.ID,
-                ShipmentID = collo.ShipmentID == 0 ? (int?)null : collo.ShipmentID,
+                ShipmentID = collo.ShipmentID,
                 StatusID = statusID,
                 SubStatusID = subStatusID,
                 ReferenceID = transportID,
