@@ -50,6 +50,11 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+        /// <summary>A copy of this position; article and order are shared, not copied.</summary>
+        public ColloArticle Clone() {
+            return (ColloArticle)MemberwiseClone();
+        }
+
         /// <summary>Set by the location check when the article was scanned with its charge.</summary>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
