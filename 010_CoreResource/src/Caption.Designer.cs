@@ -263,6 +263,12 @@ namespace Core.Resource {
         /// <summary>BTN_Photo</summary>
         public static string BTN_Photo => ResourceManager.GetString("BTN_Photo", resourceCulture);
 
+        /// <summary>BTN_CALNORA_AvisoIndependent</summary>
+        public static string BTN_CALNORA_AvisoIndependent => ResourceManager.GetString("BTN_CALNORA_AvisoIndependent", resourceCulture);
+
+        /// <summary>BTN_CALNORA_AvisoList</summary>
+        public static string BTN_CALNORA_AvisoList => ResourceManager.GetString("BTN_CALNORA_AvisoList", resourceCulture);
+
         /// <summary>BTN_PickOnSight</summary>
         public static string BTN_PickOnSight => ResourceManager.GetString("BTN_PickOnSight", resourceCulture);
 

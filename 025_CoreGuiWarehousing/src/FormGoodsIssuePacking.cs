@@ -445,22 +445,22 @@ namespace Core.Gui.Warehousing
       KeyCommands keyCommand = Core.Gui.Base.KeyCommandExecuter.Current.LookupCommand(this, e);
       switch (keyCommand)
       {
-        case KeyCommands.ReprintLabel:
+        case KeyCommands.ReprintLastLabel:
           this.ViewModel.ReprintLabelData();
           break;
-        case KeyCommands.GoPreviousField:
+        case KeyCommands.IssuePackingLoadComLocation:
           LoadComLocation();
           break;
-        case KeyCommands.ColloInformation:
+        case KeyCommands.ShowFormColloInfo:
           ShowColloInfoForm();
           break;
-        case KeyCommands.Articleinfo:
+        case KeyCommands.ShowFormArticleInfo:
           ShowArticleInfoForm();
           break;
-        case KeyCommands.GateInformation:
+        case KeyCommands.ShowFormLocationInfo:
           ShowLocationInfoForm();
           break;
-        case KeyCommands.Versioninfo:
+        case KeyCommands.ShowFormSystemInfo:
           ShowSystemInfoForm();
           break;
       }

@@ -192,12 +192,12 @@ namespace Core.Gui.Warehousing
             KeyCommands keyCmd = KeyCommandExecuter.Current.LookupCommand(this, e);
             switch (keyCmd)
             {
-                case KeyCommands.MaterialPrintDialog:
+                case KeyCommands.PrintArticleLabel:
                     // The print key always prints one label and ignores the number-of-labels
                     // field.
                     this.ViewModel.ArticleLabelPrint(1);
                     break;
-                case KeyCommands.ArticleInfo:
+                case KeyCommands.ShowFormArticleInfo:
                     btnArticleInfo_Click(this, e);
                     break;
             }

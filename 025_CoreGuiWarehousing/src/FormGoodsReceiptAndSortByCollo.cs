@@ -185,7 +185,7 @@ namespace Core.Gui.Warehousing
 		{
 			if (e.KeyChar == '\r')
 			{
-				ScannerDataReceivedEventArgs scannerDataReceivedEventArg = new ScannerDataReceivedEventArgs(BarcodeType.Unknown, this.txtColloNr.Text, ScannerManager.NumberTypeRegExpList);
+				ScannerDataReceivedEventArgs scannerDataReceivedEventArg = new ScannerDataReceivedEventArgs(BarcodeType.UNKNOWN, this.txtColloNr.Text, ScannerManager.NumberTypeRegExpList);
 				// When the parser recognises neither a location nor a package number, the raw text
 				// is passed on as a package number, so hand-typed numbers still reach the view
 				// model.
@@ -246,11 +246,11 @@ namespace Core.Gui.Warehousing
 			KeyCommands keyCommand = KeyCommandExecuter.Current.LookupCommand(this, e);
 			switch (keyCommand)
 			{
-				case KeyCommands.ArticleLabelPrint:
+				case KeyCommands.PrintArticleLabel:
 					// The shortcut always prints exactly one label and ignores the count field.
 					this.ViewModel.ArticleLabelPrint(1);
 					return;
-				case KeyCommands.ArticleInfo:
+				case KeyCommands.ShowFormArticleInfo:
 					this.btnArticleInfo_Click(this, e);
 					return;
 			}

@@ -281,7 +281,7 @@ namespace Core.Gui.Warehousing
             KeyCommands command = KeyCommandExecuter.Current.LookupCommand(this, e);
             switch (command)
             {
-                case KeyCommands.ReprintArticleLabel:
+                case KeyCommands.ReprintLastLabel:
                     // This key reprints one copy straight from LastColloLabels, unlike the button,
                     // which goes through ReprintLastLabel.
                     PrinterManager.PrintLabels(this.ViewModel.LastColloLabels, 1, true);

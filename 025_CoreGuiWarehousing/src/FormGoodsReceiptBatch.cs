@@ -481,7 +481,7 @@ namespace Core.Gui.Warehousing
         }
         else
         {
-          var frm = new ListPickerForm(ViewModel.ArticleBacklogList, FormSizes.DataGridListPickerForm120);
+          var frm = new ListPickerForm(ViewModel.ArticleBacklogList, null, "OrderNumber", "DataGridListPickerForm120");
 
           var result = ShowFormModal(frm);
           if (frm.SelectedItem != null && result != DialogResult.Cancel)
@@ -528,7 +528,7 @@ namespace Core.Gui.Warehousing
         else
         {
           decimal vc1;
-          if (!ViewModel.ColloArticle.VariantCode1.TryParse(out vc1))
+          if (!Core.ViewModel.Extensions.TryParse(ViewModel.ColloArticle.VariantCode1, out vc1))
           {
             // A parse failure sets the status text and then falls through to the final return
             // false.
@@ -728,13 +728,13 @@ namespace Core.Gui.Warehousing
 
       switch (command)
       {
-        case KeyCommands.DeleteSearchField:
+        case KeyCommands.GoodsReceiptAutoFillCharge:
           {
             ViewModel.SetChargeToDefault();
             break;
           }
 
-        case KeyCommands.ReprintAllLabels:
+        case KeyCommands.PrintColloLabel:
           {
             PrinterManager.PrintLabels(ViewModel.LastColloLabels, 1, true);
             break;
@@ -915,7 +915,7 @@ namespace Core.Gui.Warehousing
     /// </summary>
     private void btnChangeLock_Click(object sender, EventArgs e)
     {
-      var frm = new ListPickerForm(DataCacheManager.Current.ColloArticleLockReasonList, listDisplayPath: "Name");
+      var frm = new ListPickerForm(DataCacheManager.Current.ColloArticleLockReasonList, null, "Name");
       ShowFormModal(frm);
       if (frm.DialogResult == DialogResult.OK && frm.SelectedItem != null)
       {

@@ -201,7 +201,7 @@ namespace Core.Gui.Warehousing
 
 			switch (command)
 			{
-				case KeyCommands.FillOf:
+				case KeyCommands.GoodsReceiptAutoFillCharge:
 					ViewModel.SetChargeToDefault();
 					break;
 

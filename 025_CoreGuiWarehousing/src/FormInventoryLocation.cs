@@ -737,12 +737,12 @@ namespace Core.Gui.Warehousing
 
             switch (command)
             {
-                case KeyCommands.NextWarehouseTransport:
+                case KeyCommands.WarehouseLoadNextTransport:
                     // The true argument is the same one the skip-aisle menu passes. The Done
                     // button passes false.
                     ViewModel.WarehouseTransportGetNext(true);
                     break;
-                case KeyCommands.PrintingMenu:
+                case KeyCommands.InventoryPrintColloArticleLabels:
                     PrintColloArticleLabel();
                     break;
             }

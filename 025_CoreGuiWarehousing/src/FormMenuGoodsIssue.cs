@@ -183,7 +183,7 @@ namespace Core.Gui.Warehousing
         {
             // Only these two buttons depend on access rights; pick on sight and back are not
             // hidden here.
-            this.btnMenuGoodsIssue.Visible = Session.CheckAccessRight(AccessRights.GoodsIssue);
+            this.btnMenuGoodsIssue.Visible = Session.CheckAccessRight(AccessRights.WarehouseGoodsIssue);
             this.btnMenuOrderGoodsIssue.Visible = Session.CheckAccessRight(AccessRights.OrderGoodsIssue);
         }
 

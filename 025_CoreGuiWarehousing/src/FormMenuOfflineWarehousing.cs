@@ -12,7 +12,7 @@ namespace Core.Gui.Warehousing
     /// <summary>
     /// Menu of the offline warehousing functions.
     /// </summary>
-    public class FormMenuOfflineWarehousing : Base.FormBase
+    public class FormMenuOfflineWarehousing : Core.Gui.Base.FormBase
     {
         #region Constructors
 

@@ -318,7 +318,7 @@ namespace Core.Gui.Warehousing
             this.lblNumberOfLabels.TabIndex = 1089;
             this.lblNumberOfLabels.TabStop = false;
             this.lblNumberOfLabels.Text = "Number of Lbls:";
-            this.lblNumberOfLabels.VerticalContentAlignment = VerticalAlignment.CenterfromTop;
+            this.lblNumberOfLabels.VerticalContentAlignment = VerticalAlignment.Center;
             this.lblNumberOfLabels.WordWrap = false;
             //
             // btnFinish
@@ -450,7 +450,7 @@ namespace Core.Gui.Warehousing
 
         public override void ApplyResources()
         {
-            this.lblWarehouseLocationSearchString.Text = Resource.Field_Code + ":";
+            this.lblWarehouseLocationSearchString.Text = Resource.Warehouse.Field_Code + ":";
             this.lblNumberOfLabels.Text = CommonResource.Field_NumberOfLabels;
         }
 
@@ -565,7 +565,7 @@ namespace Core.Gui.Warehousing
             DataGridTextBoxColumn numberColumn = new DataGridTextBoxColumn
             {
                 MappingName = "ArticleNumber",
-                HeaderText = Resource.Field_ArticleNumber,
+                HeaderText = Resource.Warehouse.Field_ArticleNumber,
                 Width =115,
                 NullText = "-"
             };
@@ -574,7 +574,7 @@ namespace Core.Gui.Warehousing
             numberColumn = new DataGridTextBoxColumn
             {
                 MappingName = "QuantityFormatted",
-                HeaderText = Resource.Field_Quantity,
+                HeaderText = Resource.Warehouse.Field_Quantity,
                 Width = GetVerticalScrollBar(gridArticleList).Visible ? 47 / DataStoreManager.Multiplicator : 70 / DataStoreManager.Multiplicator,
                 NullText = "-"
             };
@@ -583,7 +583,7 @@ namespace Core.Gui.Warehousing
             numberColumn = new DataGridTextBoxColumn
             {
                 MappingName = "ArticleSystemUnitShortName",
-                HeaderText = Resource.Field_SystemUnit_Short,
+                HeaderText = Resource.Warehouse.Field_SystemUnit_Short,
                 Width = GetVerticalScrollBar(gridArticleList).Visible ? 40 / DataStoreManager.Multiplicator : 55 / DataStoreManager.Multiplicator,
                 NullText = "-"
             };
@@ -592,7 +592,7 @@ namespace Core.Gui.Warehousing
             numberColumn = new DataGridTextBoxColumn
             {
                 MappingName = "Charge",
-                HeaderText = Resource.Field_Charge,
+                HeaderText = Resource.Warehouse.Field_Charge,
                 Width = GetVerticalScrollBar(gridArticleList).Visible ? 188 / DataStoreManager.Multiplicator : 210 / DataStoreManager.Multiplicator,
                 NullText = "-"
             };

@@ -13,7 +13,7 @@ using Core.Resource;
 
 namespace Core.Gui.Warehousing
 {
-	public partial class FormWarehouseTransportColloDimensions : Base.FormBase
+	public partial class FormWarehouseTransportColloDimensions : Core.Gui.Base.FormBase
 	{
 		public VMWarehouseTransportShippingInformation ViewModel { get; private set; }
 

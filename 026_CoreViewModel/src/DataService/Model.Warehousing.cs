@@ -50,6 +50,16 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+        /// <summary>
+        /// Article, quantity and details in one text, for a question about this position.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public string DetailInformation {
+            get { return ArticleNumber + " " + ArticleName + " " + ((decimal?)Quantity).DecimalToString() + " " + ArticleSystemUnitName + " " + Info; }
+        }
+
         /// <summary>A copy of this position; article and order are shared, not copied.</summary>
         public ColloArticle Clone() {
             return (ColloArticle)MemberwiseClone();
