@@ -45,13 +45,13 @@ namespace MobileService
                 {
                     var value = request[parameter.Name];
                     if (value != null && value.Type != JTokenType.Null)
-                        arguments[parameter.Position] = value.ToObject(parameter.ParameterType, Serializer);
+                        arguments[parameter.Position] = value.ToObject(parameter.ParameterType.IsByRef ? parameter.ParameterType.GetElementType() : parameter.ParameterType, Serializer);
                 }
 
                 var result = operations.Invoke(operation, arguments);
 
                 var outList = new JArray();
-                foreach (var parameter in parameters.Where(p => p.IsOut))
+                foreach (var parameter in parameters.Where(p => p.ParameterType.IsByRef))
                 {
                     var value = arguments[parameter.Position];
                     outList.Add(new JObject

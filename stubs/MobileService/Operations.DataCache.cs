@@ -35,6 +35,7 @@ namespace MobileService
                 UnitList = data.Units,
                 TransportUnitTypeList = data.TransportUnitTypes,
                 TransportUnitList = data.TransportUnits,
+                AccountingRecordSubTypeList = data.AccountingRecordSubTypes,
             };
         }
     }

@@ -58,7 +58,7 @@ namespace MobileService
                 {
                     if (next >= values.Count)
                         throw new ServiceFault(operation.Name + ": parameter " + parameter.Name + " is missing.");
-                    arguments[parameter.Position] = ReadValue(values[next++], parameter.ParameterType);
+                    arguments[parameter.Position] = ReadValue(values[next++], parameter.ParameterType.IsByRef ? parameter.ParameterType.GetElementType() : parameter.ParameterType);
                 }
 
                 var result = operations.Invoke(operation, arguments);
@@ -68,7 +68,7 @@ namespace MobileService
                     writer.WriteStartElement(operation.Name + "Response", ModelNamespace);
                     if (operation.ReturnType != typeof(void))
                         WriteValue(writer, operation.Name + "Result", operation.ReturnType, result);
-                    foreach (var parameter in parameters.Where(p => p.IsOut))
+                    foreach (var parameter in parameters.Where(p => p.ParameterType.IsByRef))
                         WriteValue(writer, parameter.Name, parameter.ParameterType.GetElementType(), arguments[parameter.Position]);
                     writer.WriteEndElement();
                 });

@@ -1,0 +1,171 @@
+// Stands in for the data server of the Core programs: goods receipt against an aviso (destination
+// of an article, receipt into a collo, finishing the aviso).
+namespace MobileService
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Core.ViewModel.DataService;
+
+    public partial class Operations
+    {
+        Aviso GetAviso(int avisoID)
+        {
+            var aviso = data.Avisos.FirstOrDefault(a => a.ID == avisoID);
+            if (aviso == null)
+                throw new ServiceFault("Aviso " + avisoID + " not found.");
+            return aviso;
+        }
+
+        /// <summary>
+        /// The collo of this code, or null.
+        /// </summary>
+        Collo FindCollo(int? colloID, string colloNumber)
+        {
+            return data.Colli.Select(r => r.Item).FirstOrDefault(c => colloID.HasValue && colloID > 0
+                ? c.ID == colloID.Value
+                : colloNumber != null && c.ColloCodeList != null && c.ColloCodeList.Any(code => code.Code == colloNumber));
+        }
+
+        /// <summary>
+        /// A new collo of the session's client with this code (or the next free number).
+        /// </summary>
+        Collo NewCollo(Session session, string colloNumber)
+        {
+            var id = data.Colli.Select(r => r.Item.ID).DefaultIfEmpty(9000).Max() + 1;
+            var collo = new Collo
+            {
+                ID = id,
+                ColloCodeList = new List<ColloCode> { new ColloCode { Code = colloNumber ?? ("3400000000" + id.ToString("D8")), NumberTypeID = 1 } },
+                ColloArticleList = new List<ColloArticle>(),
+            };
+            data.Colli.Add(new ColloRecord { ClientID = session.Client != null ? session.Client.ID : 0, Item = collo });
+            return collo;
+        }
+
+        static string ColloNumber(Collo collo)
+        {
+            return collo.ColloCodeList != null && collo.ColloCodeList.Count > 0 ? collo.ColloCodeList[0].Code : collo.ID.ToString();
+        }
+
+        /// <summary>
+        /// Where the article of the aviso goes: its pick location (and that location's area as the
+        /// zone, a collo there as the destination collo), with the announced and delivered
+        /// quantities of its positions and what is still needed.
+        /// </summary>
+        public void GoodsReceiptGetArticleDestination(string sessionID, int? articleID, int avisoID, int? colloSrcID, string colloSrcNumber, decimal? quantity, out int? destinationZoneID, out string destinationZoneName, out int? destinationColloID, out string destinationColloNumber, out decimal quantityAnnounced, out decimal quantityDelivered, out int? locationPickID, out string locationPickName, out decimal? quantityNeeded)
+        {
+            GetSession(sessionID);
+            var aviso = GetAviso(avisoID);
+            var article = data.Articles.FirstOrDefault(a => a.ID == articleID);
+            if (article == null)
+                throw new ServiceFault("Article " + articleID + " not found.");
+            var positions = (aviso.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == article.ID).ToList();
+            quantityAnnounced = positions.Sum(p => p.QuantityAnnounced);
+            quantityDelivered = positions.Sum(p => p.QuantityDelivered);
+            quantityNeeded = positions.Count > 0 ? Math.Max(0, quantityAnnounced - quantityDelivered) : (decimal?)null;
+
+            var location = data.Locations.FirstOrDefault(l => l.ID == article.LocationPickID);
+            locationPickID = location != null ? location.ID : (int?)null;
+            locationPickName = location != null ? location.Name : null;
+            destinationZoneID = null;
+            destinationZoneName = location != null ? location.AreaName : null;
+            var destination = location == null ? null : data.Colli.Select(r => r.Item).FirstOrDefault(c => c.Location != null && c.Location.ID == location.ID);
+            destinationColloID = destination != null ? destination.ID : (int?)null;
+            destinationColloNumber = destination != null ? ColloNumber(destination) : null;
+        }
+
+        /// <summary>
+        /// Books the article of the aviso into the collo of the transaction (created when it does
+        /// not exist yet), taking it out of the source collo if one is named, and counts it as
+        /// delivered on the aviso's positions. A label per new collo when a printer is given.
+        /// </summary>
+        public List<string> WarehouseGoodsReceipt(string sessionID, GoodsReceiptTransaction transaction, int printerID, int numberOfLabels, ref int unannouncedArticleWarningReceived, out decimal? quantityToCheck, out string message, out Collo colloForRelocation)
+        {
+            var session = GetSession(sessionID);
+            var aviso = GetAviso(transaction.AvisoID ?? 0);
+            var article = data.Articles.FirstOrDefault(a => a.ID == transaction.ArticleID);
+            if (article == null)
+                throw new ServiceFault("Article " + transaction.ArticleID + " not found.");
+            var positions = (aviso.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == article.ID).ToList();
+            if (positions.Count == 0 && !aviso.IsUnannouncedArticleAllowed)
+                throw new ServiceFault("Article " + article.Number + " is not announced on aviso " + aviso.Number + ".");
+
+            var colli = Math.Max(1, transaction.NumberOfColliToCreate ?? 1);
+            var quantity = (transaction.QtySystemUnitInCollo ?? 0) * colli;
+            if (quantity <= 0)
+                throw new ServiceFault("The quantity must be above 0.");
+
+            if (transaction.ColloSrcID.HasValue)
+            {
+                var source = FindCollo(transaction.ColloSrcID, null);
+                var sourceArticle = source == null || source.ColloArticleList == null ? null : source.ColloArticleList.FirstOrDefault(ca => ca.Article != null && ca.Article.ID == article.ID);
+                if (sourceArticle == null || (sourceArticle.Quantity ?? 0) < quantity)
+                    throw new ServiceFault("Collo " + transaction.ColloSrcID + " does not hold " + quantity + " of " + article.Number + ".");
+                sourceArticle.Quantity -= quantity;
+                if (sourceArticle.Quantity == 0)
+                    source.ColloArticleList.Remove(sourceArticle);
+            }
+
+            var labels = new List<string>();
+            Collo collo = null;
+            for (var i = 0; i < colli; i++)
+            {
+                collo = i == 0 ? FindCollo(null, transaction.ColloNumber) : null;
+                if (collo == null)
+                {
+                    collo = NewCollo(session, i == 0 ? transaction.ColloNumber : null);
+                    collo.Location = aviso.WMLocation;
+                    collo.PackageTypeID = transaction.PackageTypeID;
+                    if (printerID > 0)
+                        labels.Add(Zpl(ColloNumber(collo), new[] { ColloNumber(collo), article.Number, article.Name }));
+                }
+                if (collo.ColloArticleList == null)
+                    collo.ColloArticleList = new List<ColloArticle>();
+                collo.ColloArticleList.Add(new ColloArticle
+                {
+                    ID = data.Colli.SelectMany(r => r.Item.ColloArticleList ?? new List<ColloArticle>()).Select(ca => ca.ID).DefaultIfEmpty(0).Max() + 1,
+                    Article = article,
+                    Quantity = transaction.QtySystemUnitInCollo,
+                    Charge = transaction.Charge,
+                    SerialNumber = transaction.SerialNumber,
+                    BestBeforeDate = transaction.BestBeforeDate,
+                    ExpirationDate = transaction.ExpirationDate,
+                    VariantCode1 = transaction.VariantCode1,
+                    VariantCode2 = transaction.VariantCode2,
+                    VariantCode3 = transaction.VariantCode3,
+                    VariantCode4 = transaction.VariantCode4,
+                });
+            }
+
+            var rest = quantity;
+            foreach (var position in positions)
+            {
+                var take = position == positions.Last() ? rest : Math.Min(rest, Math.Max(0, position.QuantityAnnounced - position.QuantityDelivered));
+                position.QuantityDelivered += take;
+                position.QuantityOpen = position.QuantityAnnounced - position.QuantityDelivered;
+                rest -= take;
+            }
+            for (var i = 0; i < numberOfLabels && printerID > 0; i++)
+                labels.Add(Zpl(article.Number, new[] { article.Number, article.Name }));
+
+            quantityToCheck = null;
+            message = null;
+            colloForRelocation = collo;
+            return labels;
+        }
+
+        /// <summary>
+        /// Books a status on the aviso; "GRC" ends its goods receipt.
+        /// </summary>
+        public void AvisoInsertStatus(string sessionID, int avisoID, AvisoStatus avisoStatus)
+        {
+            GetSession(sessionID);
+            GetAviso(avisoID);
+            if (avisoStatus == null || string.IsNullOrEmpty(avisoStatus.StatusID))
+                throw new ServiceFault("The status is missing.");
+            avisoStatus.SysDateCreated = DateTime.UtcNow;
+            data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(avisoID, avisoStatus));
+        }
+    }
+}

@@ -1,0 +1,48 @@
+// Stands in for the data server of the Core programs: the warehouse data of goods receipt, goods
+// issue, stock correction and offline inventory (avisos, reasons, alternative identifications,
+// offline inventories).
+namespace MobileService
+{
+    using System.Collections.Generic;
+    using Core.ViewModel.DataService;
+
+    /// <summary>
+    /// An offline inventory handed out under a number.
+    /// </summary>
+    public class OfflineInventoryHandout
+    {
+        public string HandoutNumber { get; set; }
+        public OfflineInventory Inventory { get; set; }
+    }
+
+    /// <summary>
+    /// An alternative identification (an owner's reference) of an article, for one charge or all.
+    /// </summary>
+    public class AlternativeIdentificationRecord
+    {
+        public int ArticleID { get; set; }
+        public string Charge { get; set; }
+        public AlternativeIdentification Item { get; set; }
+    }
+
+    public partial class ServiceData
+    {
+        public List<Aviso> Avisos { get; set; } = new List<Aviso>();
+
+        /// <summary>
+        /// Statuses booked on avisos (the aviso's ID in AvisoStatus.ID's place is kept in AvisoID).
+        /// </summary>
+        public List<KeyValuePair<int, AvisoStatus>> AvisoStatuses { get; set; } = new List<KeyValuePair<int, AvisoStatus>>();
+
+        public List<AccountingRecordSubType> AccountingRecordSubTypes { get; set; } = new List<AccountingRecordSubType>();
+
+        public List<AlternativeIdentificationRecord> AlternativeIdentifications { get; set; } = new List<AlternativeIdentificationRecord>();
+
+        public List<OfflineInventoryHandout> OfflineInventories { get; set; } = new List<OfflineInventoryHandout>();
+
+        /// <summary>
+        /// Stock corrections as booked: collo, article, new quantity, reason.
+        /// </summary>
+        public List<string> StockCorrections { get; set; } = new List<string>();
+    }
+}

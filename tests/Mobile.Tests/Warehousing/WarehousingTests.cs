@@ -1,0 +1,250 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Core.Base;
+using Core.Resource;
+using Core.ViewModel;
+using Core.ViewModel.DataService;
+using Core.ViewModel.DataService.Wcf;
+using Core.ViewModel.Warehousing;
+using Core.ViewModel.Warehousing.Base;
+using MobileService;
+using Xunit;
+
+namespace Mobile.Tests.Warehousing
+{
+    /// <summary>
+    /// The warehouse jobs through their view models, as the screens call them, against the data
+    /// server stand-in and the data file it ships with (aviso AV-2001, order ORD-1002, colli 9001
+    /// with 24 film and 9003 with 10 cartons).
+    /// </summary>
+    [Collection("ViewModel")]
+    public class WarehousingTests : IDisposable
+    {
+        readonly ServiceHost host;
+        readonly ServiceData data;
+
+        public WarehousingTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            var folder = AppDomain.CurrentDomain.BaseDirectory;
+            data = ServiceData.Load(Path.Combine(folder, "MobileService.data.json"));
+            host = new ServiceHost(port, data, folder);
+            host.Start();
+
+            ConfigurationBase.IsTestMode = false;
+            VMBase.ProtoBufModel = new DataServiceSerializer();
+            VMBase.DataServiceClient = new ProtoBufServiceClient("http://127.0.0.1:" + port + "/proto", "http://Core.Model/IMobileService");
+
+            var login = new VMUserLogin(false, false, true) { UserName = "demo", Password = "demo" };
+            login.UserNameValidator.Value = "demo";
+            login.PasswordValidator.Value = "demo";
+            Assert.True(login.ProofLogin());
+            Session.Current.OrgUnitSelected = Session.Current.OrgUnitList.Single(ou => ou.ID == 11);
+            DataCacheManager.Prepare();
+        }
+
+        public void Dispose()
+        {
+            PrinterManager.CurrentLocalPrinter = null;
+            VMBase.DataServiceClient = null;
+            DataCacheManager.Current = null;
+            Session.Current = null;
+            host.Dispose();
+        }
+
+        static Collo Collo(ServiceData data, string code)
+        {
+            return data.Colli.Select(r => r.Item).Single(c => c.ColloCodeList[0].Code == code);
+        }
+
+        [Fact]
+        public void GoodsReceiptAndSortBooksIntoTheScannedColloAndAsksBeforeOverDelivery()
+        {
+            var aviso = data.Avisos.Single(a => a.Number == "AV-2001");
+            var vm = new VMGoodsReceiptAndSort { Aviso = new Aviso { ID = aviso.ID, Number = aviso.Number }, Context = ContextType.Aviso, ContextValue = aviso.ID.ToString() };
+            var warnings = 0;
+            vm.QuantityWarning += (s, e) => { warnings++; vm.ProceedGoodsReceipt = false; };
+
+            // The article scan finds the article and, as the form does on ArticleLookupCompleted, its destination.
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(4, true);
+            vm.GetArticleDestination();
+            Assert.Equal("A-01-01", vm.LocationPick.Name);
+            Assert.Equal("340123450000000017", vm.DestinationCollo.DisplayNumber);
+            Assert.Equal("10", vm.QuantityAnnouncedFormatted);
+            Assert.Equal("10", vm.QNeeded);
+
+            vm.Collo.DisplayNumber = "CLL00000077";
+            vm.GoodsReceipt();
+            Assert.Equal(SystemMessage.Message_Saved, vm.StatusText);
+            Assert.Equal(4, Collo(data, "CLL00000077").ColloArticleList.Single().Quantity);
+            Assert.Equal(4, aviso.AvisoPosList[0].QuantityDelivered);
+
+            // 7 more than the 6 still open: the user is asked and says no, nothing is booked.
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(7, true);
+            vm.GetArticleDestination();
+            vm.Collo.DisplayNumber = "CLL00000078";
+            vm.GoodsReceipt();
+            Assert.Equal(1, warnings);
+            Assert.Equal(4, aviso.AvisoPosList[0].QuantityDelivered);
+
+            Assert.True(vm.GoodsReceiptFinish());
+            Assert.Equal("GRC", data.AvisoStatuses.Single(s => s.Key == aviso.ID).Value.StatusID);
+        }
+
+        [Fact]
+        public void GoodsIssueScanPacksTheArticleOfTheOrderIntoTheDestinationCollo()
+        {
+            var vm = new VMGoodsIssueScan { Context = ContextType.GoodsIssuePacking };
+            vm.LocationGateNumber = "A-01-02";
+            vm.LookupLocation();
+            Assert.Equal(702, vm.LocationGate.ID);
+
+            vm.SearchString = "4001234567906";
+            vm.LookupSearchString();
+            Assert.Equal(602, vm.OrderArticleInfo.OrderID);
+            Assert.True(vm.PackSingleArticle);
+
+            // More than the 4 ordered is refused.
+            vm.QuantityToPick = 5;
+            vm.ColloDestNumber = "CLL00000090";
+            vm.GoodsIssuePacking(true);
+            Assert.Equal(SystemMessage.Message_QuantityToPickIsTooHigh, vm.StatusText);
+
+            vm.QuantityToPick = 3;
+            vm.GoodsIssuePacking(true);
+            Assert.Equal(SystemMessage.Message_Saved, vm.StatusText);
+            Assert.Equal(7, Collo(data, "340123450000000031").ColloArticleList.Single().Quantity);
+            Assert.Equal(3, Collo(data, "CLL00000090").ColloArticleList.Single().Quantity);
+            Assert.Equal(3, data.Orders.Single(o => o.Item.ID == 602).Item.OrderPosList[1].QuantityPacked);
+        }
+
+        [Fact]
+        public void PickOnSightSavesTheOrderPicksFromTheSourceAndPutsTheColloDown()
+        {
+            var vm = new VMPickOnSight();
+            vm.OUSoldTo = new OrgUnit { Name = "Retail" };
+            vm.LookupOrgUnit();
+            vm.OUSoldTo = vm.OUList.Single();
+
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(5, true);
+            vm.Quantity = 5;
+            vm.OrderSave();
+            Assert.False(vm.OrderPosEnabled);
+            var order = data.Orders.Select(r => r.Item).Single(o => o.ID > 602);
+
+            vm.ColloSrc = new Collo { DisplayNumber = "340123450000000017" };
+            vm.LookupCollo();
+            Assert.Equal(9001, vm.ColloSrc.ID);
+
+            // More than ordered is refused.
+            vm.CurrentQuantity = 6;
+            vm.PickOnSight();
+            Assert.Equal(SystemMessage.Message_QuantityToPickIsTooHigh, vm.StatusText);
+
+            vm.CurrentQuantity = 5;
+            vm.PickOnSight();
+            Assert.Equal(5, vm.QuantityAlreadyPicked);
+            Assert.Equal(19, Collo(data, "340123450000000017").ColloArticleList.Single().Quantity);
+            Assert.Equal(5, order.OrderPosList.Single().QuantityPacked);
+
+            var dest = vm.ColloDest.ID;
+            vm.CompleteOrder();
+            Assert.NotNull(data.Colli.Single(r => r.Item.ID == dest).STODateTime);
+        }
+
+        [Fact]
+        public void StockCorrectionNeedsAReasonAndBooksTheCalculatedQuantity()
+        {
+            var position = Collo(data, "340123450000000017").ColloArticleList.Single();
+            var vm = new VMStockCorrection
+            {
+                ColloArticle = new ColloArticle { ID = position.ID, Article = position.Article, Quantity = position.Quantity },
+                QuantityOld = position.Quantity,
+                Quantity = 4,
+                ColloDisplayNumber = "340123450000000017"
+            };
+            var completed = false;
+            vm.StockAdjustmentCompleted += (s, e) => completed = true;
+
+            vm.StockCorrection();
+            Assert.False(completed);
+            Assert.Equal(24, position.Quantity);
+
+            vm.AccountingRecordSubTypeSelected = vm.AccountingRecordSubTypeList.Single(r => r.Name == "Damaged");
+            vm.CalculatorTypeSelected = vm.CalculatorTypeList.Single(c => c.Sign < 0);
+            Assert.Equal(20, vm.QuantityPreview);
+            vm.StockCorrection();
+            Assert.True(completed);
+            Assert.Equal(20, position.Quantity);
+        }
+
+        [Fact]
+        public void StockCorrectionAddsAnArticleToTheCollo()
+        {
+            var vm = new VMStockCorrectionAddArticle { ColloDest = new Collo { ID = 9002, DisplayNumber = "340123450000000024" } };
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(3, true);
+            vm.GetAlternativeIdentification();
+            vm.AlternativeIdentificationSelected = vm.AlternativeIdentificationList.Single();
+            vm.AccountingRecordSubTypeSelected = vm.AccountingRecordSubTypeList.First();
+            vm.Quantity = 3;
+            vm.ArticleStockMovement();
+
+            Assert.Equal(3, Collo(data, "340123450000000024").ColloArticleList.Single().Quantity);
+            Assert.EndsWith(";1", data.StockCorrections.Single());
+        }
+
+        [Fact]
+        public void OfflineInventoryAssignmentLoadsTheHandedOutInventory()
+        {
+            var vm = new VMOfflineInventoryAssignment(WarehouseTransportType.OfflineInventory);
+            var started = 0;
+            vm.ScanFinished += (s, e) => started++;
+
+            vm.ScanValue = "INV-9999";
+            vm.DecodeInput();
+            Assert.Equal(0, started);
+            Assert.Equal(SystemMessage.Message_DataLoadingFailed, vm.StatusText);
+
+            vm.ScanValue = "INV-3001";
+            vm.DecodeInput();
+            Assert.Equal(1, started);
+            Assert.Equal("A-01-01", vm.OfflineInventory.WarehouseTransportList.Single().LocationSrcName);
+        }
+
+        [Fact]
+        public void PackingColloInfoPacksTheListIntoColliOfThePackageTypeAndPrintsTheirLabels()
+        {
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                PrinterManager.CurrentLocalPrinter = new Printer { ID = 1, IPAddress = "127.0.0.1", Port = printer.Port, MaxNumberOfLabels = 10 };
+                var carton = data.Articles.Single(a => a.ID == 502);
+                var vm = new VMGoodsIssueOrderPackingColloInfo
+                {
+                    BatchCollo = new Collo { QtyPackageType = 2, ColloArticleList = new System.Collections.Generic.List<ColloArticle> { new ColloArticle { Article = carton, Quantity = 4 } } },
+                    OrderID = 602,
+                    LocationName = "A-01-02"
+                };
+
+                // No package type chosen: nothing is packed.
+                Assert.False(vm.DoBatch());
+
+                vm.PackageTypeSelected = vm.PackageTypeList.Single(p => p.ID == "CRT");
+                Assert.True(vm.DoBatch());
+                Assert.True(printer.WaitForJobs(1, 5000));
+                Assert.Equal(2, vm.LabelData.Count);
+                Assert.Equal(0, data.Orders.Single(o => o.Item.ID == 602).Item.OrderPosList[1].QuantityOpen);
+            }
+        }
+    }
+}
