@@ -39,6 +39,7 @@ namespace MobileService
                 ColloCodeList = new List<ColloCode> { new ColloCode { Code = colloNumber ?? ("3400000000" + id.ToString("D8")), NumberTypeID = 1 } },
                 ColloArticleList = new List<ColloArticle>(),
             };
+            collo.DisplayNumber = collo.ColloCodeList[0].Code;
             data.Colli.Add(new ColloRecord { ClientID = session.Client != null ? session.Client.ID : 0, Item = collo });
             return collo;
         }

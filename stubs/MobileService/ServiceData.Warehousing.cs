@@ -44,5 +44,21 @@ namespace MobileService
         /// Stock corrections as booked: collo, article, new quantity, reason.
         /// </summary>
         public List<string> StockCorrections { get; set; } = new List<string>();
+
+        /// <summary>
+        /// Goods reported as not found by the location check: collo, article, quantity.
+        /// </summary>
+        public List<string> GoodsNotFound { get; set; } = new List<string>();
+
+        /// <summary>
+        /// A collo's display number is its first code, as the server sends it.
+        /// </summary>
+        [System.Runtime.Serialization.OnDeserialized]
+        void NumberColli(System.Runtime.Serialization.StreamingContext context)
+        {
+            foreach (var record in Colli)
+                if (record.Item.DisplayNumber == null && record.Item.ColloCodeList != null && record.Item.ColloCodeList.Count > 0)
+                    record.Item.DisplayNumber = record.Item.ColloCodeList[0].Code;
+        }
     }
 }

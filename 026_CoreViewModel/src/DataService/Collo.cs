@@ -99,7 +99,7 @@ namespace Core.ViewModel.DataService {
         
         private string packageTypeIDField;
         
-        private int parentIDField;
+        private System.Nullable<int> parentIDField;
 
         private bool parentIDFieldSpecified;
         
@@ -676,7 +676,7 @@ namespace Core.ViewModel.DataService {
         }
 
         [System.Xml.Serialization.XmlElementAttribute(Order=31)]
-        public int ParentID {
+        public System.Nullable<int> ParentID {
             get {
                 return this.parentIDField;
             }

@@ -246,5 +246,72 @@ namespace Mobile.Tests.Warehousing
                 Assert.Equal(0, data.Orders.Single(o => o.Item.ID == 602).Item.OrderPosList[1].QuantityOpen);
             }
         }
+        [Fact]
+        public void LocationCheckMarksTheLocationAndBooksAMissingColloOut()
+        {
+            var vm = new VMStellko { LocationSearchString = "A-01-01" };
+            vm.LookupLocation();
+            Assert.Equal("WLC", data.Locations.Single(l => l.ID == 701).StatusCurrentID);
+            Assert.Equal(9001, vm.ColloList.Single().ID);
+
+            vm.ColloSearchString = "340123450000000099";
+            vm.LookupCollo();
+            Assert.Equal(SystemMessage.Message_RecordNotFound, vm.StatusText);
+
+            vm.ColloSearchString = "340123450000000017";
+            vm.LookupCollo();
+            vm.WarehouseGoodsNotFound();
+            Assert.Null(Collo(data, "340123450000000017").Location);
+            Assert.Empty(vm.ColloList);
+        }
+
+        [Fact]
+        public void OrderPackingListsTheScannedArticlesAgainstTheOpenOrderLines()
+        {
+            var vm = new VMGoodsIssueOrderPacking { OrderID = 602, OrderNumber = "ORD-1002", LocationName = "A-01-02", Context = ContextType.OrderID, ContextValue = "602" };
+            vm.LookupNextOrderArticleInfo(null);
+            Assert.Equal("4001234567890", vm.OrderArticleInfo.ArticleNumber);
+
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(2, true);
+            vm.Quantity = 2;
+            vm.AddToList();
+            Assert.Equal(2, vm.ColloArticleList.Single().Quantity);
+
+            // The validator allows only what is still open: 6 ordered, 2 listed.
+            vm.ColloArticleCurrent = vm.ColloArticleList.Single();
+            var validator = vm.GetValidator();
+            validator.Value = 7m;
+            Assert.False(validator.Validate());
+        }
+
+        [Fact]
+        public void AlternativePackingAddsTheLastArticleOnTheNextScanAndPacksIntoTheScannedCollo()
+        {
+            var vm = new VMGoodsIssueOrderPackingAlternative { OrderID = 602, OrderNumber = "ORD-1002", LocationName = "A-01-02", Context = ContextType.OrderID, ContextValue = "602" };
+            vm.LookupNextOrderArticleInfo();
+
+            // As the form does: the scan is looked up and kept as the last article.
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(3, true);
+            vm.ColloArticleLast = vm.ColloArticle.Clone();
+            vm.LookupNextOrderArticleInfo(vm.ColloArticle.Article.Number);
+            vm.Quantity = 3;
+
+            // No collo number and nothing listed yet would pack nothing; the next scan lists it.
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.SaveLastArticle();
+            Assert.Equal(3, vm.ColloArticleList.Single().Quantity);
+
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                PrinterManager.CurrentLocalPrinter = new Printer { ID = 1, IPAddress = "127.0.0.1", Port = printer.Port, MaxNumberOfLabels = 10 };
+                vm.ColloDestNumber = "CLL00000123";
+                Assert.True(vm.DoBatch(vm.ColloDestNumber));
+                Assert.True(printer.WaitForJobs(1, 5000));
+            }
+            Assert.Equal(3, Collo(data, "CLL00000123").ColloArticleList.Single().Quantity);
+            Assert.Equal(1, data.Orders.Single(o => o.Item.ID == 602).Item.OrderPosList[1].QuantityOpen);
+        }
     }
 }
