@@ -773,7 +773,7 @@ namespace Core.ViewModel.Shipping
                 IsProcessing = true;
                 if (Collo != null && Collo.ID > 0)
                 {
-                    DataServiceClient.ColloInsertStatusExtended(Session.Current.ID, Collo.ID, null, StatusId.Information.ToString(), null, null, null,
+                    DataServiceClient.ColloInsertStatusExtended(Session.Current.ID, Collo.ID, null, "INF", null, null, null,
                                                                 "Picture Unloading Scan", PictureFileName);
                     StatusText = Common.Field_Cll + " " + Collo.Number + " " + Common.Field_Photo;
                     RaisePropertyChanged("IsButtonEnabled");

@@ -18,35 +18,27 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The collo of this code, or null.
+        /// The collo of this ID, else of this number, or null.
         /// </summary>
-        Collo FindCollo(int? colloID, string colloNumber)
+        ShippingCollo FindCollo(int? colloID, string colloNumber)
         {
-            return data.Colli.Select(r => r.Item).FirstOrDefault(c => colloID.HasValue && colloID > 0
-                ? c.ID == colloID.Value
-                : colloNumber != null && c.ColloCodeList != null && c.ColloCodeList.Any(code => code.Code == colloNumber));
+            return colloID.HasValue && colloID > 0 ? data.FindCollo(colloID.Value) : data.FindCollo(colloNumber);
         }
 
         /// <summary>
-        /// A new collo of the session's client with this code (or the next free number).
+        /// A new collo with this number (or the next free number).
         /// </summary>
-        Collo NewCollo(Session session, string colloNumber)
+        ShippingCollo NewCollo(Session session, string colloNumber)
         {
-            var id = data.Colli.Select(r => r.Item.ID).DefaultIfEmpty(9000).Max() + 1;
-            var collo = new Collo
-            {
-                ID = id,
-                ColloCodeList = new List<ColloCode> { new ColloCode { Code = colloNumber ?? ("3400000000" + id.ToString("D8")), NumberTypeID = 1 } },
-                ColloArticleList = new List<ColloArticle>(),
-            };
-            collo.DisplayNumber = collo.ColloCodeList[0].Code;
-            data.Colli.Add(new ColloRecord { ClientID = session.Client != null ? session.Client.ID : 0, Item = collo });
+            var id = data.NextColloID();
+            var collo = new ShippingCollo { ID = id, Number = colloNumber ?? data.NextColloNumber(id), ColloArticleList = new List<ColloArticle>() };
+            data.Colli.Add(collo);
             return collo;
         }
 
         static string ColloNumber(Collo collo)
         {
-            return collo.ColloCodeList != null && collo.ColloCodeList.Count > 0 ? collo.ColloCodeList[0].Code : collo.ID.ToString();
+            return collo.DisplayNumber;
         }
 
         /// <summary>
@@ -71,7 +63,7 @@ namespace MobileService
             locationPickName = location != null ? location.Name : null;
             destinationZoneID = null;
             destinationZoneName = location != null ? location.AreaName : null;
-            var destination = location == null ? null : data.Colli.Select(r => r.Item).FirstOrDefault(c => c.Location != null && c.Location.ID == location.ID);
+            var destination = location == null ? null : data.Colli.FirstOrDefault(c => c.Location != null && c.Location.ID == location.ID);
             destinationColloID = destination != null ? destination.ID : (int?)null;
             destinationColloNumber = destination != null ? ColloNumber(destination) : null;
         }
@@ -109,7 +101,7 @@ namespace MobileService
             }
 
             var labels = new List<string>();
-            Collo collo = null;
+            ShippingCollo collo = null;
             for (var i = 0; i < colli; i++)
             {
                 collo = i == 0 ? FindCollo(null, transaction.ColloNumber) : null;
@@ -125,7 +117,7 @@ namespace MobileService
                     collo.ColloArticleList = new List<ColloArticle>();
                 collo.ColloArticleList.Add(new ColloArticle
                 {
-                    ID = data.Colli.SelectMany(r => r.Item.ColloArticleList ?? new List<ColloArticle>()).Select(ca => ca.ID).DefaultIfEmpty(0).Max() + 1,
+                    ID = data.Colli.SelectMany(c => c.ColloArticleList ?? new List<ColloArticle>()).Select(ca => ca.ID).DefaultIfEmpty(0).Max() + 1,
                     Article = article,
                     Quantity = transaction.QtySystemUnitInCollo,
                     Charge = transaction.Charge,
@@ -152,7 +144,7 @@ namespace MobileService
 
             quantityToCheck = null;
             message = null;
-            colloForRelocation = collo;
+            colloForRelocation = collo == null ? null : data.ToClient(collo);
             return labels;
         }
 

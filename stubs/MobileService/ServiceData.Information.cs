@@ -1,5 +1,6 @@
-// Stands in for the data server of the Core programs: the warehouse and shipment data the
-// information screens look up (articles, locations, colli, orders, shipments, free locations).
+// Stands in for the data server of the Core programs: the data only the information screens look
+// up (orders, free locations), loaded from MobileService.data.information.json; articles,
+// locations, colli and shipments are the shared ones of ServiceData.Shipping.cs.
 namespace MobileService
 {
     using System.Collections.Generic;
@@ -28,8 +29,8 @@ namespace MobileService
     }
 
     /// <summary>
-    /// A collo on the server: its warehouse location is the collo's location; STODateTime is set
-    /// once the collo has left the warehouse.
+    /// A collo as the query filters see it on the server: its warehouse location is the collo's
+    /// location; STODateTime is set once the collo has left the warehouse.
     /// </summary>
     public class ColloRecord : ClientRecord<Collo>
     {
@@ -41,11 +42,7 @@ namespace MobileService
 
     public partial class ServiceData
     {
-        public List<Article> Articles { get; set; } = new List<Article>();
-        public List<Location> Locations { get; set; } = new List<Location>();
-        public List<ColloRecord> Colli { get; set; } = new List<ColloRecord>();
         public List<ClientRecord<Order>> Orders { get; set; } = new List<ClientRecord<Order>>();
-        public List<Shipment> Shipments { get; set; } = new List<Shipment>();
         public List<FreeLocation> FreeLocations { get; set; } = new List<FreeLocation>();
     }
 }

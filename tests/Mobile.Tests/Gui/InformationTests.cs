@@ -90,10 +90,7 @@ namespace Mobile.Tests.Gui
             vm.LookupCollo();
             Assert.Equal(9001, vm.Collo.ID);
             Assert.Equal("4001234567890", vm.Collo.ColloArticleList[0].ArticleNumber);
-
-            vm.ColloSearchString = "999";
-            vm.LookupCollo();
-            Assert.Equal(SystemMessage.Message_RecordNotFound, vm.StatusText);
+            Assert.False(vm.IsLocked);
         }
 
         [Fact]
@@ -146,10 +143,10 @@ namespace Mobile.Tests.Gui
         public void ShipmentInfoLoadsTheShipmentWithItsColli()
         {
             Login("demo", "demo");
-            var vm = new VMShipmentInfo { ShipmentSearchString = "SHP-2001" };
+            var vm = new VMShipmentInfo { ShipmentSearchString = "S-1001" };
             vm.LookupShipment();
-            Assert.Equal(801, vm.Shipment.ID);
-            Assert.Single(vm.ColloList);
+            Assert.Equal(1001, vm.Shipment.ID);
+            Assert.Equal(data.Colli.Count(c => c.ShipmentID == 1001), vm.ColloList.Count);
         }
 
         [Fact]

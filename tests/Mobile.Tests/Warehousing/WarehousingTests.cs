@@ -61,7 +61,7 @@ namespace Mobile.Tests.Warehousing
 
         static Collo Collo(ServiceData data, string code)
         {
-            return data.Colli.Select(r => r.Item).Single(c => c.ColloCodeList[0].Code == code);
+            return data.FindCollo(code);
         }
 
         [Fact]
@@ -159,7 +159,7 @@ namespace Mobile.Tests.Warehousing
 
             var dest = vm.ColloDest.ID;
             vm.CompleteOrder();
-            Assert.NotNull(data.Colli.Single(r => r.Item.ID == dest).STODateTime);
+            Assert.Null(data.FindCollo(dest).Location);
         }
 
         [Fact]
@@ -191,8 +191,8 @@ namespace Mobile.Tests.Warehousing
         [Fact]
         public void StockCorrectionAddsAnArticleToTheCollo()
         {
-            var vm = new VMStockCorrectionAddArticle { ColloDest = new Collo { ID = 9002, DisplayNumber = "340123450000000024" } };
-            vm.ColloArticle.Article.Number = "FILM500";
+            var vm = new VMStockCorrectionAddArticle { ColloDest = new Collo { ID = 9003, DisplayNumber = "340123450000000031" } };
+            vm.ColloArticle.Article.Number = "4001234567913";
             vm.LookupArticle(3, true);
             vm.GetAlternativeIdentification();
             vm.AlternativeIdentificationSelected = vm.AlternativeIdentificationList.Single();
@@ -200,7 +200,7 @@ namespace Mobile.Tests.Warehousing
             vm.Quantity = 3;
             vm.ArticleStockMovement();
 
-            Assert.Equal(3, Collo(data, "340123450000000024").ColloArticleList.Single().Quantity);
+            Assert.Equal(3, Collo(data, "340123450000000031").ColloArticleList.Single(ca => ca.Article.ID == 503).Quantity);
             Assert.EndsWith(";1", data.StockCorrections.Single());
         }
 
