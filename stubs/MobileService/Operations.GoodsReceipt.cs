@@ -160,5 +160,48 @@ namespace MobileService
             avisoStatus.SysDateCreated = DateTime.UtcNow;
             data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(avisoID, avisoStatus));
         }
+        /// <summary>
+        /// The avisos whose number or delivery note number is the search string.
+        /// </summary>
+        public List<Aviso> AvisoLookup(string sessionID, string searchString, out int? colloID, out string colloNumber)
+        {
+            GetSession(sessionID);
+            colloID = null;
+            colloNumber = null;
+            return data.Avisos.Where(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(a.DeliveryNoteNumber, searchString, StringComparison.OrdinalIgnoreCase)).ToList();
+        }
+
+        /// <summary>
+        /// Starts the goods receipt of the aviso ("GRS") and returns it with its positions.
+        /// </summary>
+        public Aviso StartGoodsReceipt(string sessionID, Aviso avisoSelected)
+        {
+            GetSession(sessionID);
+            var aviso = GetAviso(avisoSelected == null ? 0 : avisoSelected.ID);
+            data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(aviso.ID, new AvisoStatus { StatusID = "GRS", StatusDate = DateTime.UtcNow, SysDateCreated = DateTime.UtcNow }));
+            return aviso;
+        }
+
+        /// <summary>
+        /// The positions of the aviso for the article.
+        /// </summary>
+        public List<AvisoPos> AvisoPosGetListForArticle(string sessionID, int avisoID, ColloArticle colloArticle)
+        {
+            GetSession(sessionID);
+            var aviso = GetAviso(avisoID);
+            var articleID = colloArticle != null && colloArticle.Article != null ? colloArticle.Article.ID : 0;
+            return (aviso.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID).ToList();
+        }
+
+        /// <summary>
+        /// True while positions of the aviso are still open; no dynamic colli are kept here.
+        /// </summary>
+        public bool CheckGRCValid(string sessionID, int avisoID, out List<string> openDynamicColli)
+        {
+            GetSession(sessionID);
+            openDynamicColli = new List<string>();
+            return (GetAviso(avisoID).AvisoPosList ?? new List<AvisoPos>()).Any(p => p.QuantityDelivered < p.QuantityAnnounced);
+        }
     }
 }

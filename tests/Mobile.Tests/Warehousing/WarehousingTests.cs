@@ -313,5 +313,37 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(3, Collo(data, "CLL00000123").ColloArticleList.Single().Quantity);
             Assert.Equal(1, data.Orders.Single(o => o.Item.ID == 602).Item.OrderPosList[1].QuantityOpen);
         }
+        [Fact]
+        public void AvisoListStartsTheReceiptAndTheBatchReceiptBooksWithinTheOpenQuantity()
+        {
+            var list = new VMAvisoList { SearchString = "AV-9999" };
+            list.Query();
+            Assert.Equal(SystemMessage.Message_RecordNotFound, list.StatusText);
+
+            list.SearchString = "DN-77";
+            list.Query();
+            list.StartGoodsReceipt();
+            Assert.Equal(2, list.AvisoSelected.AvisoPosList.Count);
+
+            var vm = new VMGoodsReceiptBatch { Aviso = list.AvisoSelected, Context = ContextType.Aviso, ContextValue = "801" };
+
+            // An unknown article is told and nothing is booked.
+            vm.ColloArticle.Article.Number = "999";
+            vm.LookupArticle(null, true);
+            Assert.Equal(SystemMessage.Error_ArticleNotFound, vm.StatusText);
+
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(2, true);
+            vm.GetArticleDestination();
+            vm.GetAvisoPos();
+            Assert.Equal(5, vm.QuantityOpen);
+
+            vm.Quantity = 2;
+            vm.Collo.DisplayNumber = "CLL00000200";
+            vm.GoodsReceipt();
+            Assert.Equal(2, data.FindCollo("CLL00000200").ColloArticleList.Single().Quantity);
+            Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
+            Assert.True(vm.GoodsReceiptFinish());
+        }
     }
 }
