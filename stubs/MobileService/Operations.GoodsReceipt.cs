@@ -184,14 +184,30 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The positions of the aviso for the article.
+        /// The positions of the aviso for the article; with aviso 0 the open positions of every
+        /// aviso (the receipt without aviso picks one of them).
         /// </summary>
         public List<AvisoPos> AvisoPosGetListForArticle(string sessionID, int avisoID, ColloArticle colloArticle)
         {
             GetSession(sessionID);
-            var aviso = GetAviso(avisoID);
             var articleID = colloArticle != null && colloArticle.Article != null ? colloArticle.Article.ID : 0;
+            if (avisoID == 0)
+                return data.Avisos.SelectMany(a => a.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID && p.QuantityDelivered < p.QuantityAnnounced).ToList();
+            var aviso = GetAviso(avisoID);
             return (aviso.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID).ToList();
+        }
+
+        /// <summary>
+        /// The receipt of WarehouseGoodsReceipt; an aviso with nothing left open is finished ("GRC").
+        /// </summary>
+        public List<string> WarehouseGoodsReceiptAndComplete(string sessionID, GoodsReceiptTransaction transaction, int printerID, int numberOfLabels, ref int unannouncedArticleWarningReceived, out decimal? quantityToCheck, out string message)
+        {
+            Collo collo;
+            var labels = WarehouseGoodsReceipt(sessionID, transaction, printerID, numberOfLabels, ref unannouncedArticleWarningReceived, out quantityToCheck, out message, out collo);
+            var aviso = GetAviso(transaction.AvisoID ?? 0);
+            if ((aviso.AvisoPosList ?? new List<AvisoPos>()).All(p => p.QuantityDelivered >= p.QuantityAnnounced))
+                data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(aviso.ID, new AvisoStatus { StatusID = "GRC", StatusDate = DateTime.UtcNow, SysDateCreated = DateTime.UtcNow }));
+            return labels;
         }
 
         /// <summary>

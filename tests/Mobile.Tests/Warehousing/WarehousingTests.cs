@@ -345,5 +345,24 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
             Assert.True(vm.GoodsReceiptFinish());
         }
+        [Fact]
+        public void ReceiptWithoutAvisoFindsTheOpenPositionAndBooksIt()
+        {
+            var vm = new VMGoodsReceiptAvisoIndependent();
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(null, true);
+            vm.LookupAviso();
+            Assert.Equal(801, vm.AvisoPosSelected.AvisoID);
+
+            // Neither a collo number nor a package type: nothing is booked.
+            vm.Quantity = 3;
+            vm.QuantityValidator.Value = 3m;
+            Assert.False(vm.GoodsReceipt());
+
+            vm.Collo.DisplayNumber = "CLL00000300";
+            Assert.True(vm.GoodsReceipt());
+            Assert.Equal(3, data.FindCollo("CLL00000300").ColloArticleList.Single().Quantity);
+            Assert.Equal(3, data.Avisos.Single().AvisoPosList[0].QuantityDelivered);
+        }
     }
 }
