@@ -47,7 +47,7 @@ namespace Core.ViewModel.Warehousing
             }
         }
 
-        private Zone _DestinationZone;
+        private Zone _DestinationZone = new Zone();
         public Zone DestinationZone
         {
             get { return _DestinationZone; }
@@ -58,7 +58,7 @@ namespace Core.ViewModel.Warehousing
             }
         }
 
-        private Collo _DestinationCollo;
+        private Collo _DestinationCollo = new Collo();
         public Collo DestinationCollo
         {
             get { return _DestinationCollo; }
@@ -69,7 +69,7 @@ namespace Core.ViewModel.Warehousing
             }
         }
 
-        private Location _LocationPick;
+        private Location _LocationPick = new Location();
         public Location LocationPick
         {
             get { return _LocationPick; }
@@ -144,9 +144,9 @@ namespace Core.ViewModel.Warehousing
                         out zoneID, out destinationZoneName, out destinationColloID, out destinationColloNumber, out _QuantityAnnounced, out _QuantityDelivered,
                         out locationPickID, out locationPickName, out quantityNeeded);
 
-                    DestinationZone = zoneID.HasValue || destinationZoneName != null ? new Zone { ID = zoneID ?? 0, Name = destinationZoneName } : null;
-                    DestinationCollo = destinationColloID.HasValue || destinationColloNumber != null ? new Collo { ID = destinationColloID ?? 0, DisplayNumber = destinationColloNumber } : null;
-                    LocationPick = locationPickID.HasValue || locationPickName != null ? new Location { ID = locationPickID ?? 0, Name = locationPickName } : null;
+                    DestinationZone = new Zone { ID = zoneID ?? 0, Name = destinationZoneName };
+                    DestinationCollo = new Collo { ID = destinationColloID ?? 0, DisplayNumber = destinationColloNumber };
+                    LocationPick = new Location { ID = locationPickID ?? 0, Name = locationPickName };
                     _QuantityNeeded = quantityNeeded;
                     RaisePropertyChanged("QNeeded", "QNeededVisible", "QuantityAnnouncedFormatted", "QuantityDeliveredFormatted");
                 }
@@ -233,7 +233,7 @@ namespace Core.ViewModel.Warehousing
                     AvisoID = Aviso.ID,
                     ColloSrcID = ColloSrc != null ? ColloSrc.ID : (int?)null,
                     ColloNumber = Collo.DisplayNumber,
-                    PlannedLocationID = LocationPick != null && LocationPick.ID > 0 ? LocationPick.ID : (int?)null,
+                    PlannedLocationID = LocationPick.ID > 0 ? LocationPick.ID : (int?)null,
                     QtySystemUnitInCollo = Quantity,
                     NumberOfColliToCreate = 1,
                     SerialNumber = ColloArticle.Article.SerialNumberRequired ? ColloArticle.SerialNumber : null,
@@ -279,9 +279,9 @@ namespace Core.ViewModel.Warehousing
                 _LastArticleID = 0;
                 _LastArticleNumber = "";
                 Collo = new Collo();
-                DestinationZone = null;
-                DestinationCollo = null;
-                LocationPick = null;
+                DestinationZone = new Zone();
+                DestinationCollo = new Collo();
+                LocationPick = new Location();
                 _QuantityNeeded = null;
                 RaisePropertyChanged("QNeeded", "QNeededVisible");
                 NumberOfArticleLabels = 0;

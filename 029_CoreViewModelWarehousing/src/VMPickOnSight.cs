@@ -66,7 +66,14 @@ namespace Core.ViewModel.Warehousing
         public decimal? CurrentQuantity
         {
             get { return _CurrentQuantity; }
-            set { _CurrentQuantity = value; RaisePropertyChanged("CurrentQuantity"); }
+            set
+            {
+                // The text box writes back what it shows; an unchanged value is not raised again.
+                if (_CurrentQuantity == value)
+                    return;
+                _CurrentQuantity = value;
+                RaisePropertyChanged("CurrentQuantity");
+            }
         }
 
         private decimal? _QuantityAlreadyPicked = 0;
