@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Mobile.Tests.Core
 {
+    [Collection("ViewModel")]
     public class ScannerManagerTests
     {
         [Fact]
