@@ -87,6 +87,8 @@ namespace Mobile.Tests.Warehousing
             {
                 global::Core.Base.ConfigurationBase.IsTestMode = false;
                 global::Core.ViewModel.DataCacheManager.Current = null;
+                // The first screen became the scanner's safety control; it is gone now.
+                global::Core.Base.ScannerManager.SafetyControl = null;
             }
             Assert.Empty(failed);
         }
