@@ -364,5 +364,24 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(3, data.FindCollo("CLL00000300").ColloArticleList.Single().Quantity);
             Assert.Equal(3, data.Avisos.Single().AvisoPosList[0].QuantityDelivered);
         }
+        [Fact]
+        public void ReservationReceiptBooksIntoANewCollo()
+        {
+            var colli = data.Colli.Count;
+            var vm = new VMGoodsReceiptReservation { Aviso = new Aviso { ID = 801 }, Context = ContextType.Aviso, ContextValue = "801" };
+
+            // No article found: nothing is booked.
+            vm.ColloArticle.Article.Number = "999";
+            vm.LookupArticle(null, true);
+            vm.GoodsReceipt();
+            Assert.Equal(colli, data.Colli.Count);
+
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(null, true);
+            vm.Quantity = 2;
+            vm.GoodsReceipt();
+            Assert.Equal(2, data.Colli[colli].ColloArticleList.Single().Quantity);
+            Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
+        }
     }
 }
