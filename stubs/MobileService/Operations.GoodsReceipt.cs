@@ -98,6 +98,9 @@ namespace MobileService
                 sourceArticle.Quantity -= quantity;
                 if (sourceArticle.Quantity == 0)
                     source.ColloArticleList.Remove(sourceArticle);
+                var announced = data.ColloAnnouncements.FirstOrDefault(a => a.AvisoID == aviso.ID && a.ColloID == source.ID && a.ArticleID == article.ID);
+                if (announced != null)
+                    announced.QuantityDelivered += quantity;
             }
 
             var labels = new List<string>();
@@ -218,6 +221,52 @@ namespace MobileService
             GetSession(sessionID);
             openDynamicColli = new List<string>();
             return (GetAviso(avisoID).AvisoPosList ?? new List<AvisoPos>()).Any(p => p.QuantityDelivered < p.QuantityAnnounced);
+        }
+        /// <summary>
+        /// The announced colli of the aviso, or the announced collo, the search string names.
+        /// </summary>
+        public List<AvisoPosColloAnnouncedInfo> AvisoPosColloAnnouncedLookup(string sessionID, string searchString)
+        {
+            GetSession(sessionID);
+            var collo = data.FindCollo(searchString);
+            var aviso = data.Avisos.FirstOrDefault(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase));
+            return data.ColloAnnouncements
+                .Where(a => collo != null ? a.ColloID == collo.ID : aviso != null && a.AvisoID == aviso.ID)
+                .GroupBy(a => new { a.AvisoID, a.ColloID })
+                .Select(g => new AvisoPosColloAnnouncedInfo
+                {
+                    AvisoID = g.Key.AvisoID,
+                    Aviso = GetAviso(g.Key.AvisoID),
+                    ColloID = g.Key.ColloID,
+                    Collo = data.ToClient(data.FindCollo(g.Key.ColloID)),
+                    NumberOfPositions = g.Count(),
+                    QuantityAnnounced = g.Sum(a => a.QuantityAnnounced),
+                    QuantityDelivered = g.Sum(a => a.QuantityDelivered),
+                }).ToList();
+        }
+
+        /// <summary>
+        /// What was announced in the collo for the aviso, with what was received of it.
+        /// </summary>
+        public List<AvisoPosColloAnnounced> GoodsReceiptGetDifferencesByCollo(string sessionID, int avisoID, int colloSrcID)
+        {
+            GetSession(sessionID);
+            GetAviso(avisoID);
+            return data.ColloAnnouncements.Where(a => a.AvisoID == avisoID && a.ColloID == colloSrcID).ToList();
+        }
+
+        /// <summary>
+        /// Books the status on the collo; it becomes the collo's current status.
+        /// </summary>
+        public void ColloInsertStatus(string sessionID, int colloID, string statusID)
+        {
+            GetSession(sessionID);
+            var collo = data.FindCollo(colloID);
+            if (collo == null)
+                throw new ServiceFault("Collo " + colloID + " not found.");
+            if (collo.ColloStatusList == null)
+                collo.ColloStatusList = new List<ColloStatus>();
+            collo.ColloStatusList.Add(new ColloStatus { ColloID = colloID, StatusID = statusID, StatusDate = DateTime.UtcNow });
         }
     }
 }

@@ -30,6 +30,11 @@ namespace MobileService
         public List<Aviso> Avisos { get; set; } = new List<Aviso>();
 
         /// <summary>
+        /// What the avisos announce in which collo (AvisoID, ColloID, ArticleID, quantities).
+        /// </summary>
+        public List<AvisoPosColloAnnounced> ColloAnnouncements { get; set; } = new List<AvisoPosColloAnnounced>();
+
+        /// <summary>
         /// Statuses booked on avisos (the aviso's ID in AvisoStatus.ID's place is kept in AvisoID).
         /// </summary>
         public List<KeyValuePair<int, AvisoStatus>> AvisoStatuses { get; set; } = new List<KeyValuePair<int, AvisoStatus>>();

@@ -383,5 +383,27 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(2, data.Colli[colli].ColloArticleList.Single().Quantity);
             Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
         }
+        [Fact]
+        public void AnnouncedColloIsSortedArticleByArticleAndItsDifferencesShown()
+        {
+            var list = new VMAvisoPosColloAnnouncedList { SearchString = "340123450000000048" };
+            list.Query();
+            var announced = list.AvisoPosColloAnnouncedSelected;
+            Assert.Equal(801, announced.AvisoID);
+
+            var vm = new VMGoodsReceiptAndSort { Aviso = announced.Aviso, ColloSrc = announced.Collo, Context = ContextType.Aviso, ContextValue = "801" };
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(4, true);
+            vm.GetArticleDestination();
+            vm.Collo.DisplayNumber = "CLL00000400";
+            vm.GoodsReceipt();
+            Assert.Equal(2, Collo(data, "340123450000000048").ColloArticleList.Single().Quantity);
+
+            var differences = new VMGoodsReceiptDifferencesByCollo { Aviso = announced.Aviso, ColloSrc = announced.Collo };
+            differences.Load(0);
+            Assert.Equal(-2, differences.AvisoPosColloAnnouncedList.Single().Difference);
+            Assert.True(differences.GoodsReceiptFinishByCollo());
+            Assert.Equal("GRC", Collo(data, "340123450000000048").ColloStatusList.Last().StatusID);
+        }
     }
 }
