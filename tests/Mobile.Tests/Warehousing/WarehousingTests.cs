@@ -405,5 +405,25 @@ namespace Mobile.Tests.Warehousing
             Assert.True(differences.GoodsReceiptFinishByCollo());
             Assert.Equal("GRC", Collo(data, "340123450000000048").ColloStatusList.Last().StatusID);
         }
+        [Fact]
+        public void ColloEditorSavesThePackageTypeAndDimensionsAndPrintsTheLabel()
+        {
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                PrinterManager.CurrentLocalPrinter = new Printer { ID = 1, IPAddress = "127.0.0.1", Port = printer.Port, MaxNumberOfLabels = 10 };
+                var vm = new VMColloEditor();
+                vm.Load(9003);
+                vm.Collo.PackageTypeID = "PAL";
+                vm.Save();
+                Assert.Equal(SystemMessage.Message_DataLoadingFailed, vm.StatusText);
+
+                vm.Collo.PackageTypeID = "EUP";
+                vm.Collo.Length = 120;
+                vm.Save();
+                Assert.Equal(SystemMessage.Message_Saved, vm.StatusText);
+                Assert.Equal("EUP", Collo(data, "340123450000000031").PackageTypeID);
+                Assert.True(printer.WaitForJobs(1, 5000));
+            }
+        }
     }
 }
