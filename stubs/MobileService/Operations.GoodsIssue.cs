@@ -292,5 +292,23 @@ namespace MobileService
             collo.Location = null;
             return new List<string> { Zpl(ColloNumber(collo), new[] { ColloNumber(collo) }) };
         }
+        /// <summary>
+        /// The orders with lines still to pack (all orders with showAllOrders), those whose number
+        /// holds the search string.
+        /// </summary>
+        public List<OrderShortInfo> OrderPackingGetList(string sessionID, string warehouseLocationName, string searchString, bool showAllOrders)
+        {
+            GetSession(sessionID);
+            return data.Orders.Select(r => r.Item)
+                .Where(o => o.OrderPosList != null && o.OrderPosList.Count > 0 && (showAllOrders || o.OrderPosList.Any(p => Open(p) > 0)))
+                .Where(o => string.IsNullOrEmpty(searchString) || (o.Number != null && o.Number.IndexOf(searchString, StringComparison.OrdinalIgnoreCase) >= 0))
+                .Select(o => new OrderShortInfo
+                {
+                    OrderID = o.ID,
+                    OrderNumber = o.Number,
+                    OUUnloadingPointName = o.OURecipient != null ? o.OURecipient.Name : null,
+                    QuantityToPack = (int)o.OrderPosList.Sum(p => Open(p)),
+                }).ToList();
+        }
     }
 }

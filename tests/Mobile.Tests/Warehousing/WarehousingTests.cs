@@ -425,5 +425,21 @@ namespace Mobile.Tests.Warehousing
                 Assert.True(printer.WaitForJobs(1, 5000));
             }
         }
+        [Fact]
+        public void GoodsIssueOrderListShowsTheOrdersToPackAtTheGate()
+        {
+            var vm = new VMGoodsIssueOrderList { LocationgateNumber = "A-01-02" };
+            vm.LookupLocation();
+            Assert.Equal(702, vm.LocationGate.ID);
+
+            vm.OrderSearchString = "ORD-9";
+            vm.LookupOrderList();
+            Assert.Equal(SystemMessage.Message_LookupOrderFailed, vm.StatusText);
+
+            vm.OrderSearchString = "";
+            vm.LookupOrderList();
+            Assert.Equal(602, vm.OrderCurrent.OrderID);
+            Assert.Equal(10, vm.OrderCurrent.QuantityToPack);
+        }
     }
 }
