@@ -36,6 +36,7 @@ namespace MobileService
                 UnitList = data.Units,
                 TransportUnitTypeList = data.TransportUnitTypes,
                 TransportUnitList = data.TransportUnits,
+                AccountingRecordSubTypeList = data.AccountingRecordSubTypes,
                 CountryList = data.Countries,
                 DispatchTypeList = data.DispatchTypes,
                 CarrierList = data.Carriers,
