@@ -131,10 +131,8 @@ namespace Core.Gui.Shipping
             lpPackageType.DataBindings.Add(new XBinding("SelectedItem", ViewModel, "PackageTypeSelected", true, DataSourceUpdateMode.OnPropertyChanged));
             txtQtyPackageType.DataBindings.Add(new XBinding("Text", ViewModel, "Collo.QtyPackageType", true, DataSourceUpdateMode.OnPropertyChanged, ""));
 
-            // The warehouse location is asked only for colli whose carrier wants one.
             txtLocation.DataBindings.Add(new XBinding("Text", ViewModel, "Collo.WarehouseLocationName", true, DataSourceUpdateMode.OnPropertyChanged, ""));
-            txtLocation.DataBindings.Add(new XBinding("Visible", ViewModel, "LocationFieldVisible", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
-            lblLocation.DataBindings.Add(new XBinding("Visible", ViewModel, "LocationFieldVisible", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
+            ShowLocationField();
 
             // One-way binding: the button follows Collo.ID but never writes it back.
             btnDamagedAndInfo.DataBindings.Add(new XBinding("ReferenceID", ViewModel, "Collo.ID", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
@@ -298,11 +296,23 @@ namespace Core.Gui.Shipping
         }
 
         /// <summary>
-        /// Repaints the package-type button so its attention state shows the result of the lookup.
+        /// Repaints the package-type button so its attention state shows the result of the lookup,
+        /// and shows the location field as the collo needs it.
         /// </summary>
         private void ViewModel_ColloWorkDone(object sender, EventArgs e)
         {
             btnPackageType.Refresh();
+            ShowLocationField();
+        }
+
+        /// <summary>
+        /// The warehouse location is asked only for a scanned collo whose carrier wants one.
+        /// </summary>
+        private void ShowLocationField()
+        {
+            bool visible = ViewModel.Collo != null && ViewModel.Collo.CarrierUnloadingScanLocationMode != null && ViewModel.LocationFieldVisible;
+            txtLocation.Visible = visible;
+            lblLocation.Visible = visible;
         }
 
         private void btnDMG_Click(object sender, EventArgs e)
