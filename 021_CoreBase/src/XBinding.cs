@@ -26,6 +26,8 @@ namespace Core.Base
         public XBinding(string propertyName, object dataSource, string dataMember, bool formattingEnabled) 
             : base(propertyName, new ObjectWrapper(dataSource), "MyObject." + dataMember, formattingEnabled)
         {
+            // Kept for ReadValue below (the framework's Binding does not keep it everywhere).
+            this.FormattingEnabled = formattingEnabled;
             this.InitializeXBinding(dataSource, dataMember);
         }
 
@@ -34,6 +36,8 @@ namespace Core.Base
             : base(propertyName, new ObjectWrapper(dataSource), "MyObject." + dataMember, formattingEnabled, 
                 dataSourceUpdateMode)
         {
+            // Kept for ReadValue below (the framework's Binding does not keep it everywhere).
+            this.FormattingEnabled = formattingEnabled;
             this.InitializeXBinding(dataSource, dataMember);
         }
 
@@ -42,6 +46,8 @@ namespace Core.Base
             : base(propertyName, new ObjectWrapper(dataSource), "MyObject." + dataMember, formattingEnabled,
                     dataSourceUpdateMode)
         {
+            // Kept for ReadValue below (the framework's Binding does not keep it everywhere).
+            this.FormattingEnabled = formattingEnabled;
             this.ControlUpdateMode = controlUpdateMode;
             this.InitializeXBinding(dataSource, dataMember);
         }
@@ -51,6 +57,8 @@ namespace Core.Base
            : base(propertyName, new ObjectWrapper(dataSource), "MyObject." + dataMember, formattingEnabled, 
                 dataSourceUpdateMode, nullValue)
         {
+            // Kept for ReadValue below (the framework's Binding does not keep it everywhere).
+            this.FormattingEnabled = formattingEnabled;
             this.InitializeXBinding(dataSource, dataMember);
         }
 
@@ -59,6 +67,8 @@ namespace Core.Base
            : base(propertyName, new ObjectWrapper(dataSource), "MyObject." + dataMember, formattingEnabled, 
                 dataSourceUpdateMode, nullValue, formatString)
         {
+            // Kept for ReadValue below (the framework's Binding does not keep it everywhere).
+            this.FormattingEnabled = formattingEnabled;
             this.InitializeXBinding(dataSource, dataMember);
         }
 
@@ -68,6 +78,8 @@ namespace Core.Base
             : base(propertyName, new ObjectWrapper(dataSource), "MyObject." + dataMember, formattingEnabled, 
                 dataSourceUpdateMode, nullValue, formatString, formatInfo)
         {
+            // Kept for ReadValue below (the framework's Binding does not keep it everywhere).
+            this.FormattingEnabled = formattingEnabled;
             this.InitializeXBinding(dataSource, dataMember);
         }
 
@@ -157,6 +169,11 @@ namespace Core.Base
                     try
                     {
                         this.ReadValue();
+                    }
+                    catch (Exception) when (this.FormattingEnabled)
+                    {
+                        // As the framework's Binding does with formatting on: a value the source
+                        // cannot give at this moment leaves the control as it is.
                     }
                     finally
                     {

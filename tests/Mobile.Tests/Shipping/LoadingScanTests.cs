@@ -1,4 +1,6 @@
 using System.Linq;
+using System.Windows.Forms;
+using Core.Base;
 using Core.Resource;
 using Core.ViewModel.Shipping;
 using Xunit;
@@ -59,6 +61,31 @@ namespace Mobile.Tests.Shipping
             vm.LoadTransportList();
             Assert.DoesNotContain(vm.TransportList, t => t.Number == "L-2001");
             Assert.Empty(Faults);
+        }
+
+        /// <summary>
+        /// As the collo scan screen binds it: the package type is read while the scan has no collo
+        /// yet; the binding leaves the control as it is and the scan goes on.
+        /// </summary>
+        [Fact]
+        public void ScanGoesOnWhileTheBoundPackageTypeCannotBeRead()
+        {
+            var vm = Watch(new VMLoadingScan());
+            vm.LoadTransportList();
+            vm.TransportCurrent = vm.TransportList.Single(t => t.Number == "L-2001");
+            using (var form = new Form())
+            {
+                var packageType = new Label();
+                form.Controls.Add(packageType);
+                packageType.DataBindings.Add(new XBinding("Tag", vm, "PackageTypeSelected", true, DataSourceUpdateMode.OnPropertyChanged));
+                form.Show();
+
+                vm.ColloNumber = "100000000000000011";
+                vm.ColloWork();
+
+                Assert.Equal(SystemMessage.Message_StatusSet, vm.StatusText);
+                Assert.Equal("1/2", vm.LoadedCount);
+            }
         }
 
         /// <summary>
