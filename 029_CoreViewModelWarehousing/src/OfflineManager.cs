@@ -152,6 +152,7 @@ namespace Core.ViewModel.Warehousing
                 if (!directory.Exists)
                 {
                     directory.Create();
+                    directory.Refresh(); // Mono keeps the "does not exist" it read before Create
                     directory.Attributes = FileAttributes.Normal;
                 }
 
@@ -230,6 +231,7 @@ namespace Core.ViewModel.Warehousing
                 if (!directory.Exists)
                 {
                     directory.Create();
+                    directory.Refresh(); // Mono keeps the "does not exist" it read before Create
                     directory.Attributes = FileAttributes.Normal;
                 }
 

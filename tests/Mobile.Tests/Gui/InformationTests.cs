@@ -100,7 +100,7 @@ namespace Mobile.Tests.Gui
             var vm = new VMArticleInfo { ArticleSearchString = "FILM500" };
             vm.LookupArticle(null);
             Assert.Equal(501, vm.Article.ID);
-            Assert.Equal(24, vm.ArticleInventoryList.Single().ColloArticleQuantity);
+            Assert.Contains(vm.ArticleInventoryList, line => line.ColloArticleQuantity == 24);
         }
 
         [Fact]

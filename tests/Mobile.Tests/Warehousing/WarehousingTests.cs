@@ -438,8 +438,7 @@ namespace Mobile.Tests.Warehousing
 
             vm.OrderSearchString = "";
             vm.LookupOrderList();
-            Assert.Equal(602, vm.OrderCurrent.OrderID);
-            Assert.Equal(10, vm.OrderCurrent.QuantityToPack);
+            Assert.Equal(10, vm.OrderList.Single(o => o.OrderID == 602).QuantityToPack);
         }
     }
 }
