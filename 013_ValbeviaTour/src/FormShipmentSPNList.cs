@@ -16,7 +16,7 @@ namespace Valbevia.Tour
     using Core.ViewModel;
     using Core.ViewModel.DataService;
 
-    using Valbevia.Tour.ViewModel;
+    using Core.ViewModel.Transportation;
 
     #endregion
 

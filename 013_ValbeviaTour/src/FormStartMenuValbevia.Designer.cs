@@ -1,6 +1,6 @@
 namespace Valbevia.Tour
 {
-	using Mobile.Core.Controls;
+	using Core.Controls;
 
 	partial class FormStartMenuValbevia
 	{
@@ -30,21 +30,21 @@ namespace Valbevia.Tour
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormStartMenuValbevia));
-            this.txtUserName = new Mobile.Core.Controls.TextBoxExtended();
-            this.lblUserName = new Mobile.Core.Controls.LabelExtended();
-            this.lblVersion = new Mobile.Core.Controls.LabelExtended();
-            this.lblVersionValue = new Mobile.Core.Controls.LabelExtended();
-            this.StatusBar = new Mobile.Core.Controls.StatusBarExtended();
-            this.lblRelation = new Mobile.Core.Controls.LabelExtended();
-            this.txtRelation = new Mobile.Core.Controls.TextBoxExtended();
-            this.btnTourStart = new Mobile.Core.Controls.ButtonExtended();
-            this.btnOnlineScan = new Mobile.Core.Controls.ButtonExtended();
-            this.btnOfflineScan = new Mobile.Core.Controls.ButtonExtended();
-            this.lblMileage = new Mobile.Core.Controls.LabelExtended();
-            this.txtMileage = new Mobile.Core.Controls.TextBoxExtended();
-            this.btnLogo = new Mobile.Core.Controls.ButtonExtended();
-            this.btnUpdate = new Mobile.Core.Controls.ButtonExtended();
-            this.lblDestinationSystem = new Mobile.Core.Controls.LabelExtended();
+            this.txtUserName = new Core.Controls.TextBoxExtended();
+            this.lblUserName = new Core.Controls.LabelExtended();
+            this.lblVersion = new Core.Controls.LabelExtended();
+            this.lblVersionValue = new Core.Controls.LabelExtended();
+            this.StatusBar = new Core.Controls.StatusBarExtended();
+            this.lblRelation = new Core.Controls.LabelExtended();
+            this.txtRelation = new Core.Controls.TextBoxExtended();
+            this.btnTourStart = new Core.Controls.ButtonExtended();
+            this.btnOnlineScan = new Core.Controls.ButtonExtended();
+            this.btnOfflineScan = new Core.Controls.ButtonExtended();
+            this.lblMileage = new Core.Controls.LabelExtended();
+            this.txtMileage = new Core.Controls.TextBoxExtended();
+            this.btnLogo = new Core.Controls.ButtonExtended();
+            this.btnUpdate = new Core.Controls.ButtonExtended();
+            this.lblDestinationSystem = new Core.Controls.LabelExtended();
             this.SuspendLayout();
             // 
             // txtUserName
@@ -66,7 +66,7 @@ namespace Valbevia.Tour
             this.lblUserName.Rotate = false;
             this.lblUserName.StyleName = "LabelDefault";
             this.lblUserName.TabStop = false;
-            this.lblUserName.VerticalContentAlignment = Mobile.Core.Controls.Styling.VerticalAlignment.Center;
+            this.lblUserName.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblUserName.WordWrap = false;
             // 
             // lblVersion
@@ -78,7 +78,7 @@ namespace Valbevia.Tour
             this.lblVersion.Rotate = false;
             this.lblVersion.StyleName = "LabelDefault";
             this.lblVersion.TabStop = false;
-            this.lblVersion.VerticalContentAlignment = Mobile.Core.Controls.Styling.VerticalAlignment.Center;
+            this.lblVersion.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblVersion.WordWrap = false;
             // 
             // lblVersionValue
@@ -90,7 +90,7 @@ namespace Valbevia.Tour
             this.lblVersionValue.Rotate = false;
             this.lblVersionValue.StyleName = "LabelDefault";
             this.lblVersionValue.TabStop = false;
-            this.lblVersionValue.VerticalContentAlignment = Mobile.Core.Controls.Styling.VerticalAlignment.Center;
+            this.lblVersionValue.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblVersionValue.WordWrap = false;
             // 
             // StatusBar
@@ -110,7 +110,7 @@ namespace Valbevia.Tour
             this.lblRelation.Rotate = false;
             this.lblRelation.StyleName = "LabelDefault";
             this.lblRelation.TabStop = false;
-            this.lblRelation.VerticalContentAlignment = Mobile.Core.Controls.Styling.VerticalAlignment.Top;
+            this.lblRelation.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Top;
             this.lblRelation.WordWrap = false;
             // 
             // txtRelation
@@ -183,7 +183,7 @@ namespace Valbevia.Tour
             this.lblMileage.Rotate = false;
             this.lblMileage.StyleName = "LabelDefault";
             this.lblMileage.TabStop = false;
-            this.lblMileage.VerticalContentAlignment = Mobile.Core.Controls.Styling.VerticalAlignment.Center;
+            this.lblMileage.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblMileage.WordWrap = false;
             // 
             // txtMileage
@@ -238,7 +238,7 @@ namespace Valbevia.Tour
             this.lblDestinationSystem.Rotate = false;
             this.lblDestinationSystem.StyleName = "LabelCenterFlashy";
             this.lblDestinationSystem.TabStop = false;
-            this.lblDestinationSystem.VerticalContentAlignment = Mobile.Core.Controls.Styling.VerticalAlignment.Center;
+            this.lblDestinationSystem.VerticalContentAlignment = Core.Controls.Styling.VerticalAlignment.Center;
             this.lblDestinationSystem.WordWrap = false;
             // 
             // FormStartMenuValbevia

@@ -5,13 +5,13 @@ namespace Valbevia.Tour
     using System.Diagnostics;
     using System.Runtime.InteropServices;
 
-    using Mobile.Core.Base;
-    using Mobile.Core.Gui.Base;
-    using Mobile.Core.Gui.Transportation;
-    using Mobile.Core.Controls;
-    using Mobile.Core.ViewModel;
-    using Mobile.Core.ViewModel.Transportation;
-    using Mobile.Core.Resource;
+    using Core.Base;
+    using Core.Gui.Base;
+    using Core.Gui.Transportation;
+    using Core.Controls;
+    using Core.ViewModel;
+    using Core.ViewModel.Transportation;
+    using Core.Resource;
 
     public partial class FormStartMenuValbevia : FormBase
     {
@@ -106,16 +106,16 @@ namespace Valbevia.Tour
 
             // A follow-up form is opened only with a current session and a transport whose ID is
             // positive; otherwise the status bar reports that initialization failed.
-            if (Mobile.Core.ViewModel.DataService.Session.Current != null
-                && Mobile.Core.ViewModel.DataStoreTransport.Transport != null
-                && Mobile.Core.ViewModel.DataStoreTransport.Transport.ID > 0)
+            if (Core.ViewModel.DataService.Session.Current != null
+                && Core.ViewModel.DataStoreTransport.Transport != null
+                && Core.ViewModel.DataStoreTransport.Transport.ID > 0)
             {
                 FormBase fb = null;
                 if (IsOfflineScan)
                 { 
                     fb = new FormShipmentOfflineScan();
                 }
-                else if (Mobile.Core.ViewModel.DataService.Session.Current.RelationSelected != null && Mobile.Core.ViewModel.DataService.Session.Current.RelationSelected.LoadingScanType == "Offline")
+                else if (Core.ViewModel.DataService.Session.Current.RelationSelected != null && Core.ViewModel.DataService.Session.Current.RelationSelected.LoadingScanType == "Offline")
                 {
                     fb = new FormShipmentLORRILIAOfflineListC();
                 }
@@ -125,9 +125,9 @@ namespace Valbevia.Tour
                     // previous branch caught that), so in practice only "ContinuousOffline" opens
                     // the offline loading list here, and only while the loading scan is neither
                     // completed nor finished.
-                    if (Mobile.Core.ViewModel.DataService.Session.Current.RelationSelected != null && (Mobile.Core.ViewModel.DataService.Session.Current.RelationSelected.LoadingScanType == "Offline" || Mobile.Core.ViewModel.DataService.Session.Current.RelationSelected.LoadingScanType == "ContinuousOffline"))
+                    if (Core.ViewModel.DataService.Session.Current.RelationSelected != null && (Core.ViewModel.DataService.Session.Current.RelationSelected.LoadingScanType == "Offline" || Core.ViewModel.DataService.Session.Current.RelationSelected.LoadingScanType == "ContinuousOffline"))
                     {
-                        if(!Mobile.Core.ViewModel.DataStoreTransport.Transport.LoadingScanCompleted && !Mobile.Core.ViewModel.DataStoreTransport.Transport.LoadingScanFinished)
+                        if(!Core.ViewModel.DataStoreTransport.Transport.LoadingScanCompleted && !Core.ViewModel.DataStoreTransport.Transport.LoadingScanFinished)
                         {
                             fb = new FormShipmentLORRILIAOfflineListC();
                         }                       
@@ -135,7 +135,7 @@ namespace Valbevia.Tour
 
                     // Falls back to the stop list whenever no offline list was chosen; with no
                     // relation selected no form is opened and the start menu stays shown.
-                    if (fb == null && Mobile.Core.ViewModel.DataService.Session.Current.RelationSelected != null)
+                    if (fb == null && Core.ViewModel.DataService.Session.Current.RelationSelected != null)
                         fb = new FormStopListC();
                 }
 

@@ -6,13 +6,11 @@ using System.Windows.Forms;
 using Core.Base;
 using Core.Controls;
 using Core.Gui.Base;
-using Core.Controls.Forms;
 using Core.Resource;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.Transportation;
 using JetBrains.Annotations;
-using Core.Contracts;
 
 namespace Core.Gui.Transportation
 {

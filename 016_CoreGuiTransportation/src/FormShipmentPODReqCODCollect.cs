@@ -8,8 +8,6 @@ using Core.Base;
 using Core.ViewModel.Transportation;
 using Core.Gui.Base;
 using Core.Resource;
-using Core.Resource.Style;
-using Core.Resource.System;
 
 
 

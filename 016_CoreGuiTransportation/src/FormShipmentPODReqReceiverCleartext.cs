@@ -7,6 +7,7 @@ using System.Linq;
 using Core.Resource;
 using Core.ViewModel;
 using Core.ViewModel.Transportation;
+using DataService = Core.ViewModel.DataService;
 using Core.Controls;
 
 namespace Core.Gui.Transportation

@@ -10,6 +10,7 @@ namespace Core.Gui.Transportation
 	using Core.Controls;
     using Core.ViewModel;
     using Core.ViewModel.Transportation;
+    using DataService = Core.ViewModel.DataService;
 	using Core.Gui.Base;
 
 	/// <summary>

@@ -8,6 +8,7 @@ using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.Transportation;
 using Microsoft.WindowsCE.Forms;
+using Core.ClientData.Base;
 
 namespace Core.Gui.Transportation
 {

@@ -8,6 +8,7 @@ using Core.ViewModel.Transportation;
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Core.ClientData.Base;
 
 namespace Core.Gui.Transportation
 {

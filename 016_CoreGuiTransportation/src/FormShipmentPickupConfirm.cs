@@ -10,6 +10,7 @@ using Core.Resource;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.Transportation;
+using Core.ClientData.Base;
 
 
 namespace Core.Gui.Transportation

@@ -83,7 +83,7 @@ namespace Core.Gui.Transportation
             StatusBar.DataBindings.Add(new XBinding("Text", ViewModel, "StatusText", true, DataSourceUpdateMode.Never, ""));
 
             gridPUCSubStati.DataBindings.Add(new XBinding("DataSource", ViewModel, "PUCSubStatusList", false, DataSourceUpdateMode.OnValidation));
-            gridPUCSubStati.DataBindings.Add(new XBinding("SelectedItem", ViewModel, "PUCSubStatusListSelectedItem", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.Default));
+            gridPUCSubStati.DataBindings.Add(new XBinding("SelectedItem", ViewModel, "PUCSubStatusListSelectedItem", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
             btnOK.DataBindings.Add(new XBinding("Enabled", ViewModel, "IsButtonEnabled", true, DataSourceUpdateMode.OnPropertyChanged));
 
             txtComment.DataBindings.Add(new XBinding("Text", ViewModel, "StopCurrent.Description", true, DataSourceUpdateMode.OnPropertyChanged));

@@ -8,6 +8,7 @@ using Core.Gui.Base;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.Transportation;
+using Valbevia.Tour;
 
 namespace Core.Gui.Transportation
 {

@@ -382,7 +382,7 @@ namespace Core.ViewModel.Transportation
                         // error_nr is filled by the server call and later reported to
                         // LoadingCompleted as text; on an exception with error_nr 1 the generic
                         // failure message is not shown.
-                        Collo cll = DataServiceClient.TransportLineHaulLoadingScan(Session.Current.ID, this.CurrentRelation.ID, DataStoreTransport.Transport.ID, null, this.ColloSearchString, ignore, ref error_nr);
+                        Collo cll = DataServiceClient.TransportLineHaulLoadingScan(Session.Current.ID, this.CurrentRelation.ID, DataStoreTransport.Transport.ID, null, this.ColloSearchString, ignore, out error_nr);
 
                         if (cll != null && cll.ID > 0)
                         {
@@ -444,7 +444,7 @@ namespace Core.ViewModel.Transportation
                 if (DataStoreTransport.Transport.IsLineHaulStopped && this.CurrentDepot != null && CurrentDepot.ID > 0)
                 {
                     this.StatusText = "";
-                    int? ret = DataServiceClient.TransportLineHaulUnloadingScan(Session.Current.ID, this.CurrentRelation.ID, DataStoreTransport.Transport.ID, null, this.ColloSearchString,this.CurrentDepot.ID,ref _EndDepotName);
+                    int? ret = DataServiceClient.TransportLineHaulUnloadingScan(Session.Current.ID, this.CurrentRelation.ID, DataStoreTransport.Transport.ID, null, this.ColloSearchString,this.CurrentDepot.ID,out _EndDepotName);
                     if (ret.HasValue && ret > 0)
                     {
                         // The server returns the unloaded collo ID; if it is not in the local list

@@ -108,7 +108,7 @@ namespace Core.ViewModel.Transportation
         {
             get
             {
-                if (this.SCurrent.RoutingTypeID == (int)DataService.RoutingType.Pickup)
+                if (this.SCurrent.RoutingTypeID == (int)DataService.RoutingTypeE.Pickup)
                 {
                     return this.SCurrent.PickupInstruction;
                 }
@@ -133,7 +133,7 @@ namespace Core.ViewModel.Transportation
             {
                 // For a pickup the other party is the unloading point; for any other routing type
                 // it is the shipper.
-                if (this.SCurrent.RoutingTypeID == (int)DataService.RoutingType.Pickup)
+                if (this.SCurrent.RoutingTypeID == (int)DataService.RoutingTypeE.Pickup)
                 {
                     return this.SCurrent.ShipmentInfoUnloadingPointShort;
                 }

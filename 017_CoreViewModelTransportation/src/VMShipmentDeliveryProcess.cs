@@ -1602,7 +1602,7 @@ namespace Core.ViewModel.Transportation
             else if (shipment.TotalColliDeliveredPicked < shipment.TotalColliToDeliver)
                 ss = statusDVD.SubStatusList.Find(s => string.Equals(s.MatchCode, "TF"));
             //OQ
-            else if (Convert.ToBoolean(shipment.PODRequirements & (PODRequirements.Name | PODRequirements.Signature | PODRequirements.DigitalSignature)) == false && (shipment.ValueOfGoodsCOD ?? 0) == 0)
+            else if (Convert.ToBoolean(shipment.PODRequirements & (int)(PODRequirements.Name | PODRequirements.Signature | PODRequirements.DigitalSignature)) == false && (shipment.ValueOfGoodsCOD ?? 0) == 0)
                 ss = statusDVD.SubStatusList.Find(s => string.Equals(s.MatchCode, "OQ"));
             //RQ
             if (ss == null)

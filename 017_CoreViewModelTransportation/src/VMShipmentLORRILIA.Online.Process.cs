@@ -346,7 +346,7 @@ namespace Core.ViewModel.Transportation
 
 				_ShipmentList.Clear();
 				
-				var loadStationList = DataServiceClient.LORRILIAOnlineGetList(Session.Current.ID, DataStoreTransport.Transport.ID, ref _ColloList);
+				var loadStationList = DataServiceClient.LORRILIAOnlineGetList(Session.Current.ID, DataStoreTransport.Transport.ID, out _ColloList);
 				
 				foreach (var s in loadStationList)
 				{

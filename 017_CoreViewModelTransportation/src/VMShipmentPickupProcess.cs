@@ -339,7 +339,7 @@ namespace Core.ViewModel.Transportation
                     // POPRequirements. Either one is enough. It counts as outstanding only while
                     // no photo has been taken for the stop and the device camera is enabled, so
                     // devices without a camera are never blocked.
-                    if (PUCSubStatusListSelectedItem.PhotoRequirement || (ShipmentCurrent.POPRequirements & Convert.ToInt32(belleRexPODRequirements.Photo)) > 0)
+                    if (PUCSubStatusListSelectedItem.PhotoRequirement || (ShipmentCurrent.POPRequirements & Convert.ToInt32(PODRequirements.Photo)) > 0)
                     {
                         if (StopCurrent.PhotoTaken == false && SystemInfo.CameraEnabled)
                             return true;

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Core.Base;
 using Core.ViewModel.DataService;
+using RoutingTypeEnum = Core.ViewModel.DataService.RoutingTypeE;
 using Core.Resource;
 
 namespace Core.ViewModel.Transportation

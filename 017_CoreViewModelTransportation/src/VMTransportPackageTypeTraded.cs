@@ -14,7 +14,13 @@ namespace Core.ViewModel.Transportation
     {
         public enum Modus {
             Beladung = 1,
-            Entladung = 0
+            Entladung = 0,
+            // The names the screens use: a pickup and the loading scan load (the delivered count),
+            // a delivery and the tour end unload (the received count).
+            Pickup = Beladung,
+            LoadingScan = Beladung,
+            Delivery = Entladung,
+            TransportPackageTypeTraded = Entladung
         };
 
         private Modus _LademittelModus;

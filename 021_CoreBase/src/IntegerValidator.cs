@@ -12,7 +12,7 @@ namespace Core.Base
 
         public int? MaxValue { get; private set; }
 
-        public IntegerValidator(bool isRequired, int? minValue, int? maxValue)
+        public IntegerValidator(bool isRequired, int? minValue, int? maxValue = null)
         {
             IsRequired = isRequired;
             IsNumeric = true;

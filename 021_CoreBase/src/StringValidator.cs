@@ -29,7 +29,7 @@ namespace Core.Base
             ValidationRegEx = regMatch;
             Message = desc;
         }
-        public StringValidator(bool isRequired, int? minLength, int? maxlength)
+        public StringValidator(bool isRequired, int? minLength, int? maxlength = null)
         {
             IsRequired = isRequired;
             IsNumeric = false;

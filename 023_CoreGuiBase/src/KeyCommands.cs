@@ -41,6 +41,9 @@ namespace Core.Gui.Base
 		WarehouseTransportInfo = 26,
 		ShowFormVolume = 27,
 		OpenLoadingScanColloBased = 28,
-		Exit = 29
+		Exit = 29,
+		// The names the loading-scan lists use for the same command.
+		ShowShipmentInfo = ColloLoadingScanShowShipmentInfo,
+		KeyShipmentInfo = ColloLoadingScanShowShipmentInfo
 	}
 }

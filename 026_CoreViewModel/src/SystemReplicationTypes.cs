@@ -27,6 +27,15 @@ namespace Core.ViewModel
         TransportPackageTypeTradedList,
         Upload,
         ShipmentPickupResult,
-        AppConfig
+        AppConfig,
+        // The tour's queues; a type without a schedule counts the whole queue (GetNotReplicatedCount).
+        Status,
+        Stop,
+        SdgLorrilia,
+        TransportPackageTypeTraded,
+        TransportDeviceInfoAction,
+        All_Need_Transport_Loaded,
+        AllData,
+        Replicared
     }
 }

@@ -23,6 +23,7 @@ namespace Core.ViewModel.DataService
         ShipmentReceiverSignatureDigital = SignatureDigital,
         DigitalSignature = SignatureDigital,
         DigitalSignatureRequired = SignatureDigital,
+        ReceiverNumber = SignatureDigital,
         Signature = SignatureDeliverynote,
         ShipmentPhoto = PictureNeeded,
         PackageTypeRequired = PackageTypeScan,

@@ -1,4 +1,4 @@
-using Mobile.Core.Controls;
+using Core.Controls;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace QuabeVia.Tour
 {
-	public partial class FormStartMenuQuabeVia : Mobile.Core.Gui.Base.FormBase
+	public partial class FormStartMenuQuabeVia : Core.Gui.Base.FormBase
 	{
 		private IContainer components;
 

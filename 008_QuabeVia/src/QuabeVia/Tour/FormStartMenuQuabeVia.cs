@@ -1,8 +1,8 @@
-using Mobile.Core.Base;
-using Mobile.Core.Controls;
-using Mobile.Core.Gui.Base;
-using Mobile.Core.Gui.Transportation;
-using Mobile.Core.ViewModel;
+using Core.Base;
+using Core.Controls;
+using Core.Gui.Base;
+using Core.Gui.Transportation;
+using Core.ViewModel;
 using QuabeVia.Tour.ViewModel;
 using System;
 using System.Windows.Forms;
@@ -50,13 +50,13 @@ namespace QuabeVia.Tour
 			this.btnMenuTourEnd.LabelWidth = 150 / DataStoreManager.Multiplicator;
 			this.btnLogOff.LabelWidth = 150 / DataStoreManager.Multiplicator;
 			this.btnRefresh.LabelWidth = 150 / DataStoreManager.Multiplicator;
-			this.btnTourPreparation.Caption = Mobile.Core.Resource.Caption.BTN_TourPreparation;
-			this.btnMenuOnlineLoadingScan.Caption = Mobile.Core.Resource.Caption.BTN_Loading;
-			this.btnMenuTourStart.Caption = Mobile.Core.Resource.Caption.BTN_TourStart;
-			this.btnMenuShipmentList.Caption = Mobile.Core.Resource.Caption.BTN_Shipment;
-			this.btnMenuTourEnd.Caption = Mobile.Core.Resource.Caption.BTN_TourEnd;
-			this.btnLogOff.Caption = Mobile.Core.Resource.Caption.BTN_Logoff;
-			this.btnRefresh.Caption = Mobile.Core.Resource.Caption.BTN_Refresh;
+			this.btnTourPreparation.Caption = Core.Resource.Caption.BTN_TourPreparation;
+			this.btnMenuOnlineLoadingScan.Caption = Core.Resource.Caption.BTN_Loading;
+			this.btnMenuTourStart.Caption = Core.Resource.Caption.BTN_TourStart;
+			this.btnMenuShipmentList.Caption = Core.Resource.Caption.BTN_Shipment;
+			this.btnMenuTourEnd.Caption = Core.Resource.Caption.BTN_TourEnd;
+			this.btnLogOff.Caption = Core.Resource.Caption.BTN_Logoff;
+			this.btnRefresh.Caption = Core.Resource.Caption.BTN_Refresh;
 		}
 
 		private void SetDataBindings()
@@ -132,7 +132,7 @@ namespace QuabeVia.Tour
 
 		public void ShowMenuShipmentList()
 		{
-			FormStopListQuabeVia formStopListQuabeVia = new FormStopListQuabeVia();
+			FormStopList formStopListQuabeVia = new FormStopList();
 			base.ShowFormModal(formStopListQuabeVia);
 			formStopListQuabeVia.Dispose();
 		}
@@ -146,7 +146,7 @@ namespace QuabeVia.Tour
 
 		public void ShowMenuSystemInfo()
 		{
-			Mobile.Core.Gui.Base.Information.FormMenuSystemInfo formMenuSystemInfo = new Mobile.Core.Gui.Base.Information.FormMenuSystemInfo();
+			Core.Gui.Base.Information.FormMenuSystemInfo formMenuSystemInfo = new Core.Gui.Base.Information.FormMenuSystemInfo();
 			base.ShowFormModal(formMenuSystemInfo);
 			formMenuSystemInfo.Dispose();
 		}

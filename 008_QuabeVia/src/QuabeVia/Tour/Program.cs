@@ -1,7 +1,7 @@
 using System;
-using Mobile.Core.Base;
-using Mobile.Core.Gui.Base;
-using Mobile.Core.Gui.Transportation;
+using Core.Base;
+using Core.Gui.Base;
+using Core.Gui.Transportation;
 
 namespace QuabeVia.Tour
 {

@@ -1,7 +1,7 @@
-using Mobile.Core.Base;
-using Mobile.Core.ViewModel;
-using Mobile.Core.ViewModel.DataService;
-using Mobile.Core.ViewModel.Transportation;
+using Core.Base;
+using Core.ViewModel;
+using Core.ViewModel.DataService;
+using Core.ViewModel.Transportation;
 using System;
 
 namespace QuabeVia.Tour.ViewModel
@@ -23,7 +23,7 @@ namespace QuabeVia.Tour.ViewModel
 					{
 						IsPreparated = false
 					};
-					base.StatusText = Mobile.Core.Resource.SystemMessage.Message_InitializingSucess;
+					base.StatusText = Core.Resource.SystemMessage.Message_InitializingSucess;
 				}
 			}
 			catch (Exception exception)
@@ -45,16 +45,16 @@ namespace QuabeVia.Tour.ViewModel
 				try
 				{
 					base.IsProcessing = true;
-					base.StatusText = Mobile.Core.Resource.SystemMessage.Message_TransportStarting;
+					base.StatusText = Core.Resource.SystemMessage.Message_TransportStarting;
 					// Start mileage is set to 1 before starting, or to 1234 in test mode. It is
 					// set in both branches, so callers can rely on a value.
 					DataStoreTransport.Transport.MileageStart = new decimal?(1m);
 					DataStoreTransport.Transport.Start(true);
-					base.StatusText = Mobile.Core.Resource.SystemMessage.Message_TransportStarted;
+					base.StatusText = Core.Resource.SystemMessage.Message_TransportStarted;
 				}
 				catch (Exception exception)
 				{
-					base.StatusText = Mobile.Core.Resource.SystemMessage.Message_DataLoadingFailed;
+					base.StatusText = Core.Resource.SystemMessage.Message_DataLoadingFailed;
 					base.CheckException(exception);
 					result = false;
 				}
