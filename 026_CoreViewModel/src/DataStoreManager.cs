@@ -319,6 +319,7 @@ namespace Core.ViewModel
             if(!sendDirInfo.Exists)
             {
                 sendDirInfo.Create();
+                sendDirInfo.Refresh(); // Mono keeps the "does not exist" it read before Create
                 sendDirInfo.Attributes = FileAttributes.Temporary;
             }
 

@@ -489,7 +489,7 @@ namespace Core.ViewModel.DataService {
             }
         }
 
-        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=20)]
+        [System.Xml.Serialization.XmlElementAttribute(Order=20)]
         public System.Collections.Generic.List<int> ListTransportShipmentID {
             get {
                 return this.listTransportShipmentIDField;

@@ -24,9 +24,11 @@ namespace Core.ViewModel.DataService {
         /// <summary>
         /// The shipment the reading was taken at, if any.
         /// </summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         public System.Nullable<int> ShipmentID { get; set; }
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         public string ShipmentNumber { get; set; }
     }
@@ -62,6 +64,7 @@ namespace Core.ViewModel.DataService {
     public partial class TransportShipmentPackageTypeTraded {
         private BindingList<PackageTypeCode> packageTypeCodeListField = new BindingList<PackageTypeCode>();
 
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         public BindingList<PackageTypeCode> PackageTypeCodeList {
             get { return packageTypeCodeListField; }

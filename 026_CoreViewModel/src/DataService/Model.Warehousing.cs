@@ -79,12 +79,14 @@ namespace Core.ViewModel.DataService {
 
     public partial class InventoryOriginalStock {
         /// <summary>Stock the offline inventory added on the device; kept in its files.</summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         public System.Nullable<bool> IsManuallyAdded { get; set; }
     }
 
     public partial class Unit {
         /// <summary>How many decimal places a quantity in this unit may have.</summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         public int AllowedNumberOfDecimalPlaces { get; set; }
     }

@@ -1,0 +1,352 @@
+// Stands in for the data server of the Core programs: the driver's tour (preparation, start, the
+// online loading scan, statuses set online, end).
+namespace MobileService
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Core.ViewModel.DataService;
+
+    public partial class Operations
+    {
+        Transport FindTransport(int transportID)
+        {
+            var transport = data.Transports.FirstOrDefault(t => t.ID == transportID);
+            if (transport == null)
+                throw new ServiceFault("Transport " + transportID + " is unknown.");
+            return transport;
+        }
+
+        /// <summary>
+        /// The planned transport of the number the driver entered, marked prepared; with
+        /// sendDataToDevice its shipment list is queued for the device.
+        /// </summary>
+        public Transport TransportPreparation(string sessionID, Transport transport, bool sendDataToDevice, bool includeResourcePackageInstance)
+        {
+            var session = GetSession(sessionID);
+            if (transport == null || string.IsNullOrEmpty(transport.Number))
+                throw new ServiceFault("No transport number given.");
+            var planned = data.Transports.FirstOrDefault(t => t.Number == transport.Number);
+            if (planned == null)
+                throw new ServiceFault("Transport " + transport.Number + " is unknown.");
+            var state = data.StateOf(planned.ID);
+            if (state.Ended != null)
+                throw new ServiceFault("Transport " + transport.Number + " has ended.");
+            state.Prepared = true;
+            session.TransportSelected = planned;
+            if (sendDataToDevice)
+                data.QueueShipmentList(planned, session.Device);
+            return planned;
+        }
+
+        /// <summary>
+        /// Starts the prepared transport with the driver's mileage and licence plates and sends its
+        /// shipments to the device.
+        /// </summary>
+        public void TransportStart(string sessionID, int transportID, decimal? mileageStart, string licenceNumber1, string licenceNumber2)
+        {
+            var session = GetSession(sessionID);
+            var transport = FindTransport(transportID);
+            var state = data.StateOf(transportID);
+            if (state.Ended != null)
+                throw new ServiceFault("Transport " + transport.Number + " has ended.");
+            state.Started = DateTime.UtcNow;
+            transport.DateTimeStartActual = state.Started;
+            transport.MileageStart = mileageStart;
+            if (!string.IsNullOrEmpty(licenceNumber1))
+                transport.LicenceNumber1 = licenceNumber1;
+            if (!string.IsNullOrEmpty(licenceNumber2))
+                transport.LicenceNumber2 = licenceNumber2;
+            data.QueueShipmentList(transport, session.Device);
+        }
+
+        /// <summary>
+        /// The transport of the relation that is not ended yet, started with the device's transport
+        /// data (mileage, licence plates); its shipments are sent to the device.
+        /// </summary>
+        public Transport TransportCreateFromRelation(string sessionID, Transport transport, int? relationID, string relationName, string relationThirdPartyID, bool includeResourcePackageInstance)
+        {
+            var session = GetSession(sessionID);
+            var relation = data.Relations.FirstOrDefault(r => r.ID == relationID || relationName != null && r.Name == relationName || relationThirdPartyID != null && r.ThirdPartyID == relationThirdPartyID);
+            if (relation == null)
+                throw new ServiceFault("Relation " + (relationID.HasValue ? relationID.ToString() : relationName ?? relationThirdPartyID) + " is unknown.");
+            var planned = data.Transports.FirstOrDefault(t => t.RelationName == relation.Name && data.StateOf(t.ID).Ended == null);
+            if (planned == null)
+                throw new ServiceFault("No transport is planned for relation " + relation.Name + ".");
+            var state = data.StateOf(planned.ID);
+            state.Started = DateTime.UtcNow;
+            planned.DateTimeStartActual = state.Started;
+            if (transport != null)
+            {
+                planned.MileageStart = transport.MileageStart ?? (transport.DeviceInfoSectionCurrent != null && transport.DeviceInfoSectionCurrent.DeviceInfoStart != null ? transport.DeviceInfoSectionCurrent.DeviceInfoStart.M : null);
+                if (!string.IsNullOrEmpty(transport.LicenceNumber1))
+                    planned.LicenceNumber1 = transport.LicenceNumber1;
+            }
+            session.TransportSelected = planned;
+            data.QueueShipmentList(planned, session.Device);
+            return Copy(planned, transport);
+        }
+
+        /// <summary>
+        /// Fills the device's transport with the planned transport of its number and sends its
+        /// shipments to the device.
+        /// </summary>
+        public Transport TransportGetByNumber(string sessionID, Transport transport, bool includeResourcePackageInstance, string mode)
+        {
+            var session = GetSession(sessionID);
+            var number = transport != null && !string.IsNullOrEmpty(transport.Number) ? transport.Number
+                : session.TransportSelected != null ? session.TransportSelected.Number : null;
+            var planned = data.Transports.FirstOrDefault(t => t.Number == number);
+            if (planned == null)
+                throw new ServiceFault("Transport " + number + " is unknown.");
+            data.StateOf(planned.ID).Started = DateTime.UtcNow;
+            data.QueueShipmentList(planned, session.Device);
+            return Copy(planned, transport);
+        }
+
+        static Transport Copy(Transport planned, Transport target)
+        {
+            if (target == null)
+                return planned;
+            target.ID = planned.ID;
+            target.Number = planned.Number;
+            target.RelationName = planned.RelationName;
+            target.CarrierID = planned.CarrierID;
+            target.CarrierName = planned.CarrierName;
+            target.DateTimeStartActual = planned.DateTimeStartActual;
+            if (string.IsNullOrEmpty(target.LicenceNumber1))
+                target.LicenceNumber1 = planned.LicenceNumber1;
+            return target;
+        }
+
+        /// <summary>Ends the transport with its end mileage.</summary>
+        public void TransportEnd(string sessionID, Transport transport)
+        {
+            GetSession(sessionID);
+            if (transport == null)
+                throw new ServiceFault("No transport given.");
+            var planned = FindTransport(transport.ID);
+            var state = data.StateOf(planned.ID);
+            if (state.Ended != null)
+                throw new ServiceFault("Transport " + planned.Number + " has already ended.");
+            state.Ended = DateTime.UtcNow;
+            planned.DateTimeEndActual = state.Ended;
+            planned.MileageEnd = transport.MileageEnd;
+        }
+
+        /// <summary>
+        /// The loading list of the transport: its shipments with their colli counts, and each collo
+        /// with its codes and whether it is loaded (LORRILIA) or damaged.
+        /// </summary>
+        public List<LORRILIAOnlineShipmentInfo> LORRILIAOnlineGetList(string sessionID, int transportID, out List<LORRILIAOnlineColloInfo> colloList)
+        {
+            GetSession(sessionID);
+            FindTransport(transportID);
+            var shipments = data.TourShipments.Where(s => s.TransportID == transportID).ToList();
+            colloList = shipments.SelectMany(s => (s.ColloList ?? new System.ComponentModel.BindingList<Collo>()).Select(c => ColloInfo(s, c))).ToList();
+            var colli = colloList;
+            return shipments.Select(s => new LORRILIAOnlineShipmentInfo
+            {
+                ID = s.ID,
+                Number = s.Number,
+                RoutingTypeID = s.RoutingTypeID,
+                SortOrder = s.SortOrder,
+                GrossWeight = s.GrossWeight,
+                NumberOfColliToDeliver = s.ColloList == null ? 0 : s.ColloList.Count,
+                NumberOfColliDelivered = colli.Count(c => c.ShipmentID == s.ID && c.IsLORRILIASet),
+                IsLORRILIASet = HasStatus(s, "LORRILIA"),
+                IsDamaged = HasStatus(s, "DMG"),
+                UnloadingPointName = s.OUUnloadingPointAddress == null ? null : s.OUUnloadingPointAddress.Name1,
+                UnloadingPointAddress = s.OUUnloadingPointAddress == null ? null : s.OUUnloadingPointAddress.AddressLine1,
+                UnloadingPointPLZ = s.OUUnloadingPointAddress == null ? null : s.OUUnloadingPointAddress.PostalCode,
+                UnloadingPointCity = s.OUUnloadingPointAddress == null ? null : s.OUUnloadingPointAddress.City,
+                UnloadingPointCountryID = s.OUUnloadingPointAddress == null ? null : s.OUUnloadingPointAddress.CountryID,
+                StatusCurrent = s.ShipmentStatusCurrent == null ? null : s.ShipmentStatusCurrent.StatusID,
+            }).ToList();
+        }
+
+        static LORRILIAOnlineColloInfo ColloInfo(Shipment shipment, Collo collo)
+        {
+            var statuses = collo.ColloStatusList ?? new List<ColloStatus>();
+            return new LORRILIAOnlineColloInfo
+            {
+                ID = collo.ID,
+                ShipmentID = shipment.ID,
+                Number = collo.ColloCodeList != null && collo.ColloCodeList.Count > 0 ? collo.ColloCodeList[0].Code : collo.ID.ToString(),
+                CodeList = collo.ColloCodeList == null ? new List<string>() : collo.ColloCodeList.Select(c => c.Code).ToList(),
+                IsLORRILIASet = statuses.Any(s => s.StatusID == "LORRILIA"),
+                IsDamaged = statuses.Any(s => s.StatusID == "DMG"),
+                IsSPNSet = statuses.Any(s => s.StatusID == "SPN"),
+                StatusCurrent = statuses.Count == 0 ? null : statuses[statuses.Count - 1].StatusID,
+            };
+        }
+
+        static bool HasStatus(Shipment shipment, string statusID)
+        {
+            return shipment.ShipmentStatusList != null && shipment.ShipmentStatusList.Any(s => s.StatusID == statusID);
+        }
+
+        /// <summary>The collo of the number (or one of its codes) on the transport.</summary>
+        public LORRILIAOnlineColloInfo LORRILIAColloLookup(string sessionID, string colloNumber, int transportID)
+        {
+            GetSession(sessionID);
+            foreach (var shipment in data.TourShipments.Where(s => s.TransportID == transportID))
+                foreach (var collo in shipment.ColloList ?? new System.ComponentModel.BindingList<Collo>())
+                    if (collo.ColloCodeList != null && collo.ColloCodeList.Any(c => c.Code == colloNumber))
+                        return ColloInfo(shipment, collo);
+            return null;
+        }
+
+        /// <summary>
+        /// Loads the collo onto the transport (status LORRILIA); a collo of another transport is
+        /// refused with that transport's number.
+        /// </summary>
+        public ColloScan ColloLoadingScan(string sessionID, int transportID, string number, ColloScan colloScan, int? printerID, out List<string> printLabel, out string shipmentInfo, out string transportInfo, ColloScanMode mode, int? LocationGateID, out string differentTransportNumber)
+        {
+            var session = GetSession(sessionID);
+            printLabel = new List<string>();
+            differentTransportNumber = null;
+            var transport = FindTransport(transportID);
+            Shipment shipment = null;
+            Collo collo = null;
+            if (colloScan != null && colloScan.ID > 0)
+                collo = data.FindTourCollo(colloScan.ID.Value, out shipment);
+            else
+                foreach (var s in data.TourShipments)
+                {
+                    collo = (s.ColloList ?? new System.ComponentModel.BindingList<Collo>()).FirstOrDefault(c => c.ColloCodeList != null && c.ColloCodeList.Any(cc => cc.Code == number));
+                    if (collo != null) { shipment = s; break; }
+                }
+            if (collo == null)
+                throw new ServiceFault("Collo " + number + " is unknown.");
+            if (shipment.TransportID != transportID)
+            {
+                differentTransportNumber = data.Transports.Where(t => t.ID == shipment.TransportID).Select(t => t.Number).FirstOrDefault();
+                throw new ServiceFault("Collo " + number + " belongs to transport " + differentTransportNumber + ".");
+            }
+            AddColloStatus(collo, shipment, "LORRILIA", null, null, null, null, session, transportID);
+            shipmentInfo = shipment.Number;
+            transportInfo = transport.Number;
+            return colloScan ?? new ColloScan { ID = collo.ID };
+        }
+
+        /// <summary>The loading scan of the transport is complete.</summary>
+        public void ColloLoadingScanTransportComplete(string sessionID, int transportID)
+        {
+            GetSession(sessionID);
+            FindTransport(transportID);
+            data.StateOf(transportID).LoadingScanComplete = true;
+        }
+
+        /// <summary>The shipment is loaded (LORRILIA), with its count of colli and damage.</summary>
+        public void ShipmentLoadingScan(string sessionID, int shipmentID, bool isDamaged, int? numberOfColliLORRILIA, string damageDescription, int? refID)
+        {
+            var session = GetSession(sessionID);
+            var shipment = data.FindTourShipment(shipmentID);
+            AddShipmentStatus(shipment, "LORRILIA", null, null, numberOfColliLORRILIA.HasValue ? numberOfColliLORRILIA.ToString() : null, null, null, session, refID);
+            if (isDamaged)
+                AddShipmentStatus(shipment, "DMG", null, null, null, damageDescription, null, session, refID);
+        }
+
+        public void ShipmentInsertStatus(string sessionID, int shipmentID, string statusID)
+        {
+            ShipmentInsertStatusExtended(sessionID, shipmentID, statusID, null, null, null, null, null);
+        }
+
+        public void ShipmentInsertStatusExtended(string sessionID, int shipmentID, string statusID, int? subStatusID, DateTime? statusDate, string statusData, string description, string multimediaFileName)
+        {
+            var session = GetSession(sessionID);
+            var shipment = data.FindTourShipment(shipmentID);
+            if (!data.StatusListShipment.Any(s => s.ID == statusID))
+                throw new ServiceFault("Shipment status " + statusID + " is unknown.");
+            AddShipmentStatus(shipment, statusID, subStatusID, statusDate, statusData, description, multimediaFileName, session, null);
+        }
+
+        /// <summary>Takes back the damage of the shipment (its DMG statuses).</summary>
+        public void ShipmentDeleteDamageStatus(string sessionID, int shipmentID)
+        {
+            GetSession(sessionID);
+            var shipment = data.FindTourShipment(shipmentID);
+            if (shipment.ShipmentStatusList == null || shipment.ShipmentStatusList.RemoveAll(s => s.StatusID == "DMG") == 0)
+                throw new ServiceFault("Shipment " + shipment.Number + " is not damaged.");
+        }
+
+        public void ColloInsertStatus(String sessionID, int colloID, string statusID)
+        {
+            ColloInsertStatusExtended(sessionID, colloID, null, statusID, null, null, null, null, null);
+        }
+
+        public void ColloInsertStatusExtended(string sessionID, int? colloID, string colloNumber, string statusID, int? subStatusID, DateTime? statusDate, string statusData, string description, string multimediaFileName)
+        {
+            var session = GetSession(sessionID);
+            Shipment shipment = null;
+            Collo collo = null;
+            if (colloID.HasValue && colloID > 0)
+                collo = data.FindTourCollo(colloID.Value, out shipment);
+            else
+                foreach (var s in data.TourShipments)
+                {
+                    collo = (s.ColloList ?? new System.ComponentModel.BindingList<Collo>()).FirstOrDefault(c => c.ColloCodeList != null && c.ColloCodeList.Any(cc => cc.Code == colloNumber));
+                    if (collo != null) { shipment = s; break; }
+                }
+            if (collo == null)
+                throw new ServiceFault("Collo " + colloNumber + " is unknown.");
+            if (!data.StatusListCollo.Any(s => s.ID == statusID))
+                throw new ServiceFault("Collo status " + statusID + " is unknown.");
+            AddColloStatus(collo, shipment, statusID, subStatusID, statusDate, statusData, description, session, null, multimediaFileName);
+        }
+
+        /// <summary>Takes back the damage of the collo (its DMG statuses).</summary>
+        public void ColloDeleteDamageStatus(string sessionID, int colloID)
+        {
+            GetSession(sessionID);
+            Shipment shipment;
+            var collo = data.FindTourCollo(colloID, out shipment);
+            if (collo.ColloStatusList == null || collo.ColloStatusList.RemoveAll(s => s.StatusID == "DMG") == 0)
+                throw new ServiceFault("Collo " + colloID + " is not damaged.");
+        }
+
+        static void AddShipmentStatus(Shipment shipment, string statusID, int? subStatusID, DateTime? statusDate, string statusData, string description, string multimediaFileName, Session session, int? referenceID)
+        {
+            if (shipment.ShipmentStatusList == null)
+                shipment.ShipmentStatusList = new List<ShipmentStatus>();
+            var status = new ShipmentStatus
+            {
+                ShipmentID = shipment.ID,
+                StatusID = statusID,
+                SubStatusID = subStatusID,
+                StatusDate = statusDate ?? DateTime.UtcNow,
+                SysDateCreated = DateTime.UtcNow,
+                StatusData = statusData,
+                Description = description,
+                MultimediaFileName = multimediaFileName,
+                UserCreatedUserID = session.User.ID,
+                ReferenceID = referenceID,
+            };
+            shipment.ShipmentStatusList.Add(status);
+            shipment.ShipmentStatusCurrent = status;
+        }
+
+        static void AddColloStatus(Collo collo, Shipment shipment, string statusID, int? subStatusID, DateTime? statusDate, string statusData, string description, Session session, int? referenceID, string multimediaFileName = null)
+        {
+            if (collo.ColloStatusList == null)
+                collo.ColloStatusList = new List<ColloStatus>();
+            var status = new ColloStatus
+            {
+                ColloID = collo.ID,
+                ShipmentID = shipment.ID,
+                StatusID = statusID,
+                SubStatusID = subStatusID,
+                StatusDate = statusDate ?? DateTime.UtcNow,
+                SysDateCreated = DateTime.UtcNow,
+                StatusData = statusData,
+                Description = description,
+                MultimediaFileName = multimediaFileName,
+                UserCreatedUserID = session.User.ID,
+                ReferenceID = referenceID,
+            };
+            collo.ColloStatusList.Add(status);
+            collo.ColloStatusCurrent = status;
+        }
+    }
+}

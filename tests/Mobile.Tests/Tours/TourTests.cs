@@ -1,0 +1,94 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Core.Base;
+using Core.ViewModel;
+using Core.ViewModel.DataService;
+using Core.ViewModel.DataService.Wcf;
+using Core.ViewModel.Transportation;
+using MobileService;
+using Xunit;
+
+namespace Mobile.Tests.Tours
+{
+    /// <summary>
+    /// The tour jobs through their view models, as the tour screens call them, against the data
+    /// server stand-in and its planned tours (T1000: two stops, T2000).
+    /// </summary>
+    [Collection("ViewModel")]
+    public class TourTests : IDisposable
+    {
+        readonly ServiceHost host;
+        readonly ServiceData data;
+
+        public TourTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            var folder = AppDomain.CurrentDomain.BaseDirectory;
+            data = ServiceData.Load(Path.Combine(folder, "MobileService.data.json"));
+            host = new ServiceHost(port, data, folder);
+            host.Start();
+
+            ConfigurationBase.IsTestMode = false;
+            ConfigurationBase.AggregateDeliveryShipments = true;
+            VMBase.ProtoBufModel = new DataServiceSerializer();
+            VMBase.DataServiceClient = new ProtoBufServiceClient("http://127.0.0.1:" + port + "/proto", "http://Core.Model/IMobileService");
+
+            var login = new VMUserLogin(false, false, true) { UserName = "driver", Password = "tour" };
+            login.UserNameValidator.Value = "driver";
+            login.PasswordValidator.Value = "tour";
+            Assert.True(login.ProofLogin());
+            DataCacheManager.Prepare();
+            // As the tour start menu does after the login.
+            DataStoreTransport.Init();
+            DataStoreTransport.Transport = new Transport { IsPreparated = false };
+        }
+
+        public void Dispose()
+        {
+            DataStoreManager.StopReplication();
+            DeviceInfoManager.Stop();
+            VMBase.DataServiceClient = null;
+            DataCacheManager.Current = null;
+            Session.Current = null;
+            DataStoreTransport.StopList = null;
+            ConfigurationBase.AggregateDeliveryShipments = false;
+            host.Dispose();
+        }
+
+        /// <summary>Tour preparation and tour start, as FormTourPreparation and FormTourStart call them.</summary>
+        void PrepareAndStart(string transportNumber)
+        {
+            var preparation = new VMTourPreparation { TransportNumber = transportNumber };
+            preparation.TransportnumberValidator.Value = transportNumber;
+            preparation.StartTransportPreparation(false, false);
+
+            var start = new VMTourStart(DataStoreTransport.Transport) { Milage = 1200 };
+            Assert.True(start.StartTransport());
+        }
+
+        [Fact]
+        public void TourPreparationStartAndStopList()
+        {
+            PrepareAndStart("T1000");
+            Assert.Equal(1, DataStoreTransport.Transport.ID);
+            Assert.True(DataStoreTransport.Transport.IsPreparated);
+            Assert.NotNull(data.StateOf(1).Started);
+
+            // The shipments came as the server's shipment list: two deliveries at one address are
+            // one stop, the pickup another.
+            var stops = new VMStopList();
+            stops.Refresh();
+            Assert.Single(stops.StopList);
+            Assert.Equal(2, stops.StopList[0].ShipmentList.Count);
+            stops.CurrentRoutingType = RoutingTypeE.Pickup;
+            Assert.Equal("SHP-1003", stops.StopList.Single().ShipmentList.Single().Number);
+        }
+    }
+}
