@@ -17,6 +17,12 @@ namespace Core.Controls
         public event EventHandler SelectedItemChanged;
 
         /// <summary>
+        /// As on the handheld's grid, a new DataSource is not announced: a binding of DataSource only
+        /// sets the grid's list and never writes it back into its source (which would set it again).
+        /// </summary>
+        public new event EventHandler DataSourceChanged { add { } remove { } }
+
+        /// <summary>
         /// Like the handheld grid: no caption bar, no editing, and a table style added takes the
         /// grid's own look.
         /// </summary>

@@ -294,7 +294,7 @@ namespace Core.ViewModel
                 }
                 // If collo scanning is off, no loading scan is needed before the start. The start
                 // is also blocked while a started tour can still be ended.
-                return DataStoreTransport.Transport.IsPreparated && (!DataStoreTransport.Transport.ColloScanEnabled || DataStoreTransport.Transport.LoadingScanFinished) && !MenuTourEndEnabled && DataCacheManager.IsPrepared;
+                return DataStoreTransport.Transport != null && DataStoreTransport.Transport.IsPreparated && (!DataStoreTransport.Transport.ColloScanEnabled || DataStoreTransport.Transport.LoadingScanFinished) && !MenuTourEndEnabled && DataCacheManager.IsPrepared;
             }
         }
         public bool MenuTourEndEnabled
