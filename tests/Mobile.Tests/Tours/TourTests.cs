@@ -90,5 +90,37 @@ namespace Mobile.Tests.Tours
             stops.CurrentRoutingType = RoutingTypeE.Pickup;
             Assert.Equal("SHP-1003", stops.StopList.Single().ShipmentList.Single().Number);
         }
+        [Fact]
+        public void DeliveryColliScanProofOfDeliveryAndReplication()
+        {
+            PrepareAndStart("T1000");
+            var stop = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery);
+
+            // As FormShipmentDeliveryStart and FormShipmentDeliveryColloScan: a collo of no
+            // shipment is refused, the three colli of the two shipments are booked.
+            var delivery = new VMShipmentDeliveryProcess { StopCurrent = stop };
+            delivery.ColloNumber = "340000000000999999";
+            Assert.Equal(2, delivery.ColloScan());
+            foreach (var number in new[] { "340000000000100101", "340000000000100102", "340000000000100201" })
+            {
+                delivery.ColloNumber = number;
+                Assert.Equal(0, delivery.ColloScan());
+            }
+            Assert.Equal(3, stop.TotalColliDeliveredPicked);
+
+            // Receiver name and the signature file, then the completion screen.
+            stop.ReceiverClearText = "J. Miller";
+            delivery.MultimediaFileName = "SIG/20261214/sig.png";
+            delivery.StopComplete();
+            Assert.True(stop.IsCompleted);
+            Assert.True(DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult) > 0);
+
+            // The replication sends the result to the server.
+            DataStoreManager.SendDataToServer(true);
+            Assert.Equal(0, DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult));
+            var sent = data.ReplicationsReceived.Single(r => r.Type == "ShipmentDeliveryResultList");
+            Assert.Contains(">1001<", sent.Data);
+            Assert.Contains("J. Miller", sent.Data);
+        }
     }
 }
