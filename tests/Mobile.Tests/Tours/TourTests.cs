@@ -122,5 +122,64 @@ namespace Mobile.Tests.Tours
             Assert.Contains(">1001<", sent.Data);
             Assert.Contains("J. Miller", sent.Data);
         }
+        [Fact]
+        public void OnlineLoadingScan()
+        {
+            var preparation = new VMTourPreparation { TransportNumber = "T1000" };
+            preparation.TransportnumberValidator.Value = "T1000";
+            preparation.StartTransportPreparation(false, false);
+
+            // As FormShipmentLORRILIAOnlineList: the list from the server, colli scanned onto the
+            // transport, the loading finished.
+            var loading = new VMShipmentLORRILIAOnlineProcess();
+            loading.LoadShipmentList();
+            Assert.Equal(3, loading.ShipmentList.Count);
+            loading.ColloNumber = "340000000000100101";
+            loading.ColloScanNew();
+            loading.ColloNumber = "340000000000100301";
+            loading.ColloScanNew();
+            Assert.True(loading.FinishLORRILIA());
+            Assert.True(DataStoreTransport.Transport.LoadingScanFinished);
+            Assert.True(data.StateOf(1).LoadingScanComplete);
+            var loaded = data.TourShipments.Single(s => s.ID == 1003).ColloList.Single(c => c.ID == 100301);
+            Assert.Contains(loaded.ColloStatusList, st => st.StatusID == "LORRILIA");
+        }
+
+        [Fact]
+        public void PickupObstacleAndTourEndWithPackageTypes()
+        {
+            PrepareAndStart("T1000");
+            var pickupStop = DataStoreTransport.StopList.Single(s => s.RoutingTypePickup);
+
+            // As FormShipmentPickupStart "No" and FormShipmentPickupNOKReason: the pickup fails
+            // with a reason.
+            var pickup = new VMShipmentPickupProcess { StopCurrent = pickupStop };
+            pickup.NOKSubStatusListSelectedItem = pickup.NOKSubStatusList.First();
+            pickup.PickupNOK();
+            Assert.True(pickupStop.IsCompleted);
+
+            // Package types exchanged at the tour end, then the end with its mileage.
+            var traded = new VMTransportPackageTypeTraded(VMTransportPackageTypeTraded.Modus.TransportPackageTypeTraded);
+            traded.SelectedItem = traded.TransportPackageTypeTradedList.Single(t => t.PackageTypeID == "EUP");
+            traded.ChangeNumberOfPT(2);
+            traded.ChangeNumberOfPT(-5);
+            Assert.Equal(0, traded.SelectedItem.QuantityReceived);
+            traded.ChangeNumberOfPT(3);
+            traded.Commit();
+
+            // The end reading below the start reading is refused (the text box hands its text to
+            // the validator).
+            var end = new VMTourEnd(DataStoreTransport.Transport) { Milage = 1100 };
+            end.MileageValidator.Value = "1100";
+            Assert.False(end.EndTransport());
+            Assert.Null(data.StateOf(1).Ended);
+            end.Milage = 1350;
+            end.MileageValidator.Value = "1350";
+            Assert.True(end.EndTransport());
+            Assert.NotNull(data.StateOf(1).Ended);
+            Assert.Equal(1350m, data.Transports.Single(t => t.ID == 1).MileageEnd);
+            DataStoreManager.SendDataToServer(true);
+            Assert.Contains(data.ReplicationsReceived, r => r.Type == "TransportPackageTypeTradedList" && r.Data.Contains(">3<"));
+        }
     }
 }
