@@ -10,6 +10,8 @@ namespace Core.Base
     {
         private Dictionary<int, INotifyPropertyChanged> _SourceParts;
 
+        private bool _Reading;
+
         private string[] PathParts
         {
             get;
@@ -73,14 +75,11 @@ namespace Core.Base
         {
             this._SourceParts = new Dictionary<int, INotifyPropertyChanged>();
             
-            var sourceNotifier = this.DataSource as INotifyPropertyChanged;
+            var sourceNotifier = dataSource as INotifyPropertyChanged;
             if (sourceNotifier!=null)
             {
-                this.PathParts = this.BindingMemberInfo.BindingMember.Split('.');
-                if (this.PathParts.Length > 1)
-                {
-                    this.UpdateChildProperty(sourceNotifier, 0);
-                }
+                this.PathParts = dataMember.Split('.');
+                this.UpdateChildProperty(sourceNotifier, 0);
             }
 
             this.SetTypeSpecificFormat(dataSource, dataMember);
@@ -150,7 +149,20 @@ namespace Core.Base
                     source.PropertyChanged += SourcePropertyChanged;
                 }
 
-                this.ReadValue();
+                // The control's new value can flow back into the source (a grid's DataSource),
+                // whose change would read it again.
+                if (!this._Reading)
+                {
+                    this._Reading = true;
+                    try
+                    {
+                        this.ReadValue();
+                    }
+                    finally
+                    {
+                        this._Reading = false;
+                    }
+                }
             }
         }
 
@@ -174,7 +186,7 @@ namespace Core.Base
         {
             var notificationObject = sender as INotifyPropertyChanged;
 
-            if (this.PathParts.Length > 1 && this._SourceParts.ContainsValue(notificationObject)
+            if (this._SourceParts.ContainsValue(notificationObject)
                 && this.PathParts.Contains(e.PropertyName))
             {
                 var childProperty = (from x in this._SourceParts where x.Value == sender select x.Key).FirstOrDefault();

@@ -9,6 +9,14 @@ namespace MobileService
 
     public partial class Operations
     {
+        Shipment FindShipment(int shipmentID)
+        {
+            var shipment = data.FindShipment(shipmentID);
+            if (shipment == null)
+                throw new ServiceFault("Shipment " + shipmentID + " is unknown.");
+            return shipment;
+        }
+
         Transport FindTransport(int transportID)
         {
             var transport = data.Transports.FirstOrDefault(t => t.ID == transportID);
@@ -61,7 +69,7 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The transport of the relation that is not ended yet, started with the device's transport
+        /// The transport of the relation with shipments planned that is not ended yet, started with the device's transport
         /// data (mileage, licence plates); its shipments are sent to the device.
         /// </summary>
         public Transport TransportCreateFromRelation(string sessionID, Transport transport, int? relationID, string relationName, string relationThirdPartyID, bool includeResourcePackageInstance)
@@ -70,7 +78,7 @@ namespace MobileService
             var relation = data.Relations.FirstOrDefault(r => r.ID == relationID || relationName != null && r.Name == relationName || relationThirdPartyID != null && r.ThirdPartyID == relationThirdPartyID);
             if (relation == null)
                 throw new ServiceFault("Relation " + (relationID.HasValue ? relationID.ToString() : relationName ?? relationThirdPartyID) + " is unknown.");
-            var planned = data.Transports.FirstOrDefault(t => t.RelationName == relation.Name && data.StateOf(t.ID).Ended == null);
+            var planned = data.Transports.FirstOrDefault(t => t.RelationName == relation.Name && data.StateOf(t.ID).Ended == null && data.Shipments.Any(s => s.TransportID == t.ID));
             if (planned == null)
                 throw new ServiceFault("No transport is planned for relation " + relation.Name + ".");
             var state = data.StateOf(planned.ID);
@@ -83,23 +91,6 @@ namespace MobileService
                     planned.LicenceNumber1 = transport.LicenceNumber1;
             }
             session.TransportSelected = planned;
-            data.QueueShipmentList(planned, session.Device);
-            return Copy(planned, transport);
-        }
-
-        /// <summary>
-        /// Fills the device's transport with the planned transport of its number and sends its
-        /// shipments to the device.
-        /// </summary>
-        public Transport TransportGetByNumber(string sessionID, Transport transport, bool includeResourcePackageInstance, string mode)
-        {
-            var session = GetSession(sessionID);
-            var number = transport != null && !string.IsNullOrEmpty(transport.Number) ? transport.Number
-                : session.TransportSelected != null ? session.TransportSelected.Number : null;
-            var planned = data.Transports.FirstOrDefault(t => t.Number == number);
-            if (planned == null)
-                throw new ServiceFault("Transport " + number + " is unknown.");
-            data.StateOf(planned.ID).Started = DateTime.UtcNow;
             data.QueueShipmentList(planned, session.Device);
             return Copy(planned, transport);
         }
@@ -142,8 +133,8 @@ namespace MobileService
         {
             GetSession(sessionID);
             FindTransport(transportID);
-            var shipments = data.TourShipments.Where(s => s.TransportID == transportID).ToList();
-            colloList = shipments.SelectMany(s => (s.ColloList ?? new System.ComponentModel.BindingList<Collo>()).Select(c => ColloInfo(s, c))).ToList();
+            var shipments = data.Shipments.Where(s => s.TransportID == transportID).ToList();
+            colloList = shipments.SelectMany(s => data.ColliOf(s).Select(c => ColloInfo(s, c))).ToList();
             var colli = colloList;
             return shipments.Select(s => new LORRILIAOnlineShipmentInfo
             {
@@ -152,7 +143,7 @@ namespace MobileService
                 RoutingTypeID = s.RoutingTypeID,
                 SortOrder = s.SortOrder,
                 GrossWeight = s.GrossWeight,
-                NumberOfColliToDeliver = s.ColloList == null ? 0 : s.ColloList.Count,
+                NumberOfColliToDeliver = data.ColliOf(s).Count(),
                 NumberOfColliDelivered = colli.Count(c => c.ShipmentID == s.ID && c.IsLORRILIASet),
                 IsLORRILIASet = HasStatus(s, "LORRILIA"),
                 IsDamaged = HasStatus(s, "DMG"),
@@ -172,7 +163,7 @@ namespace MobileService
             {
                 ID = collo.ID,
                 ShipmentID = shipment.ID,
-                Number = collo.ColloCodeList != null && collo.ColloCodeList.Count > 0 ? collo.ColloCodeList[0].Code : collo.ID.ToString(),
+                Number = collo.DisplayNumber,
                 CodeList = collo.ColloCodeList == null ? new List<string>() : collo.ColloCodeList.Select(c => c.Code).ToList(),
                 IsLORRILIASet = statuses.Any(s => s.StatusID == "LORRILIA"),
                 IsDamaged = statuses.Any(s => s.StatusID == "DMG"),
@@ -190,59 +181,16 @@ namespace MobileService
         public LORRILIAOnlineColloInfo LORRILIAColloLookup(string sessionID, string colloNumber, int transportID)
         {
             GetSession(sessionID);
-            foreach (var shipment in data.TourShipments.Where(s => s.TransportID == transportID))
-                foreach (var collo in shipment.ColloList ?? new System.ComponentModel.BindingList<Collo>())
-                    if (collo.ColloCodeList != null && collo.ColloCodeList.Any(c => c.Code == colloNumber))
-                        return ColloInfo(shipment, collo);
-            return null;
-        }
-
-        /// <summary>
-        /// Loads the collo onto the transport (status LORRILIA); a collo of another transport is
-        /// refused with that transport's number.
-        /// </summary>
-        public ColloScan ColloLoadingScan(string sessionID, int transportID, string number, ColloScan colloScan, int? printerID, out List<string> printLabel, out string shipmentInfo, out string transportInfo, ColloScanMode mode, int? LocationGateID, out string differentTransportNumber)
-        {
-            var session = GetSession(sessionID);
-            printLabel = new List<string>();
-            differentTransportNumber = null;
-            var transport = FindTransport(transportID);
-            Shipment shipment = null;
-            Collo collo = null;
-            if (colloScan != null && colloScan.ID > 0)
-                collo = data.FindTourCollo(colloScan.ID.Value, out shipment);
-            else
-                foreach (var s in data.TourShipments)
-                {
-                    collo = (s.ColloList ?? new System.ComponentModel.BindingList<Collo>()).FirstOrDefault(c => c.ColloCodeList != null && c.ColloCodeList.Any(cc => cc.Code == number));
-                    if (collo != null) { shipment = s; break; }
-                }
-            if (collo == null)
-                throw new ServiceFault("Collo " + number + " is unknown.");
-            if (shipment.TransportID != transportID)
-            {
-                differentTransportNumber = data.Transports.Where(t => t.ID == shipment.TransportID).Select(t => t.Number).FirstOrDefault();
-                throw new ServiceFault("Collo " + number + " belongs to transport " + differentTransportNumber + ".");
-            }
-            AddColloStatus(collo, shipment, "LORRILIA", null, null, null, null, session, transportID);
-            shipmentInfo = shipment.Number;
-            transportInfo = transport.Number;
-            return colloScan ?? new ColloScan { ID = collo.ID };
-        }
-
-        /// <summary>The loading scan of the transport is complete.</summary>
-        public void ColloLoadingScanTransportComplete(string sessionID, int transportID)
-        {
-            GetSession(sessionID);
-            FindTransport(transportID);
-            data.StateOf(transportID).LoadingScanComplete = true;
+            var collo = data.FindCollo(colloNumber);
+            var shipment = collo == null ? null : data.FindShipment(collo.ShipmentID);
+            return shipment == null || shipment.TransportID != transportID ? null : ColloInfo(shipment, collo);
         }
 
         /// <summary>The shipment is loaded (LORRILIA), with its count of colli and damage.</summary>
         public void ShipmentLoadingScan(string sessionID, int shipmentID, bool isDamaged, int? numberOfColliLORRILIA, string damageDescription, int? refID)
         {
             var session = GetSession(sessionID);
-            var shipment = data.FindTourShipment(shipmentID);
+            var shipment = FindShipment(shipmentID);
             AddShipmentStatus(shipment, "LORRILIA", null, null, numberOfColliLORRILIA.HasValue ? numberOfColliLORRILIA.ToString() : null, null, null, session, refID);
             if (isDamaged)
                 AddShipmentStatus(shipment, "DMG", null, null, null, damageDescription, null, session, refID);
@@ -256,7 +204,7 @@ namespace MobileService
         public void ShipmentInsertStatusExtended(string sessionID, int shipmentID, string statusID, int? subStatusID, DateTime? statusDate, string statusData, string description, string multimediaFileName)
         {
             var session = GetSession(sessionID);
-            var shipment = data.FindTourShipment(shipmentID);
+            var shipment = FindShipment(shipmentID);
             if (!data.StatusListShipment.Any(s => s.ID == statusID))
                 throw new ServiceFault("Shipment status " + statusID + " is unknown.");
             AddShipmentStatus(shipment, statusID, subStatusID, statusDate, statusData, description, multimediaFileName, session, null);
@@ -266,7 +214,7 @@ namespace MobileService
         public void ShipmentDeleteDamageStatus(string sessionID, int shipmentID)
         {
             GetSession(sessionID);
-            var shipment = data.FindTourShipment(shipmentID);
+            var shipment = FindShipment(shipmentID);
             if (shipment.ShipmentStatusList == null || shipment.ShipmentStatusList.RemoveAll(s => s.StatusID == "DMG") == 0)
                 throw new ServiceFault("Shipment " + shipment.Number + " is not damaged.");
         }
@@ -276,32 +224,13 @@ namespace MobileService
             ColloInsertStatusExtended(sessionID, colloID, null, statusID, null, null, null, null, null);
         }
 
-        public void ColloInsertStatusExtended(string sessionID, int? colloID, string colloNumber, string statusID, int? subStatusID, DateTime? statusDate, string statusData, string description, string multimediaFileName)
-        {
-            var session = GetSession(sessionID);
-            Shipment shipment = null;
-            Collo collo = null;
-            if (colloID.HasValue && colloID > 0)
-                collo = data.FindTourCollo(colloID.Value, out shipment);
-            else
-                foreach (var s in data.TourShipments)
-                {
-                    collo = (s.ColloList ?? new System.ComponentModel.BindingList<Collo>()).FirstOrDefault(c => c.ColloCodeList != null && c.ColloCodeList.Any(cc => cc.Code == colloNumber));
-                    if (collo != null) { shipment = s; break; }
-                }
-            if (collo == null)
-                throw new ServiceFault("Collo " + colloNumber + " is unknown.");
-            if (!data.StatusListCollo.Any(s => s.ID == statusID))
-                throw new ServiceFault("Collo status " + statusID + " is unknown.");
-            AddColloStatus(collo, shipment, statusID, subStatusID, statusDate, statusData, description, session, null, multimediaFileName);
-        }
-
         /// <summary>Takes back the damage of the collo (its DMG statuses).</summary>
         public void ColloDeleteDamageStatus(string sessionID, int colloID)
         {
             GetSession(sessionID);
-            Shipment shipment;
-            var collo = data.FindTourCollo(colloID, out shipment);
+            var collo = data.FindCollo(colloID);
+            if (collo == null)
+                throw new ServiceFault("Collo " + colloID + " is unknown.");
             if (collo.ColloStatusList == null || collo.ColloStatusList.RemoveAll(s => s.StatusID == "DMG") == 0)
                 throw new ServiceFault("Collo " + colloID + " is not damaged.");
         }
@@ -325,28 +254,6 @@ namespace MobileService
             };
             shipment.ShipmentStatusList.Add(status);
             shipment.ShipmentStatusCurrent = status;
-        }
-
-        static void AddColloStatus(Collo collo, Shipment shipment, string statusID, int? subStatusID, DateTime? statusDate, string statusData, string description, Session session, int? referenceID, string multimediaFileName = null)
-        {
-            if (collo.ColloStatusList == null)
-                collo.ColloStatusList = new List<ColloStatus>();
-            var status = new ColloStatus
-            {
-                ColloID = collo.ID,
-                ShipmentID = shipment.ID,
-                StatusID = statusID,
-                SubStatusID = subStatusID,
-                StatusDate = statusDate ?? DateTime.UtcNow,
-                SysDateCreated = DateTime.UtcNow,
-                StatusData = statusData,
-                Description = description,
-                MultimediaFileName = multimediaFileName,
-                UserCreatedUserID = session.User.ID,
-                ReferenceID = referenceID,
-            };
-            collo.ColloStatusList.Add(status);
-            collo.ColloStatusCurrent = status;
         }
     }
 }

@@ -1,5 +1,6 @@
-// Stands in for the data server of the Core programs: the tours it plans (transports of a
-// relation with their shipments and colli) and what it keeps of them as they are driven.
+// Stands in for the data server of the Core programs: the state of the tours it plans (transports
+// of a relation with their shipments and colli, in Transports, Shipments and Colli) as they are
+// driven, and the shipment list it sends a tour's device.
 namespace MobileService
 {
     using System;
@@ -10,8 +11,8 @@ namespace MobileService
     using Core.ViewModel.DataService;
 
     /// <summary>
-    /// The state of a transport on the server: prepared, started (with mileage and licence), loaded
-    /// (loading scan complete), ended.
+    /// The state of a tour's transport on the server: prepared, started, ended, and the devices
+    /// its shipment list went to.
     /// </summary>
     public class TransportState
     {
@@ -19,15 +20,11 @@ namespace MobileService
         public bool Prepared { get; set; }
         public DateTime? Started { get; set; }
         public DateTime? Ended { get; set; }
-        public bool LoadingScanComplete { get; set; }
         public List<string> ShipmentListSentTo { get; set; } = new List<string>();
     }
 
     public partial class ServiceData
     {
-        /// <summary>The shipments of the planned tours; TransportID names the transport they are on.</summary>
-        public List<Shipment> TourShipments { get; set; } = new List<Shipment>();
-
         public List<TransportState> TransportStates { get; set; } = new List<TransportState>();
 
         public TransportState StateOf(int transportID)
@@ -51,9 +48,7 @@ namespace MobileService
             var key = device == null ? "" : device.ID.ToString();
             if (state.ShipmentListSentTo.Contains(key))
                 return;
-            var shipments = TourShipments.Where(s => s.TransportID == transport.ID).ToList();
-            foreach (var shipment in shipments)
-                shipment.Operation = "Insert";
+            var shipments = ShipmentsOf(transport).Select(ToDevice).ToList();
             var writer = new StringWriter();
             new XmlSerializer(typeof(List<Shipment>), "").Serialize(writer, shipments);
             var xml = writer.ToString();
@@ -62,26 +57,21 @@ namespace MobileService
             state.ShipmentListSentTo.Add(key);
         }
 
-        public Shipment FindTourShipment(int shipmentID)
+        /// <summary>
+        /// The shipment as the tour takes it in: to insert, with its colli, each with its number as
+        /// its code (the collo number itself does not travel in the list).
+        /// </summary>
+        Shipment ToDevice(Shipment shipment)
         {
-            var shipment = TourShipments.FirstOrDefault(s => s.ID == shipmentID);
-            if (shipment == null)
-                throw new ServiceFault("Shipment " + shipmentID + " is unknown.");
-            return shipment;
-        }
-
-        public Collo FindTourCollo(int colloID, out Shipment shipment)
-        {
-            foreach (var s in TourShipments)
+            var copy = (Shipment)Newtonsoft.Json.JsonConvert.DeserializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(shipment), typeof(Shipment));
+            copy.Operation = "Insert";
+            copy.ColloList = new System.ComponentModel.BindingList<Collo>(ColliOf(shipment).Select(c =>
             {
-                var collo = s.ColloList == null ? null : s.ColloList.FirstOrDefault(c => c.ID == colloID);
-                if (collo != null)
-                {
-                    shipment = s;
-                    return collo;
-                }
-            }
-            throw new ServiceFault("Collo " + colloID + " is unknown.");
+                var collo = ToClient(c);
+                collo.ColloCodeList = new List<ColloCode> { new ColloCode { Code = c.DisplayNumber } };
+                return collo;
+            }).ToList());
+            return copy;
         }
     }
 }

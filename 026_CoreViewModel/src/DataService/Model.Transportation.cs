@@ -197,20 +197,6 @@ namespace Core.ViewModel.DataService
 
     public partial class Address
     {
-        /// <summary>Name, street and place on separate lines, as the screens show an address.</summary>
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
-        [ProtoBuf.ProtoIgnoreAttribute()]
-        [Newtonsoft.Json.JsonIgnoreAttribute()]
-        public string AddressFormatted
-        {
-            get
-            {
-                return string.Join(Environment.NewLine, new[] { Name1, Name2, AddressLine1,
-                    ((CountryID == null ? "" : CountryID + "-") + PostalCode + " " + City).Trim() }
-                    .Where(s => !string.IsNullOrEmpty(s) && s != "-").ToArray());
-            }
-        }
-
         /// <summary>The address as the navigation program looks it up: country, postal code, city, street.</summary>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]

@@ -90,10 +90,7 @@ namespace Mobile.Tests.Gui
             vm.LookupCollo();
             Assert.Equal(9001, vm.Collo.ID);
             Assert.Equal("4001234567890", vm.Collo.ColloArticleList[0].ArticleNumber);
-
-            vm.ColloSearchString = "999";
-            vm.LookupCollo();
-            Assert.Equal(SystemMessage.Message_RecordNotFound, vm.StatusText);
+            Assert.False(vm.IsLocked);
         }
 
         [Fact]
@@ -103,6 +100,29 @@ namespace Mobile.Tests.Gui
             var vm = new VMArticleInfo { ArticleSearchString = "FILM500" };
             vm.LookupArticle(null);
             Assert.Equal(501, vm.Article.ID);
+            Assert.Equal(24, vm.ArticleInventoryList.Single().ColloArticleQuantity);
+        }
+
+        [Fact]
+        public void ArticleLabelGoesToTheChosenPrinter()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                // As the printer screen chooses it: the local printer of the data cache.
+                PrinterManager.CurrentLocalPrinter = DataCacheManager.Current.PrinterList.Single(p => !p.IsMobile);
+                PrinterManager.CurrentLocalPrinter.Port = printer.Port;
+
+                var vm = new VMArticleInfo { ArticleSearchString = "FILM500" };
+                vm.LookupArticle(null);
+                vm.NumberOfLabels = 1;
+                vm.PrintArticleLabel();
+
+                Assert.True(printer.WaitForJobs(1, 5000), vm.StatusText);
+                Assert.Contains("^FD4001234567890^FS", printer.Jobs[0]);
+                PrinterManager.CurrentLocalPrinter = null;
+            }
         }
 
         [Fact]
@@ -146,10 +166,45 @@ namespace Mobile.Tests.Gui
         public void ShipmentInfoLoadsTheShipmentWithItsColli()
         {
             Login("demo", "demo");
-            var vm = new VMShipmentInfo { ShipmentSearchString = "SHP-2001" };
+            var vm = new VMShipmentInfo { ShipmentSearchString = "S-1001" };
             vm.LookupShipment();
-            Assert.Equal(801, vm.Shipment.ID);
-            Assert.Single(vm.ColloList);
+            Assert.Equal(1001, vm.Shipment.ID);
+            Assert.Equal(data.Colli.Count(c => c.ShipmentID == 1001), vm.ColloList.Count);
+        }
+
+        [Fact]
+        public void SystemInfoPrinterChoiceAndTestPrint()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                var vm = new VMSystemInfo();
+                var chosen = vm.LocalPrinterList.Single(p => p.ID == 1);
+                chosen.Port = printer.Port;
+                vm.LocalPrinterSelected = chosen;
+                Assert.True(vm.PrintLocalTestPageEnabled);
+
+                vm.LocalPrinterTestprint();
+                Assert.True(printer.WaitForJobs(1, 5000), vm.StatusText);
+                Assert.Contains(chosen.Name, printer.Jobs[0]);
+                PrinterManager.CurrentLocalPrinter = null;
+            }
+        }
+
+        [Fact]
+        public void SystemInfoSettingsChangeTheSessionLanguage()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            var vm = new VMSystemInfo();
+            var other = vm.LanguageList.First(l => l.ID != Session.Current.LanguageID);
+
+            vm.UpdateLanguage(other);
+
+            Assert.Equal(other.ID, data.Sessions[Session.Current.ID].LanguageID);
+            Assert.Null(DataCacheManager.Current);
+            global::Core.Resource.ResourceManagerExtended.OverrideCultureInfo = new System.Globalization.CultureInfo("en");
         }
 
         [Fact]

@@ -119,7 +119,7 @@ namespace Mobile.Tests.Tours
             DataStoreManager.SendDataToServer(true);
             Assert.Equal(0, DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult));
             var sent = data.ReplicationsReceived.Single(r => r.Type == "ShipmentDeliveryResultList");
-            Assert.Contains(">1001<", sent.Data);
+            Assert.Contains(">8001<", sent.Data);
             Assert.Contains("J. Miller", sent.Data);
         }
         [Fact]
@@ -140,8 +140,8 @@ namespace Mobile.Tests.Tours
             loading.ColloScanNew();
             Assert.True(loading.FinishLORRILIA());
             Assert.True(DataStoreTransport.Transport.LoadingScanFinished);
-            Assert.True(data.StateOf(1).LoadingScanComplete);
-            var loaded = data.TourShipments.Single(s => s.ID == 1003).ColloList.Single(c => c.ID == 100301);
+            Assert.Equal("LCP", data.Transports.Single(t => t.ID == 1).TransportStatusList.Last().StatusID);
+            var loaded = data.FindCollo(100301);
             Assert.Contains(loaded.ColloStatusList, st => st.StatusID == "LORRILIA");
         }
 
