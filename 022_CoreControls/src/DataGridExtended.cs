@@ -119,6 +119,16 @@ namespace Core.Controls
         /// Enter moves no row here: like any other key it reaches KeyPress, of the grid and of a
         /// form that previews keys.
         /// </summary>
+        /// <summary>
+        /// This framework's grid starts editing its current cell when it is entered, which fails on
+        /// a grid without rows; the handheld grid edits no cell, so an empty grid only takes the focus.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (Count > 0)
+                base.OnEnter(e);
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Enter)

@@ -63,7 +63,10 @@ namespace MobileService
         /// </summary>
         Shipment ToDevice(Shipment shipment)
         {
-            var copy = (Shipment)Newtonsoft.Json.JsonConvert.DeserializeObject(Newtonsoft.Json.JsonConvert.SerializeObject(shipment), typeof(Shipment));
+            var serializer = new XmlSerializer(typeof(Shipment));
+            var text = new StringWriter();
+            serializer.Serialize(text, shipment);
+            var copy = (Shipment)serializer.Deserialize(new StringReader(text.ToString()));
             copy.Operation = "Insert";
             copy.ColloList = new System.ComponentModel.BindingList<Collo>(ColliOf(shipment).Select(c =>
             {
