@@ -181,5 +181,32 @@ namespace Mobile.Tests.Tours
             DataStoreManager.SendDataToServer(true);
             Assert.Contains(data.ReplicationsReceived, r => r.Type == "TransportPackageTypeTradedList" && r.Data.Contains(">3<"));
         }
+        [Fact]
+        public void OfflineLoadingScanOfTheRelationsTour()
+        {
+            // As Valbevia Tour's start form: the login names the relation, the tour starts from it.
+            var login = new VMUserLogin(true, false, true) { UserName = "driver", Password = "tour", RelationName = "Tour South" };
+            login.UserNameValidator.Value = "driver";
+            login.PasswordValidator.Value = "tour";
+            login.RelationNameValidator.Value = "Tour South";
+            Assert.True(login.ProofLogin());
+            DataCacheManager.Prepare();
+            DataStoreTransport.Transport = new Transport { OfflineScan = true, MileageStart = 1200 };
+            DataStoreTransport.Transport.Start(true);
+            Assert.Equal(2, DataStoreTransport.Transport.ID);
+
+            // A collo of no shipment of the tour is asked about as surplus; the others are loaded.
+            var loading = new VMShipmentLORRILIAOfflineProcess();
+            loading.ColloNumber = "340000000000777777";
+            Assert.Equal(1, loading.Scan());
+            foreach (var number in new[] { "340000000000200101", "340000000000200102" })
+            {
+                loading.ColloNumber = number;
+                loading.Scan();
+            }
+            Assert.Equal(1, loading.CountDone);
+            loading.FinishLORRILIA();
+            Assert.Equal("LCP", data.Transports.Single(t => t.ID == 2).TransportStatusList.Last().StatusID);
+        }
     }
 }
