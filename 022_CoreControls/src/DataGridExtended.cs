@@ -17,6 +17,12 @@ namespace Core.Controls
         public event EventHandler SelectedItemChanged;
 
         /// <summary>
+        /// As on the handheld's grid, a new DataSource is not announced: a binding of DataSource only
+        /// sets the grid's list and never writes it back into its source (which would set it again).
+        /// </summary>
+        public new event EventHandler DataSourceChanged { add { } remove { } }
+
+        /// <summary>
         /// Like the handheld grid: no caption bar, no editing, and a table style added takes the
         /// grid's own look.
         /// </summary>
@@ -113,6 +119,16 @@ namespace Core.Controls
         /// Enter moves no row here: like any other key it reaches KeyPress, of the grid and of a
         /// form that previews keys.
         /// </summary>
+        /// <summary>
+        /// This framework's grid starts editing its current cell when it is entered, which fails on
+        /// a grid without rows; the handheld grid edits no cell, so an empty grid only takes the focus.
+        /// </summary>
+        protected override void OnEnter(EventArgs e)
+        {
+            if (Count > 0)
+                base.OnEnter(e);
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Enter)

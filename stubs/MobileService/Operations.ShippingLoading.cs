@@ -54,12 +54,20 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The transport of transport.Number, or null.
+        /// The transport of transport.Number, or null; for the tour start its shipment list is
+        /// queued for the device.
         /// </summary>
         public Transport TransportGetByNumber(string sessionID, Transport transport, bool includeResourcePackageInstance, string mode)
         {
-            GetSession(sessionID);
-            return transport == null ? null : data.FindTransport(transport.Number);
+            var session = GetSession(sessionID);
+            var found = transport == null ? null : data.FindTransport(transport.Number);
+            // The tour start fetches its transport so ("Drayage"): its shipments go to the device.
+            if (found != null && mode == "Drayage")
+            {
+                data.StateOf(found.ID).Started = DateTime.UtcNow;
+                data.QueueShipmentList(found, session.Device);
+            }
+            return found;
         }
 
         /// <summary>
@@ -92,7 +100,7 @@ namespace MobileService
             }
             else
             {
-                collo = data.FindCollo(number);
+                collo = data.FindCollo(number) ?? (colloScan != null && colloScan.ID != null ? data.FindCollo(colloScan.ID.Value) : null);
                 if (collo == null)
                     return null;
                 if (!ServiceData.HasStatus(collo, LoadingScanStatus, transportID))

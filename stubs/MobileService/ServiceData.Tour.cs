@@ -1,0 +1,80 @@
+// Stands in for the data server of the Core programs: the state of the tours it plans (transports
+// of a relation with their shipments and colli, in Transports, Shipments and Colli) as they are
+// driven, and the shipment list it sends a tour's device.
+namespace MobileService
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Linq;
+    using System.Xml.Serialization;
+    using Core.ViewModel.DataService;
+
+    /// <summary>
+    /// The state of a tour's transport on the server: prepared, started, ended, and the devices
+    /// its shipment list went to.
+    /// </summary>
+    public class TransportState
+    {
+        public int TransportID { get; set; }
+        public bool Prepared { get; set; }
+        public DateTime? Started { get; set; }
+        public DateTime? Ended { get; set; }
+        public List<string> ShipmentListSentTo { get; set; } = new List<string>();
+    }
+
+    public partial class ServiceData
+    {
+        public List<TransportState> TransportStates { get; set; } = new List<TransportState>();
+
+        public TransportState StateOf(int transportID)
+        {
+            var state = TransportStates.FirstOrDefault(s => s.TransportID == transportID);
+            if (state == null)
+            {
+                state = new TransportState { TransportID = transportID };
+                TransportStates.Add(state);
+            }
+            return state;
+        }
+
+        /// <summary>
+        /// The shipment list of the transport as the device takes it in (a replication "ShipmentList",
+        /// each shipment to insert), queued once for the device.
+        /// </summary>
+        public void QueueShipmentList(Transport transport, Device device)
+        {
+            var state = StateOf(transport.ID);
+            var key = device == null ? "" : device.ID.ToString();
+            if (state.ShipmentListSentTo.Contains(key))
+                return;
+            var shipments = ShipmentsOf(transport).Select(ToDevice).ToList();
+            var writer = new StringWriter();
+            new XmlSerializer(typeof(List<Shipment>), "").Serialize(writer, shipments);
+            var xml = writer.ToString();
+            xml = xml.Substring(xml.IndexOf("?>", StringComparison.Ordinal) + 2).Trim();
+            ReplicationsForDevice.Add(new Replication { ID = NextReplicationID(), Type = "ShipmentList", Direction = "ToDevice", Data = xml, Device = device });
+            state.ShipmentListSentTo.Add(key);
+        }
+
+        /// <summary>
+        /// The shipment as the tour takes it in: to insert, with its colli, each with its number as
+        /// its code (the collo number itself does not travel in the list).
+        /// </summary>
+        Shipment ToDevice(Shipment shipment)
+        {
+            var serializer = new XmlSerializer(typeof(Shipment));
+            var text = new StringWriter();
+            serializer.Serialize(text, shipment);
+            var copy = (Shipment)serializer.Deserialize(new StringReader(text.ToString()));
+            copy.Operation = "Insert";
+            copy.ColloList = new System.ComponentModel.BindingList<Collo>(ColliOf(shipment).Select(c =>
+            {
+                var collo = ToClient(c);
+                collo.ColloCodeList = new List<ColloCode> { new ColloCode { Code = c.DisplayNumber } };
+                return collo;
+            }).ToList());
+            return copy;
+        }
+    }
+}

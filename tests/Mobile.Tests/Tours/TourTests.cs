@@ -1,0 +1,212 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Core.Base;
+using Core.ViewModel;
+using Core.ViewModel.DataService;
+using Core.ViewModel.DataService.Wcf;
+using Core.ViewModel.Transportation;
+using MobileService;
+using Xunit;
+
+namespace Mobile.Tests.Tours
+{
+    /// <summary>
+    /// The tour jobs through their view models, as the tour screens call them, against the data
+    /// server stand-in and its planned tours (T1000: two stops, T2000).
+    /// </summary>
+    [Collection("ViewModel")]
+    public class TourTests : IDisposable
+    {
+        readonly ServiceHost host;
+        readonly ServiceData data;
+
+        public TourTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+
+            var folder = AppDomain.CurrentDomain.BaseDirectory;
+            data = ServiceData.Load(Path.Combine(folder, "MobileService.data.json"));
+            host = new ServiceHost(port, data, folder);
+            host.Start();
+
+            ConfigurationBase.IsTestMode = false;
+            ConfigurationBase.AggregateDeliveryShipments = true;
+            VMBase.ProtoBufModel = new DataServiceSerializer();
+            VMBase.DataServiceClient = new ProtoBufServiceClient("http://127.0.0.1:" + port + "/proto", "http://Core.Model/IMobileService");
+
+            var login = new VMUserLogin(false, false, true) { UserName = "driver", Password = "tour" };
+            login.UserNameValidator.Value = "driver";
+            login.PasswordValidator.Value = "tour";
+            Assert.True(login.ProofLogin());
+            DataCacheManager.Prepare();
+            // As the tour start menu does after the login.
+            DataStoreTransport.Init();
+            DataStoreTransport.Transport = new Transport { IsPreparated = false };
+        }
+
+        public void Dispose()
+        {
+            DataStoreManager.StopReplication();
+            DeviceInfoManager.Stop();
+            VMBase.DataServiceClient = null;
+            DataCacheManager.Current = null;
+            Session.Current = null;
+            DataStoreTransport.StopList = null;
+            ConfigurationBase.AggregateDeliveryShipments = false;
+            host.Dispose();
+        }
+
+        /// <summary>Tour preparation and tour start, as FormTourPreparation and FormTourStart call them.</summary>
+        void PrepareAndStart(string transportNumber)
+        {
+            var preparation = new VMTourPreparation { TransportNumber = transportNumber };
+            preparation.TransportnumberValidator.Value = transportNumber;
+            preparation.StartTransportPreparation(false, false);
+
+            var start = new VMTourStart(DataStoreTransport.Transport) { Milage = 1200 };
+            Assert.True(start.StartTransport());
+        }
+
+        [Fact]
+        public void TourPreparationStartAndStopList()
+        {
+            PrepareAndStart("T1000");
+            Assert.Equal(1, DataStoreTransport.Transport.ID);
+            Assert.True(DataStoreTransport.Transport.IsPreparated);
+            Assert.NotNull(data.StateOf(1).Started);
+
+            // The shipments came as the server's shipment list: two deliveries at one address are
+            // one stop, the pickup another.
+            var stops = new VMStopList();
+            stops.Refresh();
+            Assert.Single(stops.StopList);
+            Assert.Equal(2, stops.StopList[0].ShipmentList.Count);
+            stops.CurrentRoutingType = RoutingTypeE.Pickup;
+            Assert.Equal("SHP-1003", stops.StopList.Single().ShipmentList.Single().Number);
+        }
+        [Fact]
+        public void DeliveryColliScanProofOfDeliveryAndReplication()
+        {
+            PrepareAndStart("T1000");
+            var stop = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery);
+
+            // As FormShipmentDeliveryStart and FormShipmentDeliveryColloScan: a collo of no
+            // shipment is refused, the three colli of the two shipments are booked.
+            var delivery = new VMShipmentDeliveryProcess { StopCurrent = stop };
+            delivery.ColloNumber = "340000000000999999";
+            Assert.Equal(2, delivery.ColloScan());
+            foreach (var number in new[] { "340000000000100101", "340000000000100102", "340000000000100201" })
+            {
+                delivery.ColloNumber = number;
+                Assert.Equal(0, delivery.ColloScan());
+            }
+            Assert.Equal(3, stop.TotalColliDeliveredPicked);
+
+            // Receiver name and the signature file, then the completion screen.
+            stop.ReceiverClearText = "J. Miller";
+            delivery.MultimediaFileName = "SIG/20261214/sig.png";
+            delivery.StopComplete();
+            Assert.True(stop.IsCompleted);
+            Assert.True(DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult) > 0);
+
+            // The replication sends the result to the server.
+            DataStoreManager.SendDataToServer(true);
+            Assert.Equal(0, DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult));
+            var sent = data.ReplicationsReceived.Single(r => r.Type == "ShipmentDeliveryResultList");
+            Assert.Contains(">8001<", sent.Data);
+            Assert.Contains("J. Miller", sent.Data);
+        }
+        [Fact]
+        public void OnlineLoadingScan()
+        {
+            var preparation = new VMTourPreparation { TransportNumber = "T1000" };
+            preparation.TransportnumberValidator.Value = "T1000";
+            preparation.StartTransportPreparation(false, false);
+
+            // As FormShipmentLORRILIAOnlineList: the list from the server, colli scanned onto the
+            // transport, the loading finished.
+            var loading = new VMShipmentLORRILIAOnlineProcess();
+            loading.LoadShipmentList();
+            Assert.Equal(3, loading.ShipmentList.Count);
+            loading.ColloNumber = "340000000000100101";
+            loading.ColloScanNew();
+            loading.ColloNumber = "340000000000100301";
+            loading.ColloScanNew();
+            Assert.True(loading.FinishLORRILIA());
+            Assert.True(DataStoreTransport.Transport.LoadingScanFinished);
+            Assert.Equal("LCP", data.Transports.Single(t => t.ID == 1).TransportStatusList.Last().StatusID);
+            var loaded = data.FindCollo(100301);
+            Assert.Contains(loaded.ColloStatusList, st => st.StatusID == "LORRILIA");
+        }
+
+        [Fact]
+        public void PickupObstacleAndTourEndWithPackageTypes()
+        {
+            PrepareAndStart("T1000");
+            var pickupStop = DataStoreTransport.StopList.Single(s => s.RoutingTypePickup);
+
+            // As FormShipmentPickupStart "No" and FormShipmentPickupNOKReason: the pickup fails
+            // with a reason.
+            var pickup = new VMShipmentPickupProcess { StopCurrent = pickupStop };
+            pickup.NOKSubStatusListSelectedItem = pickup.NOKSubStatusList.First();
+            pickup.PickupNOK();
+            Assert.True(pickupStop.IsCompleted);
+
+            // Package types exchanged at the tour end, then the end with its mileage.
+            var traded = new VMTransportPackageTypeTraded(VMTransportPackageTypeTraded.Modus.TransportPackageTypeTraded);
+            traded.SelectedItem = traded.TransportPackageTypeTradedList.Single(t => t.PackageTypeID == "EUP");
+            traded.ChangeNumberOfPT(2);
+            traded.ChangeNumberOfPT(-5);
+            Assert.Equal(0, traded.SelectedItem.QuantityReceived);
+            traded.ChangeNumberOfPT(3);
+            traded.Commit();
+
+            // The end reading below the start reading is refused (the text box hands its text to
+            // the validator).
+            var end = new VMTourEnd(DataStoreTransport.Transport) { Milage = 1100 };
+            end.MileageValidator.Value = "1100";
+            Assert.False(end.EndTransport());
+            Assert.Null(data.StateOf(1).Ended);
+            end.Milage = 1350;
+            end.MileageValidator.Value = "1350";
+            Assert.True(end.EndTransport());
+            Assert.NotNull(data.StateOf(1).Ended);
+            Assert.Equal(1350m, data.Transports.Single(t => t.ID == 1).MileageEnd);
+            DataStoreManager.SendDataToServer(true);
+            Assert.Contains(data.ReplicationsReceived, r => r.Type == "TransportPackageTypeTradedList" && r.Data.Contains(">3<"));
+        }
+        [Fact]
+        public void OfflineLoadingScanOfTheRelationsTour()
+        {
+            // As Valbevia Tour's start form: the login names the relation, the tour starts from it.
+            var login = new VMUserLogin(true, false, true) { UserName = "driver", Password = "tour", RelationName = "Tour South" };
+            login.UserNameValidator.Value = "driver";
+            login.PasswordValidator.Value = "tour";
+            login.RelationNameValidator.Value = "Tour South";
+            Assert.True(login.ProofLogin());
+            DataCacheManager.Prepare();
+            DataStoreTransport.Transport = new Transport { OfflineScan = true, MileageStart = 1200 };
+            DataStoreTransport.Transport.Start(true);
+            Assert.Equal(2, DataStoreTransport.Transport.ID);
+
+            // A collo of no shipment of the tour is asked about as surplus; the others are loaded.
+            var loading = new VMShipmentLORRILIAOfflineProcess();
+            loading.ColloNumber = "340000000000777777";
+            Assert.Equal(1, loading.Scan());
+            foreach (var number in new[] { "340000000000200101", "340000000000200102" })
+            {
+                loading.ColloNumber = number;
+                loading.Scan();
+            }
+            Assert.Equal(1, loading.CountDone);
+            loading.FinishLORRILIA();
+            Assert.Equal("LCP", data.Transports.Single(t => t.ID == 2).TransportStatusList.Last().StatusID);
+        }
+    }
+}
