@@ -254,19 +254,5 @@ namespace MobileService
             GetAviso(avisoID);
             return data.ColloAnnouncements.Where(a => a.AvisoID == avisoID && a.ColloID == colloSrcID).ToList();
         }
-
-        /// <summary>
-        /// Books the status on the collo; it becomes the collo's current status.
-        /// </summary>
-        public void ColloInsertStatus(string sessionID, int colloID, string statusID)
-        {
-            GetSession(sessionID);
-            var collo = data.FindCollo(colloID);
-            if (collo == null)
-                throw new ServiceFault("Collo " + colloID + " not found.");
-            if (collo.ColloStatusList == null)
-                collo.ColloStatusList = new List<ColloStatus>();
-            collo.ColloStatusList.Add(new ColloStatus { ColloID = colloID, StatusID = statusID, StatusDate = DateTime.UtcNow });
-        }
     }
 }
