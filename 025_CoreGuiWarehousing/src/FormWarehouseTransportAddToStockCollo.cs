@@ -12,7 +12,7 @@ namespace Core.Gui.Warehousing
     /// <summary>
     /// Add Collo to stock collo
     /// </summary>
-    public class FormWarehouseTransportAddToStockCollo : Base.FormBase
+    public class FormWarehouseTransportAddToStockCollo : Core.Gui.Base.FormBase
     {
       #region Constructor
 

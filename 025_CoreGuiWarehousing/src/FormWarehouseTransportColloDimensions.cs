@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.Information;
-using Core.ViewModel.Settings;
 using Core.ViewModel.Warehousing;
 using Core.Controls.Styling;
 using Core.Base;
@@ -13,7 +12,7 @@ using Core.Resource;
 
 namespace Core.Gui.Warehousing
 {
-	public partial class FormWarehouseTransportColloDimensions : Base.FormBase
+	public partial class FormWarehouseTransportColloDimensions : Core.Gui.Base.FormBase
 	{
 		public VMWarehouseTransportShippingInformation ViewModel { get; private set; }
 

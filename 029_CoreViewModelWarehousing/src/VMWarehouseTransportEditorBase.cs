@@ -1,0 +1,451 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using Core.Base;
+using Core.Resource;
+using Core.ViewModel.DataService;
+
+namespace Core.ViewModel.Warehousing
+{
+    /// <summary>
+    /// What the transport screens share: the transport on screen with its priority line, colour and
+    /// instruction flag, the direction and previous transport it was opened with, fetching the next
+    /// transport, completing and cancelling it, and reprinting the labels the last step returned.
+    /// </summary>
+    public abstract class VMWarehouseTransportEditorBase : VMEditorBase
+    {
+        public event EventHandler<EventArgs> WarehouseTransportGetNextCompleted;
+        public event _InfoForTransportSwitch InfoForTransportSwitch;
+        public event EventHandler<EventArgs> ShowShippingInformationForm;
+
+        protected List<string> LastLabels = new List<string>();
+        protected List<string> LastPutDownLabels = new List<string>();
+        protected List<string> LastPickingLabels = new List<string>();
+        protected List<string> LastTransportLabels = new List<string>();
+
+        private WarehouseTransport _WarehouseTransport = new WarehouseTransport();
+        public virtual WarehouseTransport WarehouseTransport
+        {
+            get { return _WarehouseTransport; }
+            set
+            {
+                _WarehouseTransport = value;
+                RaisePropertyChanged("WarehouseTransport");
+                RaisePropertyChanged("WTPriority");
+                RaisePropertyChanged("TextForeColor");
+                RaisePropertyChanged("HasInstructions");
+                RaisePropertyChanged("SourceLocation");
+                RaisePropertyChanged("Destination");
+                RaisePropertyChanged("ColloInfo");
+                RaisePropertyChanged("ColloInfoExtended");
+            }
+        }
+
+        private WarehouseTransport _WarehouseTransportPrevious;
+        public WarehouseTransport WarehouseTransportPrevious
+        {
+            get { return _WarehouseTransportPrevious; }
+            set { _WarehouseTransportPrevious = value; RaisePropertyChanged("WarehouseTransportPrevious"); }
+        }
+
+        private WarehouseTransport _LastWarehouseTransport;
+        public WarehouseTransport LastWarehouseTransport
+        {
+            get { return _LastWarehouseTransport; }
+            set { _LastWarehouseTransport = value; RaisePropertyChanged("LastWarehouseTransport"); }
+        }
+
+        public string Direction { get; set; }
+        public int? RelationID { get; set; }
+        public string LocationDestNr { get; set; }
+
+        private bool _IsLastTransport;
+        public bool IsLastTransport
+        {
+            get { return _IsLastTransport; }
+            set { _IsLastTransport = value; RaisePropertyChanged("IsLastTransport"); RaisePropertyChanged("IsNotLastTransport"); }
+        }
+
+        public bool IsNotLastTransport
+        {
+            get { return !_IsLastTransport; }
+        }
+
+        public string WTPriority
+        {
+            get
+            {
+                if (WarehouseTransport == null)
+                    return "";
+
+                string priority;
+                // Same thresholds as the add-to-stock screen: highest first, a null priority is very low.
+                if (WarehouseTransport.Priority > 999)
+                    priority = string.Format("{0} ({1})", Common.Field_VeryHigh, WarehouseTransport.Priority);
+                else if (WarehouseTransport.Priority > 699)
+                    priority = string.Format("{0} ({1})", Common.Field_High, WarehouseTransport.Priority);
+                else if (WarehouseTransport.Priority > 499)
+                    priority = string.Format("{0} ({1})", Common.Field_Medium, WarehouseTransport.Priority);
+                else if (WarehouseTransport.Priority > 299)
+                    priority = string.Format("{0} ({1})", Common.Field_Low, WarehouseTransport.Priority);
+                else
+                    priority = string.Format("{0} ({1})", Common.Field_VeryLow, WarehouseTransport.Priority);
+
+                return string.Format("{0}: {1}", Common.Field_Priority, priority);
+            }
+        }
+
+        public Color TextForeColor
+        {
+            get
+            {
+                if (WarehouseTransport == null)
+                    return Color.FromArgb(220, 220, 220);
+                if (WarehouseTransport.Priority > 999)
+                    return Color.FromArgb(220, 40, 40);
+                if (WarehouseTransport.Priority > 699)
+                    return Color.FromArgb(220, 130, 40);
+                if (WarehouseTransport.Priority > 499)
+                    return Color.FromArgb(220, 220, 40);
+                return Color.FromArgb(40, 220, 40);
+            }
+        }
+
+        public bool HasInstructions
+        {
+            get { return WarehouseTransport != null && !string.IsNullOrEmpty(WarehouseTransport.Instruction); }
+        }
+
+        public string SourceLocation
+        {
+            get { return WarehouseTransport != null ? WarehouseTransport.LocationSrcName : ""; }
+        }
+
+        public string Destination
+        {
+            get
+            {
+                if (WarehouseTransport == null)
+                    return "";
+                if (string.IsNullOrEmpty(WarehouseTransport.LocationDestName) && WarehouseTransport.ZoneDest != null)
+                    return WarehouseTransport.ZoneDest.Name;
+                return WarehouseTransport.LocationDestName;
+            }
+        }
+
+        public string ColloInfo
+        {
+            get { return WarehouseTransport != null && WarehouseTransport.ColloSrc != null ? WarehouseTransport.ColloSrc.DisplayNumber : ""; }
+        }
+
+        public string ColloInfoExtended
+        {
+            get
+            {
+                if (WarehouseTransport == null)
+                    return "";
+                return string.Format("{0} {1}", WarehouseTransport.OrderNumber, WarehouseTransport.PicklistNumber).Trim();
+            }
+        }
+
+        public void Init(WarehouseTransport transport, string direction, WarehouseTransport previousWarehouseTransport)
+        {
+            Direction = direction;
+            WarehouseTransportPrevious = previousWarehouseTransport;
+            WarehouseTransport = transport;
+        }
+
+        public void Init(WarehouseTransport transport, string direction, WarehouseTransport previousWarehouseTransport, int? relationID, string locationDestNr)
+        {
+            RelationID = relationID;
+            LocationDestNr = locationDestNr;
+            Init(transport, direction, previousWarehouseTransport);
+        }
+
+        /// <summary>
+        /// Asks the service for the transport that follows the current one (same type, same
+        /// direction). With none left the screen is the last one and WarehouseTransport is null.
+        /// </summary>
+        public virtual bool WarehouseTransportGetNext(bool sameType)
+        {
+            try
+            {
+                IsProcessing = true;
+                WarehouseTransport previous;
+                var current = WarehouseTransport;
+                var next = DataServiceClient.WarehouseTransportGetNext(Session.Current.ID, "WarehouseTransportGetNext",
+                    sameType && current != null ? (int?)current.WarehouseTransportTypeID : null, 0, Direction,
+                    null, null, null, null, null, null, null, null, null, null, null, null, null, null,
+                    current != null ? current.PicklistID : null, null, null,
+                    current != null ? (int?)current.LocationDestID : null, null, current != null ? current.ParentID : null,
+                    current != null && current.ID > 0 ? (int?)current.ID : null, false, RelationID, LocationDestNr, out previous);
+
+                LastWarehouseTransport = current;
+                if (previous != null)
+                    WarehouseTransportPrevious = previous;
+
+                if (next != null && next.ID > 0)
+                {
+                    if (current != null && InfoForTransportSwitch != null && next.WarehouseTransportTypeID != current.WarehouseTransportTypeID)
+                        InfoForTransportSwitch(current, next);
+                    WarehouseTransport = next;
+                    IsLastTransport = false;
+                }
+                else
+                {
+                    WarehouseTransport = null;
+                    IsLastTransport = true;
+                }
+
+                if (WarehouseTransportGetNextCompleted != null)
+                    WarehouseTransportGetNextCompleted(this, EventArgs.Empty);
+                return WarehouseTransport != null;
+            }
+            catch (Exception ex)
+            {
+                IsProcessing = false;
+                CheckException(ex);
+            }
+            finally
+            {
+                IsProcessing = false;
+            }
+            return false;
+        }
+
+        public bool WarehouseTransportGetNext()
+        {
+            return WarehouseTransportGetNext(true);
+        }
+
+        public bool WarehouseTransportSetCompleted()
+        {
+            return WarehouseTransportSetCompleted(WarehouseTransport != null ? "WarehouseTransportComplete" : null);
+        }
+
+        public bool WarehouseTransportSetCompleted(string operationID)
+        {
+            if (ConfigurationBase.IsTestMode)
+                return true;
+            try
+            {
+                IsProcessing = true;
+                if (WarehouseTransport != null && WarehouseTransport.ID != 0)
+                    DataServiceClient.WarehouseTransportSetCompleted(Session.Current.ID, operationID, WarehouseTransport.ID);
+                StatusText = SystemMessage.Message_Saved;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                IsProcessing = false;
+                CheckException(ex);
+            }
+            finally
+            {
+                IsProcessing = false;
+            }
+            return false;
+        }
+
+        public bool WarehouseTransportCancel()
+        {
+            if (ConfigurationBase.IsTestMode)
+                return true;
+            try
+            {
+                IsProcessing = true;
+                if (WarehouseTransport != null && WarehouseTransport.ID != 0)
+                    DataServiceClient.WarehouseTransportCancel(Session.Current.ID, WarehouseTransport.ID);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                IsProcessing = false;
+                CheckException(ex);
+            }
+            finally
+            {
+                IsProcessing = false;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Answer of the transport-switch question: the new transport replaces the old one.
+        /// </summary>
+        public void OverwriteTransports(WarehouseTransport wtprevious, WarehouseTransport wt)
+        {
+            WarehouseTransportPrevious = wtprevious;
+            WarehouseTransport = wt;
+        }
+
+        public void SetColloWeight()
+        {
+            if (ShowShippingInformationForm != null)
+                ShowShippingInformationForm(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Orders the last put-down completed, shown on the packing note.
+        /// </summary>
+        public List<string> ListOrderCompleted { get; set; }
+
+        private List<Collo> _Colli = new List<Collo>();
+        /// <summary>
+        /// The colli picked on this run of transports, put down together after the last one.
+        /// </summary>
+        public List<Collo> Colli
+        {
+            get { return _Colli; }
+            set { _Colli = value; RaisePropertyChanged("Colli"); RaisePropertyChanged("ColloNumbersListing"); }
+        }
+
+        public string ColloNumbersListing
+        {
+            get { return _Colli == null ? "" : string.Join(Environment.NewLine, _Colli.Select(x => x.DisplayNumber).ToArray()); }
+        }
+
+        private Collo _ColloSrc = new Collo();
+        public Collo ColloSrc
+        {
+            get { return _ColloSrc; }
+            set { _ColloSrc = value ?? new Collo(); RaisePropertyChanged("ColloSrc"); }
+        }
+
+        private Location _LocDest;
+        public Location LocDest
+        {
+            get { return _LocDest; }
+            set { _LocDest = value; RaisePropertyChanged("LocDest"); RaisePropertyChanged("LocationDest"); RaisePropertyChanged("DestinationNotNull"); }
+        }
+
+        public Location LocationDest
+        {
+            get { return _LocDest; }
+        }
+
+        public bool DestinationNotNull
+        {
+            get { return _LocDest != null; }
+        }
+
+        /// <summary>
+        /// A scanned collo must be the transport's source collo; it is then picked from its
+        /// location and joins the colli to put down.
+        /// </summary>
+        public bool LookupCollo(string colloNumber)
+        {
+            if (WarehouseTransport == null || WarehouseTransport.ColloSrc == null
+                || (colloNumber != WarehouseTransport.ColloSrc.DisplayNumber))
+            {
+                StatusText = SystemMessage.Message_WrongColloScanned;
+                ColloSrc = new Collo();
+                return false;
+            }
+            try
+            {
+                IsProcessing = true;
+                int? inventoryWarehouseTransportID;
+                var collo = DataServiceClient.WarehouseColloRelocatePick(Session.Current.ID, WarehouseTransport.ID, null, colloNumber,
+                    WarehouseTransport.LocationSrcID, WarehouseTransport.LocationSrcName, null, null, null, out inventoryWarehouseTransportID);
+                ColloSrc = collo;
+                if (collo != null && !_Colli.Any(x => x.ID == collo.ID))
+                    _Colli.Add(collo);
+                if (!PickedTransportIDs.Contains(WarehouseTransport.ID))
+                    PickedTransportIDs.Add(WarehouseTransport.ID);
+                Colli = _Colli;
+                StatusText = SystemMessage.Message_ColloLookupFinished;
+                return true;
+            }
+            catch (Exception ex)
+            {
+                IsProcessing = false;
+                CheckException(ex);
+            }
+            finally
+            {
+                IsProcessing = false;
+            }
+            return false;
+        }
+
+        public bool LookupLocation(string locationNumber)
+        {
+            if (string.IsNullOrEmpty(locationNumber))
+            {
+                StatusText = SystemMessage.Message_SelectDestLocation;
+                return false;
+            }
+            LocDest = RetrieveLocation(locationNumber);
+            return LocDest != null;
+        }
+
+        /// <summary>
+        /// The transports whose colli were picked on this run.
+        /// </summary>
+        protected List<int> PickedTransportIDs = new List<int>();
+
+        protected static void Print(List<string> labels)
+        {
+            if (labels != null && labels.Count > 0)
+                PrinterManager.PrintLabels(labels);
+        }
+
+        protected static int? PrinterID
+        {
+            get
+            {
+                var printer = PrinterManager.CurrentMobilePrinter ?? PrinterManager.CurrentLocalPrinter;
+                return printer != null ? (int?)printer.ID : null;
+            }
+        }
+
+        public void ReprintLastLabel() { Print(LastLabels); }
+        public void ReprintLastLabelData() { Print(LastLabels); }
+        public void ReprintLastPutDownLabels() { Print(LastPutDownLabels); }
+        public void ReprintLastPickingLabels() { Print(LastPickingLabels); }
+        public void ReprintLastTransportLabels() { Print(LastTransportLabels); }
+
+        /// <summary>
+        /// Looks a location up by its number; null (with the status text) when there is none.
+        /// </summary>
+        protected Location RetrieveLocation(string number)
+        {
+            try
+            {
+                IsProcessing = true;
+                return DataServiceClient.LocationRetrieve(Session.Current.ID, null, number, true, false);
+            }
+            catch (Exception ex)
+            {
+                IsProcessing = false;
+                CheckException(ex);
+            }
+            finally
+            {
+                IsProcessing = false;
+            }
+            return null;
+        }
+
+        protected Collo RetrieveCollo(string number)
+        {
+            try
+            {
+                IsProcessing = true;
+                return DataServiceClient.ColloRetrieve(Session.Current.ID, null, number, false, true, true);
+            }
+            catch (Exception ex)
+            {
+                IsProcessing = false;
+                CheckException(ex);
+            }
+            finally
+            {
+                IsProcessing = false;
+            }
+            return null;
+        }
+    }
+}
