@@ -115,7 +115,7 @@ namespace Core.ViewModel.Warehousing
                 Location locationSrc;
                 List<string> putDownLabels;
                 string lorriliaException;
-                var labels = DataServiceClient.WarehouseColloRelocate(Session.Current.ID, null, null, Collo.ID, Collo.DisplayNumber, _Location.ID, _Location.Name, null,
+                var labels = DataServiceClient.WarehouseColloRelocate(Session.Current.ID, null, null, Collo.ID, ColloNumber, _Location.ID, _Location.Name, null,
                     null, out inventoryWarehouseTransportID, out locationSrc, out putDownLabels, out lorriliaException);
                 StatusText = SystemMessage.Message_ColloStored;
             }

@@ -75,8 +75,7 @@ namespace Core.ViewModel.Warehousing
         {
             get
             {
-                return WarehouseTransport != null && WarehouseTransport.ColloSrc != null && !string.IsNullOrEmpty(ColloNumber)
-                    && (ColloNumber == WarehouseTransport.ColloSrc.DisplayNumber);
+                return WarehouseTransport != null && HasNumber(WarehouseTransport.ColloSrc, ColloNumber);
             }
         }
 
@@ -132,7 +131,7 @@ namespace Core.ViewModel.Warehousing
                 List<string> putDownLabels;
                 string lorriliaException;
                 LastLabels = DataServiceClient.WarehouseColloRelocate(Session.Current.ID, WarehouseTransport.ID, null, WarehouseTransport.ColloSrc.ID,
-                    WarehouseTransport.ColloSrc.DisplayNumber, null, LocationNumber, null, PrinterID,
+                    ColloNumber, null, LocationNumber, null, PrinterID,
                     out inventoryWarehouseTransportID, out locationSrc, out putDownLabels, out lorriliaException) ?? new List<string>();
                 LastPutDownLabels = putDownLabels ?? new List<string>();
                 Print(LastLabels);

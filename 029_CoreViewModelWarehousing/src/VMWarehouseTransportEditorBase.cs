@@ -336,8 +336,7 @@ namespace Core.ViewModel.Warehousing
         /// </summary>
         public bool LookupCollo(string colloNumber)
         {
-            if (WarehouseTransport == null || WarehouseTransport.ColloSrc == null
-                || (colloNumber != WarehouseTransport.ColloSrc.DisplayNumber))
+            if (WarehouseTransport == null || !HasNumber(WarehouseTransport.ColloSrc, colloNumber))
             {
                 StatusText = SystemMessage.Message_WrongColloScanned;
                 ColloSrc = new Collo();
@@ -385,6 +384,15 @@ namespace Core.ViewModel.Warehousing
         /// The transports whose colli were picked on this run.
         /// </summary>
         protected List<int> PickedTransportIDs = new List<int>();
+
+        /// <summary>
+        /// Whether the collo carries this number (its display number or one of its codes).
+        /// </summary>
+        protected static bool HasNumber(Collo collo, string number)
+        {
+            return collo != null && !string.IsNullOrEmpty(number)
+                && (collo.DisplayNumber == number || (collo.ColloCodeList != null && collo.ColloCodeList.Any(x => x.Code == number)));
+        }
 
         protected static void Print(List<string> labels)
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Core.Base;
 using Core.Resource;
 using Core.ViewModel.DataService;
@@ -22,7 +23,7 @@ namespace Core.ViewModel.Warehousing
 
         public string WTColloDest
         {
-            get { return WarehouseTransport != null && WarehouseTransport.ColloDest != null ? WarehouseTransport.ColloDest.DisplayNumber : ""; }
+            get { return WarehouseTransport != null && WarehouseTransport.ColloDest != null ? WarehouseTransport.ColloDest.DisplayNumber ?? (WarehouseTransport.ColloDest.ColloCodeList != null ? WarehouseTransport.ColloDest.ColloCodeList.Select(x => x.Code).FirstOrDefault() : null) ?? "" : ""; }
         }
 
         public bool IsWTColloDestVisible
@@ -66,7 +67,7 @@ namespace Core.ViewModel.Warehousing
                 return false;
             }
             bool intoCollo = IsWTColloDestVisible;
-            if (intoCollo && DestNumber != WTColloDest)
+            if (intoCollo && !HasNumber(WarehouseTransport.ColloDest, DestNumber))
             {
                 StatusText = SystemMessage.Message_WrongColloScanned;
                 return false;
@@ -74,8 +75,8 @@ namespace Core.ViewModel.Warehousing
             try
             {
                 IsProcessing = true;
-                DataServiceClient.WarehouseQAColloRelocate(Session.Current.ID, WarehouseTransport.ID, null, WarehouseTransport.ColloSrc.ID, WarehouseTransport.ColloSrc.DisplayNumber,
-                    null, intoCollo ? null : DestNumber, intoCollo ? (int?)WarehouseTransport.ColloDest.ID : null, intoCollo ? WarehouseTransport.ColloDest.DisplayNumber : null);
+                DataServiceClient.WarehouseQAColloRelocate(Session.Current.ID, WarehouseTransport.ID, null, WarehouseTransport.ColloSrc.ID, ColloNumber,
+                    null, intoCollo ? null : DestNumber, intoCollo ? (int?)WarehouseTransport.ColloDest.ID : null, intoCollo ? DestNumber : null);
                 StatusText = SystemMessage.Message_Saved;
                 return true;
             }

@@ -18,7 +18,7 @@ namespace MobileService
         public List<Article> ArticleLookup(string sessionID, int? articleID, string articleNumber, string context, string contextValue)
         {
             GetSession(sessionID);
-            return data.Articles.Where(a => articleID.HasValue
+            return data.Articles.Where(a => articleID.HasValue && articleID.Value > 0
                     ? a.ID == articleID.Value
                     : a.Number == articleNumber || (a.ArticleCodeList != null && a.ArticleCodeList.Any(c => c.Code == articleNumber)))
                 .ToList();

@@ -1,0 +1,298 @@
+// Stands in for the data server of the Core programs: the warehouse transports (the assignment
+// hands out the next open one, the collo transports move colli between locations and complete
+// their transport) and the collo relocation of the stock movement menu.
+namespace MobileService
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Linq;
+    using Core.ViewModel.DataService;
+
+    /// <summary>
+    /// A warehouse transport on the server with its state: Open, Started, Picked or Completed.
+    /// </summary>
+    public class WarehouseTransportRecord
+    {
+        public string State { get; set; } = "Open";
+        public WarehouseTransport Item { get; set; }
+    }
+
+    /// <summary>
+    /// What a sort transport still has to put into an order's collo: Quantity of the article.
+    /// </summary>
+    public class SortNeed
+    {
+        public int WarehouseTransportID { get; set; }
+        public int OrderID { get; set; }
+        public int ColloDestID { get; set; }
+        public int ArticleID { get; set; }
+        public decimal Quantity { get; set; }
+    }
+
+    public partial class ServiceData
+    {
+        public List<WarehouseTransportRecord> WarehouseTransports { get; set; } = new List<WarehouseTransportRecord>();
+        public List<SortNeed> SortNeeds { get; set; } = new List<SortNeed>();
+    }
+
+    public partial class Operations
+    {
+        WarehouseTransportRecord GetTransport(int warehouseTransportID)
+        {
+            var record = data.WarehouseTransports.FirstOrDefault(t => t.Item.ID == warehouseTransportID);
+            if (record == null)
+                throw new ServiceFault("Warehouse transport " + warehouseTransportID + " not found.");
+            return record;
+        }
+
+        Collo GetCollo(int? colloID, string colloNumber)
+        {
+            var collo = data.Colli.Select(r => r.Item).FirstOrDefault(c => colloID.HasValue && colloID > 0
+                ? c.ID == colloID.Value
+                : c.ColloCodeList != null && c.ColloCodeList.Any(code => code.Code == colloNumber));
+            if (collo == null)
+                throw new ServiceFault("Collo " + (colloID > 0 ? colloID.ToString() : colloNumber) + " not found.");
+            return collo;
+        }
+
+        Location GetLocation(int? locationID, string locationName)
+        {
+            var location = data.Locations.FirstOrDefault(l => locationID.HasValue && locationID > 0
+                ? l.ID == locationID.Value
+                : l.Code == locationName || l.Name == locationName);
+            if (location == null)
+                throw new ServiceFault("Location " + (locationID > 0 ? locationID.ToString() : locationName) + " not found.");
+            return location;
+        }
+
+        /// <summary>
+        /// A transport with a destination location takes only that location.
+        /// </summary>
+        static void CheckDestination(WarehouseTransportRecord record, Location location)
+        {
+            if (record != null && record.Item.LocationDestID > 0 && record.Item.LocationDestID != location.ID)
+                throw new ServiceFault("Wrong location " + location.Name + ": the transport goes to " + record.Item.LocationDestName + ".");
+        }
+
+        static void MoveCollo(Collo collo, Location location)
+        {
+            collo.Location = new Location { ID = location.ID, Code = location.Code, Name = location.Name };
+        }
+
+        /// <summary>
+        /// The open transport with the highest priority, of the type asked for (any type without
+        /// one), of the collo when one is named; previousWarehouseTransport is the transport the
+        /// user had before, when it was not completed.
+        /// </summary>
+        public WarehouseTransport WarehouseTransportGetNext(string sessionID, string operationID, int? warehouseTransportTypeID, int transportUnitID, string direction, int? articleID, string articleNumber, string serialnumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, string variantCode1, string variantCode2, string variantCode3, string variantCode4, int? colloID, string colloNumber, int? avisoID, string avisoNumber, int? picklistID, string picklistNumber, int? orderPosID, int? currentLocationID, string currentLocationName, int? warehouseTransportRootID, int? previousWarehouseTransportID, bool getPickedOrdersOnly, int? relationID, string locationDestNr, out WarehouseTransport previousWarehouseTransport)
+        {
+            GetSession(sessionID);
+            previousWarehouseTransport = null;
+            var previous = previousWarehouseTransportID.HasValue ? data.WarehouseTransports.FirstOrDefault(t => t.Item.ID == previousWarehouseTransportID.Value) : null;
+            if (previous != null && previous.State != "Completed")
+                previousWarehouseTransport = previous.Item;
+
+            var next = data.WarehouseTransports
+                .Where(t => t.State == "Open" && (!previousWarehouseTransportID.HasValue || t.Item.ID != previousWarehouseTransportID.Value))
+                .Where(t => !warehouseTransportTypeID.HasValue || t.Item.WarehouseTransportTypeID == warehouseTransportTypeID.Value)
+                .Where(t => string.IsNullOrEmpty(colloNumber) || (t.Item.ColloSrc != null && t.Item.ColloSrc.ColloCodeList != null && t.Item.ColloSrc.ColloCodeList.Any(c => c.Code == colloNumber)))
+                .OrderByDescending(t => t.Item.Priority ?? 0).ThenBy(t => t.Item.ID)
+                .FirstOrDefault();
+            if (next == null && !string.IsNullOrEmpty(colloNumber))
+                throw new ServiceFault("No open warehouse transport for collo " + colloNumber + ".");
+            return next != null ? next.Item : null;
+        }
+
+        public void WarehouseTransportSetStart(string sessionID, int warehouseTransportID)
+        {
+            GetSession(sessionID);
+            var record = GetTransport(warehouseTransportID);
+            if (record.State == "Completed")
+                throw new ServiceFault("Warehouse transport " + warehouseTransportID + " is already completed.");
+            record.State = "Started";
+        }
+
+        public void WarehouseTransportSetCompleted(string sessionID, string operationID, int warehouseTransportID)
+        {
+            GetSession(sessionID);
+            GetTransport(warehouseTransportID).State = "Completed";
+        }
+
+        /// <summary>
+        /// Hands the transport back: it is open again for the next user.
+        /// </summary>
+        public void WarehouseTransportCancel(string sessionID, int warehouseTransportID)
+        {
+            GetSession(sessionID);
+            var record = GetTransport(warehouseTransportID);
+            if (record.State != "Completed")
+                record.State = "Open";
+        }
+
+        /// <summary>
+        /// Moves the collo to the location; with a transport, the location must be its
+        /// destination and the transport is completed.
+        /// </summary>
+        public List<string> WarehouseColloRelocate(string sessionID, int? warehouseTransportID, int? accountingRecordSubTypeID, int? colloID, string colloNumber, int? locationDestID, string locationDestName, string comment, int? printerID, out int? inventoryWarehouseTransportID, out Location locationSrc, out List<string> lstPutDownLabels, out string lorriliaException)
+        {
+            GetSession(sessionID);
+            var record = warehouseTransportID.HasValue ? GetTransport(warehouseTransportID.Value) : null;
+            var collo = GetCollo(colloID, colloNumber);
+            var location = GetLocation(locationDestID, locationDestName);
+            CheckDestination(record, location);
+
+            locationSrc = collo.Location;
+            MoveCollo(collo, location);
+            if (record != null)
+                record.State = "Completed";
+            inventoryWarehouseTransportID = null;
+            lstPutDownLabels = new List<string>();
+            lorriliaException = null;
+            return new List<string>();
+        }
+
+        /// <summary>
+        /// A QA collo goes onto the location, or into the destination collo (its articles join
+        /// that collo's and it is left empty).
+        /// </summary>
+        public void WarehouseQAColloRelocate(string sessionID, int? warehouseTransportID, int? accountingRecordSubTypeID, int? colloSrcID, string colloSrcNumber, int? locationDestID, string locationDestName, int? colloDestID, string colloDestNumber)
+        {
+            GetSession(sessionID);
+            var record = warehouseTransportID.HasValue ? GetTransport(warehouseTransportID.Value) : null;
+            var collo = GetCollo(colloSrcID, colloSrcNumber);
+            if (colloDestID > 0 || !string.IsNullOrEmpty(colloDestNumber))
+            {
+                var dest = GetCollo(colloDestID, colloDestNumber);
+                if (dest.ID == collo.ID)
+                    throw new ServiceFault("A collo cannot go into itself.");
+                dest.ColloArticleList = (dest.ColloArticleList ?? new List<ColloArticle>()).Concat(collo.ColloArticleList ?? new List<ColloArticle>()).ToList();
+                collo.ColloArticleList = new List<ColloArticle>();
+            }
+            else
+            {
+                var location = GetLocation(locationDestID, locationDestName);
+                CheckDestination(record, location);
+                MoveCollo(collo, location);
+            }
+            if (record != null)
+                record.State = "Completed";
+        }
+
+        /// <summary>
+        /// Takes the transport's collo off its location (it travels with the transport unit).
+        /// </summary>
+        public Collo WarehouseColloRelocatePick(string sessionID, int? warehouseTransportID, int? accountingRecordSubTypeID, string colloNumber, int? locationSrcID, string locationSrcName, int? locationDestID, string locationDestName, string comment, out int? inventoryWarehouseTransportID)
+        {
+            GetSession(sessionID);
+            var collo = GetCollo(null, colloNumber);
+            if (warehouseTransportID.HasValue)
+            {
+                var record = GetTransport(warehouseTransportID.Value);
+                if (record.Item.ColloSrc == null || record.Item.ColloSrc.ID != collo.ID)
+                    throw new ServiceFault("Collo " + colloNumber + " does not belong to warehouse transport " + warehouseTransportID + ".");
+                record.State = "Picked";
+            }
+            collo.Location = null;
+            inventoryWarehouseTransportID = null;
+            return collo;
+        }
+
+        public List<string> WarehouseColloRelocatePutDown(string sessionID, List<Collo> colli, int? locationDestID, string locationDestName, List<int> warehouseTransportID, string comment, int? printerID, out List<string> lstPutDownLabels)
+        {
+            GetSession(sessionID);
+            PutDown(colli, locationDestID, locationDestName, warehouseTransportID);
+            lstPutDownLabels = new List<string>();
+            return new List<string>();
+        }
+
+        /// <summary>
+        /// Puts the picked colli down on the (shipping) location and completes their transports;
+        /// lstOrder names the orders of those transports.
+        /// </summary>
+        public List<string> WarehouseTransportGoodsPutDown(string sessionID, List<Collo> colli, int? locationDestID, string locationDestName, List<int> warehouseTransportID, string comment, int? printerID, out List<string> lstOrder, out List<string> lstPutDownLabels, out string lorriliaException, out string relationCompletedName)
+        {
+            GetSession(sessionID);
+            var records = PutDown(colli, locationDestID, locationDestName, warehouseTransportID);
+            lstOrder = records.Select(r => r.Item.OrderNumber).Where(n => !string.IsNullOrEmpty(n)).Distinct().ToList();
+            lstPutDownLabels = new List<string>();
+            lorriliaException = null;
+            relationCompletedName = null;
+            return new List<string>();
+        }
+
+        List<WarehouseTransportRecord> PutDown(List<Collo> colli, int? locationDestID, string locationDestName, List<int> warehouseTransportIDs)
+        {
+            if (colli == null || colli.Count == 0)
+                throw new ServiceFault("No collo to put down.");
+            var location = GetLocation(locationDestID, locationDestName);
+            var records = (warehouseTransportIDs ?? new List<int>()).Select(GetTransport).ToList();
+            foreach (var record in records)
+                CheckDestination(record, location);
+            foreach (var c in colli)
+                MoveCollo(GetCollo(c.ID, null), location);
+            foreach (var record in records)
+                record.State = "Completed";
+            return records;
+        }
+   
+        /// <summary>
+        /// The order colli the sort transport still fills with this article, the first one's order
+        /// with its open quantity, and how many articles the transport still has to sort.
+        /// </summary>
+        public List<Collo> WarehouseSortingGetArticleDestination(string sessionID, int? colloID, string colloNumber, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, int? warehouseTransportID, decimal quantity, string variantCode1, string variantCode2, string variantCode3, string variantCode4, out Order order, out decimal? quantityNeeded, out int? remainingArticles)
+        {
+            GetSession(sessionID);
+            var needs = data.SortNeeds.Where(n => n.WarehouseTransportID == warehouseTransportID && n.Quantity > 0).ToList();
+            var forArticle = needs.Where(n => n.ArticleID == articleID).ToList();
+            if (forArticle.Count == 0)
+                throw new ServiceFault("Article " + articleNumber + " is not sorted by this transport.");
+            var first = forArticle[0];
+            order = data.Orders.Select(r => r.Item).FirstOrDefault(o => o.ID == first.OrderID);
+            quantityNeeded = first.Quantity;
+            remainingArticles = needs.Select(n => n.ArticleID).Distinct().Count();
+            return forArticle.Where(n => n.OrderID == first.OrderID).Select(n => GetCollo(n.ColloDestID, null)).ToList();
+        }
+
+        /// <summary>
+        /// Moves the quantity of the article from the source collo into the order's collo; true
+        /// (and the transport completed) once the transport has nothing left to sort.
+        /// </summary>
+        public bool WarehouseSortingScan(string sessionID, int? colloSrcID, string colloSrcNumber, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, string variantCode1, string variantCode2, string variantCode3, string variantCode4, decimal? quantity, int? orderID, int? colloDestID, string colloDestNumber, int? warehouseTransportID, string comment)
+        {
+            GetSession(sessionID);
+            var dest = GetCollo(colloDestID, colloDestNumber);
+            var need = data.SortNeeds.FirstOrDefault(n => n.WarehouseTransportID == warehouseTransportID && n.ArticleID == articleID && n.ColloDestID == dest.ID && n.Quantity > 0);
+            if (need == null)
+                throw new ServiceFault("Collo " + colloDestNumber + " does not take article " + articleNumber + ".");
+            if (quantity > need.Quantity)
+                throw new ServiceFault("Only " + need.Quantity + " of article " + articleNumber + " go into collo " + colloDestNumber + ".");
+            MoveArticle(GetCollo(colloSrcID, colloSrcNumber), dest, articleID.Value, quantity.Value);
+            need.Quantity -= quantity.Value;
+
+            if (data.SortNeeds.Any(n => n.WarehouseTransportID == warehouseTransportID && n.Quantity > 0))
+                return false;
+            GetTransport(warehouseTransportID.Value).State = "Completed";
+            return true;
+        }
+
+        /// <summary>
+        /// Takes the quantity of the article out of one collo and adds it to the other's.
+        /// </summary>
+        static void MoveArticle(Collo src, Collo dest, int articleID, decimal quantity)
+        {
+            var from = (src.ColloArticleList ?? new List<ColloArticle>()).FirstOrDefault(a => a.Article != null && a.Article.ID == articleID);
+            if (from == null || (from.Quantity ?? 0) < quantity)
+                throw new ServiceFault("Collo " + src.ID + " holds less than " + quantity + " of this article.");
+            from.Quantity -= quantity;
+            if (from.Quantity == 0)
+                src.ColloArticleList.Remove(from);
+            if (dest.ColloArticleList == null)
+                dest.ColloArticleList = new List<ColloArticle>();
+            var to = dest.ColloArticleList.FirstOrDefault(a => a.Article != null && a.Article.ID == articleID && a.Charge == from.Charge && a.SerialNumber == from.SerialNumber);
+            if (to != null)
+                to.Quantity += quantity;
+            else
+                dest.ColloArticleList.Add(new ColloArticle { ID = dest.ID * 10 + dest.ColloArticleList.Count + 1, Article = from.Article, Charge = from.Charge, SerialNumber = from.SerialNumber, Quantity = quantity });
+        }
+    }
+}

@@ -1,0 +1,134 @@
+using System.Linq;
+using Core.Resource;
+using Core.ViewModel.DataService;
+using Core.ViewModel.Warehousing;
+using Xunit;
+
+namespace Mobile.Tests.Warehousing
+{
+    /// <summary>
+    /// The transport assignment and the collo transports it dispatches to, as their forms drive
+    /// the view models, against the stand-in's transports.
+    /// </summary>
+    [Collection("ViewModel")]
+    public class TransportColloTests : TransportFixture
+    {
+        [Fact]
+        public void AssignmentHandsOutTheOpenTransportsByPriorityAndByCollo()
+        {
+            var first = Assign(null, "");
+            Assert.Equal(101, first.ID);
+            Assert.Equal("Started", State(101));
+
+            Assert.Equal(103, Assign(WarehouseTransportType.RelocateCollo, "340123450000000031").ID);
+
+            Assert.Null(Assign(null, "999"));
+            Assert.Contains("No open warehouse transport for collo 999.", errors);
+        }
+
+        [Fact]
+        public void AddToStockColloChecksTheColloAndItsDestination()
+        {
+            var vm = Watch(new VMWarehouseTransportAddToStockCollo { WarehouseTransport = Assign(WarehouseTransportType.AddToStockCollo, "") });
+            bool done = false;
+            vm.ColloStockMovementCompleted += (s, e) => done = true;
+
+            vm.ColloNumber = "340123450000000017";
+            vm.DecodeInput("collo");
+            Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
+            Assert.False(vm.DestLocationEnabled);
+
+            vm.ColloNumber = "340123450000000024";
+            vm.DecodeInput("collo");
+            Assert.True(vm.DestLocationEnabled);
+
+            vm.LocationNumber = "B-01-01";
+            vm.DecodeInput("destination");
+            Assert.False(done);
+            Assert.Contains("Wrong location B-01-01: the transport goes to A-01-02.", errors);
+
+            vm.LocationNumber = "A-01-02";
+            vm.DecodeInput("destination");
+            Assert.True(done);
+            Assert.Equal(702, Collo(9002).Location.ID);
+            Assert.Equal("Completed", State(101));
+        }
+
+        [Fact]
+        public void RelocateColloMovesTheColloToItsDestination()
+        {
+            var vm = Watch(new VMWarehouseTransportRelocateCollo { WarehouseTransport = Assign(WarehouseTransportType.RelocateCollo, "") });
+            Assert.Equal(102, vm.WarehouseTransport.ID);
+            vm.ColloNumber = "340123450000000017";
+            vm.DecodeInput("collo");
+            vm.LocationNumber = "B-01-01";
+            vm.DecodeInput("destination");
+            Assert.Equal(703, Collo(9001).Location.ID);
+            Assert.Equal("Completed", State(102));
+        }
+
+        [Fact]
+        public void RelocateColloTestPicksEachTransportsColloAndPutsThemDownTogether()
+        {
+            var vm = Watch(new VMWarehouseTransportRelocateColloTest());
+            vm.Init(Assign(WarehouseTransportType.RelocateCollo, ""), "L", null);
+            Assert.False(vm.LookupCollo("340123450000000031"));
+            Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
+            Assert.True(vm.LookupCollo("340123450000000017"));
+            Assert.Null(Collo(9001).Location);
+
+            Assert.True(vm.WarehouseTransportGetNext(true));
+            Assert.Equal(103, vm.WarehouseTransport.ID);
+            Assert.True(vm.LookupCollo("340123450000000031"));
+            Assert.False(vm.WarehouseTransportGetNext(true));
+            Assert.True(vm.IsLastTransport);
+
+            Assert.True(vm.LookupLocation("B-01-01"));
+            Assert.True(vm.ColloRelocate());
+            Assert.Equal(703, Collo(9001).Location.ID);
+            Assert.Equal(703, Collo(9003).Location.ID);
+            Assert.Equal("Completed", State(103));
+        }
+
+        [Fact]
+        public void RelocateQAColloGoesToTheLocationOrIntoTheDestinationCollo()
+        {
+            var vm = Watch(new VMWarehouseTransportRelocateQACollo { WarehouseTransport = Assign(WarehouseTransportType.RelocateQACollo, "") });
+            vm.ColloNumber = "340123450000000048";
+            vm.LookupColloSrc();
+            vm.DestNumber = "QA-01";
+            vm.LookupDest();
+            Assert.Equal(704, Collo(9004).Location.ID);
+
+            vm.WarehouseTransport = Assign(WarehouseTransportType.RelocateQACollo, "");
+            Assert.True(vm.IsWTColloDestVisible);
+            vm.ColloNumber = "340123450000000055";
+            vm.DestNumber = "340123450000000048";
+            Assert.False(vm.WarehouseTransportRelocate());
+            Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
+            vm.DestNumber = "340123450000000031";
+            Assert.True(vm.WarehouseTransportRelocate());
+            Assert.Equal(new decimal?[] { 6m, 2m }, Collo(9003).ColloArticleList.Select(a => a.Quantity).ToArray());
+            Assert.Equal("Completed", State(105));
+        }
+
+        [Fact]
+        public void RemoveFromStockColloPutsThePickedColliOnTheShippingLocation()
+        {
+            var vm = Watch(new VMWarehouseTransportRemoveFromStockCollo());
+            vm.Init(Assign(WarehouseTransportType.RemoveFromStockCollo, ""), "L", null, null, null);
+            Assert.True(vm.LookupCollo("340123450000000062"));
+            Assert.True(vm.WarehouseTransportGetNext(true));
+            Assert.True(vm.LookupCollo("340123450000000079"));
+
+            Assert.True(vm.LookupLocation("A-01-01"));
+            Assert.False(vm.ColloRemoveFromStock());
+            Assert.Contains("Wrong location A-01-01: the transport goes to SHIP-01.", errors);
+
+            Assert.True(vm.LookupLocation("SHIP-01"));
+            Assert.True(vm.ColloRemoveFromStock());
+            Assert.Equal(new[] { "ORD-1001", "ORD-1002" }, vm.ListOrderCompleted);
+            Assert.Equal(705, Collo(9007).Location.ID);
+        }
+    }
+}
