@@ -20,7 +20,7 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(101, first.ID);
             Assert.Equal("Started", State(101));
 
-            Assert.Equal(103, Assign(WarehouseTransportType.RelocateCollo, "340123450000000031").ID);
+            Assert.Equal(103, Assign(WarehouseTransportType.RelocateCollo, "340123450000000103").ID);
 
             Assert.Null(Assign(null, "999"));
             Assert.Contains("No open warehouse transport for collo 999.", errors);
@@ -72,21 +72,21 @@ namespace Mobile.Tests.Warehousing
         {
             var vm = Watch(new VMWarehouseTransportRelocateColloTest());
             vm.Init(Assign(WarehouseTransportType.RelocateCollo, ""), "L", null);
-            Assert.False(vm.LookupCollo("340123450000000031"));
+            Assert.False(vm.LookupCollo("340123450000000103"));
             Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
             Assert.True(vm.LookupCollo("340123450000000017"));
             Assert.Null(Collo(9001).Location);
 
             Assert.True(vm.WarehouseTransportGetNext(true));
             Assert.Equal(103, vm.WarehouseTransport.ID);
-            Assert.True(vm.LookupCollo("340123450000000031"));
+            Assert.True(vm.LookupCollo("340123450000000103"));
             Assert.False(vm.WarehouseTransportGetNext(true));
             Assert.True(vm.IsLastTransport);
 
             Assert.True(vm.LookupLocation("B-01-01"));
             Assert.True(vm.ColloRelocate());
             Assert.Equal(703, Collo(9001).Location.ID);
-            Assert.Equal(703, Collo(9003).Location.ID);
+            Assert.Equal(703, Collo(9103).Location.ID);
             Assert.Equal("Completed", State(103));
         }
 
@@ -94,21 +94,21 @@ namespace Mobile.Tests.Warehousing
         public void RelocateQAColloGoesToTheLocationOrIntoTheDestinationCollo()
         {
             var vm = Watch(new VMWarehouseTransportRelocateQACollo { WarehouseTransport = Assign(WarehouseTransportType.RelocateQACollo, "") });
-            vm.ColloNumber = "340123450000000048";
+            vm.ColloNumber = "340123450000000104";
             vm.LookupColloSrc();
             vm.DestNumber = "QA-01";
             vm.LookupDest();
-            Assert.Equal(704, Collo(9004).Location.ID);
+            Assert.Equal(704, Collo(9104).Location.ID);
 
             vm.WarehouseTransport = Assign(WarehouseTransportType.RelocateQACollo, "");
             Assert.True(vm.IsWTColloDestVisible);
-            vm.ColloNumber = "340123450000000055";
-            vm.DestNumber = "340123450000000048";
+            vm.ColloNumber = "340123450000000105";
+            vm.DestNumber = "340123450000000104";
             Assert.False(vm.WarehouseTransportRelocate());
             Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
-            vm.DestNumber = "340123450000000031";
+            vm.DestNumber = "340123450000000103";
             Assert.True(vm.WarehouseTransportRelocate());
-            Assert.Equal(new decimal?[] { 6m, 2m }, Collo(9003).ColloArticleList.Select(a => a.Quantity).ToArray());
+            Assert.Equal(new decimal?[] { 6m, 2m }, Collo(9103).ColloArticleList.Select(a => a.Quantity).ToArray());
             Assert.Equal("Completed", State(105));
         }
 
@@ -117,9 +117,9 @@ namespace Mobile.Tests.Warehousing
         {
             var vm = Watch(new VMWarehouseTransportRemoveFromStockCollo());
             vm.Init(Assign(WarehouseTransportType.RemoveFromStockCollo, ""), "L", null, null, null);
-            Assert.True(vm.LookupCollo("340123450000000062"));
+            Assert.True(vm.LookupCollo("340123450000000106"));
             Assert.True(vm.WarehouseTransportGetNext(true));
-            Assert.True(vm.LookupCollo("340123450000000079"));
+            Assert.True(vm.LookupCollo("340123450000000107"));
 
             Assert.True(vm.LookupLocation("A-01-01"));
             Assert.False(vm.ColloRemoveFromStock());
@@ -128,7 +128,7 @@ namespace Mobile.Tests.Warehousing
             Assert.True(vm.LookupLocation("SHIP-01"));
             Assert.True(vm.ColloRemoveFromStock());
             Assert.Equal(new[] { "ORD-1001", "ORD-1002" }, vm.ListOrderCompleted);
-            Assert.Equal(705, Collo(9007).Location.ID);
+            Assert.Equal(705, Collo(9107).Location.ID);
         }
     }
 }
