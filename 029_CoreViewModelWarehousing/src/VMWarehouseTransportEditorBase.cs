@@ -74,42 +74,48 @@ namespace Core.ViewModel.Warehousing
 
         public string WTPriority
         {
-            get
-            {
-                if (WarehouseTransport == null)
-                    return "";
-
-                string priority;
-                // Same thresholds as the add-to-stock screen: highest first, a null priority is very low.
-                if (WarehouseTransport.Priority > 999)
-                    priority = string.Format("{0} ({1})", Common.Field_VeryHigh, WarehouseTransport.Priority);
-                else if (WarehouseTransport.Priority > 699)
-                    priority = string.Format("{0} ({1})", Common.Field_High, WarehouseTransport.Priority);
-                else if (WarehouseTransport.Priority > 499)
-                    priority = string.Format("{0} ({1})", Common.Field_Medium, WarehouseTransport.Priority);
-                else if (WarehouseTransport.Priority > 299)
-                    priority = string.Format("{0} ({1})", Common.Field_Low, WarehouseTransport.Priority);
-                else
-                    priority = string.Format("{0} ({1})", Common.Field_VeryLow, WarehouseTransport.Priority);
-
-                return string.Format("{0}: {1}", Common.Field_Priority, priority);
-            }
+            get { return PriorityText(WarehouseTransport); }
         }
 
         public Color TextForeColor
         {
-            get
-            {
-                if (WarehouseTransport == null)
-                    return Color.FromArgb(220, 220, 220);
-                if (WarehouseTransport.Priority > 999)
-                    return Color.FromArgb(220, 40, 40);
-                if (WarehouseTransport.Priority > 699)
-                    return Color.FromArgb(220, 130, 40);
-                if (WarehouseTransport.Priority > 499)
-                    return Color.FromArgb(220, 220, 40);
-                return Color.FromArgb(40, 220, 40);
-            }
+            get { return PriorityColor(WarehouseTransport); }
+        }
+
+        /// <summary>
+        /// Same thresholds as the add-to-stock screen: highest first, a null priority is very low.
+        /// </summary>
+        internal static string PriorityText(WarehouseTransport transport)
+        {
+            if (transport == null)
+                return "";
+
+            string priority;
+            if (transport.Priority > 999)
+                priority = string.Format("{0} ({1})", Common.Field_VeryHigh, transport.Priority);
+            else if (transport.Priority > 699)
+                priority = string.Format("{0} ({1})", Common.Field_High, transport.Priority);
+            else if (transport.Priority > 499)
+                priority = string.Format("{0} ({1})", Common.Field_Medium, transport.Priority);
+            else if (transport.Priority > 299)
+                priority = string.Format("{0} ({1})", Common.Field_Low, transport.Priority);
+            else
+                priority = string.Format("{0} ({1})", Common.Field_VeryLow, transport.Priority);
+
+            return string.Format("{0}: {1}", Common.Field_Priority, priority);
+        }
+
+        internal static Color PriorityColor(WarehouseTransport transport)
+        {
+            if (transport == null)
+                return Color.FromArgb(220, 220, 220);
+            if (transport.Priority > 999)
+                return Color.FromArgb(220, 40, 40);
+            if (transport.Priority > 699)
+                return Color.FromArgb(220, 130, 40);
+            if (transport.Priority > 499)
+                return Color.FromArgb(220, 220, 40);
+            return Color.FromArgb(40, 220, 40);
         }
 
         public bool HasInstructions
@@ -388,19 +394,19 @@ namespace Core.ViewModel.Warehousing
         /// <summary>
         /// Whether the collo carries this number (its display number or one of its codes).
         /// </summary>
-        protected static bool HasNumber(Collo collo, string number)
+        internal static bool HasNumber(Collo collo, string number)
         {
             return collo != null && !string.IsNullOrEmpty(number)
                 && (collo.DisplayNumber == number || (collo.ColloCodeList != null && collo.ColloCodeList.Any(x => x.Code == number)));
         }
 
-        protected static void Print(List<string> labels)
+        internal static void Print(List<string> labels)
         {
             if (labels != null && labels.Count > 0)
                 PrinterManager.PrintLabels(labels);
         }
 
-        protected static int? PrinterID
+        internal static int? PrinterID
         {
             get
             {

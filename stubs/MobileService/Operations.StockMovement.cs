@@ -32,6 +32,8 @@ namespace MobileService
         /// <summary>
         /// Moves the quantity of the article from the source collo into the destination collo, or
         /// into a new collo on the destination location; the destination collo's ID comes back.
+        /// With a transport, the article and the destination must be the transport's, and the
+        /// transport is completed.
         /// </summary>
         public int WarehouseColloArticleRelocate(string sessionID, int? colloSrcID, string colloSrcNumber, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, int? colloArticleSrcID, int? accountingRecordSubTypeID, int? warehouseLocationDestID, string warehouseLocationDestName, int? colloDestID, string colloDestNumber, string packageTypeID, int qtyPackageType, decimal? weight, decimal? volume, decimal? length, decimal? width, decimal? height, decimal quantity, string variantCode1, string variantCode2, string variantCode3, string variantCode4, string comment, int? warehouseTransportID, int? printerID, out List<string> labelList, out int? inventoryWarehouseTransportID, out Location locationSrc, out bool sourceCllStillExists)
         {
@@ -51,8 +53,18 @@ namespace MobileService
                 throw new ServiceFault("No destination.");
             if (dest.ID == src.ID)
                 throw new ServiceFault("Source and destination are the same collo.");
+            var record = warehouseTransportID.HasValue ? GetTransport(warehouseTransportID.Value) : null;
+            if (record != null)
+            {
+                if (record.Item.ArticleID.HasValue && record.Item.ArticleID != articleID)
+                    throw new ServiceFault("Article " + articleNumber + " is not the article of warehouse transport " + record.Item.ID + ".");
+                if (dest.Location != null)
+                    CheckDestination(record, dest.Location);
+            }
 
             MoveArticle(src, dest, articleID.Value, quantity);
+            if (record != null)
+                record.State = "Completed";
             locationSrc = src.Location;
             sourceCllStillExists = src.ColloArticleList.Count > 0;
             labelList = new List<string>();

@@ -130,5 +130,33 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(new[] { "ORD-1001", "ORD-1002" }, vm.ListOrderCompleted);
             Assert.Equal(705, Collo(9107).Location.ID);
         }
+   
+        [Fact]
+        public void RelocateArticleMovesTheTransportsArticleIntoTheDestinationCollo()
+        {
+            var vm = Watch(new VMWarehouseTransportRelocateArticle { WarehouseTransport = Assign(WarehouseTransportType.RelocateArticle, "") });
+            Assert.Equal(109, vm.WarehouseTransport.ID);
+            vm.LookupCollo("340123450000000113");
+            Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
+            vm.LookupCollo("340123450000000111");
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle();
+            Assert.Equal(SystemMessage.Message_DifferentArticle, vm.StatusText);
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle();
+            Assert.Equal(4, vm.Quantity);
+
+            // The carrier collo stands elsewhere than the transport's destination.
+            vm.LookupCollo("340123450000000112");
+            Assert.False(vm.ArticleStockMovement());
+            Assert.Contains("Wrong location A-02-01: the transport goes to B-01-01.", errors);
+            vm.LookupCollo("340123450000000113");
+            Assert.True(vm.ArticleStockMovement());
+            Assert.Equal(4, Collo(9113).ColloArticleList.Single().Quantity);
+            Assert.Equal("Completed", State(109));
+
+            vm = Watch(new VMWarehouseTransportRelocateArticle { WarehouseTransport = Assign(WarehouseTransportType.RelocateArticle, "") });
+            Assert.Equal(110, vm.WarehouseTransport.ID);
+        }
     }
 }
