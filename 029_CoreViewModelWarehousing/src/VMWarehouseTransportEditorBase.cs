@@ -13,7 +13,7 @@ namespace Core.ViewModel.Warehousing
     /// instruction flag, the direction and previous transport it was opened with, fetching the next
     /// transport, completing and cancelling it, and reprinting the labels the last step returned.
     /// </summary>
-    public abstract class VMWarehouseTransportEditorBase : VMEditorBase
+    public abstract class VMWarehouseTransportEditorBase : Base.VMWarehouseBase
     {
         public event EventHandler<EventArgs> WarehouseTransportGetNextCompleted;
         public event _InfoForTransportSwitch InfoForTransportSwitch;
@@ -57,6 +57,11 @@ namespace Core.ViewModel.Warehousing
         }
 
         public string Direction { get; set; }
+
+        /// <summary>
+        /// The next transport only of orders already picked from.
+        /// </summary>
+        public bool GetPickedOrdersOnly { get; set; }
         public int? RelationID { get; set; }
         public string LocationDestNr { get; set; }
 
@@ -185,7 +190,7 @@ namespace Core.ViewModel.Warehousing
                     null, null, null, null, null, null, null, null, null, null, null, null, null, null,
                     current != null ? current.PicklistID : null, null, null,
                     current != null ? (int?)current.LocationDestID : null, null, current != null ? current.ParentID : null,
-                    current != null && current.ID > 0 ? (int?)current.ID : null, false, RelationID, LocationDestNr, out previous);
+                    current != null && current.ID > 0 ? (int?)current.ID : null, GetPickedOrdersOnly, RelationID, LocationDestNr, out previous);
 
                 LastWarehouseTransport = current;
                 if (previous != null)

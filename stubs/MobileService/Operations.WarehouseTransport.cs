@@ -294,5 +294,49 @@ namespace MobileService
             else
                 dest.ColloArticleList.Add(new ColloArticle { ID = dest.ID * 10 + dest.ColloArticleList.Count + 1, Article = from.Article, Charge = from.Charge, SerialNumber = from.SerialNumber, Quantity = quantity });
         }
+   
+        /// <summary>
+        /// Picks the quantity of the transport's article from its source collo into the pick collo
+        /// (made with the scanned number when there is none); the transport is then picked, and
+        /// put down later with its pick collo.
+        /// </summary>
+        public Collo WarehouseGoodsPick(string sessionID, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, DateTime? fifoDate, decimal? quantity, string variantCode1, string variantCode2, string variantCode3, string variantCode4, int? locationSrcID, string locationSrcName, int? locationDestID, string locationDestName, int? colloSrcID, string colloSrcNumber, int? colloDestID, string colloDestNumber, int? warehouseTransportID, int? numberOfColliToPack, string packageTypeID, int? qtyPackageType, string packageTypeSerialNumber, decimal? netWeight, decimal? weight, decimal? volume, decimal? length, decimal? width, decimal? height, decimal? loadingMetre, string comment, int? transportUnitTypeID, int? printerID, out List<string> lstOrder, out int? inventoryWarehouseTransportID, out Location locationSrc, out List<string> transportLabels, out List<string> pickingLabels)
+        {
+            var session = GetSession(sessionID);
+            var record = GetTransport(warehouseTransportID ?? 0);
+            var transport = record.Item;
+            var src = GetCollo(colloSrcID, colloSrcNumber);
+            if (transport.ColloSrc != null && transport.ColloSrc.ID != src.ID)
+                throw new ServiceFault("Collo " + colloSrcNumber + " is not the source of warehouse transport " + transport.ID + ".");
+            if (transport.ArticleID.HasValue && transport.ArticleID != articleID)
+                throw new ServiceFault("Article " + articleNumber + " is not the article of warehouse transport " + transport.ID + ".");
+            var open = (transport.QuantityToPick ?? 0) - (transport.QuantityPicked ?? 0);
+            if (quantity > open + (transport.UpperDeviationQuantity ?? 0))
+                throw new ServiceFault("Only " + open + " are to be picked.");
+
+            Collo dest;
+            if (colloDestID > 0 || !string.IsNullOrEmpty(colloDestNumber))
+                dest = FindCollo(colloDestID, colloDestNumber) ?? NewCollo(session, colloDestNumber);
+            else
+            {
+                dest = NewCollo(session, null);
+                dest.PackageTypeID = packageTypeID;
+                dest.QtyPackageType = qtyPackageType;
+                dest.Weight = weight;
+            }
+            if (dest.ID == src.ID)
+                throw new ServiceFault("Source and destination are the same collo.");
+            MoveArticle(src, dest, articleID.Value, quantity.Value);
+            dest.Location = null;
+            transport.QuantityPicked = (transport.QuantityPicked ?? 0) + quantity;
+            record.State = "Picked";
+
+            lstOrder = string.IsNullOrEmpty(transport.OrderNumber) ? new List<string>() : new List<string> { transport.OrderNumber };
+            inventoryWarehouseTransportID = null;
+            locationSrc = src.Location;
+            transportLabels = new List<string>();
+            pickingLabels = new List<string>();
+            return dest;
+        }
     }
 }

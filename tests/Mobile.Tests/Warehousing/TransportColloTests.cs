@@ -158,5 +158,39 @@ namespace Mobile.Tests.Warehousing
             vm = Watch(new VMWarehouseTransportRelocateArticle { WarehouseTransport = Assign(WarehouseTransportType.RelocateArticle, "") });
             Assert.Equal(110, vm.WarehouseTransport.ID);
         }
+   
+        [Fact]
+        public void RemoveFromStockArticlePicksEachTransportIntoThePickColloAndPutsItDown()
+        {
+            var vm = Watch(new VMWarehouseTransportRemoveFromStockArticle());
+            vm.Init(Assign(WarehouseTransportType.RemoveFromStockArticle, ""), "L", null, null, null);
+            Assert.Equal(111, vm.WarehouseTransport.ID);
+            vm.LookupCollo("340123450000000017", "SourceCollo");
+            Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
+            vm.LookupCollo("340123450000000031", "SourceCollo");
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle();
+            vm.LookupCollo("340000000000009900", "DestinationCollo");
+            vm.Quantity = 5;
+            Assert.False(vm.ArticleRemoveFromStock());
+            Assert.Contains("Only 3 are to be picked.", errors);
+            vm.Quantity = 3;
+            Assert.True(vm.ArticleRemoveFromStock());
+
+            Assert.Equal(112, vm.WarehouseTransport.ID);
+            vm.LookupCollo("340123450000000017", "SourceCollo");
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle();
+            Assert.True(vm.ArticleRemoveFromStock());
+            Assert.True(vm.IsLastTransport);
+
+            Assert.True(vm.LookupLocation("SHIP-01"));
+            Assert.True(vm.WarehouseTransportPutDownPickCollo());
+            Assert.Equal(new[] { "ORD-1001", "ORD-1002" }, vm.ListOrderCompleted);
+            var pick = data.Colli.Single(c => c.Item.ColloCodeList[0].Code == "340000000000009900").Item;
+            Assert.Equal(705, pick.Location.ID);
+            Assert.Equal(new decimal?[] { 3, 5 }, pick.ColloArticleList.Select(a => a.Quantity).ToArray());
+            Assert.Equal("Completed", State(112));
+        }
     }
 }
