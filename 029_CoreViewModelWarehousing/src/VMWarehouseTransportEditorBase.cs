@@ -291,7 +291,27 @@ namespace Core.ViewModel.Warehousing
             WarehouseTransport = wt;
         }
 
+        /// <summary>
+        /// A collo to put down without a weight gets its package type's minimum gross weight, the
+        /// start value of the shipping information form.
+        /// </summary>
         public void SetColloWeight()
+        {
+            var packageTypes = DataCacheManager.Current != null ? DataCacheManager.Current.PackageTypeList : null;
+            if (packageTypes == null)
+                return;
+            foreach (var collo in Colli.Where(c => !c.Weight.HasValue))
+            {
+                var packageType = packageTypes.FirstOrDefault(p => p.ID == collo.PackageTypeID);
+                if (packageType != null)
+                    collo.Weight = packageType.MinGrossWeight;
+            }
+        }
+
+        /// <summary>
+        /// Before a put-down the form may ask for the colli's shipping information.
+        /// </summary>
+        protected void RaiseShowShippingInformationForm()
         {
             if (ShowShippingInformationForm != null)
                 ShowShippingInformationForm(this, EventArgs.Empty);

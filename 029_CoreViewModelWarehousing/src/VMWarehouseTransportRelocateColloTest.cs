@@ -37,6 +37,7 @@ namespace Core.ViewModel.Warehousing
                 StatusText = SystemMessage.Message_SelectDestLocation;
                 return false;
             }
+            RaiseShowShippingInformationForm();
             try
             {
                 IsProcessing = true;

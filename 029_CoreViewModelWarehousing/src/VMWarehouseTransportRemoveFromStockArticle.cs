@@ -308,8 +308,7 @@ namespace Core.ViewModel.Warehousing
                 return false;
             }
             CancelPutDown = false;
-            if (Configuration.IsClientConfigSet(ClientConfigNames.WarehouseTransportColloDefaultPackageType))
-                SetColloWeight();
+            RaiseShowShippingInformationForm();
             if (CancelPutDown)
                 return false;
             try

@@ -192,5 +192,39 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(new decimal?[] { 3, 5 }, pick.ColloArticleList.Select(a => a.Quantity).ToArray());
             Assert.Equal("Completed", State(112));
         }
+   
+        [Fact]
+        public void RemoveFromStockArticleTestStepsThroughOneInputPerTransport()
+        {
+            var vm = Watch(new VMWarehouseTransportRemoveFromStockArticleTest());
+            vm.Init(Assign(WarehouseTransportType.RemoveFromStockArticle, ""), "L", null);
+            bool putDown = false;
+            vm.PutDownPickColloCompleted += (s, e) => putDown = true;
+            vm.ActualState = VMWarehouseTransportRemoveFromStockArticleTest.Status.Initial;
+
+            vm.AssignInput("B-01-01");
+            Assert.Equal(SystemMessage.Message_WrongLocationScanned, vm.StatusText);
+            foreach (var input in new[] { "A-01-02", "340123450000000031", "FILM500" })
+                vm.AssignInput(input);
+            Assert.Equal(SystemMessage.Message_DifferentArticle, vm.StatusText);
+            vm.AssignInput("4001234567906");
+            vm.AssignInput("4");
+            Assert.Equal(SystemMessage.Message_QuantityToPickIsTooHigh, vm.StatusText);
+            vm.AssignInput("3");
+            Assert.Equal(VMWarehouseTransportRemoveFromStockArticleTest.Status.DestinationCollo, vm.ActualState);
+            vm.AssignInput("340000000000009901");
+            Assert.Equal(112, vm.WarehouseTransport.ID);
+            Assert.Equal(VMWarehouseTransportRemoveFromStockArticleTest.Status.Initial, vm.ActualState);
+
+            // An empty destination keeps the pick collo of the transport before.
+            foreach (var input in new[] { "A-01-01", "340123450000000017", "FILM500", "5", "" })
+                vm.AssignInput(input);
+            Assert.True(putDown);
+            Assert.False(vm.WarehouseTransportFound);
+            var pick = data.Colli.Single(c => c.Item.ColloCodeList[0].Code == "340000000000009901").Item;
+            Assert.Equal(705, pick.Location.ID);
+            Assert.Equal(new decimal?[] { 3, 5 }, pick.ColloArticleList.Select(a => a.Quantity).ToArray());
+            Assert.Equal("Completed", State(111));
+        }
     }
 }
