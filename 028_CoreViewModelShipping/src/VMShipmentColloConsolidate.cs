@@ -108,7 +108,7 @@ namespace Core.ViewModel.Shipping
                     }
 
                     // add Shipment
-                    if (_MasterCollo.ShipmentID != null)
+                    if (_MasterCollo.ShipmentID != 0)
                     {
                         // Adds to the backing field without going through ShipmentList, so the
                         // lazy build from ColloList does not run. A loaded master whose shipment
@@ -116,7 +116,7 @@ namespace Core.ViewModel.Shipping
                         // still goes to the first match by ID.
                         _ShipmentList.Add(new Shipment()
                         {
-                            ID = _MasterCollo.ShipmentID.Value,
+                            ID = _MasterCollo.ShipmentID,
                             Number = _MasterCollo.ShipmentNumber,
                             ColloList = new BindingList<Collo>()
                         }
@@ -201,7 +201,7 @@ namespace Core.ViewModel.Shipping
                     {
                         if (collo.ShipmentID == null)
                             continue;
-                        int id = collo.ShipmentID ?? 0;
+                        int id = collo.ShipmentID;
                         if (id > 0 && _ShipmentList.Count(sl => sl.ID == id) == 0)
                         {
                             _ShipmentList.Add(new Shipment()

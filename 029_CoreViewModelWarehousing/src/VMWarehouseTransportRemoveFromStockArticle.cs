@@ -171,7 +171,7 @@ namespace Core.ViewModel.Warehousing
             try
             {
                 IsProcessing = true;
-                var collo = DataServiceClient.ColloRetrieve(Session.Current.ID, null, colloNumber, false, false, false);
+                var collo = DataServiceClient.ColloRetrieve(Session.Current.ID, null, colloNumber, false, false, false) ?? new Collo();
                 collo.DisplayNumber = colloNumber;
                 if (collo.ID == ColloSrc.ID && collo.ID != 0)
                 {

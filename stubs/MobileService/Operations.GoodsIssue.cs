@@ -105,7 +105,7 @@ namespace MobileService
                 var article = data.Articles.FirstOrDefault(a => articleID.HasValue ? a.ID == articleID : a.Number == articleNumber);
                 if (article == null)
                     throw new ServiceFault("Article " + articleNumber + " not found.");
-                var stock = data.Colli.Select(r => r.Item).Where(c => c != dest && c.ColloArticleList != null)
+                var stock = data.Colli.Where(c => c != dest && c.ColloArticleList != null)
                     .SelectMany(c => c.ColloArticleList.Select(ca => new { Collo = c, Position = ca }))
                     .FirstOrDefault(s => s.Position.Article != null && s.Position.Article.ID == article.ID && (s.Position.Quantity ?? 0) >= quantity
                         && (charge == null || s.Position.Charge == charge));
@@ -150,7 +150,7 @@ namespace MobileService
             if (collo.ColloArticleList != null)
                 foreach (var position in collo.ColloArticleList.ToList())
                     NewCollo(GetSession(sessionID), null).ColloArticleList.Add(position);
-            data.Colli.RemoveAll(r => r.Item == collo);
+            data.Colli.Remove(collo);
         }
 
         /// <summary>
@@ -277,7 +277,7 @@ namespace MobileService
             if (position.Quantity == 0)
                 source.ColloArticleList.Remove(position);
             Pack(order, dest, new[] { new ColloArticle { Article = position.Article, Quantity = quantity, Charge = charge ?? position.Charge, SerialNumber = serialNumber, BestBeforeDate = bestBeforeDate, ExpirationDate = expirationDate } });
-            return dest;
+            return data.ToClient(dest);
         }
 
         /// <summary>
@@ -286,12 +286,11 @@ namespace MobileService
         public List<string> WarehousePickOnSightPutDown(string sessionID, int colloDestID, int? printerID)
         {
             GetSession(sessionID);
-            var record = data.Colli.FirstOrDefault(r => r.Item.ID == colloDestID);
-            if (record == null)
+            var collo = data.FindCollo(colloDestID);
+            if (collo == null)
                 throw new ServiceFault("Collo " + colloDestID + " not found.");
-            record.Item.Location = null;
-            record.STODateTime = DateTime.UtcNow;
-            return new List<string> { Zpl(ColloNumber(record.Item), new[] { ColloNumber(record.Item) }) };
+            collo.Location = null;
+            return new List<string> { Zpl(ColloNumber(collo), new[] { ColloNumber(collo) }) };
         }
     }
 }

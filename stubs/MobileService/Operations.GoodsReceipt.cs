@@ -18,35 +18,27 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The collo of this code, or null.
+        /// The collo of this ID, else of this number, or null.
         /// </summary>
-        Collo FindCollo(int? colloID, string colloNumber)
+        ShippingCollo FindCollo(int? colloID, string colloNumber)
         {
-            return data.Colli.Select(r => r.Item).FirstOrDefault(c => colloID.HasValue && colloID > 0
-                ? c.ID == colloID.Value
-                : colloNumber != null && c.ColloCodeList != null && c.ColloCodeList.Any(code => code.Code == colloNumber));
+            return colloID.HasValue && colloID > 0 ? data.FindCollo(colloID.Value) : data.FindCollo(colloNumber);
         }
 
         /// <summary>
-        /// A new collo of the session's client with this code (or the next free number).
+        /// A new collo with this number (or the next free number).
         /// </summary>
-        Collo NewCollo(Session session, string colloNumber)
+        ShippingCollo NewCollo(Session session, string colloNumber)
         {
-            var id = data.Colli.Select(r => r.Item.ID).DefaultIfEmpty(9000).Max() + 1;
-            var collo = new Collo
-            {
-                ID = id,
-                ColloCodeList = new List<ColloCode> { new ColloCode { Code = colloNumber ?? ("3400000000" + id.ToString("D8")), NumberTypeID = 1 } },
-                ColloArticleList = new List<ColloArticle>(),
-            };
-            collo.DisplayNumber = collo.ColloCodeList[0].Code;
-            data.Colli.Add(new ColloRecord { ClientID = session.Client != null ? session.Client.ID : 0, Item = collo });
+            var id = data.NextColloID();
+            var collo = new ShippingCollo { ID = id, Number = colloNumber ?? data.NextColloNumber(id), ColloArticleList = new List<ColloArticle>() };
+            data.Colli.Add(collo);
             return collo;
         }
 
         static string ColloNumber(Collo collo)
         {
-            return collo.ColloCodeList != null && collo.ColloCodeList.Count > 0 ? collo.ColloCodeList[0].Code : collo.ID.ToString();
+            return collo.DisplayNumber;
         }
 
         /// <summary>
@@ -71,7 +63,7 @@ namespace MobileService
             locationPickName = location != null ? location.Name : null;
             destinationZoneID = null;
             destinationZoneName = location != null ? location.AreaName : null;
-            var destination = location == null ? null : data.Colli.Select(r => r.Item).FirstOrDefault(c => c.Location != null && c.Location.ID == location.ID);
+            var destination = location == null ? null : data.Colli.FirstOrDefault(c => c.Location != null && c.Location.ID == location.ID);
             destinationColloID = destination != null ? destination.ID : (int?)null;
             destinationColloNumber = destination != null ? ColloNumber(destination) : null;
         }
@@ -109,7 +101,7 @@ namespace MobileService
             }
 
             var labels = new List<string>();
-            Collo collo = null;
+            ShippingCollo collo = null;
             for (var i = 0; i < colli; i++)
             {
                 collo = i == 0 ? FindCollo(null, transaction.ColloNumber) : null;
@@ -125,7 +117,7 @@ namespace MobileService
                     collo.ColloArticleList = new List<ColloArticle>();
                 collo.ColloArticleList.Add(new ColloArticle
                 {
-                    ID = data.Colli.SelectMany(r => r.Item.ColloArticleList ?? new List<ColloArticle>()).Select(ca => ca.ID).DefaultIfEmpty(0).Max() + 1,
+                    ID = data.Colli.SelectMany(c => c.ColloArticleList ?? new List<ColloArticle>()).Select(ca => ca.ID).DefaultIfEmpty(0).Max() + 1,
                     Article = article,
                     Quantity = transaction.QtySystemUnitInCollo,
                     Charge = transaction.Charge,
@@ -152,7 +144,7 @@ namespace MobileService
 
             quantityToCheck = null;
             message = null;
-            colloForRelocation = collo;
+            colloForRelocation = collo == null ? null : data.ToClient(collo);
             return labels;
         }
 
@@ -167,6 +159,65 @@ namespace MobileService
                 throw new ServiceFault("The status is missing.");
             avisoStatus.SysDateCreated = DateTime.UtcNow;
             data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(avisoID, avisoStatus));
+        }
+        /// <summary>
+        /// The avisos whose number or delivery note number is the search string.
+        /// </summary>
+        public List<Aviso> AvisoLookup(string sessionID, string searchString, out int? colloID, out string colloNumber)
+        {
+            GetSession(sessionID);
+            colloID = null;
+            colloNumber = null;
+            return data.Avisos.Where(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase)
+                || string.Equals(a.DeliveryNoteNumber, searchString, StringComparison.OrdinalIgnoreCase)).ToList();
+        }
+
+        /// <summary>
+        /// Starts the goods receipt of the aviso ("GRS") and returns it with its positions.
+        /// </summary>
+        public Aviso StartGoodsReceipt(string sessionID, Aviso avisoSelected)
+        {
+            GetSession(sessionID);
+            var aviso = GetAviso(avisoSelected == null ? 0 : avisoSelected.ID);
+            data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(aviso.ID, new AvisoStatus { StatusID = "GRS", StatusDate = DateTime.UtcNow, SysDateCreated = DateTime.UtcNow }));
+            return aviso;
+        }
+
+        /// <summary>
+        /// The positions of the aviso for the article; with aviso 0 the open positions of every
+        /// aviso (the receipt without aviso picks one of them).
+        /// </summary>
+        public List<AvisoPos> AvisoPosGetListForArticle(string sessionID, int avisoID, ColloArticle colloArticle)
+        {
+            GetSession(sessionID);
+            var articleID = colloArticle != null && colloArticle.Article != null ? colloArticle.Article.ID : 0;
+            if (avisoID == 0)
+                return data.Avisos.SelectMany(a => a.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID && p.QuantityDelivered < p.QuantityAnnounced).ToList();
+            var aviso = GetAviso(avisoID);
+            return (aviso.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID).ToList();
+        }
+
+        /// <summary>
+        /// The receipt of WarehouseGoodsReceipt; an aviso with nothing left open is finished ("GRC").
+        /// </summary>
+        public List<string> WarehouseGoodsReceiptAndComplete(string sessionID, GoodsReceiptTransaction transaction, int printerID, int numberOfLabels, ref int unannouncedArticleWarningReceived, out decimal? quantityToCheck, out string message)
+        {
+            Collo collo;
+            var labels = WarehouseGoodsReceipt(sessionID, transaction, printerID, numberOfLabels, ref unannouncedArticleWarningReceived, out quantityToCheck, out message, out collo);
+            var aviso = GetAviso(transaction.AvisoID ?? 0);
+            if ((aviso.AvisoPosList ?? new List<AvisoPos>()).All(p => p.QuantityDelivered >= p.QuantityAnnounced))
+                data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(aviso.ID, new AvisoStatus { StatusID = "GRC", StatusDate = DateTime.UtcNow, SysDateCreated = DateTime.UtcNow }));
+            return labels;
+        }
+
+        /// <summary>
+        /// True while positions of the aviso are still open; no dynamic colli are kept here.
+        /// </summary>
+        public bool CheckGRCValid(string sessionID, int avisoID, out List<string> openDynamicColli)
+        {
+            GetSession(sessionID);
+            openDynamicColli = new List<string>();
+            return (GetAviso(avisoID).AvisoPosList ?? new List<AvisoPos>()).Any(p => p.QuantityDelivered < p.QuantityAnnounced);
         }
     }
 }

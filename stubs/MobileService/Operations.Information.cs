@@ -1,5 +1,7 @@
 // Stands in for the data server of the Core programs: the lookups of the information screens
-// (collo, article with its label, order, location, free location, shipment).
+// (colli on a location, article label, order, location lock, free locations); the collo, article,
+// location and shipment look-ups they share are in Operations.Collo.cs and
+// Operations.ShippingGoodsReceipt.cs.
 namespace MobileService
 {
     using System;
@@ -13,54 +15,12 @@ namespace MobileService
     public partial class Operations
     {
         /// <summary>
-        /// The articles of this ID, or whose number or one of whose codes is articleNumber.
-        /// </summary>
-        public List<Article> ArticleLookup(string sessionID, int? articleID, string articleNumber, string context, string contextValue)
-        {
-            GetSession(sessionID);
-            return data.Articles.Where(a => articleID > 0
-                    ? a.ID == articleID.Value
-                    : a.Number == articleNumber || (a.ArticleCodeList != null && a.ArticleCodeList.Any(c => c.Code == articleNumber)))
-                .ToList();
-        }
-
-        /// <summary>
-        /// The collo of this ID, or one of whose codes is colloNumber. None found: an error when it
-        /// is required, else an empty collo (ID 0).
-        /// </summary>
-        public Collo ColloRetrieve(string sessionID, int? colloID, string colloNumber, bool checkResolveCollo, bool isRequired, bool loadStock)
-        {
-            GetSession(sessionID);
-            var collo = data.Colli.Select(r => r.Item).FirstOrDefault(c => colloID.HasValue
-                ? c.ID == colloID.Value
-                : c.ColloCodeList != null && c.ColloCodeList.Any(code => code.Code == colloNumber));
-            if (collo == null && isRequired)
-                throw new ServiceFault("Collo " + (colloID.HasValue ? colloID.ToString() : colloNumber) + " not found.");
-            return collo ?? new Collo();
-        }
-
-        /// <summary>
         /// The colli the filter selects (see Query), sorted and paged.
         /// </summary>
         public List<Collo> ColloQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
         {
             var session = GetSession(sessionID);
-            return Query.Select(data.Colli, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords).Select(r => r.Item).ToList();
-        }
-
-        /// <summary>
-        /// The location of this ID, or whose code or name is locationNumber; an error when it is
-        /// required and not there, else null.
-        /// </summary>
-        public Location LocationRetrieve(string sessionID, int? locationID, string locationNumber, bool isRequired, bool isInfoLoad)
-        {
-            GetSession(sessionID);
-            var location = data.Locations.FirstOrDefault(l => locationID.HasValue
-                ? l.ID == locationID.Value
-                : l.Code == locationNumber || l.Name == locationNumber);
-            if (location == null && isRequired)
-                throw new ServiceFault("Location " + (locationID.HasValue ? locationID.ToString() : locationNumber) + " not found.");
-            return location;
+            return Query.Select(data.Colli.Select(c => new ColloRecord { ClientID = session.Client.ID, Item = data.ToClient(c) }), filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords).Select(r => r.Item).ToList();
         }
 
         /// <summary>
@@ -82,15 +42,6 @@ namespace MobileService
         {
             var session = GetSession(sessionID);
             return Query.Select(data.Orders, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords).Select(r => r.Item).ToList();
-        }
-
-        /// <summary>
-        /// The shipment of this ID or number with its colli, or null.
-        /// </summary>
-        public Shipment ShipmentLoadDetails(string sessionID, int? shipmentID, string shipmentNumber)
-        {
-            GetSession(sessionID);
-            return data.Shipments.FirstOrDefault(s => shipmentID.HasValue ? s.ID == shipmentID.Value : s.Number == shipmentNumber);
         }
 
         /// <summary>

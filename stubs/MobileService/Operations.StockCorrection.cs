@@ -22,7 +22,7 @@ namespace MobileService
             if (quantity < 0)
                 throw new ServiceFault("The quantity must not be below 0.");
             var collo = colloArticleSrcID.HasValue
-                ? data.Colli.Select(r => r.Item).FirstOrDefault(c => c.ColloArticleList != null && c.ColloArticleList.Any(ca => ca.ID == colloArticleSrcID))
+                ? data.Colli.FirstOrDefault(c => c.ColloArticleList != null && c.ColloArticleList.Any(ca => ca.ID == colloArticleSrcID))
                 : FindCollo(colloID, colloNumber);
             if (collo == null)
                 throw new ServiceFault("Collo " + colloNumber + " not found.");
@@ -49,7 +49,7 @@ namespace MobileService
                     throw new ServiceFault("The quantity must be above 0.");
                 collo.ColloArticleList.Add(new ColloArticle
                 {
-                    ID = data.Colli.SelectMany(r => r.Item.ColloArticleList ?? new List<ColloArticle>()).Select(ca => ca.ID).DefaultIfEmpty(0).Max() + 1,
+                    ID = data.Colli.SelectMany(c => c.ColloArticleList ?? new List<ColloArticle>()).Select(ca => ca.ID).DefaultIfEmpty(0).Max() + 1,
                     Article = article,
                     Quantity = quantity,
                     Charge = charge,

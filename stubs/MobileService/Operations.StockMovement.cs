@@ -26,7 +26,7 @@ namespace MobileService
             created.Height = collo.Height;
             created.Weight = collo.Weight;
             created.Location = collo.Location;
-            return created;
+            return data.ToClient(created);
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace MobileService
             inventoryWarehouseTransportID = null;
             locationSrc = src.Location;
             pickingLabels = new List<string>();
-            return carrier;
+            return data.ToClient(carrier);
         }
 
         /// <summary>

@@ -47,12 +47,22 @@ namespace MobileService
 
         Collo GetCollo(int? colloID, string colloNumber)
         {
-            var collo = data.Colli.Select(r => r.Item).FirstOrDefault(c => colloID.HasValue && colloID > 0
-                ? c.ID == colloID.Value
-                : c.ColloCodeList != null && c.ColloCodeList.Any(code => code.Code == colloNumber));
+            var collo = colloID.HasValue && colloID > 0 ? data.FindCollo(colloID.Value) : data.FindCollo(colloNumber);
             if (collo == null)
                 throw new ServiceFault("Collo " + (colloID > 0 ? colloID.ToString() : colloNumber) + " not found.");
             return collo;
+        }
+
+        /// <summary>
+        /// The transport as handed out: its colli as the collo list holds them (with their numbers).
+        /// </summary>
+        WarehouseTransport Resolved(WarehouseTransport transport)
+        {
+            if (transport.ColloSrc != null)
+                transport.ColloSrc = data.FindCollo(transport.ColloSrc.ID) != null ? data.ToClient(data.FindCollo(transport.ColloSrc.ID)) : transport.ColloSrc;
+            if (transport.ColloDest != null)
+                transport.ColloDest = data.FindCollo(transport.ColloDest.ID) != null ? data.ToClient(data.FindCollo(transport.ColloDest.ID)) : transport.ColloDest;
+            return transport;
         }
 
         Location GetLocation(int? locationID, string locationName)
@@ -90,17 +100,17 @@ namespace MobileService
             previousWarehouseTransport = null;
             var previous = previousWarehouseTransportID.HasValue ? data.WarehouseTransports.FirstOrDefault(t => t.Item.ID == previousWarehouseTransportID.Value) : null;
             if (previous != null && previous.State != "Completed")
-                previousWarehouseTransport = previous.Item;
+                previousWarehouseTransport = Resolved(previous.Item);
 
             var next = data.WarehouseTransports
                 .Where(t => t.State == "Open" && (!previousWarehouseTransportID.HasValue || t.Item.ID != previousWarehouseTransportID.Value))
                 .Where(t => !warehouseTransportTypeID.HasValue || t.Item.WarehouseTransportTypeID == warehouseTransportTypeID.Value)
-                .Where(t => string.IsNullOrEmpty(colloNumber) || (t.Item.ColloSrc != null && t.Item.ColloSrc.ColloCodeList != null && t.Item.ColloSrc.ColloCodeList.Any(c => c.Code == colloNumber)))
+                .Where(t => string.IsNullOrEmpty(colloNumber) || (t.Item.ColloSrc != null && data.FindCollo(colloNumber) != null && data.FindCollo(colloNumber).ID == t.Item.ColloSrc.ID))
                 .OrderByDescending(t => t.Item.Priority ?? 0).ThenBy(t => t.Item.ID)
                 .FirstOrDefault();
             if (next == null && !string.IsNullOrEmpty(colloNumber))
                 throw new ServiceFault("No open warehouse transport for collo " + colloNumber + ".");
-            return next != null ? next.Item : null;
+            return next != null ? Resolved(next.Item) : null;
         }
 
         public void WarehouseTransportSetStart(string sessionID, int warehouseTransportID)
@@ -194,7 +204,7 @@ namespace MobileService
             }
             collo.Location = null;
             inventoryWarehouseTransportID = null;
-            return collo;
+            return data.ToClient(collo);
         }
 
         public List<string> WarehouseColloRelocatePutDown(string sessionID, List<Collo> colli, int? locationDestID, string locationDestName, List<int> warehouseTransportID, string comment, int? printerID, out List<string> lstPutDownLabels)
@@ -250,7 +260,7 @@ namespace MobileService
             order = data.Orders.Select(r => r.Item).FirstOrDefault(o => o.ID == first.OrderID);
             quantityNeeded = first.Quantity;
             remainingArticles = needs.Select(n => n.ArticleID).Distinct().Count();
-            return forArticle.Where(n => n.OrderID == first.OrderID).Select(n => GetCollo(n.ColloDestID, null)).ToList();
+            return forArticle.Where(n => n.OrderID == first.OrderID).Select(n => data.ToClient(GetCollo(n.ColloDestID, null))).ToList();
         }
 
         /// <summary>
@@ -336,7 +346,7 @@ namespace MobileService
             locationSrc = src.Location;
             transportLabels = new List<string>();
             pickingLabels = new List<string>();
-            return dest;
+            return data.ToClient(dest);
         }
     }
 }

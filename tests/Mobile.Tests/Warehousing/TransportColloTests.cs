@@ -38,7 +38,7 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
             Assert.False(vm.DestLocationEnabled);
 
-            vm.ColloNumber = "340123450000000024";
+            vm.ColloNumber = "340123450000000102";
             vm.DecodeInput("collo");
             Assert.True(vm.DestLocationEnabled);
 
@@ -50,7 +50,7 @@ namespace Mobile.Tests.Warehousing
             vm.LocationNumber = "A-01-02";
             vm.DecodeInput("destination");
             Assert.True(done);
-            Assert.Equal(702, Collo(9002).Location.ID);
+            Assert.Equal(702, Collo(9102).Location.ID);
             Assert.Equal("Completed", State(101));
         }
 
@@ -187,7 +187,7 @@ namespace Mobile.Tests.Warehousing
             Assert.True(vm.LookupLocation("SHIP-01"));
             Assert.True(vm.WarehouseTransportPutDownPickCollo());
             Assert.Equal(new[] { "ORD-1001", "ORD-1002" }, vm.ListOrderCompleted);
-            var pick = data.Colli.Single(c => c.Item.ColloCodeList[0].Code == "340000000000009900").Item;
+            var pick = data.FindCollo("340000000000009900");
             Assert.Equal(705, pick.Location.ID);
             Assert.Equal(new decimal?[] { 3, 5 }, pick.ColloArticleList.Select(a => a.Quantity).ToArray());
             Assert.Equal("Completed", State(112));
@@ -221,7 +221,7 @@ namespace Mobile.Tests.Warehousing
                 vm.AssignInput(input);
             Assert.True(putDown);
             Assert.False(vm.WarehouseTransportFound);
-            var pick = data.Colli.Single(c => c.Item.ColloCodeList[0].Code == "340000000000009901").Item;
+            var pick = data.FindCollo("340000000000009901");
             Assert.Equal(705, pick.Location.ID);
             Assert.Equal(new decimal?[] { 3, 5 }, pick.ColloArticleList.Select(a => a.Quantity).ToArray());
             Assert.Equal("Completed", State(111));

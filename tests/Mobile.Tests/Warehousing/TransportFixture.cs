@@ -69,7 +69,7 @@ namespace Mobile.Tests.Warehousing
 
         protected Collo Collo(int id)
         {
-            return data.Colli.Find(c => c.Item.ID == id).Item;
+            return data.FindCollo(id);
         }
 
         protected string State(int warehouseTransportID)

@@ -37,7 +37,7 @@ namespace Mobile.Tests.Warehousing
 
             vm.LocationNumber = "X-99";
             vm.LookupLocation();
-            Assert.Contains("Location X-99 not found.", errors);
+            Assert.Contains("Location X-99 is unknown.", errors);
             Assert.False(vm.WarehouseColloRelocate());
 
             vm.LocationNumber = "B-01-01";
@@ -139,7 +139,7 @@ namespace Mobile.Tests.Warehousing
             vm.LookupCollo(Stock);
             Assert.Equal(SystemMessage.Message_SaveFinished, vm.StatusText);
             vm.LookupCollo(Carrier);
-            var master = data.Colli.Single(c => c.Item.ColloCodeList[0].Code == "MST00000001").Item;
+            var master = data.FindCollo("MST00000001");
             Assert.Equal(master.ID, Collo(9111).ParentID);
             Assert.Equal(master.ID, Collo(9112).ParentID);
 

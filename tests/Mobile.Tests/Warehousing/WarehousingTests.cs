@@ -61,7 +61,7 @@ namespace Mobile.Tests.Warehousing
 
         static Collo Collo(ServiceData data, string code)
         {
-            return data.Colli.Select(r => r.Item).Single(c => c.ColloCodeList[0].Code == code);
+            return data.FindCollo(code);
         }
 
         [Fact]
@@ -159,7 +159,7 @@ namespace Mobile.Tests.Warehousing
 
             var dest = vm.ColloDest.ID;
             vm.CompleteOrder();
-            Assert.NotNull(data.Colli.Single(r => r.Item.ID == dest).STODateTime);
+            Assert.Null(data.FindCollo(dest).Location);
         }
 
         [Fact]
@@ -191,8 +191,8 @@ namespace Mobile.Tests.Warehousing
         [Fact]
         public void StockCorrectionAddsAnArticleToTheCollo()
         {
-            var vm = new VMStockCorrectionAddArticle { ColloDest = new Collo { ID = 9002, DisplayNumber = "340123450000000024" } };
-            vm.ColloArticle.Article.Number = "FILM500";
+            var vm = new VMStockCorrectionAddArticle { ColloDest = new Collo { ID = 9003, DisplayNumber = "340123450000000031" } };
+            vm.ColloArticle.Article.Number = "4001234567913";
             vm.LookupArticle(3, true);
             vm.GetAlternativeIdentification();
             vm.AlternativeIdentificationSelected = vm.AlternativeIdentificationList.Single();
@@ -200,7 +200,7 @@ namespace Mobile.Tests.Warehousing
             vm.Quantity = 3;
             vm.ArticleStockMovement();
 
-            Assert.Equal(3, Collo(data, "340123450000000024").ColloArticleList.Single().Quantity);
+            Assert.Equal(3, Collo(data, "340123450000000031").ColloArticleList.Single(ca => ca.Article.ID == 503).Quantity);
             Assert.EndsWith(";1", data.StockCorrections.Single());
         }
 
@@ -312,6 +312,57 @@ namespace Mobile.Tests.Warehousing
             }
             Assert.Equal(3, Collo(data, "CLL00000123").ColloArticleList.Single().Quantity);
             Assert.Equal(1, data.Orders.Single(o => o.Item.ID == 602).Item.OrderPosList[1].QuantityOpen);
+        }
+        [Fact]
+        public void AvisoListStartsTheReceiptAndTheBatchReceiptBooksWithinTheOpenQuantity()
+        {
+            var list = new VMAvisoList { SearchString = "AV-9999" };
+            list.Query();
+            Assert.Equal(SystemMessage.Message_RecordNotFound, list.StatusText);
+
+            list.SearchString = "DN-77";
+            list.Query();
+            list.StartGoodsReceipt();
+            Assert.Equal(2, list.AvisoSelected.AvisoPosList.Count);
+
+            var vm = new VMGoodsReceiptBatch { Aviso = list.AvisoSelected, Context = ContextType.Aviso, ContextValue = "801" };
+
+            // An unknown article is told and nothing is booked.
+            vm.ColloArticle.Article.Number = "999";
+            vm.LookupArticle(null, true);
+            Assert.Equal(SystemMessage.Error_ArticleNotFound, vm.StatusText);
+
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(2, true);
+            vm.GetArticleDestination();
+            vm.GetAvisoPos();
+            Assert.Equal(5, vm.QuantityOpen);
+
+            vm.Quantity = 2;
+            vm.Collo.DisplayNumber = "CLL00000200";
+            vm.GoodsReceipt();
+            Assert.Equal(2, data.FindCollo("CLL00000200").ColloArticleList.Single().Quantity);
+            Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
+            Assert.True(vm.GoodsReceiptFinish());
+        }
+        [Fact]
+        public void ReceiptWithoutAvisoFindsTheOpenPositionAndBooksIt()
+        {
+            var vm = new VMGoodsReceiptAvisoIndependent();
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(null, true);
+            vm.LookupAviso();
+            Assert.Equal(801, vm.AvisoPosSelected.AvisoID);
+
+            // Neither a collo number nor a package type: nothing is booked.
+            vm.Quantity = 3;
+            vm.QuantityValidator.Value = 3m;
+            Assert.False(vm.GoodsReceipt());
+
+            vm.Collo.DisplayNumber = "CLL00000300";
+            Assert.True(vm.GoodsReceipt());
+            Assert.Equal(3, data.FindCollo("CLL00000300").ColloArticleList.Single().Quantity);
+            Assert.Equal(3, data.Avisos.Single().AvisoPosList[0].QuantityDelivered);
         }
     }
 }
