@@ -14,6 +14,7 @@ namespace Core.Controls
         private VerticalAlignment _VerticalContentAlignment = VerticalAlignment.Top;
         private bool _WordWrap;
         private bool _Rotate;
+        private Thickness _ContentPadding;
         private string _StyleName = "LabelDefault";
 
         public HorizontalAlignment HorizontalContentAlignment
@@ -57,6 +58,19 @@ namespace Core.Controls
         }
 
         /// <summary>
+        /// Space between the label's edges and its text.
+        /// </summary>
+        public Thickness ContentPadding
+        {
+            get { return _ContentPadding; }
+            set
+            {
+                _ContentPadding = value;
+                Invalidate();
+            }
+        }
+
+        /// <summary>
         /// Setting the name applies that style at once; the initial default is only applied once
         /// the property is set.
         /// </summary>
@@ -86,13 +100,15 @@ namespace Core.Controls
             if (!_WordWrap)
                 format.FormatFlags |= StringFormatFlags.NoWrap;
 
-            RectangleF area = ClientRectangle;
+            RectangleF area = new RectangleF(_ContentPadding.Left, _ContentPadding.Top,
+                ClientSize.Width - _ContentPadding.Left - _ContentPadding.Right, ClientSize.Height - _ContentPadding.Top - _ContentPadding.Bottom);
             if (_Rotate)
             {
                 // Turned a quarter to the left, the text runs bottom to top across the height.
                 e.Graphics.TranslateTransform(0, ClientSize.Height);
                 e.Graphics.RotateTransform(-90);
-                area = new RectangleF(0, 0, ClientSize.Height, ClientSize.Width);
+                area = new RectangleF(_ContentPadding.Bottom, _ContentPadding.Left,
+                    ClientSize.Height - _ContentPadding.Top - _ContentPadding.Bottom, ClientSize.Width - _ContentPadding.Left - _ContentPadding.Right);
             }
 
             using (var brush = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))

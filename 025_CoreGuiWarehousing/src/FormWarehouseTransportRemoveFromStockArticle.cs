@@ -527,7 +527,7 @@ namespace Core.Gui.Warehousing
                     int count = ViewModel.CountRequirements();
                     if (count > 1)
                     {
-                        var frm = new FormArticleDetail(this.ViewModel.ColloArticle);
+                        var frm = new FormArticleDetail(this.ViewModel.ColloArticle, false);
                         frm.Closing += FrmArticleDetailOnClosed;
                         ShowForm(frm);
                     }
@@ -643,7 +643,7 @@ namespace Core.Gui.Warehousing
                 int count = ViewModel.CountRequirements();
                 if (count > 1)
                 {
-                    var frm = new FormArticleDetail(this.ViewModel.ColloArticle);
+                    var frm = new FormArticleDetail(this.ViewModel.ColloArticle, false);
                     frm.Closing += FrmArticleDetailOnClosed;
                     ShowForm(frm);
                 }
@@ -730,7 +730,7 @@ namespace Core.Gui.Warehousing
                 // while a configured "ab12" never matches.
                 if (!string.IsNullOrEmpty(pin = Configuration.GetClientConfig(ClientConfigNames.Menu_NotFoundPin)))
                 {
-                    var frmPin = new ExtendedInputForm("Pin Code", "", true);
+                    var frmPin = new ExtendedInputForm("Pin Code", "", true, false);
                     ShowFormModal(frmPin);
                     if (pin.Equals(frmPin.TextValue.Trim().ToUpper()))
                     {
@@ -918,7 +918,7 @@ namespace Core.Gui.Warehousing
 
 		private void lblArticleDetails_Click(object sender, EventArgs e)
 		{
-			var frm = new FormArticleDetail(this.ViewModel.ColloArticle);
+			var frm = new FormArticleDetail(this.ViewModel.ColloArticle, false);
 			((Form)frm).Closing += FrmArticleDetailOnClosed;
 			ShowFormModal(frm);
 		}

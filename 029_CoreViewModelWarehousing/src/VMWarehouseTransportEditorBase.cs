@@ -17,7 +17,7 @@ namespace Core.ViewModel.Warehousing
     {
         public event EventHandler<EventArgs> WarehouseTransportGetNextCompleted;
         public event _InfoForTransportSwitch InfoForTransportSwitch;
-        public event EventHandler<EventArgs> ShowShippingInformationForm;
+        public event EventHandler ShowShippingInformationForm;
 
         protected List<string> LastLabels = new List<string>();
         protected List<string> LastPutDownLabels = new List<string>();

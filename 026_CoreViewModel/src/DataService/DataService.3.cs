@@ -47,7 +47,8 @@ namespace Core.ViewModel.DataService
         OrderGoodsIssue,
         StockMovementArticle,
         StockMovementCollo,
-        WarehouseLocationAssign
+        WarehouseLocationAssign,
+        StockMovementBatch
     }
 
     public enum ActivityStatus
