@@ -348,5 +348,28 @@ namespace MobileService
             pickingLabels = new List<string>();
             return data.ToClient(dest);
         }
+   
+        /// <summary>
+        /// Builds the restocking collo of the transport on its destination location: the
+        /// transport's quantity of its article leaves the source collo for a new collo there. The
+        /// new collo's number comes back.
+        /// </summary>
+        public List<string> BuildColloForRestocking(string sessionID, int? colloSrcID, int? warehouseLocationDestID, int? warehouseTransportID, int? printerID, out List<string> labelList)
+        {
+            var session = GetSession(sessionID);
+            var record = GetTransport(warehouseTransportID ?? 0);
+            var src = GetCollo(colloSrcID, null);
+            if (record.Item.ColloSrc == null || record.Item.ColloSrc.ID != src.ID)
+                throw new ServiceFault("Collo " + src.DisplayNumber + " is not the source of warehouse transport " + record.Item.ID + ".");
+            var location = GetLocation(warehouseLocationDestID, null);
+            CheckDestination(record, location);
+
+            var built = NewCollo(session, null);
+            MoveCollo(built, location);
+            MoveArticle(src, built, record.Item.ArticleID.Value, record.Item.QuantityToPick ?? 0);
+            record.State = "Completed";
+            labelList = new List<string>();
+            return new List<string> { built.DisplayNumber };
+        }
     }
 }

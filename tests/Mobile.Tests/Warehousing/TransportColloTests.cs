@@ -226,5 +226,74 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(new decimal?[] { 3, 5 }, pick.ColloArticleList.Select(a => a.Quantity).ToArray());
             Assert.Equal("Completed", State(111));
         }
+   
+        [Fact]
+        public void RelocateArticleTestRunsTheRelocateTransportsOneAfterAnother()
+        {
+            var vm = Watch(new VMWarehouseTransportRelocateArticleTest());
+            vm.Init(Assign(WarehouseTransportType.RelocateArticle, ""), "L", null);
+            Assert.Equal(109, vm.WarehouseTransport.ID);
+            vm.ColloNumber = "340123450000000111";
+            Assert.True(vm.LookupColloSrc());
+            vm.ColloArticle.Article.Number = "FILM500";
+            Assert.True(vm.LookupArticle());
+            vm.DestNumber = "340123450000000113";
+            Assert.True(vm.ArticleStockMovement());
+
+            Assert.Equal(110, vm.WarehouseTransport.ID);
+            vm.ColloNumber = "340123450000000111";
+            vm.LookupColloSrc();
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle();
+            vm.DestNumber = "340123450000000112";
+            Assert.False(vm.ArticleStockMovement());
+            Assert.Contains("Wrong location A-02-01: the transport goes to B-01-01.", errors);
+            vm.DestNumber = "340123450000000113";
+            Assert.True(vm.ArticleStockMovement());
+            Assert.Null(vm.WarehouseTransport);
+            Assert.Equal(new decimal?[] { 4, 2 }, Collo(9113).ColloArticleList.Select(a => a.Quantity).ToArray());
+        }
+
+        [Fact]
+        public void BuildColloForRestockingBuildsAColloOnTheDestinationPerTransport()
+        {
+            var vm = Watch(new VMWarehouseTransportBuildColloForRestocking());
+            vm.Init(Assign(WarehouseTransportType.BuildColloForRestocking, ""), "L", null);
+            Assert.Equal(113, vm.WarehouseTransport.ID);
+            vm.ColloNumber = "340123450000000113";
+            Assert.False(vm.LookupColloSrc());
+            Assert.Equal(SystemMessage.Message_WrongColloScanned, vm.StatusText);
+            vm.ColloNumber = "340123450000000111";
+            Assert.True(vm.LookupColloSrc());
+            vm.LocationNumber = "A-01-01";
+            Assert.False(vm.BuildColloForRestocking());
+            Assert.Contains("Wrong location A-01-01: the transport goes to B-01-01.", errors);
+            vm.LocationNumber = "B-01-01";
+            Assert.True(vm.BuildColloForRestocking());
+
+            Assert.Equal(114, vm.WarehouseTransport.ID);
+            vm.ColloNumber = "340123450000000111";
+            vm.LookupColloSrc();
+            vm.LocationNumber = "B-01-01";
+            Assert.True(vm.BuildColloForRestocking());
+            Assert.Null(vm.WarehouseTransport);
+            var built = data.Colli.Where(c => c.ID > 9113 && c.Location != null && c.Location.ID == 703).ToList();
+            Assert.Equal(2, built.Count);
+            Assert.Equal(new decimal?[] { 7, 4 }, Collo(9111).ColloArticleList.Select(a => a.Quantity).ToArray());
+        }
+
+        [Fact]
+        public void WorkInstructionIsCompletedOrHandedBack()
+        {
+            var vm = Watch(new VMWarehouseTransportWorkInstruction { WarehouseTransport = Assign(WarehouseTransportType.WorkInstruction, "") });
+            Assert.Equal("Sweep aisle A-02 and stack the empty pallets at B-01-01.", vm.WarehouseTransport.Instruction);
+            Assert.True(vm.WarehouseTransportSetCompleted());
+            Assert.Equal("Completed", State(117));
+
+            vm.WarehouseTransport = Assign(WarehouseTransportType.WorkInstruction, "");
+            Assert.Equal("Started", State(118));
+            Assert.True(vm.WarehouseTransportCancel());
+            Assert.Equal("Open", State(118));
+        }
     }
 }
