@@ -364,5 +364,66 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(3, data.FindCollo("CLL00000300").ColloArticleList.Single().Quantity);
             Assert.Equal(3, data.Avisos.Single().AvisoPosList[0].QuantityDelivered);
         }
+        [Fact]
+        public void ReservationReceiptBooksIntoANewCollo()
+        {
+            var colli = data.Colli.Count;
+            var vm = new VMGoodsReceiptReservation { Aviso = new Aviso { ID = 801 }, Context = ContextType.Aviso, ContextValue = "801" };
+
+            // No article found: nothing is booked.
+            vm.ColloArticle.Article.Number = "999";
+            vm.LookupArticle(null, true);
+            vm.GoodsReceipt();
+            Assert.Equal(colli, data.Colli.Count);
+
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(null, true);
+            vm.Quantity = 2;
+            vm.GoodsReceipt();
+            Assert.Equal(2, data.Colli[colli].ColloArticleList.Single().Quantity);
+            Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
+        }
+        [Fact]
+        public void AnnouncedColloIsSortedArticleByArticleAndItsDifferencesShown()
+        {
+            var list = new VMAvisoPosColloAnnouncedList { SearchString = "340123450000000048" };
+            list.Query();
+            var announced = list.AvisoPosColloAnnouncedSelected;
+            Assert.Equal(801, announced.AvisoID);
+
+            var vm = new VMGoodsReceiptAndSort { Aviso = announced.Aviso, ColloSrc = announced.Collo, Context = ContextType.Aviso, ContextValue = "801" };
+            vm.ColloArticle.Article.Number = "FILM500";
+            vm.LookupArticle(4, true);
+            vm.GetArticleDestination();
+            vm.Collo.DisplayNumber = "CLL00000400";
+            vm.GoodsReceipt();
+            Assert.Equal(2, Collo(data, "340123450000000048").ColloArticleList.Single().Quantity);
+
+            var differences = new VMGoodsReceiptDifferencesByCollo { Aviso = announced.Aviso, ColloSrc = announced.Collo };
+            differences.Load(0);
+            Assert.Equal(-2, differences.AvisoPosColloAnnouncedList.Single().Difference);
+            Assert.True(differences.GoodsReceiptFinishByCollo());
+            Assert.Equal("GRC", Collo(data, "340123450000000048").ColloStatusList.Last().StatusID);
+        }
+        [Fact]
+        public void ColloEditorSavesThePackageTypeAndDimensionsAndPrintsTheLabel()
+        {
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                PrinterManager.CurrentLocalPrinter = new Printer { ID = 1, IPAddress = "127.0.0.1", Port = printer.Port, MaxNumberOfLabels = 10 };
+                var vm = new VMColloEditor();
+                vm.Load(9003);
+                vm.Collo.PackageTypeID = "PAL";
+                vm.Save();
+                Assert.Equal(SystemMessage.Message_DataLoadingFailed, vm.StatusText);
+
+                vm.Collo.PackageTypeID = "EUP";
+                vm.Collo.Length = 120;
+                vm.Save();
+                Assert.Equal(SystemMessage.Message_Saved, vm.StatusText);
+                Assert.Equal("EUP", Collo(data, "340123450000000031").PackageTypeID);
+                Assert.True(printer.WaitForJobs(1, 5000));
+            }
+        }
     }
 }
