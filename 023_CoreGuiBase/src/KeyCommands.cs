@@ -44,6 +44,52 @@ namespace Core.Gui.Base
 		Exit = 29,
 		// The names the loading-scan lists use for the same command.
 		ShowShipmentInfo = ColloLoadingScanShowShipmentInfo,
-		KeyShipmentInfo = ColloLoadingScanShowShipmentInfo
+		KeyShipmentInfo = ColloLoadingScanShowShipmentInfo,
+
+		// The names the warehouse screens use for the commands above.
+		ArticleInfo = ShowFormArticleInfo,
+		ArticleInformation = ShowFormArticleInfo,
+		ShowArticleInfoForm = ShowFormArticleInfo,
+		ColloInfo = ShowFormColloInfo,
+		ColloInformation = ShowFormColloInfo,
+		ShowColloInfoForm = ShowFormColloInfo,
+		LocationInfo = ShowFormLocationInfo,
+		LocationInformation = ShowFormLocationInfo,
+		ShowLocationInfoForm = ShowFormLocationInfo,
+		WarehouseLocationInfo = ShowFormLocationInfo,
+		SystemInfo = ShowFormSystemInfo,
+		SystemInformation = ShowFormSystemInfo,
+		ShowSystemInfoForm = ShowFormSystemInfo,
+		MenuSystemInfo = ShowFormSystemInfo,
+		ColloRelocate = ShowFormColloRelocate,
+		FillQuantity = WarehouseFillQuantity,
+		ReprintLabel = ReprintLastLabel,
+		ArticleLabel = PrintArticleLabel,
+		PrintLabelArticle = PrintArticleLabel,
+		PrintLabel = PrintColloLabel,
+		PrintLabelCollo = PrintColloLabel,
+		PickingInfo = WarehouseTransportInfo,
+
+		// Commands of the warehouse screens that have no key here yet.
+		Confirm = 30,
+		Enter = 31,
+		FormOk = 32,
+		Help = 33,
+		LabelPrinter = 34,
+		List = 35,
+		Menu = 36,
+		MenuBack = 37,
+		Next = 38,
+		NoArticleAvailable = 39,
+		Overview = 40,
+		Print = 41,
+		PrintOut = 42,
+		PrintVelrara = 43,
+		ReprintPutDownLabel = 44,
+		Reset = 45,
+		Scan = 46,
+		Status = 47,
+		Transfer = 48,
+		SET_QTY = 49
 	}
 }

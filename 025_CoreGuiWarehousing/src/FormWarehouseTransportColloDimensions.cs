@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.Information;
-using Core.ViewModel.Settings;
 using Core.ViewModel.Warehousing;
 using Core.Controls.Styling;
 using Core.Base;
