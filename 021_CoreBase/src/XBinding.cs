@@ -12,6 +12,9 @@ namespace Core.Base
 
         private bool _Reading;
 
+        private static readonly System.Reflection.MethodInfo SetManagerDataSource = typeof(PropertyManager).GetMethod("SetDataSource",
+            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(object) }, null);
+
         private string[] PathParts
         {
             get;
@@ -95,6 +98,35 @@ namespace Core.Base
             }
 
             this.SetTypeSpecificFormat(dataSource, dataMember);
+
+            // Mono's Binding reads the value as it joins its control and throws what the view
+            // model throws; with formatting on, the framework's Binding leaves the control as it
+            // is. Such a binding is read by ReadValue alone, when the view model announces a change.
+            if (this.FormattingEnabled && !CanRead(dataSource, dataMember))
+                this.ControlUpdateMode = ControlUpdateMode.Never;
+        }
+
+        private static bool CanRead(object source, string dataMember)
+        {
+            try
+            {
+                foreach (var part in dataMember.Split('.'))
+                {
+                    var property = source == null ? null : source.GetType().GetProperty(part);
+                    if (property == null)
+                        return true;
+                    source = property.GetValue(source, null);
+                }
+                return true;
+            }
+            catch (System.Reflection.TargetInvocationException)
+            {
+                return false;
+            }
+            catch (System.Reflection.AmbiguousMatchException)
+            {
+                return true;
+            }
         }
 
         private void SetTypeSpecificFormat(object dataSource, string dataMember)
@@ -159,6 +191,12 @@ namespace Core.Base
                 {
                     this._SourceParts.Add(level, source);
                     source.PropertyChanged += SourcePropertyChanged;
+
+                    // Mono's manager of a navigation path keeps the object it found first; it is
+                    // pointed at the path's object now, so reading and writing reach it.
+                    var manager = this.BindingManagerBase as PropertyManager;
+                    if (level > 0 && manager != null && manager.Current != source && SetManagerDataSource != null)
+                        SetManagerDataSource.Invoke(manager, new object[] { source });
                 }
 
                 // The control's new value can flow back into the source (a grid's DataSource),

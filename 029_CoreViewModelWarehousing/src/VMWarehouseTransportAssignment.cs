@@ -189,6 +189,9 @@ namespace Core.ViewModel.Warehousing
                 }
 
                 DataServiceClient.WarehouseTransportSetStart(Session.Current.ID, transport.ID);
+                // The colli scanned for another transport are not this one's.
+                if (OpenWarehouseTransportID != transport.ID)
+                    _ScannedColli.RemoveAll(c => c != colloNumber);
                 OpenWarehouseTransportID = transport.ID;
                 ScanValue = "";
 

@@ -105,12 +105,85 @@ namespace MobileService
             var next = data.WarehouseTransports
                 .Where(t => t.State == "Open" && (!previousWarehouseTransportID.HasValue || t.Item.ID != previousWarehouseTransportID.Value))
                 .Where(t => !warehouseTransportTypeID.HasValue || t.Item.WarehouseTransportTypeID == warehouseTransportTypeID.Value)
+                .Where(t => warehouseTransportRootID.HasValue ? t.Item.ParentID == warehouseTransportRootID && (!(articleID > 0) || t.Item.ArticleID == articleID) : !(t.Item.ParentID > 0))
                 .Where(t => string.IsNullOrEmpty(colloNumber) || (t.Item.ColloSrc != null && data.FindCollo(colloNumber) != null && data.FindCollo(colloNumber).ID == t.Item.ColloSrc.ID))
                 .OrderByDescending(t => t.Item.Priority ?? 0).ThenBy(t => t.Item.ID)
                 .FirstOrDefault();
             if (next == null && !string.IsNullOrEmpty(colloNumber))
                 throw new ServiceFault("No open warehouse transport for collo " + colloNumber + ".");
             return next != null ? Resolved(next.Item) : null;
+        }
+
+        /// <summary>
+        /// Books the quantity of the add-to-stock transport's article from its source collo into
+        /// the destination collo, or into a new collo on the destination location, and completes
+        /// the transport. The next open transport of the same root and source collo comes back
+        /// (started), or null when the root has none left (the root is then completed too).
+        /// </summary>
+        public WarehouseTransport WarehouseAddToStock(string sessionID, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, decimal? quantity, string variantCode1, string variantCode2, string variantCode3, string variantCode4, int? colloSrcID, string colloSrcNumber, int? colloDestID, string colloDestNumber, int? locationDestID, string locationDestNumber, int? warehouseTransportID, int transportUnitID, string direction, int? rootWarehouseTransportID, int? printerID, out List<string> printLabels)
+        {
+            var session = GetSession(sessionID);
+            var record = GetTransport(warehouseTransportID ?? 0);
+            if (record.State == "Completed")
+                throw new ServiceFault("Warehouse transport " + record.Item.ID + " is already completed.");
+            if (record.Item.ArticleID.HasValue && record.Item.ArticleID != articleID)
+                throw new ServiceFault("Article " + articleNumber + " is not the article of warehouse transport " + record.Item.ID + ".");
+            if (!(quantity > 0) || quantity > record.Item.QuantityToPick)
+                throw new ServiceFault("Quantity " + quantity + " is not between 1 and " + record.Item.QuantityToPick + ".");
+            var src = GetCollo(colloSrcID, colloSrcNumber);
+            Collo dest;
+            if (colloDestID > 0 || !string.IsNullOrEmpty(colloDestNumber))
+                dest = GetCollo(colloDestID, colloDestNumber);
+            else
+            {
+                dest = NewCollo(session, null);
+                MoveCollo(dest, GetLocation(locationDestID, locationDestNumber));
+            }
+            if (dest.ID == src.ID)
+                throw new ServiceFault("Source and destination are the same collo.");
+            MoveArticle(src, dest, articleID.Value, quantity.Value);
+            record.State = "Completed";
+            printLabels = new List<string>();
+
+            var rootID = rootWarehouseTransportID ?? record.Item.ParentID;
+            if (!rootID.HasValue)
+                return null;
+            var next = data.WarehouseTransports.FirstOrDefault(t => t.State == "Open" && t.Item.ParentID == rootID && t.Item.ColloSrc != null && t.Item.ColloSrc.ID == src.ID);
+            if (next == null)
+            {
+                if (!data.WarehouseTransports.Any(t => t.Item.ParentID == rootID && t.State != "Completed"))
+                    GetTransport(rootID.Value).State = "Completed";
+                return null;
+            }
+            next.State = "Started";
+            return Child(next.Item);
+        }
+
+        /// <summary>
+        /// The first open add-to-stock transport of the root whose source is the scanned collo
+        /// (started).
+        /// </summary>
+        public WarehouseTransport WarehouseAddToStockPickCollo(string sessionID, int? colloID, string colloNumber, int? rootWarehouseTransportID, int transportUnitID, string direction, int? previousWarehouseTransportID)
+        {
+            GetSession(sessionID);
+            var collo = GetCollo(colloID, colloNumber);
+            var root = GetTransport(rootWarehouseTransportID ?? 0);
+            var next = data.WarehouseTransports.FirstOrDefault(t => t.State == "Open" && t.Item.ParentID == root.Item.ID && t.Item.ColloSrc != null && t.Item.ColloSrc.ID == collo.ID);
+            if (next == null)
+                throw new ServiceFault("Collo " + collo.DisplayNumber + " has nothing to add to stock for warehouse transport " + root.Item.ID + ".");
+            next.State = "Started";
+            return Child(next.Item);
+        }
+
+        /// <summary>
+        /// The transport as handed out with the count of its root's transports and of those done.
+        /// </summary>
+        WarehouseTransport Child(WarehouseTransport transport)
+        {
+            var siblings = data.WarehouseTransports.Where(t => t.Item.ParentID == transport.ParentID).ToList();
+            transport.NumberOfChildren = siblings.Count;
+            transport.NumberOfChildrenFinished = siblings.Count(t => t.State == "Completed");
+            return Resolved(transport);
         }
 
         public void WarehouseTransportSetStart(string sessionID, int warehouseTransportID)

@@ -17,8 +17,8 @@ namespace Mobile.Tests.Warehousing
         public void AssignmentHandsOutTheOpenTransportsByPriorityAndByCollo()
         {
             var first = Assign(null, "");
-            Assert.Equal(101, first.ID);
-            Assert.Equal("Started", State(101));
+            Assert.Equal(115, first.ID);
+            Assert.Equal("Started", State(115));
 
             Assert.Equal(103, Assign(WarehouseTransportType.RelocateCollo, "340123450000000103").ID);
 
