@@ -344,11 +344,12 @@ namespace Core.ViewModel.Warehousing
             set { _ColloSrc = value ?? new Collo(); RaisePropertyChanged("ColloSrc"); }
         }
 
-        private Location _LocDest;
+        // An empty location until one is scanned: the screens bind to its name.
+        private Location _LocDest = new Location();
         public Location LocDest
         {
             get { return _LocDest; }
-            set { _LocDest = value; RaisePropertyChanged("LocDest"); RaisePropertyChanged("LocationDest"); RaisePropertyChanged("DestinationNotNull"); }
+            set { _LocDest = value ?? new Location(); RaisePropertyChanged("LocDest"); RaisePropertyChanged("LocationDest"); RaisePropertyChanged("DestinationNotNull"); }
         }
 
         public Location LocationDest
@@ -358,7 +359,7 @@ namespace Core.ViewModel.Warehousing
 
         public bool DestinationNotNull
         {
-            get { return _LocDest != null; }
+            get { return _LocDest.ID > 0; }
         }
 
         /// <summary>
@@ -408,7 +409,7 @@ namespace Core.ViewModel.Warehousing
                 return false;
             }
             LocDest = RetrieveLocation(locationNumber);
-            return LocDest != null;
+            return LocDest.ID > 0;
         }
 
         /// <summary>

@@ -302,7 +302,7 @@ namespace Core.ViewModel.Warehousing
                 StatusText = SystemMessage.Message_SelectCollo;
                 return false;
             }
-            if (LocDest == null)
+            if (LocDest.ID == 0)
             {
                 StatusText = SystemMessage.Message_SelectDestLocation;
                 return false;

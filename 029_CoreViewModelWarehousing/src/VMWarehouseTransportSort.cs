@@ -39,11 +39,12 @@ namespace Core.ViewModel.Warehousing
 
         private List<Collo> _Destinations = new List<Collo>();
 
-        private Order _WTOrder;
+        // An empty order until the first article's is known: the screen binds to its number.
+        private Order _WTOrder = new Order();
         public Order WTOrder
         {
             get { return _WTOrder; }
-            set { _WTOrder = value; RaisePropertyChanged("WTOrder"); }
+            set { _WTOrder = value ?? new Order(); RaisePropertyChanged("WTOrder"); }
         }
 
         private decimal? _QNeeded;
@@ -136,7 +137,7 @@ namespace Core.ViewModel.Warehousing
                 bool finished = DataServiceClient.WarehouseSortingScan(Session.Current.ID, collo.ID, null, ColloArticle.Article.ID, ColloArticle.Article.Number,
                     ColloArticle.SerialNumber, ColloArticle.Charge, ColloArticle.BestBeforeDate, ColloArticle.ExpirationDate,
                     ColloArticle.VariantCode1, ColloArticle.VariantCode2, ColloArticle.VariantCode3, ColloArticle.VariantCode4, Quantity,
-                    WTOrder != null ? (int?)WTOrder.ID : null, dest.ID, WarehouseLocationDestName, WarehouseTransport.ID, null);
+                    WTOrder.ID > 0 ? (int?)WTOrder.ID : null, dest.ID, WarehouseLocationDestName, WarehouseTransport.ID, null);
                 StatusText = SystemMessage.Message_Saved;
                 WarehouseLocationDestName = "";
                 _Destinations = new List<Collo>();
