@@ -77,9 +77,13 @@ namespace Core.ViewModel.Warehousing
             get { return WarehouseTransport != null && WarehouseTransport.PickingStrategy.HasValue && WarehouseTransport.PickingStrategy > 0; }
         }
 
+        /// <summary>
+        /// The pick collo is scanned once, while none is taken (with packing the picks go into new
+        /// colli); then Enter on the quantity books.
+        /// </summary>
         public bool ColloDestEnabled
         {
-            get { return !PickingStrategyAllowsPacking; }
+            get { return !PickingStrategyAllowsPacking && string.IsNullOrEmpty(ColloDest.DisplayNumber); }
         }
 
         public bool ColloDestEnabledExtended
@@ -141,7 +145,7 @@ namespace Core.ViewModel.Warehousing
         public Collo ColloDest
         {
             get { return _ColloDest; }
-            set { _ColloDest = value ?? new Collo(); RaisePropertyChanged("ColloDest"); RaisePropertyChanged("DestLocationEnabled"); }
+            set { _ColloDest = value ?? new Collo(); RaisePropertyChanged("ColloDest"); RaisePropertyChanged("DestLocationEnabled"); RaisePropertyChanged("ColloDestEnabled"); RaisePropertyChanged("ColloDestEnabledExtended"); }
         }
 
         /// <summary>
