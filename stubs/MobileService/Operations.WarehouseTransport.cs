@@ -102,12 +102,14 @@ namespace MobileService
             if (previous != null && previous.State != "Completed")
                 previousWarehouseTransport = Resolved(previous.Item);
 
+            // The transport the user had before comes again only when no other is open.
             var next = data.WarehouseTransports
-                .Where(t => t.State == "Open" && (!previousWarehouseTransportID.HasValue || t.Item.ID != previousWarehouseTransportID.Value))
+                .Where(t => t.State == "Open")
                 .Where(t => !warehouseTransportTypeID.HasValue || t.Item.WarehouseTransportTypeID == warehouseTransportTypeID.Value)
                 .Where(t => warehouseTransportRootID.HasValue ? t.Item.ParentID == warehouseTransportRootID && (!(articleID > 0) || t.Item.ArticleID == articleID) : !(t.Item.ParentID > 0))
                 .Where(t => string.IsNullOrEmpty(colloNumber) || (t.Item.ColloSrc != null && data.FindCollo(colloNumber) != null && data.FindCollo(colloNumber).ID == t.Item.ColloSrc.ID))
-                .OrderByDescending(t => t.Item.Priority ?? 0).ThenBy(t => t.Item.ID)
+                .OrderBy(t => previousWarehouseTransportID.HasValue && t.Item.ID == previousWarehouseTransportID.Value)
+                .ThenByDescending(t => t.Item.Priority ?? 0).ThenBy(t => t.Item.ID)
                 .FirstOrDefault();
             if (next == null && !string.IsNullOrEmpty(colloNumber))
                 throw new ServiceFault("No open warehouse transport for collo " + colloNumber + ".");
