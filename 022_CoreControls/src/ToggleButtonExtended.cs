@@ -79,8 +79,16 @@ namespace Core.Controls
                 Invalidate();
                 OnClick(new EventArgs());
                 NotifyPropertyChanged("IsPressed");
+                if (IsPressedChanged != null)
+                    IsPressedChanged(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>
+        /// The framework's Binding writes a two-way bound IsPressed back to its source on this
+        /// event (it does not listen to PropertyChanged of a control).
+        /// </summary>
+        public event EventHandler IsPressedChanged;
         public string StyleName
         {
             get { return _StyleName; }

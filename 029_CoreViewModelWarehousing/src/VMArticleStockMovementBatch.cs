@@ -83,6 +83,10 @@ namespace Core.ViewModel.Warehousing
             {
                 IsProcessing = false;
             }
+            // Putting down, the destination is scanned after the article and its quantity and
+            // books them (the form books on the quantity only when picking up).
+            if (IsPutDown && ColloDst != null && ColloDst.ID > 0 && ColloArticle.Article != null && ColloArticle.Article.ID > 0 && Quantity > 0)
+                ArticleStockMovement();
             if (ColloDstLookupCompleted != null)
                 ColloDstLookupCompleted(this, EventArgs.Empty);
         }

@@ -99,15 +99,15 @@ namespace Mobile.Tests.Warehousing
             Assert.True(vm.ArticleStockMovement());
             Assert.Equal(3, vm.ArticleList.Single().Quantity);
 
+            // Putting down, the destination scanned after article and quantity books them.
             vm.IsPutDown = true;
             Assert.Equal(9112, vm.ColloSrc.ID);
+            ScanArticle(vm, "4001234567906", 5);
             vm.ColloDstNumber = Target;
             vm.LookupColloDst();
-            ScanArticle(vm, "4001234567906", 5);
-            Assert.False(vm.ArticleStockMovement());
             Assert.Equal(SystemMessage.Message_QuantityExceedsQuantityInCollo, vm.StatusText);
             vm.Quantity = 3;
-            Assert.True(vm.ArticleStockMovement());
+            vm.LookupColloDst();
             Assert.Equal(3, Held(Collo(9113), 502));
             Assert.Empty(vm.ArticleList);
         }
