@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
+using System.Reflection;
 
 namespace Core.Base
 {
@@ -168,6 +169,7 @@ namespace Core.Base
                     this._Reading = true;
                     try
                     {
+                        this.RefreshManagers();
                         this.ReadValue();
                     }
                     catch (Exception) when (this.FormattingEnabled)
@@ -180,6 +182,30 @@ namespace Core.Base
                         this._Reading = false;
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Under Mono the binding's managers keep the objects of the path they found when it was
+        /// bound (a new object along the path is neither read nor written); each is pointed at the
+        /// path's present object again, from the top down. The framework's managers have no such
+        /// members and follow the path themselves.
+        /// </summary>
+        private void RefreshManagers()
+        {
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            var managers = new List<BindingManagerBase>();
+            for (var manager = this.BindingManagerBase; manager != null; )
+            {
+                managers.Insert(0, manager);
+                var parent = manager.GetType().GetField("parent", flags);
+                manager = parent != null ? parent.GetValue(manager) as BindingManagerBase : null;
+            }
+            foreach (var manager in managers)
+            {
+                var refresh = manager.GetType().GetMethod("parent_PositionChanged", flags);
+                if (refresh != null)
+                    refresh.Invoke(manager, new object[] { null, EventArgs.Empty });
             }
         }
 

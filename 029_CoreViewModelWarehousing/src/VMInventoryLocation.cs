@@ -776,8 +776,7 @@ namespace Core.ViewModel.Warehousing
                         (!ColloArticle.Article.VariantCode2Required || !String.IsNullOrEmpty(ColloArticle.VariantCode2)) &&
                         (!ColloArticle.Article.VariantCode3Required || !String.IsNullOrEmpty(ColloArticle.VariantCode3)) &&
                         (!ColloArticle.Article.VariantCode4Required || !String.IsNullOrEmpty(ColloArticle.VariantCode4)) &&
-                        (!ColloArticle.Article.ExpirationDateRequired || (ColloArticle.ExpirationDate != null && ColloArticle.ExpirationDate != DateTime.MinValue)) &&
-                        (ColloArticle.Article.ChargeRequired || ColloArticle.Article.SerialNumberRequired || ColloArticle.Article.ExpirationDateRequired))
+                        (!ColloArticle.Article.ExpirationDateRequired || (ColloArticle.ExpirationDate != null && ColloArticle.ExpirationDate != DateTime.MinValue)))
                     {
                         // For articles with alternative identification,
                         // AlternativeIdentificationSelected must already be set.

@@ -1,6 +1,6 @@
 // Stands in for the data server of the Core programs: the filter expressions of its *Query
 // operations, e.g. "it.Client.ID == @ClientID and it.Number == @Number and it.STODateTime is null".
-// A filter is clauses joined by "and"; a clause compares a property path of the record ("it.")
+// A filter is clauses joined by "and" (or "&&"); a clause compares a property path of the record ("it.")
 // with a parameter (@Name) or a literal by == or !=, or tests it with "is null" / "is not null".
 // A path through a missing object has the value null. A member the record does not have is looked
 // up on the model object it holds (its Item).
@@ -21,7 +21,7 @@ namespace MobileService
         {
             var clauses = string.IsNullOrWhiteSpace(filterExpression)
                 ? new string[0]
-                : Regex.Split(filterExpression.Trim(), @"\s+and\s+", RegexOptions.IgnoreCase);
+                : Regex.Split(filterExpression.Trim(), @"\s+and\s+|\s*&&\s*", RegexOptions.IgnoreCase);
             var selected = records.Where(r => clauses.All(c => Matches(r, c, parameters))).ToList();
 
             if (!string.IsNullOrWhiteSpace(sortExpression))

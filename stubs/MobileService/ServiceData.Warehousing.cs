@@ -1,6 +1,6 @@
 // Stands in for the data server of the Core programs: the warehouse data of goods receipt, goods
-// issue, stock correction and offline inventory (avisos, reasons, alternative identifications,
-// offline inventories).
+// issue, stock correction and inventory (avisos, reasons, alternative identifications, inventory
+// records, offline inventories).
 namespace MobileService
 {
     using System.Collections.Generic;
@@ -25,8 +25,28 @@ namespace MobileService
         public AlternativeIdentification Item { get; set; }
     }
 
+    /// <summary>
+    /// The user who booked an inventory record.
+    /// </summary>
+    public class InventoryUser
+    {
+        public System.Guid UserID { get; set; }
+    }
+
+    /// <summary>
+    /// A count of the inventory as booked, by whom, and whether it was cancelled.
+    /// </summary>
+    public class InventoryRecordEntry
+    {
+        public InventoryUser UserCreated { get; set; }
+        public bool Cancelled { get; set; }
+        public InventoryRecord Item { get; set; }
+    }
+
     public partial class ServiceData
     {
+        public List<InventoryRecordEntry> InventoryRecords { get; set; } = new List<InventoryRecordEntry>();
+
         public List<Aviso> Avisos { get; set; } = new List<Aviso>();
 
         /// <summary>

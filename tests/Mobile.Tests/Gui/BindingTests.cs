@@ -11,7 +11,7 @@ namespace Mobile.Tests.Gui
     {
         /// <summary>
         /// The screens bind their controls with XBinding to view model paths; a new value at any
-        /// step of the path reaches the control.
+        /// step of the path reaches the control, and the control's input the object on the path.
         /// </summary>
         [Fact]
         public void XBindingFollowsTheViewModelPath()
@@ -32,6 +32,22 @@ namespace Mobile.Tests.Gui
 
                 Assert.Equal("Found", status.Text);
                 Assert.Equal("C-1", number.Text);
+            }
+
+            // Typed input reaches the object that is on the path now (the inventory's collo scan
+            // puts a new ColloArticle in place before the article is typed).
+            var receipt = new global::Core.ViewModel.Warehousing.VMGoodsReceiptAndSort();
+            using (var form = new Form())
+            {
+                var article = new TextBox();
+                form.Controls.Add(article);
+                article.DataBindings.Add(new XBinding("Text", receipt, "ColloArticle.Article.Number", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+                form.Show();
+
+                receipt.ColloArticle = new ColloArticle { Article = new Article { Number = "" } };
+                article.Text = "4711";
+
+                Assert.Equal("4711", receipt.ColloArticle.Article.Number);
             }
         }
     }

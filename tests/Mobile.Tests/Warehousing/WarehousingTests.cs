@@ -440,5 +440,46 @@ namespace Mobile.Tests.Warehousing
             vm.LookupOrderList();
             Assert.Equal(10, vm.OrderList.Single(o => o.OrderID == 602).QuantityToPack);
         }
+
+        [Fact]
+        public void InventoryCountsTheLocationShowsItsCountsAndCancelsOne()
+        {
+            var vm = new VMInventoryLocation();
+            vm.Init(data.WarehouseTransports.Single(t => t.Item.ID == 6001).Item, "", null);
+
+            // Only the transport's location is counted.
+            vm.Location.Name = "A-01-02";
+            vm.LookupLocation();
+            Assert.Equal(SystemMessage.Message_WrongLocationScanned, vm.StatusText);
+            vm.Location.Name = "A-01-01";
+            vm.LookupLocation();
+            vm.Collo.DisplayNumber = "340123450000000017";
+            vm.LookupCollo();
+
+            vm.ColloArticle.Article.Number = "4001234567890";
+            vm.LookupArticle(null, true);
+            vm.GetOriginalStock();
+            Assert.Equal(24, vm.InventoryOriginalStock.Quantity);
+            vm.Quantity = 20;
+            Assert.True(vm.InventoryLocationScan());
+            vm.Reset(false);
+
+            vm.Collo.DisplayNumber = "340123450000000017";
+            vm.LookupCollo();
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(null, true);
+            vm.Quantity = 3;
+            Assert.True(vm.InventoryLocationScan());
+
+            var history = new VMInventoryHistory(1, 6001);
+            Assert.Equal(new[] { "4001234567906", "4001234567890" }, history.InventoryRecordList.Select(r => r.ArticleNumber));
+            history.RemoveInventoryRecord();
+            Assert.Equal(string.Format(SystemMessage.Message_RecordsCanceled, 1), history.StatusText);
+            history.InventoryRecordLoad();
+            Assert.True(history.WasLastInventoryRecordCanceled);
+
+            vm.InventoryRecordLoad();
+            Assert.Equal(20, vm.InventoryRecordList.Single().Quantity);
+        }
     }
 }
