@@ -90,6 +90,21 @@ namespace Core.ViewModel.DataService {
         [ProtoBuf.ProtoIgnoreAttribute()]
         [Newtonsoft.Json.JsonIgnoreAttribute()]
         public string Reference1 { get; set; }
+
+        /// <summary>The name of the collo's warehouse location (the collo editor shows it); a name
+        /// typed in stands for the location of that name.</summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public string WarehouseLocationName {
+            get { return Location != null ? Location.Name : null; }
+            set {
+                if (value == WarehouseLocationName)
+                    return;
+                Location = new Location { Name = value };
+                RaisePropertyChanged("WarehouseLocationName");
+            }
+        }
     }
 
     public partial class InventoryOriginalStock {

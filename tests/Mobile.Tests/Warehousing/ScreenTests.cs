@@ -10,7 +10,7 @@ using Xunit;
 namespace Mobile.Tests.Warehousing
 {
     /// <summary>
-    /// The warehouse screens of goods receipt, goods issue, stock correction and offline inventory
+    /// The warehouse screens of goods receipt, goods issue, stock correction, the collo editor and offline inventory
     /// build and show with their resources and bindings. A screen that fails shows the error in a
     /// message box, which is read back here.
     /// </summary>
@@ -70,6 +70,7 @@ namespace Mobile.Tests.Warehousing
                 { "StockCorrection", () => new FormStockCorrection(article, "1") },
                 { "StockCorrectionAddArticle", () => new FormStockCorrectionAddArticle(new Collo()) },
                 { "OfflineInventoryAssignment", () => new FormOfflineInventoryAssignment() },
+                { "ColloEditor", () => new FormColloEditor(true, true) },
                 { "PackingArticleInfo", () => new FormGoodsIssueOrderPackingArticleInfo(article, new global::Core.Base.DecimalValidator(true, 1, 9)) },
                 { "PackingColloInfo", () => new FormGoodsIssueOrderPackingColloInfo(new List<ColloArticle> { article }, 1, "A") },
             };
