@@ -203,14 +203,18 @@ namespace Core.ViewModel.Warehousing
                     return;
                 }
 
-                // More than announced: the user decides.
+                // More than announced: the user decides where the screen asks; else it is refused.
                 if (_QuantityDelivered + Quantity > _QuantityAnnounced)
                 {
                     ProceedGoodsReceipt = false;
                     if (QuantityWarning != null)
                         QuantityWarning(this, EventArgs.Empty);
                     if (!ProceedGoodsReceipt)
+                    {
+                        StatusText = SystemMessage.Message_QuantityTooHightReceipt;
+                        SoundManager.PlayError();
                         return;
+                    }
                 }
 
                 Printer printer = null;
@@ -231,7 +235,7 @@ namespace Core.ViewModel.Warehousing
                 {
                     ArticleID = ColloArticle.Article.ID,
                     AvisoID = Aviso.ID,
-                    ColloSrcID = ColloSrc != null ? ColloSrc.ID : (int?)null,
+                    ColloSrcID = ColloSrc != null && ColloSrc.ID > 0 ? ColloSrc.ID : (int?)null,
                     ColloNumber = Collo.DisplayNumber,
                     PlannedLocationID = LocationPick.ID > 0 ? LocationPick.ID : (int?)null,
                     QtySystemUnitInCollo = Quantity,

@@ -68,7 +68,8 @@ namespace Mobile.Tests.Warehousing
         public void GoodsReceiptAndSortBooksIntoTheScannedColloAndAsksBeforeOverDelivery()
         {
             var aviso = data.Avisos.Single(a => a.Number == "AV-2001");
-            var vm = new VMGoodsReceiptAndSort { Aviso = new Aviso { ID = aviso.ID, Number = aviso.Number }, Context = ContextType.Aviso, ContextValue = aviso.ID.ToString() };
+            // The aviso list hands an empty source collo (ID 0) when the search named none.
+            var vm = new VMGoodsReceiptAndSort { Aviso = new Aviso { ID = aviso.ID, Number = aviso.Number }, ColloSrc = new Collo { ID = 0, DisplayNumber = "" }, Context = ContextType.Aviso, ContextValue = aviso.ID.ToString() };
             var warnings = 0;
             vm.QuantityWarning += (s, e) => { warnings++; vm.ProceedGoodsReceipt = false; };
 
@@ -94,6 +95,7 @@ namespace Mobile.Tests.Warehousing
             vm.Collo.DisplayNumber = "CLL00000078";
             vm.GoodsReceipt();
             Assert.Equal(1, warnings);
+            Assert.Equal(SystemMessage.Message_QuantityTooHightReceipt, vm.StatusText);
             Assert.Equal(4, aviso.AvisoPosList[0].QuantityDelivered);
 
             Assert.True(vm.GoodsReceiptFinish());
