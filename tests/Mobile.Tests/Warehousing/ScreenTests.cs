@@ -71,6 +71,7 @@ namespace Mobile.Tests.Warehousing
                 { "StockCorrectionAddArticle", () => new FormStockCorrectionAddArticle(new Collo()) },
                 { "OfflineInventoryAssignment", () => new FormOfflineInventoryAssignment() },
                 { "ColloEditor", () => new FormColloEditor(true, true) },
+                { "DifferencesByCollo", () => new FormGoodsReceiptDifferencesByCollo(new Aviso { ID = 1 }, new Collo()) },
                 { "GoodsReceiptSelect", () => new FormGoodsReceiptSelect(new global::Core.ViewModel.VMStartMenu()) },
                 { "PackingArticleInfo", () => new FormGoodsIssueOrderPackingArticleInfo(article, new global::Core.Base.DecimalValidator(true, 1, 9)) },
                 { "PackingColloInfo", () => new FormGoodsIssueOrderPackingColloInfo(new List<ColloArticle> { article }, 1, "A") },
