@@ -156,7 +156,7 @@ namespace Core.Gui.Warehousing
 			this.lblProgressDelivered.DataBindings.Add(new XBinding("Text", this.ViewModel, "QuantityDeliveredFormatted", true, DataSourceUpdateMode.OnPropertyChanged, ""));
 			this.lblProgressAnnounced.DataBindings.Add(new XBinding("Text", this.ViewModel, "QuantityAnnouncedFormatted", true, DataSourceUpdateMode.OnPropertyChanged, ""));
 
-			this.gridArticleList.DataBindings.Add(new Binding("DataSource", this.ViewModel, "ArticleList", true, DataSourceUpdateMode.OnPropertyChanged));
+			this.gridArticleList.DataBindings.Add(new XBinding("DataSource", this.ViewModel, "ArticleList", true, DataSourceUpdateMode.OnPropertyChanged));
 		}
 
 		private void BtnBackClick(object sender, EventArgs e)

@@ -103,7 +103,7 @@ namespace Core.Gui.Warehousing
             StatusBar.DataBindings.Add       (new XBinding("Text", this.ViewModel, "StatusText", true,          DataSourceUpdateMode.OnValidation, string.Empty));
 
             txtArticleSearchString.DataBindings.Add(new XBinding("Text",this.ViewModel, "Article.Number", true, DataSourceUpdateMode.OnPropertyChanged));
-            gridLocationList.DataBindings.Add(new Binding("DataSource", this.ViewModel, "ArticleInventoryList", true, DataSourceUpdateMode.OnPropertyChanged));
+            gridLocationList.DataBindings.Add(new XBinding("DataSource", this.ViewModel, "ArticleInventoryList", true, DataSourceUpdateMode.OnPropertyChanged));
         }
 
         private void ApplyTableLayoutData()

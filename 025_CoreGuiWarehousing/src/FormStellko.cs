@@ -289,7 +289,7 @@ using Core.ViewModel.Warehousing;
 			this.StatusBar.DataBindings.Add(new XBinding("Text", this.ViewModel, "StatusText", true, DataSourceUpdateMode.OnValidation, ""));
             this.txtWarehouseLocationSearchString.DataBindings.Add(new XBinding("Text", this.ViewModel, "LocationSearchString", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
 
-			this.gridColloList.DataBindings.Add(new Binding("DataSource", this.ViewModel, "ColloList", true, DataSourceUpdateMode.OnPropertyChanged));
+			this.gridColloList.DataBindings.Add(new XBinding("DataSource", this.ViewModel, "ColloList", true, DataSourceUpdateMode.OnPropertyChanged));
             this.gridColloList.DataBindings.Add(new XBinding("SelectedItem", this.ViewModel, "ColloCurrent", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
 
             // Pushes the grid's initial selection into the view model so ColloCurrent starts in

@@ -90,46 +90,46 @@ namespace Core.Gui.Warehousing
 
         private void SetDataBindings()
         {
-            DataBindings.Add(new Binding("IsProcessing", ViewModel, "IsProcessing", true, DataSourceUpdateMode.OnValidation));
+            DataBindings.Add(new XBinding("IsProcessing", ViewModel, "IsProcessing", true, DataSourceUpdateMode.OnValidation));
             // The scanner is active only while the view model reports IsScannerEnabled.
-            DataBindings.Add(new Binding("IsActivated", ViewModel, "IsScannerEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
+            DataBindings.Add(new XBinding("IsActivated", ViewModel, "IsScannerEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
 
-            StatusBar.DataBindings.Add(new Binding("Text", ViewModel, "StatusText", true, DataSourceUpdateMode.OnValidation, ""));
+            StatusBar.DataBindings.Add(new XBinding("Text", ViewModel, "StatusText", true, DataSourceUpdateMode.OnValidation, ""));
 
-            txtArticleNumber.DataBindings.Add(new Binding("Text", ViewModel, "ColloArticle.Article.Number", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+            txtArticleNumber.DataBindings.Add(new XBinding("Text", ViewModel, "ColloArticle.Article.Number", true, DataSourceUpdateMode.OnPropertyChanged, ""));
 
-            txtQuantity.DataBindings.Add(new Binding("FieldValidator", ViewModel, "QuantityValidator"));
-            txtQuantity.DataBindings.Add(new Binding("Text", ViewModel, "Quantity", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtQuantity.DataBindings.Add(new XBinding("FieldValidator", ViewModel, "QuantityValidator"));
+            txtQuantity.DataBindings.Add(new XBinding("Text", ViewModel, "Quantity", true, DataSourceUpdateMode.OnPropertyChanged));
 
             // The package type label, count field and picker all share ShowArticlePackageType for
             // visibility. With DataSourceUpdateMode.Never, the controls never write visibility
             // back.
-            lblArticlePackageType.DataBindings.Add(new Binding("Visible", ViewModel, "ShowArticlePackageType", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
-            txtQtyArticlePackageType.DataBindings.Add(new Binding("Text", ViewModel, "QtyArticlePackageType", true, DataSourceUpdateMode.OnPropertyChanged));
-            txtQtyArticlePackageType.DataBindings.Add(new Binding("Visible", ViewModel, "ShowArticlePackageType", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
+            lblArticlePackageType.DataBindings.Add(new XBinding("Visible", ViewModel, "ShowArticlePackageType", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
+            txtQtyArticlePackageType.DataBindings.Add(new XBinding("Text", ViewModel, "QtyArticlePackageType", true, DataSourceUpdateMode.OnPropertyChanged));
+            txtQtyArticlePackageType.DataBindings.Add(new XBinding("Visible", ViewModel, "ShowArticlePackageType", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
 
             // No display member is set for this picker in the designer, so both the list and its
             // picker form show PackageTypeName.
             lpArticlePackageType.FormDisplayMember = lpArticlePackageType.DisplayMember = "PackageTypeName";
-            lpArticlePackageType.DataBindings.Add(new Binding("DataSource", ViewModel, "ColloArticle.Article.ArticlePackageTypeList", true, DataSourceUpdateMode.OnPropertyChanged));
-            lpArticlePackageType.DataBindings.Add(new Binding("SelectedItem", ViewModel, "ArticlePackageTypeSelected", true, DataSourceUpdateMode.OnPropertyChanged, ""));
-            lpArticlePackageType.DataBindings.Add(new Binding("Visible", ViewModel, "ShowArticlePackageType", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
+            lpArticlePackageType.DataBindings.Add(new XBinding("DataSource", ViewModel, "ColloArticle.Article.ArticlePackageTypeList", true, DataSourceUpdateMode.OnPropertyChanged));
+            lpArticlePackageType.DataBindings.Add(new XBinding("SelectedItem", ViewModel, "ArticlePackageTypeSelected", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+            lpArticlePackageType.DataBindings.Add(new XBinding("Visible", ViewModel, "ShowArticlePackageType", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
 
-            lblArticleDetails.DataBindings.Add(new Binding("Text", ViewModel, "ArticleDetails", true, DataSourceUpdateMode.OnPropertyChanged, ""));
-            lblArticleDetails.DataBindings.Add(new Binding("Enabled", ViewModel, "RequirementsEnabled", true, DataSourceUpdateMode.OnPropertyChanged, false));
+            lblArticleDetails.DataBindings.Add(new XBinding("Text", ViewModel, "ArticleDetails", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+            lblArticleDetails.DataBindings.Add(new XBinding("Enabled", ViewModel, "RequirementsEnabled", true, DataSourceUpdateMode.OnPropertyChanged, false));
 
             
-            lpReason.DataBindings.Add(new Binding("DataSource", ViewModel, "AccountingRecordSubTypeList", true, DataSourceUpdateMode.OnPropertyChanged));
-            lpReason.DataBindings.Add(new Binding("SelectedItem", ViewModel, "AccountingRecordSubTypeSelected", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+            lpReason.DataBindings.Add(new XBinding("DataSource", ViewModel, "AccountingRecordSubTypeList", true, DataSourceUpdateMode.OnPropertyChanged));
+            lpReason.DataBindings.Add(new XBinding("SelectedItem", ViewModel, "AccountingRecordSubTypeSelected", true, DataSourceUpdateMode.OnPropertyChanged, ""));
             lpReason.ResetForm = true;
 
             // Overrides the designer's "Name" so the list and its picker form show Reference
             // instead.
             lpAlternativeIdentification.FormDisplayMember = lpAlternativeIdentification.DisplayMember = "Reference";
-            lpAlternativeIdentification.DataBindings.Add(new Binding("DataSource", ViewModel, "AlternativeIdentificationList", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
-            lpAlternativeIdentification.DataBindings.Add(new Binding("SelectedItem", ViewModel, "AlternativeIdentificationSelected", true, DataSourceUpdateMode.OnPropertyChanged, ""));
-            lpAlternativeIdentification.DataBindings.Add(new Binding("Visible", ViewModel, "ColloArticle.Article.HasAlternativeIdentification", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
-            lblAlternativeIdentification.DataBindings.Add(new Binding("Visible", ViewModel, "ColloArticle.Article.HasAlternativeIdentification", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
+            lpAlternativeIdentification.DataBindings.Add(new XBinding("DataSource", ViewModel, "AlternativeIdentificationList", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+            lpAlternativeIdentification.DataBindings.Add(new XBinding("SelectedItem", ViewModel, "AlternativeIdentificationSelected", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+            lpAlternativeIdentification.DataBindings.Add(new XBinding("Visible", ViewModel, "ColloArticle.Article.HasAlternativeIdentification", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
+            lblAlternativeIdentification.DataBindings.Add(new XBinding("Visible", ViewModel, "ColloArticle.Article.HasAlternativeIdentification", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
         }
 
         /// <summary>
@@ -200,46 +200,46 @@ namespace Core.Gui.Warehousing
                     if (ViewModel.ColloArticle.Article.ChargeRequired)
                     {
                         lblReq.Text = Warehouse.Field_Charge + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "ColloArticle.Charge", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "ColloArticle.Charge", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
                     }
                     else if (ViewModel.ColloArticle.Article.SerialNumberRequired)
                     {
                         lblReq.Text = Warehouse.Field_SerialNumberRequired + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "ColloArticle.SerialNumber", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "ColloArticle.SerialNumber", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
                     }
                     else if (ViewModel.ColloArticle.Article.BestBeforeDateRequired)
                     {
                         lblReq.Text = Warehouse.Field_BestBeforeDate + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "BestBeforeDate", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "BestBeforeDate", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
                         // The date fields bind to the view model's own date properties and get the
                         // date validator; the other fields bind straight to ColloArticle.
-                        txtReq.DataBindings.Add(new Binding("FieldValidator", ViewModel, "DateTimeValidator"));
+                        txtReq.DataBindings.Add(new XBinding("FieldValidator", ViewModel, "DateTimeValidator"));
                     }
                     else if (ViewModel.ColloArticle.Article.ExpirationDateRequired)
                     {
                         lblReq.Text = Warehouse.Field_ExpirationDate + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "ExpirationDate", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
-                        txtReq.DataBindings.Add(new Binding("FieldValidator", ViewModel, "DateTimeValidator"));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "ExpirationDate", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("FieldValidator", ViewModel, "DateTimeValidator"));
                     }
                     else if (ViewModel.ColloArticle.Article.VariantCode1Required)
                     {
                         lblReq.Text = Warehouse.Field_VariantCode1 + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "ColloArticle.VariantCode1", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "ColloArticle.VariantCode1", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
                     }
                     else if (ViewModel.ColloArticle.Article.VariantCode2Required)
                     {
                         lblReq.Text = Warehouse.Field_VariantCode2 + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "ColloArticle.VariantCode2", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "ColloArticle.VariantCode2", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
                     }
                     else if (ViewModel.ColloArticle.Article.VariantCode3Required)
                     {
                         lblReq.Text = Warehouse.Field_VariantCode3 + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "ColloArticle.VariantCode3", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "ColloArticle.VariantCode3", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
                     }
                     else if (ViewModel.ColloArticle.Article.VariantCode4Required)
                     {
                         lblReq.Text = Warehouse.Field_VariantCode4 + ":";
-                        txtReq.DataBindings.Add(new Binding("Text", ViewModel, "ColloArticle.VariantCode4", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                        txtReq.DataBindings.Add(new XBinding("Text", ViewModel, "ColloArticle.VariantCode4", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
                     }
 
                     txtReq.Focus();

@@ -164,15 +164,18 @@ namespace MobileService
             data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(avisoID, avisoStatus));
         }
         /// <summary>
-        /// The avisos whose number or delivery note number is the search string.
+        /// The avisos whose number or delivery note number is the search string, each marked
+        /// whether colli are announced for it.
         /// </summary>
         public List<Aviso> AvisoLookup(string sessionID, string searchString, out int? colloID, out string colloNumber)
         {
             GetSession(sessionID);
             colloID = null;
             colloNumber = null;
-            return data.Avisos.Where(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase)
+            var avisos = data.Avisos.Where(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase)
                 || string.Equals(a.DeliveryNoteNumber, searchString, StringComparison.OrdinalIgnoreCase)).ToList();
+            avisos.ForEach(a => a.HasColloAnnounced = data.ColloAnnouncements.Any(c => c.AvisoID == a.ID));
+            return avisos;
         }
 
         /// <summary>
@@ -253,6 +256,86 @@ namespace MobileService
             GetSession(sessionID);
             GetAviso(avisoID);
             return data.ColloAnnouncements.Where(a => a.AvisoID == avisoID && a.ColloID == colloSrcID).ToList();
+        }
+
+        /// <summary>
+        /// An announced collo line as the announcement query reads it: the aviso of its position
+        /// (it.AvisoPos.Aviso) and its collo (it.Collo).
+        /// </summary>
+        public class AnnouncedLine
+        {
+            public int ID { get; set; }
+            public AnnouncedPos AvisoPos { get; set; }
+            public Collo Collo { get; set; }
+            public AvisoPosColloAnnounced Item { get; set; }
+        }
+
+        public class AnnouncedPos
+        {
+            public Aviso Aviso { get; set; }
+        }
+
+        /// <summary>
+        /// The announced collo lines the filter selects (e.g. of a client's collo by its number),
+        /// with the article's system unit.
+        /// </summary>
+        public List<AvisoPosColloAnnounced> AvisoPosColloAnnouncedQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
+        {
+            var session = GetSession(sessionID);
+            var lines = data.ColloAnnouncements.Select((a, i) => new AnnouncedLine
+            {
+                ID = i + 1,
+                AvisoPos = new AnnouncedPos { Aviso = data.Avisos.FirstOrDefault(v => v.ID == a.AvisoID) },
+                Collo = data.FindCollo(a.ColloID) != null ? data.ToClient(data.FindCollo(a.ColloID)) : null,
+                Item = a,
+            }).ToList();
+            var selected = Query.Select(lines, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords);
+            selected.ForEach(l =>
+            {
+                var article = data.Articles.FirstOrDefault(a => a.ID == l.Item.ArticleID);
+                l.Item.AvisoNumber = l.AvisoPos.Aviso != null ? l.AvisoPos.Aviso.Number : null;
+                l.Item.SystemUnit = article != null && article.SystemUnit != null ? article.SystemUnit.ID : null;
+            });
+            return selected.Select(l => l.Item).ToList();
+        }
+
+        /// <summary>
+        /// Receives the announced colli of the lines as a whole: each line's quantity counts as
+        /// delivered on its announcement and its aviso position, each collo gets the package type
+        /// and the status "GRC" (with the damage sub status, if one is given). Gives the number of
+        /// the aviso's other announced colli fully received before (the screen counts this one).
+        /// </summary>
+        public int GoodsReceiptColloAnnounced(string sessionID, int avisoID, List<AvisoPosColloAnnounced> avisoPosLi, int dmgSubStatus, string packageTypeID)
+        {
+            var session = GetSession(sessionID);
+            var aviso = GetAviso(avisoID);
+            if (!data.PackageTypes.Any(p => p.ID == packageTypeID))
+                throw new ServiceFault("Package type " + packageTypeID + " not found.");
+            var lines = avisoPosLi ?? new List<AvisoPosColloAnnounced>();
+            foreach (var line in lines)
+            {
+                var announced = data.ColloAnnouncements.FirstOrDefault(a => a.AvisoID == avisoID && a.ColloID == line.ColloID && a.ArticleID == line.ArticleID);
+                if (announced == null)
+                    throw new ServiceFault("Article " + line.ArticleNumber + " is not announced in collo " + line.ColloID + ".");
+                announced.QuantityDelivered += line.QuantityAnnounced;
+                var position = (aviso.AvisoPosList ?? new List<AvisoPos>()).FirstOrDefault(p => p.ArticleID == line.ArticleID);
+                if (position != null)
+                {
+                    position.QuantityDelivered += line.QuantityAnnounced;
+                    position.QuantityOpen = position.QuantityAnnounced - position.QuantityDelivered;
+                }
+            }
+            foreach (var colloID in lines.Select(l => l.ColloID).Distinct())
+            {
+                var collo = data.FindCollo(colloID);
+                if (collo == null)
+                    continue;
+                collo.PackageTypeID = packageTypeID;
+                data.AddColloStatus(collo, "GRC", dmgSubStatus > 0 ? dmgSubStatus : (int?)null, null, null, null, session);
+            }
+            var received = lines.Select(l => l.ColloID).ToList();
+            return data.ColloAnnouncements.Where(a => a.AvisoID == avisoID && !received.Contains(a.ColloID)).GroupBy(a => a.ColloID)
+                .Count(g => g.All(a => a.QuantityDelivered >= a.QuantityAnnounced));
         }
     }
 }

@@ -1,7 +1,8 @@
 // Stands in for the data server of the Core programs: the filter expressions of its *Query
 // operations, e.g. "it.Client.ID == @ClientID and it.Number == @Number and it.STODateTime is null".
 // A filter is clauses joined by "and" (or "&&"); a clause compares a property path of the record ("it.")
-// with a parameter (@Name) or a literal by == or !=, or tests it with "is null" / "is not null".
+// with a parameter (@Name) or a literal by == (or =) or !=, or tests it with "is null" / "is not
+// null"; member names are matched in any case.
 // A path through a missing object has the value null. A member the record does not have is looked
 // up on the model object it holds (its Item).
 namespace MobileService
@@ -15,7 +16,7 @@ namespace MobileService
 
     public static class Query
     {
-        static readonly Regex Clause = new Regex(@"^\(?\s*it\.([\w.]+)\s*(==|!=|is not null|is null)\s*(.*?)\s*\)?$", RegexOptions.IgnoreCase);
+        static readonly Regex Clause = new Regex(@"^\(?\s*it\.([\w.]+)\s*(==|!=|=|is not null|is null)\s*(.*?)\s*\)?$", RegexOptions.IgnoreCase);
 
         public static List<T> Select<T>(IEnumerable<T> records, string filterExpression, IDictionary<string, object> parameters, int skip, int top, string sortExpression, out int numberOfRecords)
         {
@@ -57,7 +58,7 @@ namespace MobileService
             var equal = value == null || operand == null
                 ? value == null && operand == null
                 : string.Equals(Convert.ToString(value, CultureInfo.InvariantCulture), Convert.ToString(operand, CultureInfo.InvariantCulture), StringComparison.Ordinal);
-            return op == "==" ? equal : !equal;
+            return op == "!=" ? !equal : equal;
         }
 
         static object Operand(string text, IDictionary<string, object> parameters)
@@ -81,7 +82,7 @@ namespace MobileService
         {
             var first = path.Split('.')[0];
             var item = record.GetType().GetProperty("Item");
-            if (item != null && record.GetType().GetProperty(first) == null)
+            if (item != null && record.GetType().GetProperty(first, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase) == null)
                 record = item.GetValue(record, null);
             var value = record;
             foreach (var name in path.Split('.'))
@@ -89,12 +90,12 @@ namespace MobileService
                 if (value == null)
                     return null;
                 var type = value.GetType();
-                var property = type.GetProperty(name);
+                var property = type.GetProperty(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
                 if (property != null)
                     value = property.GetValue(value, null);
                 else
                 {
-                    var field = type.GetField(name);
+                    var field = type.GetField(name, System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.IgnoreCase);
                     if (field == null)
                         throw new ServiceFault("Filter names an unknown member " + type.Name + "." + name);
                     value = field.GetValue(value);

@@ -483,5 +483,22 @@ namespace Mobile.Tests.Warehousing
             vm.InventoryRecordLoad();
             Assert.Equal(20, vm.InventoryRecordList.Single().Quantity);
         }
+
+        [Fact]
+        public void ColloAnnouncedReceivesTheScannedColloWithItsPackageType()
+        {
+            var aviso = data.Avisos.Single(a => a.Number == "AV-2001");
+            var vm = new VMGoodsReceiptColloAnnounced { Aviso = new Aviso { ID = aviso.ID, Number = aviso.Number } };
+
+            vm.ColloNumber = "340123450000000048";
+            vm.LookupColloNumber();
+            Assert.Equal(6, vm.ArticleList.Single().QuantityAnnounced);
+
+            vm.PackageTypeSelected = vm.PackageTypeList.Single(p => p.ID == "CRT");
+            vm.GoodsReceipt();
+            Assert.Equal(1, vm.Aviso.ColliCountDelivered);
+            Assert.Equal(6, aviso.AvisoPosList[0].QuantityDelivered);
+            Assert.Equal("GRC", Collo(data, "340123450000000048").ColloStatusList.Last().StatusID);
+        }
     }
 }
