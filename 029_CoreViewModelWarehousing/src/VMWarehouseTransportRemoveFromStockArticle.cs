@@ -268,8 +268,10 @@ namespace Core.ViewModel.Warehousing
                     if (string.IsNullOrEmpty(pickCollo.DisplayNumber))
                         pickCollo.DisplayNumber = ColloDest.DisplayNumber;
                     ColloDest = pickCollo;
-                    if (!Colli.Any(c => c.ID == pickCollo.ID))
-                        Colli.Add(pickCollo);
+                    // The pick collo as the server has it now is the one put down (and given its shipping
+                    // information).
+                    Colli.RemoveAll(c => c.ID == pickCollo.ID);
+                    Colli.Add(pickCollo);
                 }
                 if (!PickedTransportIDs.Contains(WarehouseTransport.ID))
                     PickedTransportIDs.Add(WarehouseTransport.ID);

@@ -314,7 +314,17 @@ namespace MobileService
             foreach (var record in records)
                 CheckDestination(record, location);
             foreach (var c in colli)
-                MoveCollo(GetCollo(c.ID, null), location);
+            {
+                // The shipping information the user gave the collo before the put-down stays on it.
+                var stored = GetCollo(c.ID, null);
+                stored.PackageTypeID = c.PackageTypeID ?? stored.PackageTypeID;
+                stored.QtyPackageType = c.QtyPackageType ?? stored.QtyPackageType;
+                stored.Weight = c.Weight ?? stored.Weight;
+                stored.Length = c.Length ?? stored.Length;
+                stored.Width = c.Width ?? stored.Width;
+                stored.Height = c.Height ?? stored.Height;
+                MoveCollo(stored, location);
+            }
             foreach (var record in records)
                 record.State = "Completed";
             return records;

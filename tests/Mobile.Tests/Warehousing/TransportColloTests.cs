@@ -22,6 +22,15 @@ namespace Mobile.Tests.Warehousing
 
             Assert.Equal(103, Assign(WarehouseTransportType.RelocateCollo, "340123450000000103").ID);
 
+            // The collo scanned for one transport is not handed to the next one opened without a scan.
+            var assignment = Watch(new VMWarehouseTransportAssignment(null) { ScanValue = "340123450000000104" });
+            assignment.DecodeInput();
+            Assert.Equal(new[] { "340123450000000104" }, assignment.ScannedColli);
+            assignment.ScanValue = "";
+            assignment.DecodeInput();
+            Assert.Equal(120, assignment.WarehouseTransport.ID);
+            Assert.Empty(assignment.ScannedColli);
+
             Assert.Null(Assign(null, "999"));
             Assert.Contains("No open warehouse transport for collo 999.", errors);
         }
@@ -170,7 +179,9 @@ namespace Mobile.Tests.Warehousing
             vm.LookupCollo("340123450000000031", "SourceCollo");
             vm.ColloArticle.Article.Number = "4001234567906";
             vm.LookupArticle();
+            Assert.True(vm.ColloDestEnabled);
             vm.LookupCollo("340000000000009900", "DestinationCollo");
+            Assert.False(vm.ColloDestEnabled);
             vm.Quantity = 5;
             Assert.False(vm.ArticleRemoveFromStock());
             Assert.Contains("Only 3 are to be picked.", errors);
@@ -184,13 +195,50 @@ namespace Mobile.Tests.Warehousing
             Assert.True(vm.ArticleRemoveFromStock());
             Assert.True(vm.IsLastTransport);
 
+            // The shipping information, as its form gives it, goes with the put-down.
+            vm.ShowShippingInformationForm += (s, e) =>
+            {
+                var info = new VMWarehouseTransportShippingInformation { Collo = vm.ColloDest };
+                info.PackageTypeSelected = info.PackageTypeList.Single(p => p.ID == "CRT");
+                info.Weight = 12;
+                vm.ColloDest = info.Collo;
+            };
             Assert.True(vm.LookupLocation("SHIP-01"));
             Assert.True(vm.WarehouseTransportPutDownPickCollo());
             Assert.Equal(new[] { "ORD-1001", "ORD-1002" }, vm.ListOrderCompleted);
             var pick = data.FindCollo("340000000000009900");
             Assert.Equal(705, pick.Location.ID);
             Assert.Equal(new decimal?[] { 3, 5 }, pick.ColloArticleList.Select(a => a.Quantity).ToArray());
+            Assert.Equal("CRT", pick.PackageTypeID);
+            Assert.Equal(12, pick.Weight);
             Assert.Equal("Completed", State(112));
+        }
+
+        [Fact]
+        public void AddToStockArticleBooksEachArticleOfTheRootsColloOntoItsDestination()
+        {
+            var root = Assign(WarehouseTransportType.AddToStockArticle, "");
+            Assert.Equal(115, root.ID);
+            var vm = Watch(new VMWarehouseTransportAddToStockArticleTest());
+            vm.Init(null, "340123450000000114", "L", root);
+            Assert.Equal(116, vm.NextWarehouseTransport.ID);
+
+            vm.ColloArticle.Article.Number = "4001234567890";
+            vm.LookupArticle(null, true);
+            vm.QuantityPicked = 5;
+            vm.WarehouseTransportAddToStock(null, "A-01-02");
+            Assert.Contains("Quantity 5 is not between 1 and 3.", errors);
+            vm.QuantityPicked = 3;
+            vm.WarehouseTransportAddToStock(null, "A-01-02");
+            Assert.Equal(119, vm.NextWarehouseTransport.ID);
+
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(null, true);
+            vm.QuantityPicked = 2;
+            vm.WarehouseTransportAddToStock(null, "B-01-01");
+            Assert.Null(vm.NextWarehouseTransport);
+            Assert.Equal("Completed", State(115));
+            Assert.Empty(Collo(9114).ColloArticleList);
         }
    
         [Fact]

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Core.Controls;
 using Core.Gui.Warehousing;
 using Core.ViewModel.DataService;
 using Xunit;
@@ -82,6 +84,31 @@ namespace Mobile.Tests.Warehousing
                 global::Core.Base.ScannerManager.SafetyControl = null;
             }
             Assert.Empty(failed);
+        }
+
+        [Fact]
+        public void PackageTypePickerOpensOnItsFirstRows()
+        {
+            var types = global::Core.ViewModel.DataCacheManager.Current.PackageTypeList;
+            using (var picker = new ListPickerForm(types, types[0], "Name"))
+            {
+                picker.Show();
+                Application.DoEvents();
+                typeof(ListPickerForm).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { EventArgs.Empty });
+            }
+        }
+
+        [Fact]
+        public void BatchPutDownButtonTurnsTheMovementToPuttingDown()
+        {
+            using (var form = new FormArticleStockMovementBatch())
+            {
+                form.Show();
+                Application.DoEvents();
+                var putDown = (ToggleButtonExtended)typeof(FormArticleStockMovementBatch).GetField("btnColloPutDown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                putDown.IsPressed = true;
+                Assert.True(form.ViewModel.IsPutDown);
+            }
         }
     }
 }
