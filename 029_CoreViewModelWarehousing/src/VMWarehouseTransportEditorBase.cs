@@ -380,9 +380,11 @@ namespace Core.ViewModel.Warehousing
                 int? inventoryWarehouseTransportID;
                 var collo = DataServiceClient.WarehouseColloRelocatePick(Session.Current.ID, WarehouseTransport.ID, null, colloNumber,
                     WarehouseTransport.LocationSrcID, WarehouseTransport.LocationSrcName, null, null, null, out inventoryWarehouseTransportID);
-                ColloSrc = collo;
                 if (collo != null && !_Colli.Any(x => x.ID == collo.ID))
                     _Colli.Add(collo);
+                // The collo field edits ColloSrc's number as the next collo is typed; the picked
+                // collo in the list keeps its own.
+                ColloSrc = collo != null ? new Collo { ID = collo.ID, DisplayNumber = collo.DisplayNumber, ColloCodeList = collo.ColloCodeList, Location = collo.Location } : null;
                 if (!PickedTransportIDs.Contains(WarehouseTransport.ID))
                     PickedTransportIDs.Add(WarehouseTransport.ID);
                 Colli = _Colli;
