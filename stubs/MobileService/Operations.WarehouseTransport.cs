@@ -119,8 +119,9 @@ namespace MobileService
         /// <summary>
         /// Books the quantity of the add-to-stock transport's article from its source collo into
         /// the destination collo, or into a new collo on the destination location, and completes
-        /// the transport. The next open transport of the same root and source collo comes back
-        /// (started), or null when the root has none left (the root is then completed too).
+        /// the transport. The next transport of the same root and source collo not yet completed
+        /// (one the user left for another article too) comes back started, or null when the root
+        /// has none left (the root is then completed too).
         /// </summary>
         public WarehouseTransport WarehouseAddToStock(string sessionID, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, decimal? quantity, string variantCode1, string variantCode2, string variantCode3, string variantCode4, int? colloSrcID, string colloSrcNumber, int? colloDestID, string colloDestNumber, int? locationDestID, string locationDestNumber, int? warehouseTransportID, int transportUnitID, string direction, int? rootWarehouseTransportID, int? printerID, out List<string> printLabels)
         {
@@ -150,7 +151,7 @@ namespace MobileService
             var rootID = rootWarehouseTransportID ?? record.Item.ParentID;
             if (!rootID.HasValue)
                 return null;
-            var next = data.WarehouseTransports.FirstOrDefault(t => t.State == "Open" && t.Item.ParentID == rootID && t.Item.ColloSrc != null && t.Item.ColloSrc.ID == src.ID);
+            var next = data.WarehouseTransports.FirstOrDefault(t => t.State != "Completed" && t.Item.ParentID == rootID && t.Item.ColloSrc != null && t.Item.ColloSrc.ID == src.ID);
             if (next == null)
             {
                 if (!data.WarehouseTransports.Any(t => t.Item.ParentID == rootID && t.State != "Completed"))

@@ -223,6 +223,17 @@ namespace Mobile.Tests.Warehousing
             vm.Init(null, "340123450000000114", "L", root);
             Assert.Equal(116, vm.NextWarehouseTransport.ID);
 
+            // The other article of the collo, scanned first, switches to its transport (as the form does).
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(null, true);
+            Assert.False(vm.CheckArticle());
+            vm.WarehouseTransportGetNext();
+            Assert.Equal(119, vm.NextWarehouseTransport.ID);
+            vm.QuantityPicked = 2;
+            vm.WarehouseTransportAddToStock(null, "B-01-01");
+
+            // The transport left for it comes next.
+            Assert.Equal(116, vm.NextWarehouseTransport.ID);
             vm.ColloArticle.Article.Number = "4001234567890";
             vm.LookupArticle(null, true);
             vm.QuantityPicked = 5;
@@ -230,12 +241,6 @@ namespace Mobile.Tests.Warehousing
             Assert.Contains("Quantity 5 is not between 1 and 3.", errors);
             vm.QuantityPicked = 3;
             vm.WarehouseTransportAddToStock(null, "A-01-02");
-            Assert.Equal(119, vm.NextWarehouseTransport.ID);
-
-            vm.ColloArticle.Article.Number = "4001234567906";
-            vm.LookupArticle(null, true);
-            vm.QuantityPicked = 2;
-            vm.WarehouseTransportAddToStock(null, "B-01-01");
             Assert.Null(vm.NextWarehouseTransport);
             Assert.Equal("Completed", State(115));
             Assert.Empty(Collo(9114).ColloArticleList);
