@@ -61,6 +61,7 @@ namespace Mobile.Tests.Warehousing
                 { "RemoveFromStockCollo", () => new FormWarehouseTransportRemoveFromStockCollo(Assign(WarehouseTransportType.RemoveFromStockCollo, ""), "", null, null, null) },
                 { "Sort", () => new FormWarehouseTransportSort(Assign(WarehouseTransportType.Sort, "")) },
                 { "WorkInstruction", () => new FormWarehouseTransportWorkInstruction(Assign(WarehouseTransportType.WorkInstruction, "")) },
+                { "Inventory", () => new FormInventoryLocation(Assign(WarehouseTransportType.Inventory, ""), "", null) },
                 { "ColloRelocate", () => new FormWarehouseColloRelocate() },
                 { "ArticleStockMovement", () => new FormArticleStockMovement() },
                 { "ArticleStockMovementNew", () => new FormArticleStockMovementNew() },
