@@ -5,12 +5,22 @@
  *
  * Strings are UTF-16 (WCHAR), as the C# side marshals them.
  */
+#include <dirent.h>
+#include <dlfcn.h>
+#include <errno.h>
+#include <fcntl.h>
+#include <pthread.h>
 #include <stdint.h>
 #include <stdio.h>
+#include <stdlib.h>
 #include <string.h>
 #include <time.h>
 #include <unistd.h>
+#include <sys/file.h>
+#include <sys/sysinfo.h>
 #include <sys/types.h>
+#include <sys/utsname.h>
+#include <sys/wait.h>
 
 typedef uint16_t WCHAR;
 typedef int BOOL;
@@ -88,15 +98,6 @@ void SystemIdleTimerReset(void)
 }
 
 /* ---- Core.Base (021): device id, processor, memory, power, message queue, input, volume ---- */
-#include <errno.h>
-#include <stdlib.h>
-#include <unistd.h>
-#include <dlfcn.h>
-#include <dirent.h>
-#include <time.h>
-#include <pthread.h>
-#include <sys/utsname.h>
-#include <sys/sysinfo.h>
 
 #define IOCTL_HAL_GET_DEVICEID 0x01010054
 
@@ -475,12 +476,6 @@ BOOL CloseMsgQueue(void *handle)
 
 /* ---- Calls of the device plug-ins (012 Honeywell, 019 SoundDevice) ---- */
 
-#include <stdlib.h>
-#include <pthread.h>
-#include <dirent.h>
-#include <unistd.h>
-#include <sys/wait.h>
-
 typedef void *HANDLE;
 
 /* Converts a WCHAR string to UTF-8 into buf (characters above 0x7F become '?'). */
@@ -668,9 +663,6 @@ BOOL NLedSetDevice(short id, struct nled_settings_info *info)
  * Program start (Core.Gui.Base ProgramBase): the single-instance mutex, finding the running
  * copy's window and bringing it to the front, and AllKeys.
  */
-#include <fcntl.h>
-#include <sys/file.h>
-#include <stdint.h>
 
 #define ERROR_ALREADY_EXISTS 183
 
