@@ -368,9 +368,17 @@ namespace Core.Controls
                 {
                     _IsActivated = value;
                     RaisePropertyChanged("IsActivated");
+                    if (IsActivatedChanged != null)
+                        IsActivatedChanged(this, EventArgs.Empty);
                 }
             }
         }
+
+        /// <summary>
+        /// The binding of IsActivated to a view model's IsScannerEnabled follows this event
+        /// (Mono's Binding watches a control's <c>NameChanged</c> event, not its PropertyChanged).
+        /// </summary>
+        public event EventHandler IsActivatedChanged;
 
         private bool _IsProcessing = false;
         public bool IsProcessing

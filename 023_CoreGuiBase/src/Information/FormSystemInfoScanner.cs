@@ -277,7 +277,7 @@ namespace Core.Gui.Base.Information
 					this.ViewModel,
 					"IsScannerEnabled",
 					false,
-					DataSourceUpdateMode.OnValidation));
+					DataSourceUpdateMode.OnPropertyChanged));
 
 
 			this.StatusBar.DataBindings.Add(
