@@ -270,10 +270,11 @@ namespace Core.Controls
             ApplyTableLayoutDataFound();
 
             // Centres the current row after the base call. For example, row 10 with 6 visible rows
-            // gives a scroll value of 10 - 3 = 7.
+            // gives a scroll value of 10 - 3 = 7; a row in the first half leaves the value at the
+            // row itself.
             base.OnActivated(e);
 
-            ((VScrollBar)gridElements.GetType().GetProperty("VertScrollBar", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Value = gridElements.CurrentRowIndex > (gridElements.CurrentRowIndex - gridElements.VisibleRowCount / 2) ? gridElements.CurrentRowIndex - gridElements.VisibleRowCount / 2 : gridElements.CurrentRowIndex;
+            ((VScrollBar)gridElements.GetType().GetProperty("VertScrollBar", BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(gridElements)).Value = gridElements.CurrentRowIndex > gridElements.VisibleRowCount / 2 ? gridElements.CurrentRowIndex - gridElements.VisibleRowCount / 2 : gridElements.CurrentRowIndex;
             _currentRowIndex = gridElements.CurrentRowIndex;
         }
 

@@ -219,7 +219,8 @@ namespace Core.ViewModel.Information
             // In test mode every server-facing action returns at once without touching state.
             if(ConfigurationBase.IsTestMode) return;
 
-            if (Collo != null && Collo.ID > 0)
+            // As the screen's lock key: only a collo with a current status is locked or unlocked.
+            if (Collo != null && Collo.ID > 0 && Collo.ColloStatusCurrent != null)
             {
                 try
                 {
