@@ -1,7 +1,7 @@
 // Stands in for the data server of the Core programs: the lookups of the information screens
-// (colli on a location, article label, order, location lock, free locations); the collo, article,
-// location and shipment look-ups they share are in Operations.Collo.cs and
-// Operations.ShippingGoodsReceipt.cs.
+// (colli on a location, article label, order, location lock, free locations, the picklist of
+// the warehouse transport info); the collo, article, location and shipment look-ups they share
+// are in Operations.Collo.cs and Operations.ShippingGoodsReceipt.cs.
 namespace MobileService
 {
     using System;
@@ -21,6 +21,24 @@ namespace MobileService
         {
             var session = GetSession(sessionID);
             return Query.Select(data.Colli.Select(c => new ColloRecord { ClientID = session.Client.ID, Item = data.ToClient(c) }), filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords).Select(r => r.Item).ToList();
+        }
+
+        /// <summary>
+        /// The picklists the filter selects (see Query): a picklist gathers the warehouse
+        /// transports of its PicklistID, goes to their destination and counts them and the
+        /// completed ones.
+        /// </summary>
+        public List<Picklist> PicklistQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
+        {
+            var session = GetSession(sessionID);
+            var picklists = data.WarehouseTransports.Where(t => t.Item.PicklistID != null).GroupBy(t => t.Item.PicklistID.Value).Select(g => new Picklist
+            {
+                ID = g.Key,
+                Number = g.First().Item.PicklistNumber,
+                LocationDest = data.Locations.FirstOrDefault(l => l.ID == g.First().Item.LocationDestID),
+                PicklistInfo = new PicklistInfo { WarehouseTransportCount = g.Count(), FinishedWarehouseTransportCount = g.Count(t => t.State == "Completed") },
+            });
+            return Query.Select(picklists, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords);
         }
 
         /// <summary>

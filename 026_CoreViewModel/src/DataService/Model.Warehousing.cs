@@ -90,6 +90,15 @@ namespace Core.ViewModel.DataService {
         [ProtoBuf.ProtoIgnoreAttribute()]
         [Newtonsoft.Json.JsonIgnoreAttribute()]
         public string Reference1 { get; set; }
+
+        /// <summary>The name of the collo's warehouse location, as the collo editor shows it.</summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public string WarehouseLocationName
+        {
+            get { return Location == null ? null : Location.Name; }
+        }
     }
 
     public partial class InventoryOriginalStock {

@@ -3,12 +3,17 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
 using Core.Base;
 using Core.Resource;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.DataService.Wcf;
 using Core.ViewModel.Information;
+using Core.Controls;
+using Core.Gui.Base.Information;
+using Core.Gui.Warehousing;
 using MobileService;
 using Xunit;
 
@@ -205,6 +210,104 @@ namespace Mobile.Tests.Gui
             Assert.Equal(other.ID, data.Sessions[Session.Current.ID].LanguageID);
             Assert.Null(DataCacheManager.Current);
             global::Core.Resource.ResourceManagerExtended.OverrideCultureInfo = new System.Globalization.CultureInfo("en");
+        }
+
+        /// <summary>
+        /// Runs a screen on its own thread: a screen whose construction fails shows the error in a
+        /// message box, which would wait for a click.
+        /// </summary>
+        static void OnScreenThread(Action action)
+        {
+            Exception error = null;
+            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(20000), "the screen waits on a message box");
+            if (error != null)
+                throw new Exception("on the screen thread", error);
+        }
+
+        [Fact]
+        public void CollosLockOnlyChangesACollosCurrentStatus()
+        {
+            Login("demo", "demo");
+            var vm = new VMColloInfo { ColloSearchString = "100000000000000011" };
+            vm.LookupCollo();
+            vm.ChangeLock();
+            Assert.Null(data.Colli.Single(c => c.Number == "100000000000000011").ColloStatusList);
+            Assert.NotEqual(SystemMessage.Message_DataLoadingFailed, vm.StatusText);
+
+            vm.ColloSearchString = "340123450000000017";
+            vm.LookupCollo();
+            vm.ChangeLock();
+            Assert.True(vm.IsLocked);
+        }
+
+        [Fact]
+        public void WarehouseTransportInfoShowsThePicklist()
+        {
+            Login("demo", "demo");
+            var vm = new VMWarehouseTransportInfo();
+            vm.Load(88);
+            Assert.Equal("PL-88", vm.Picklist.Number);
+            Assert.Equal("0 / 2", vm.Count);
+        }
+
+        [Fact]
+        public void ScannerScreenTakesScansWhileActive()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            // As the system-info menu does on its activation.
+            ScannerManager.NumberTypeRegExpList = DataCacheManager.Current.NumberTypeRegExpList;
+            using (var vm = new VMSystemInfo())
+            {
+                OnScreenThread(() =>
+                {
+                    using (var form = new FormSystemInfoScanner(vm))
+                    {
+                        form.Show();
+                        form.IsActivated = true; // as FormExtended.OnActivated does
+                        Assert.True(vm.IsScannerEnabled);
+                        Assert.NotEmpty(vm.ScannerManagerNumberTypeRegExpList);
+                    }
+                });
+            }
+            ScannerManager.NumberTypeRegExpList = null;
+        }
+
+        [Fact]
+        public void OrgUnitPickerOpensOnItsFirstRow()
+        {
+            Login("demo", "demo");
+            OnScreenThread(() =>
+            {
+                var units = Session.Current.OrgUnitList;
+                using (var form = new ListPickerForm(units, units[0], "Name"))
+                {
+                    form.Show();
+                    // The picker centres the current row when it is activated.
+                    typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                }
+            });
+        }
+
+        [Fact]
+        public void ColloEditorOfTheLogoShowsTheCollo()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            OnScreenThread(() =>
+            {
+                // As QuabeVia Depot's logo opens it for user1-3.
+                using (var form = new FormColloEditor(true, false))
+                {
+                    form.Show();
+                    form.ViewModel.Collo.DisplayNumber = "340123450000000017";
+                    form.ViewModel.LookupCollo();
+                    Assert.Equal("A-01-01", form.Controls.Find("txtLocation", true).Single().Text);
+                }
+            });
         }
 
         [Fact]
