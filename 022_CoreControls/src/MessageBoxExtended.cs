@@ -14,7 +14,7 @@ namespace Core.Controls
     /// </summary>
     public class MessageBoxExtended : FormExtended
     {
-        private readonly LabelExtended lblMessage;
+        protected readonly LabelExtended lblMessage;
         private readonly Panel pnlButtons;
         private readonly bool _CloseOnScan;
 
@@ -118,10 +118,21 @@ namespace Core.Controls
             button.TabIndex = pnlButtons.Controls.Count + 1;
             button.Click += delegate
             {
+                if (!CanClose(result))
+                    return;
                 DialogResult = result;
                 Close();
             };
             pnlButtons.Controls.Add(button);
+        }
+
+        /// <summary>
+        /// Whether the button of this result may close the box (InputMessageBoxExtended checks its
+        /// input first).
+        /// </summary>
+        protected virtual bool CanClose(DialogResult result)
+        {
+            return true;
         }
 
         protected override void OnLoad(EventArgs e)
