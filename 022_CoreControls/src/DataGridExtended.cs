@@ -52,6 +52,54 @@ namespace Core.Controls
             tableStyle.SelectionForeColor = SelectionForeColor;
         }
 
+        private IBindingList _WatchedList;
+
+        /// <summary>
+        /// The grid's list. This framework's grid moves to the first item added to an empty list
+        /// before it has made a row for it (IndexOutOfRange out of the list's Add); the handheld
+        /// grid shows it. So the grid hears of the list's changes before its list manager and makes
+        /// its rows anew when an empty list gets its first item.
+        /// </summary>
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                var list = value as IBindingList;
+                if (list != _WatchedList)
+                {
+                    if (_WatchedList != null)
+                        _WatchedList.ListChanged -= WatchedListChanged;
+                    _WatchedList = list;
+                    if (list != null)
+                        list.ListChanged += WatchedListChanged;
+                }
+                base.DataSource = value;
+            }
+        }
+
+        private void WatchedListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || _WatchedList.Count != 1 || base.DataSource == null || IsDisposed)
+                return;
+            // This framework's grid takes a current row only once it has its window.
+            if (!IsHandleCreated)
+                CreateHandle();
+            object source = base.DataSource;
+            base.DataSource = null;
+            base.DataSource = source;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _WatchedList != null)
+            {
+                _WatchedList.ListChanged -= WatchedListChanged;
+                _WatchedList = null;
+            }
+            base.Dispose(disposing);
+        }
+
         public string StyleName
         {
             get { return _StyleName; }

@@ -208,6 +208,43 @@ namespace Core.ViewModel.Shipping
             get { return _ColloArticle; }
         }
 
+        private readonly DateTimeValidator _DateTimeValidator = new DateTimeValidator();
+
+        public DateTimeValidator DateTimeValidator
+        {
+            get { return _DateTimeValidator; }
+        }
+
+        /// <summary>
+        /// The article's expiration date as the form's text box shows it (yyyy/MM/dd); null is
+        /// ignored, as in the warehouse screens.
+        /// </summary>
+        public string ExpirationDate
+        {
+            get { return _ColloArticle?.ExpirationDate == null ? null : _ColloArticle.ExpirationDate.Value.ToString("yyyy/MM/dd"); }
+            set
+            {
+                if (value != null)
+                {
+                    _ColloArticle.ExpirationDate = new DateTime(DateTime.Parse(value).Ticks, DateTimeKind.Utc);
+                    RaisePropertyChanged("ExpirationDate");
+                }
+            }
+        }
+
+        public string BestBeforeDate
+        {
+            get { return _ColloArticle?.BestBeforeDate == null ? null : _ColloArticle.BestBeforeDate.Value.ToString("yyyy/MM/dd"); }
+            set
+            {
+                if (value != null)
+                {
+                    _ColloArticle.BestBeforeDate = new DateTime(DateTime.Parse(value).Ticks, DateTimeKind.Utc);
+                    RaisePropertyChanged("BestBeforeDate");
+                }
+            }
+        }
+
         /// <summary>
         /// Set by a MoreThanOne handler to drop the scanned article. LookupArticle resets it after
         /// using it.

@@ -28,12 +28,21 @@ namespace MobileService
         /// <summary>
         /// Stores the collo's package type, package types counted and measures, and the shipment's
         /// recipient country and postal code and dispatch type; the collo gets the status SCN.
-        /// Answers the collo's ID.
+        /// A collo of ID 0 (a number the station did not know) is taken in under its number, on a
+        /// new shipment. Answers the collo's ID.
         /// </summary>
         public int ScanStationSave(string sessionID, Shipment shipment, Collo collo, int? printerID, out List<string> printLabel)
         {
             var session = GetSession(sessionID);
             var stored = collo == null ? null : data.FindCollo(collo.ID);
+            if (stored == null && collo != null && collo.ID == 0 && !string.IsNullOrEmpty(collo.DisplayNumber) && data.FindCollo(collo.DisplayNumber) == null)
+            {
+                var newShipment = new Shipment { ID = data.Shipments.Select(s => s.ID).DefaultIfEmpty(0).Max() + 1, OURecipient = new OrgUnit() };
+                newShipment.Number = "S-" + newShipment.ID;
+                data.Shipments.Add(newShipment);
+                stored = new ShippingCollo { ID = data.NextColloID(), DisplayNumber = collo.DisplayNumber, ShipmentID = newShipment.ID };
+                data.Colli.Add(stored);
+            }
             if (stored == null)
                 throw new ServiceFault("Collo " + (collo == null ? "" : collo.ID.ToString()) + " is unknown.");
             if (shipment != null && shipment.DispatchTypeID != null && !data.DispatchTypes.Any(d => d.ID == shipment.DispatchTypeID))
