@@ -90,12 +90,19 @@ namespace Core.Controls
             base.DataSource = source;
         }
 
+        /// <summary>
+        /// A closed screen's grid lets go of its list: the list often belongs to a view model that
+        /// outlives the screen, and this framework's list manager would go on moving the disposed
+        /// grid's row ("CurrentCell cannot be set at this time" out of the next screen's Add).
+        /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && _WatchedList != null)
+            if (disposing)
             {
-                _WatchedList.ListChanged -= WatchedListChanged;
+                if (_WatchedList != null)
+                    _WatchedList.ListChanged -= WatchedListChanged;
                 _WatchedList = null;
+                base.DataSource = null;
             }
             base.Dispose(disposing);
         }

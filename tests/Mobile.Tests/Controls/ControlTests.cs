@@ -60,6 +60,11 @@ namespace Mobile.Tests.Controls
             }
         }
 
+        public class ListHolder
+        {
+            public BindingList<Item> Items { get; } = new BindingList<Item>();
+        }
+
         private static Model NewModel()
         {
             var model = new Model { Items = new[] { "Anton", "Berta", "Caesar", "Dora" }.Select(n => new Item { Name = n }).ToList() };
@@ -152,6 +157,41 @@ namespace Mobile.Tests.Controls
                 model.Current = model.Items[3];
                 Assert.Equal(3, grid.CurrentRowIndex);
             }
+        }
+
+        /// <summary>
+        /// A view model's list filled in place (emptied, then its first items added), as the
+        /// transport lists load, while an earlier screen that showed it is closed.
+        /// </summary>
+        [Fact]
+        public void GridShowsAListFilledInPlaceAfterAnEarlierScreenClosed()
+        {
+            var holder = new ListHolder();
+            Func<DataGridExtended> showGrid = () =>
+            {
+                var form = new Form();
+                var grid = new DataGridExtended { Size = new Size(100, 100) };
+                form.Controls.Add(grid);
+                grid.DataBindings.Add(new XBinding("DataSource", holder, "Items"));
+                var style = new DataGridTableStyle { MappingName = grid.DataSource.GetType().Name };
+                style.GridColumnStyles.Add(new DataGridTextBoxColumn { MappingName = "Name", Width = 375 });
+                grid.TableStyles.Add(style);
+                form.Show();
+                Application.DoEvents();
+                return grid;
+            };
+
+            var first = showGrid();
+            holder.Items.Add(new Item { Name = "Anton" });
+            first.FindForm().Close();
+
+            var grid2 = showGrid();
+            holder.Items.Clear();
+            holder.Items.Add(new Item { Name = "Berta" });
+            holder.Items.Add(new Item { Name = "Caesar" });
+            grid2.CurrentRowIndex = 1;
+            Assert.Same(holder.Items[1], grid2.SelectedItem);
+            grid2.FindForm().Close();
         }
 
         [Fact]
