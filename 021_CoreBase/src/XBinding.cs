@@ -87,6 +87,10 @@ namespace Core.Base
         private void InitializeXBinding(object dataSource, string dataMember)
         {
             this._SourceParts = new Dictionary<int, INotifyPropertyChanged>();
+            // As on the handheld's binding, a control without a value (a pick list with nothing
+            // picked) gives its source null; this framework's Binding gives DBNull, which no
+            // model property takes, and the failed write refused the screen's closing.
+            this.DataSourceNullValue = null;
             
             var sourceNotifier = dataSource as INotifyPropertyChanged;
             if (sourceNotifier!=null)

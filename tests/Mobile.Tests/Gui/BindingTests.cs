@@ -50,5 +50,31 @@ namespace Mobile.Tests.Gui
                 Assert.Equal("4711", receipt.ColloArticle.Article.Number);
             }
         }
+
+        public class Choice : System.ComponentModel.INotifyPropertyChanged
+        {
+            public CarrierService Selected { get; set; }
+            public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        }
+
+        /// <summary>
+        /// A pick list with nothing picked gives its source null, so the screen validates and
+        /// closes (the consolidation's carrier screen after its save, the carrier having no
+        /// service to offer).
+        /// </summary>
+        [Fact]
+        public void PickListWithNothingPickedLetsTheScreenClose()
+        {
+            var choice = new Choice();
+            using (var form = new Form())
+            {
+                var service = new ComboBox();
+                form.Controls.Add(service);
+                service.DataBindings.Add(new XBinding("SelectedItem", choice, "Selected", true));
+                form.Show();
+
+                Assert.True(form.ValidateChildren());
+            }
+        }
     }
 }
