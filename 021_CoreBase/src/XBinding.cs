@@ -13,9 +13,6 @@ namespace Core.Base
 
         private bool _Reading;
 
-        private static readonly System.Reflection.MethodInfo SetManagerDataSource = typeof(PropertyManager).GetMethod("SetDataSource",
-            System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(object) }, null);
-
         private string[] PathParts
         {
             get;
@@ -196,12 +193,6 @@ namespace Core.Base
                 {
                     this._SourceParts.Add(level, source);
                     source.PropertyChanged += SourcePropertyChanged;
-
-                    // Mono's manager of a navigation path keeps the object it found first; it is
-                    // pointed at the path's object now, so reading and writing reach it.
-                    var manager = this.BindingManagerBase as PropertyManager;
-                    if (level > 0 && manager != null && manager.Current != source && SetManagerDataSource != null)
-                        SetManagerDataSource.Invoke(manager, new object[] { source });
                 }
 
                 // The control's new value can flow back into the source (a grid's DataSource),
