@@ -310,7 +310,9 @@ namespace Core.Gui.Transportation
 			logFont.Quality = LogFontQuality.Default;
 			logFont.PitchAndFamily = LogFontPitchAndFamily.Default;
 			gfx.Dispose();
-			return Font.FromLogFont(logFont);
+			// Mono's Font.FromLogFont takes only its own LOGFONT; there the font stays upright.
+			try { return Font.FromLogFont(logFont); }
+			catch (InvalidCastException) { return new Font(fontname, -logFont.Height, FontStyle.Regular, GraphicsUnit.Pixel); }
 		}
 
 		public void CompleteStop()

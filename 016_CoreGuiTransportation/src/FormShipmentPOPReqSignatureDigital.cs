@@ -317,7 +317,9 @@ namespace Core.Gui.Transportation
 			logFont.PitchAndFamily = LogFontPitchAndFamily.Default;
 			// The Graphics was only needed to read DpiY and is released before the font is built.
 			gfx.Dispose();
-			return Font.FromLogFont(logFont);
+			// Mono's Font.FromLogFont takes only its own LOGFONT; there the font stays upright.
+			try { return Font.FromLogFont(logFont); }
+			catch (InvalidCastException) { return new Font(fontname, -logFont.Height, FontStyle.Regular, GraphicsUnit.Pixel); }
 		}
 
 		

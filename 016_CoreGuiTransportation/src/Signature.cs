@@ -29,6 +29,7 @@ namespace Core.Gui.Transportation
             if (!directory.Exists)
             {
                 directory.Create();
+                directory.Refresh(); // Mono keeps the "does not exist" it read before Create
                 directory.Attributes = FileAttributes.Normal;
             }
         }

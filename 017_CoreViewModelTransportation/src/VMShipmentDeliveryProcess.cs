@@ -616,9 +616,9 @@ namespace Core.ViewModel.Transportation
         {
             get
             {
-                // Yes when any shipment is damaged or the chosen DVD reason has match code DMG or
-                // DTF.
-                if (StopCurrent.ShipmentList.Exists(s => s.Damaged) || StopCurrent.DVDSubStatusListSelectedItem.MatchCode.In("DMG", "DTF"))
+                // Yes when any shipment is damaged or the chosen DVD reason (none when the driver chose
+                // none, as in the pickup) has match code DMG or DTF.
+                if (StopCurrent.ShipmentList.Exists(s => s.Damaged) || (StopCurrent.DVDSubStatusListSelectedItem != null && StopCurrent.DVDSubStatusListSelectedItem.MatchCode.In("DMG", "DTF")))
                     return Common.Field_YES;
                 else
                     return Common.Field_NO;

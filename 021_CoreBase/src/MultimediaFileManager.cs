@@ -17,6 +17,7 @@ namespace Core.Base
 			if (!info.Exists)
 			{
 				info.Create();
+				info.Refresh(); // Mono keeps the "does not exist" it read before Create
 				info.Attributes = FileAttributes.Normal;
 			}
 			foreach (var item in info.GetFiles())
@@ -30,6 +31,7 @@ namespace Core.Base
 			if (!info.Exists)
 			{
 				info.Create();
+				info.Refresh(); // Mono keeps the "does not exist" it read before Create
 				info.Attributes = FileAttributes.Normal;
 			}
 
@@ -37,6 +39,7 @@ namespace Core.Base
 			if (!dirinfo.Exists)
 			{
 				dirinfo.Create();
+				dirinfo.Refresh(); // Mono keeps the "does not exist" it read before Create
 				dirinfo.Attributes = FileAttributes.Normal;
 			}
 

@@ -110,8 +110,22 @@ namespace Core.Controls
                     // This framework's grid takes a current row only once it has its window.
                     if (!IsHandleCreated)
                         CreateHandle();
-                    CurrentRowIndex = index;
+                    base.CurrentRowIndex = index;
                 }
+            }
+        }
+
+        /// <summary>
+        /// The current row; like SelectedItem, it can be set before the grid is shown.
+        /// </summary>
+        public new int CurrentRowIndex
+        {
+            get { return base.CurrentRowIndex; }
+            set
+            {
+                if (!IsHandleCreated)
+                    CreateHandle();
+                base.CurrentRowIndex = value;
             }
         }
 
@@ -127,6 +141,22 @@ namespace Core.Controls
         {
             if (Count > 0)
                 base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// The handheld grid edits no cell: the cell box this framework's grid shows over a tapped
+        /// cell stays in navigate mode, so its keys (Enter too) reach the grid, and a double tap on it
+        /// is the grid's.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            var cellBox = e.Control as DataGridTextBox;
+            if (cellBox == null)
+                return;
+            cellBox.GotFocus += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
+            cellBox.MouseDown += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
+            cellBox.DoubleClick += (sender, args) => OnDoubleClick(args);
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

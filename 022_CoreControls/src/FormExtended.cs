@@ -183,10 +183,19 @@ namespace Core.Controls
             if (form is FormExtended)
                 ((FormExtended)form).OriginalCaption = originalCaption;
 
-            DialogResult dialogResult = form.ShowDialog();
+            // Mono's X11 driver neither deactivates the owner while a modal form is shown nor
+            // activates it again when the form closes, as Windows does: where that did not
+            // happen, both are raised here. Its ShowDialog() takes the window it last saw
+            // activated for the owner (and brings that one back to the front), not Owner.
+            bool wasActivated = this.IsActivated;
+            if (wasActivated)
+                this.OnDeactivate(EventArgs.Empty);
+            DialogResult dialogResult = form.ShowDialog(this);
             // The form is disposed here, so callers must not reuse it after this returns.
             form.Dispose();
             form = null;
+            if (wasActivated && !this.IsActivated)
+                this.OnActivated(EventArgs.Empty);
 
             FormExtended.AnchorForm.Text = originalCaption;
             return dialogResult;
@@ -368,9 +377,16 @@ namespace Core.Controls
                 {
                     _IsActivated = value;
                     RaisePropertyChanged("IsActivated");
+                    if (IsActivatedChanged != null)
+                        IsActivatedChanged(this, EventArgs.Empty);
                 }
             }
         }
+
+        /// <summary>
+        /// Lets a binding of IsActivated write the change into its source, as for any control property.
+        /// </summary>
+        public event EventHandler IsActivatedChanged;
 
         private bool _IsProcessing = false;
         public bool IsProcessing

@@ -79,8 +79,16 @@ namespace Core.Controls
                 Invalidate();
                 OnClick(new EventArgs());
                 NotifyPropertyChanged("IsPressed");
+                if (IsPressedChanged != null)
+                    IsPressedChanged(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>
+        /// Lets a binding of IsPressed write the change into its source, as for any control property.
+        /// </summary>
+        public event EventHandler IsPressedChanged;
+
         public string StyleName
         {
             get { return _StyleName; }

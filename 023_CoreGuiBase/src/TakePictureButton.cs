@@ -80,12 +80,14 @@ namespace Core.Gui.Base
                 if (!directory.Exists)
                 {
                     directory.Create();
+                    directory.Refresh(); // Mono keeps the "does not exist" it read before Create
                     directory.Attributes = FileAttributes.Normal;
                 }
 
                 if (!directoryTemporary.Exists)
                 {
                     directoryTemporary.Create();
+                    directoryTemporary.Refresh(); // Mono keeps the "does not exist" it read before Create
                     directoryTemporary.Attributes = FileAttributes.Normal;
                 }
 

@@ -40,6 +40,7 @@ namespace MobileService
                 CountryList = data.Countries,
                 DispatchTypeList = data.DispatchTypes,
                 CarrierList = data.Carriers,
+                CashOnDeliveryMeansOfPaymentList = data.CashOnDeliveryMeansOfPayments,
             };
         }
     }

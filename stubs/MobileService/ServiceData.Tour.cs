@@ -27,6 +27,9 @@ namespace MobileService
     {
         public List<TransportState> TransportStates { get; set; } = new List<TransportState>();
 
+        /// <summary>The means of payment a driver may take cash on delivery in.</summary>
+        public List<CashOnDeliveryMeansOfPayment> CashOnDeliveryMeansOfPayments { get; set; } = new List<CashOnDeliveryMeansOfPayment>();
+
         public TransportState StateOf(int transportID)
         {
             var state = TransportStates.FirstOrDefault(s => s.TransportID == transportID);
@@ -59,7 +62,7 @@ namespace MobileService
 
         /// <summary>
         /// The shipment as the tour takes it in: to insert, with its colli, each with its number as
-        /// its code (the collo number itself does not travel in the list).
+        /// its code (the collo number itself does not travel in the list) and its statuses so far.
         /// </summary>
         Shipment ToDevice(Shipment shipment)
         {
@@ -72,6 +75,7 @@ namespace MobileService
             {
                 var collo = ToClient(c);
                 collo.ColloCodeList = new List<ColloCode> { new ColloCode { Code = c.DisplayNumber } };
+                collo.ColloStatusList = c.ColloStatusList ?? new List<ColloStatus>();
                 return collo;
             }).ToList());
             return copy;

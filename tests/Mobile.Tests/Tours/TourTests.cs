@@ -108,6 +108,11 @@ namespace Mobile.Tests.Tours
             }
             Assert.Equal(3, stop.TotalColliDeliveredPicked);
 
+            // The completion screen's sums with no delivery reason chosen, and the cash screen's means
+            // of payment from the data cache.
+            Assert.Equal(global::Core.Resource.Common.Field_NO, delivery.TotalsStopDamaged);
+            Assert.Equal("Cash", stop.ShipmentList.Single(s => s.Number == "SHP-1001").ValueOfGoodsCODMeansOfPayment);
+
             // Receiver name and the signature file, then the completion screen.
             stop.ReceiverClearText = "J. Miller";
             delivery.MultimediaFileName = "SIG/20261214/sig.png";
