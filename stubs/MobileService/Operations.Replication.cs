@@ -15,7 +15,8 @@ namespace MobileService
         }
 
         /// <summary>
-        /// Keeps the data the device sends and answers with its new replication ID.
+        /// Keeps the data the device sends (a tour's results taken into its shipments and colli) and
+        /// answers with its new replication ID.
         /// </summary>
         public int ReplicationSendDataToServer(string sessionID, Replication replication)
         {
@@ -28,6 +29,7 @@ namespace MobileService
             if (replication.Device == null)
                 replication.Device = session.Device;
             data.ReplicationsReceived.Add(replication);
+            data.ApplyTourResults(replication);
             Console.WriteLine("MobileService: replication {0} received: {1}, {2} characters", replication.ID, replication.Type, replication.Data == null ? 0 : replication.Data.Length);
             return replication.ID;
         }

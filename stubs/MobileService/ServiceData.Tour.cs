@@ -7,6 +7,7 @@ namespace MobileService
     using System.Collections.Generic;
     using System.IO;
     using System.Linq;
+    using System.Xml;
     using System.Xml.Serialization;
     using Core.ViewModel.DataService;
 
@@ -79,6 +80,49 @@ namespace MobileService
                 return collo;
             }).ToList());
             return copy;
+        }
+   
+        /// <summary>
+        /// Takes in the delivery and pickup results a tour's device replicates: the statuses of each
+        /// shipment and of its colli are added to them, so the next query shows the stop done.
+        /// </summary>
+        public void ApplyTourResults(Replication replication)
+        {
+            var type = replication.Type == "ShipmentDeliveryResultList" ? typeof(ShipmentDeliveryResult)
+                : replication.Type == "ShipmentPickupResultList" ? typeof(ShipmentPickupResult) : null;
+            if (type == null || string.IsNullOrEmpty(replication.Data))
+                return;
+            var document = new XmlDocument();
+            document.LoadXml(replication.Data);
+            foreach (var element in document.DocumentElement.ChildNodes.OfType<XmlElement>())
+            {
+                var result = new XmlSerializer(type, new XmlRootAttribute(element.LocalName) { Namespace = element.NamespaceURI }).Deserialize(new XmlNodeReader(element));
+                var delivery = result as ShipmentDeliveryResult;
+                var pickup = result as ShipmentPickupResult;
+                var shipment = FindShipment(delivery != null ? delivery.ShipmentID : pickup.ShipmentID);
+                if (shipment == null)
+                    continue;
+                foreach (var status in (delivery != null ? delivery.ShipmentStatusList : pickup.ShipmentStatusList) ?? new List<ShipmentStatus>())
+                {
+                    if (shipment.ShipmentStatusList == null)
+                        shipment.ShipmentStatusList = new List<ShipmentStatus>();
+                    shipment.ShipmentStatusList.Add(status);
+                    shipment.ShipmentStatusCurrent = status;
+                }
+                var colli = (delivery != null ? delivery.ColloList : pickup.ColloList) ?? new System.ComponentModel.BindingList<Collo>();
+                var colloStatuses = (delivery != null && delivery.ColloStatusList != null ? delivery.ColloStatusList : new List<ColloStatus>())
+                    .Concat(colli.Where(c => c.ColloStatusList != null).SelectMany(c => c.ColloStatusList.Select(st => { st.ColloID = c.ID; return st; })));
+                foreach (var status in colloStatuses)
+                {
+                    var collo = FindCollo(status.ColloID);
+                    if (collo == null)
+                        continue;
+                    if (collo.ColloStatusList == null)
+                        collo.ColloStatusList = new List<ColloStatus>();
+                    if (!collo.ColloStatusList.Any(st => st.StatusID == status.StatusID && st.StatusDate == status.StatusDate))
+                        collo.ColloStatusList.Add(status);
+                }
+            }
         }
     }
 }

@@ -126,6 +126,9 @@ namespace Mobile.Tests.Tours
             var sent = data.ReplicationsReceived.Single(r => r.Type == "ShipmentDeliveryResultList");
             Assert.Contains(">8001<", sent.Data);
             Assert.Contains("J. Miller", sent.Data);
+            // The server takes the result in: the next query shows the colli delivered.
+            Assert.Contains(data.FindCollo(100101).ColloStatusList, st => st.StatusID == "DVD");
+            Assert.Equal("DVD", data.FindShipment(8001).ShipmentStatusCurrent.StatusID);
         }
         [Fact]
         public void OnlineLoadingScan()
