@@ -3,7 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using Core.Base;
+using Core.Controls;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.DataService.Wcf;
@@ -130,6 +132,48 @@ namespace Mobile.Tests.Tours
             Assert.Contains(data.FindCollo(100101).ColloStatusList, st => st.StatusID == "DVD");
             Assert.Equal("DVD", data.FindShipment(8001).ShipmentStatusCurrent.StatusID);
         }
+        [Fact]
+        public void DeliveryObstacle()
+        {
+            PrepareAndStart("T1000");
+            var stop = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery);
+
+            // As FormShipmentDeliveryStart "No" and FormShipmentDeliveryNOKReason: the delivery fails
+            // with the reason picked, and its result waits for the replication.
+            var delivery = new VMShipmentDeliveryProcess { StopCurrent = stop };
+            delivery.NOKSubStatusListSelectedItem = delivery.NOKSubStatusList.Last();
+            delivery.DeliveryNOK();
+            Assert.True(stop.IsCompleted);
+            Assert.True(DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult) > 0);
+        }
+
+        /// <summary>
+        /// The screens' bindings under this framework: a form's IsActivated reaches the view model's
+        /// scanner flag (the colli scan took no input without it), the stop list's toggle switches
+        /// to the pickups.
+        /// </summary>
+        [Fact]
+        public void ScreenBindingsWriteBack()
+        {
+            PrepareAndStart("T1000");
+            var stops = new VMStopList();
+            var delivery = new VMShipmentDeliveryProcess { StopCurrent = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery) };
+            using (var form = new FormExtended())
+            {
+                var toggle = new ToggleButtonExtended();
+                form.Controls.Add(toggle);
+                form.DataBindings.Add(new XBinding("IsActivated", delivery, "IsScannerEnabled", true, DataSourceUpdateMode.OnPropertyChanged));
+                toggle.DataBindings.Add(new XBinding("IsPressed", stops, "IsPickup", true, DataSourceUpdateMode.OnPropertyChanged));
+                form.Show();
+                Application.DoEvents();
+
+                form.IsActivated = true;
+                Assert.True(delivery.IsScannerEnabled);
+                toggle.IsPressed = true;
+                Assert.Equal(RoutingTypeE.Pickup, stops.CurrentRoutingType);
+            }
+        }
+
         [Fact]
         public void OnlineLoadingScan()
         {
