@@ -110,7 +110,7 @@ namespace Core.Controls
                     // This framework's grid takes a current row only once it has its window.
                     if (!IsHandleCreated)
                         CreateHandle();
-                    base.CurrentRowIndex = index;
+                    CurrentRowIndex = index;
                 }
             }
         }
