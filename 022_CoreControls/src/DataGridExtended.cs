@@ -171,6 +171,20 @@ namespace Core.Controls
         }
 
         /// <summary>
+        /// The current row; like SelectedItem, it can be set before the grid is shown.
+        /// </summary>
+        public new int CurrentRowIndex
+        {
+            get { return base.CurrentRowIndex; }
+            set
+            {
+                if (!IsHandleCreated)
+                    CreateHandle();
+                base.CurrentRowIndex = value;
+            }
+        }
+
+        /// <summary>
         /// Enter moves no row here: like any other key it reaches KeyPress, of the grid and of a
         /// form that previews keys.
         /// </summary>
@@ -182,6 +196,22 @@ namespace Core.Controls
         {
             if (Count > 0)
                 base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// The handheld grid edits no cell: the cell box this framework's grid shows over a tapped
+        /// cell stays in navigate mode, so its keys (Enter too) reach the grid, and a double tap on it
+        /// is the grid's.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            var cellBox = e.Control as DataGridTextBox;
+            if (cellBox == null)
+                return;
+            cellBox.GotFocus += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
+            cellBox.MouseDown += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
+            cellBox.DoubleClick += (sender, args) => OnDoubleClick(args);
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

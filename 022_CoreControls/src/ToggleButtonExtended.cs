@@ -89,6 +89,7 @@ namespace Core.Controls
         /// event (it does not listen to PropertyChanged of a control).
         /// </summary>
         public event EventHandler IsPressedChanged;
+
         public string StyleName
         {
             get { return _StyleName; }

@@ -3,7 +3,9 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Windows.Forms;
 using Core.Base;
+using Core.Controls;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
 using Core.ViewModel.DataService.Wcf;
@@ -108,6 +110,11 @@ namespace Mobile.Tests.Tours
             }
             Assert.Equal(3, stop.TotalColliDeliveredPicked);
 
+            // The completion screen's sums with no delivery reason chosen, and the cash screen's means
+            // of payment from the data cache.
+            Assert.Equal(global::Core.Resource.Common.Field_NO, delivery.TotalsStopDamaged);
+            Assert.Equal("Cash", stop.ShipmentList.Single(s => s.Number == "SHP-1001").ValueOfGoodsCODMeansOfPayment);
+
             // Receiver name and the signature file, then the completion screen.
             stop.ReceiverClearText = "J. Miller";
             delivery.MultimediaFileName = "SIG/20261214/sig.png";
@@ -121,7 +128,52 @@ namespace Mobile.Tests.Tours
             var sent = data.ReplicationsReceived.Single(r => r.Type == "ShipmentDeliveryResultList");
             Assert.Contains(">8001<", sent.Data);
             Assert.Contains("J. Miller", sent.Data);
+            // The server takes the result in: the next query shows the colli delivered.
+            Assert.Contains(data.FindCollo(100101).ColloStatusList, st => st.StatusID == "DVD");
+            Assert.Equal("DVD", data.FindShipment(8001).ShipmentStatusCurrent.StatusID);
         }
+        [Fact]
+        public void DeliveryObstacle()
+        {
+            PrepareAndStart("T1000");
+            var stop = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery);
+
+            // As FormShipmentDeliveryStart "No" and FormShipmentDeliveryNOKReason: the delivery fails
+            // with the reason picked, and its result waits for the replication.
+            var delivery = new VMShipmentDeliveryProcess { StopCurrent = stop };
+            delivery.NOKSubStatusListSelectedItem = delivery.NOKSubStatusList.Last();
+            delivery.DeliveryNOK();
+            Assert.True(stop.IsCompleted);
+            Assert.True(DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult) > 0);
+        }
+
+        /// <summary>
+        /// The screens' bindings under this framework: a form's IsActivated reaches the view model's
+        /// scanner flag (the colli scan took no input without it), the stop list's toggle switches
+        /// to the pickups.
+        /// </summary>
+        [Fact]
+        public void ScreenBindingsWriteBack()
+        {
+            PrepareAndStart("T1000");
+            var stops = new VMStopList();
+            var delivery = new VMShipmentDeliveryProcess { StopCurrent = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery) };
+            using (var form = new FormExtended())
+            {
+                var toggle = new ToggleButtonExtended();
+                form.Controls.Add(toggle);
+                form.DataBindings.Add(new XBinding("IsActivated", delivery, "IsScannerEnabled", true, DataSourceUpdateMode.OnPropertyChanged));
+                toggle.DataBindings.Add(new XBinding("IsPressed", stops, "IsPickup", true, DataSourceUpdateMode.OnPropertyChanged));
+                form.Show();
+                Application.DoEvents();
+
+                form.IsActivated = true;
+                Assert.True(delivery.IsScannerEnabled);
+                toggle.IsPressed = true;
+                Assert.Equal(RoutingTypeE.Pickup, stops.CurrentRoutingType);
+            }
+        }
+
         [Fact]
         public void OnlineLoadingScan()
         {
