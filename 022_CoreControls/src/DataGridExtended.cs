@@ -52,6 +52,61 @@ namespace Core.Controls
             tableStyle.SelectionForeColor = SelectionForeColor;
         }
 
+        private IBindingList _WatchedList;
+
+        /// <summary>
+        /// The grid's list. This framework's grid moves to the first item added to an empty list
+        /// before it has made a row for it (IndexOutOfRange out of the list's Add); the handheld
+        /// grid shows it. So the grid hears of the list's changes before its list manager and makes
+        /// its rows anew when an empty list gets its first item.
+        /// </summary>
+        public new object DataSource
+        {
+            get { return base.DataSource; }
+            set
+            {
+                var list = value as IBindingList;
+                if (list != _WatchedList)
+                {
+                    if (_WatchedList != null)
+                        _WatchedList.ListChanged -= WatchedListChanged;
+                    _WatchedList = list;
+                    if (list != null)
+                        list.ListChanged += WatchedListChanged;
+                }
+                base.DataSource = value;
+            }
+        }
+
+        private void WatchedListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType != ListChangedType.ItemAdded || _WatchedList.Count != 1 || base.DataSource == null || IsDisposed)
+                return;
+            // This framework's grid takes a current row only once it has its window.
+            if (!IsHandleCreated)
+                CreateHandle();
+            object source = base.DataSource;
+            base.DataSource = null;
+            base.DataSource = source;
+        }
+
+        /// <summary>
+        /// A closed screen's grid lets go of its list: the list often belongs to a view model that
+        /// outlives the screen, and this framework's list manager would go on moving the disposed
+        /// grid's row ("CurrentCell cannot be set at this time" out of the next screen's Add).
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (_WatchedList != null)
+                    _WatchedList.ListChanged -= WatchedListChanged;
+                _WatchedList = null;
+                base.DataSource = null;
+            }
+            base.Dispose(disposing);
+        }
+
         public string StyleName
         {
             get { return _StyleName; }
@@ -116,6 +171,20 @@ namespace Core.Controls
         }
 
         /// <summary>
+        /// The current row; like SelectedItem, it can be set before the grid is shown.
+        /// </summary>
+        public new int CurrentRowIndex
+        {
+            get { return base.CurrentRowIndex; }
+            set
+            {
+                if (!IsHandleCreated)
+                    CreateHandle();
+                base.CurrentRowIndex = value;
+            }
+        }
+
+        /// <summary>
         /// Enter moves no row here: like any other key it reaches KeyPress, of the grid and of a
         /// form that previews keys.
         /// </summary>
@@ -127,6 +196,22 @@ namespace Core.Controls
         {
             if (Count > 0)
                 base.OnEnter(e);
+        }
+
+        /// <summary>
+        /// The handheld grid edits no cell: the cell box this framework's grid shows over a tapped
+        /// cell stays in navigate mode, so its keys (Enter too) reach the grid, and a double tap on it
+        /// is the grid's.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            var cellBox = e.Control as DataGridTextBox;
+            if (cellBox == null)
+                return;
+            cellBox.GotFocus += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
+            cellBox.MouseDown += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
+            cellBox.DoubleClick += (sender, args) => OnDoubleClick(args);
         }
 
         protected override bool ProcessDialogKey(Keys keyData)
