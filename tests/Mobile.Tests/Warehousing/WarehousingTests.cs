@@ -500,5 +500,21 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(6, aviso.AvisoPosList[0].QuantityDelivered);
             Assert.Equal("GRC", Collo(data, "340123450000000048").ColloStatusList.Last().StatusID);
         }
+
+        [Fact]
+        public void OfflineInventoryQueuesItsCountsAndDoneLocationsAndUploadsThem()
+        {
+            if (Directory.Exists(OfflineManager.workingPath))
+                Directory.Delete(OfflineManager.workingPath, true);
+
+            OfflineManager.WriteInventoryRecordToFile(new InventoryRecord { InventoryID = 1, WarehouseTransportID = 6001, ArticleNumber = "4001234567890", WMLocationName = "A-01-01", Quantity = 20 });
+            OfflineManager.WriteWarehouseTransportToFile(data.WarehouseTransports.Single(t => t.Item.ID == 6001).Item);
+            Assert.Equal(2, OfflineManager.GetFileCount());
+
+            OfflineManager.UploadFiles();
+            Assert.Equal(0, OfflineManager.GetFileCount());
+            Assert.Contains("4001234567890", data.ReplicationsReceived.Single(r => r.Type == "InventoryRecord").Data);
+            Assert.Equal("Completed", data.WarehouseTransports.Single(t => t.Item.ID == 6001).State);
+        }
     }
 }
