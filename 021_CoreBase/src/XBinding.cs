@@ -96,6 +96,25 @@ namespace Core.Base
             }
 
             this.SetTypeSpecificFormat(dataSource, dataMember);
+
+            if (this.PropertyName == "Enabled")
+                this.Parse += this.KeepEnabledOfBusyParent;
+        }
+
+        /// <summary>
+        /// On the handheld a control's Enabled changes only when it is set itself; here it also
+        /// reads false (and is written back) while its form is disabled, e.g. while it processes.
+        /// Such a change leaves the source as it is.
+        /// </summary>
+        private void KeepEnabledOfBusyParent(object sender, ConvertEventArgs e)
+        {
+            INotifyPropertyChanged source;
+            if (this.Control == null || this.Control.Parent == null || this.Control.Parent.Enabled || this.PathParts == null
+                || !this._SourceParts.TryGetValue(this.PathParts.Length - 1, out source) || source == null)
+                return;
+            var property = source.GetType().GetProperty(this.PathParts[this.PathParts.Length - 1]);
+            if (property != null)
+                e.Value = property.GetValue(source, null);
         }
 
         private void SetTypeSpecificFormat(object dataSource, string dataMember)

@@ -49,6 +49,23 @@ namespace Mobile.Tests.Gui
 
                 Assert.Equal("4711", receipt.ColloArticle.Article.Number);
             }
+
+            // A field enabled by the view model stays so in the view model while its form is busy
+            // (pick on sight's article field after the customer lookup).
+            var pick = new global::Core.ViewModel.Warehousing.VMPickOnSight();
+            using (var form = new Form())
+            {
+                var article = new TextBox();
+                form.Controls.Add(article);
+                article.DataBindings.Add(new XBinding("Enabled", pick, "OrderPosEnabled", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+                form.Show();
+
+                form.Enabled = false;
+                form.Enabled = true;
+
+                Assert.True(pick.OrderPosEnabled);
+                Assert.True(article.Enabled);
+            }
         }
     }
 }
