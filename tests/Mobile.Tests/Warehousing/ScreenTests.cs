@@ -10,7 +10,7 @@ using Xunit;
 namespace Mobile.Tests.Warehousing
 {
     /// <summary>
-    /// The warehouse screens of goods receipt, goods issue, stock correction, the collo editor and offline inventory
+    /// The warehouse screens of goods receipt, goods issue, stock correction, location check, the collo editor and offline inventory
     /// build and show with their resources and bindings. A screen that fails shows the error in a
     /// message box, which is read back here.
     /// </summary>
@@ -72,6 +72,9 @@ namespace Mobile.Tests.Warehousing
                 { "OfflineInventoryAssignment", () => new FormOfflineInventoryAssignment() },
                 { "ColloEditor", () => new FormColloEditor(true, true) },
                 { "DifferencesByCollo", () => new FormGoodsReceiptDifferencesByCollo(new Aviso { ID = 1 }, new Collo()) },
+                { "LocationCheck", () => new FormStellko() },
+                { "LocationCheckCollo", () => new FormStellkoCollo(new Collo()) },
+                { "PossibleSources", () => new FormPossibleSources("1") },
                 { "GoodsReceiptSelect", () => new FormGoodsReceiptSelect(new global::Core.ViewModel.VMStartMenu()) },
                 { "PackingArticleInfo", () => new FormGoodsIssueOrderPackingArticleInfo(article, new global::Core.Base.DecimalValidator(true, 1, 9)) },
                 { "PackingColloInfo", () => new FormGoodsIssueOrderPackingColloInfo(new List<ColloArticle> { article }, 1, "A") },
