@@ -101,6 +101,9 @@ namespace Core.Base
 
             this.SetTypeSpecificFormat(dataSource, dataMember);
 
+            if (this.PropertyName == "Enabled")
+                this.Parse += this.KeepEnabledOfBusyParent;
+
             // Mono's Binding reads the value as it joins its control and throws what the view
             // model throws; with formatting on, the framework's Binding leaves the control as it
             // is. Such a binding is read by ReadValue alone, when the view model announces a change.
@@ -129,6 +132,22 @@ namespace Core.Base
             {
                 return true;
             }
+        }
+
+        /// <summary>
+        /// On the handheld a control's Enabled changes only when it is set itself; here it also
+        /// reads false (and is written back) while its form is disabled, e.g. while it processes.
+        /// Such a change leaves the source as it is.
+        /// </summary>
+        private void KeepEnabledOfBusyParent(object sender, ConvertEventArgs e)
+        {
+            INotifyPropertyChanged source;
+            if (this.Control == null || this.Control.Parent == null || this.Control.Parent.Enabled || this.PathParts == null
+                || !this._SourceParts.TryGetValue(this.PathParts.Length - 1, out source) || source == null)
+                return;
+            var property = source.GetType().GetProperty(this.PathParts[this.PathParts.Length - 1]);
+            if (property != null)
+                e.Value = property.GetValue(source, null);
         }
 
         private void SetTypeSpecificFormat(object dataSource, string dataMember)
