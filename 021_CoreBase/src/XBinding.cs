@@ -87,6 +87,10 @@ namespace Core.Base
         private void InitializeXBinding(object dataSource, string dataMember)
         {
             this._SourceParts = new Dictionary<int, INotifyPropertyChanged>();
+            // As on the handheld's binding, a control without a value (a pick list with nothing
+            // picked) gives its source null; this framework's Binding gives DBNull, which no
+            // model property takes, and the failed write refused the screen's closing.
+            this.DataSourceNullValue = null;
             
             var sourceNotifier = dataSource as INotifyPropertyChanged;
             if (sourceNotifier!=null)
@@ -96,6 +100,12 @@ namespace Core.Base
             }
 
             this.SetTypeSpecificFormat(dataSource, dataMember);
+
+            // Mono's Binding reads the value as it joins its control and throws what the view
+            // model throws; with formatting on, the framework's Binding leaves the control as it
+            // is. Such a binding is read by ReadValue alone, when the view model announces a change.
+            if (this.FormattingEnabled && !CanRead(dataSource, dataMember))
+                this.ControlUpdateMode = ControlUpdateMode.Never;
 
             if (this.PropertyName == "Enabled")
                 this.Parse += this.KeepEnabledOfBusyParent;
@@ -115,6 +125,29 @@ namespace Core.Base
             var property = source.GetType().GetProperty(this.PathParts[this.PathParts.Length - 1]);
             if (property != null)
                 e.Value = property.GetValue(source, null);
+        }
+
+        private static bool CanRead(object source, string dataMember)
+        {
+            try
+            {
+                foreach (var part in dataMember.Split('.'))
+                {
+                    var property = source == null ? null : source.GetType().GetProperty(part);
+                    if (property == null)
+                        return true;
+                    source = property.GetValue(source, null);
+                }
+                return true;
+            }
+            catch (System.Reflection.TargetInvocationException)
+            {
+                return false;
+            }
+            catch (System.Reflection.AmbiguousMatchException)
+            {
+                return true;
+            }
         }
 
         private void SetTypeSpecificFormat(object dataSource, string dataMember)
