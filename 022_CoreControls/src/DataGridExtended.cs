@@ -65,6 +65,9 @@ namespace Core.Controls
             get { return base.DataSource; }
             set
             {
+                // A closed screen's binding may still hand on its view model's new list.
+                if (IsDisposed)
+                    return;
                 var list = value as IBindingList;
                 if (list != _WatchedList)
                 {
@@ -74,6 +77,10 @@ namespace Core.Controls
                     if (list != null)
                         list.ListChanged += WatchedListChanged;
                 }
+                // The rows selected in the old list go with it; this framework's grid kept them
+                // and ran past the new list's rows at its next change.
+                if (value != base.DataSource)
+                    ResetSelection();
                 base.DataSource = value;
             }
         }

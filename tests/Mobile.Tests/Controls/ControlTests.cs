@@ -60,9 +60,20 @@ namespace Mobile.Tests.Controls
             }
         }
 
-        public class ListHolder
+        public class ListHolder : INotifyPropertyChanged
         {
-            public BindingList<Item> Items { get; } = new BindingList<Item>();
+            private BindingList<Item> _Items = new BindingList<Item>();
+            public BindingList<Item> Items
+            {
+                get { return _Items; }
+                set
+                {
+                    _Items = value;
+                    if (PropertyChanged != null)
+                        PropertyChanged(this, new PropertyChangedEventArgs("Items"));
+                }
+            }
+            public event PropertyChangedEventHandler PropertyChanged;
         }
 
         private static Model NewModel()
@@ -161,7 +172,8 @@ namespace Mobile.Tests.Controls
 
         /// <summary>
         /// A view model's list filled in place (emptied, then its first items added), as the
-        /// transport lists load, while an earlier screen that showed it is closed.
+        /// transport lists load, while an earlier screen that showed it is closed; then replaced
+        /// by a new list while a row is selected, as the consolidation starts anew after a save.
         /// </summary>
         [Fact]
         public void GridShowsAListFilledInPlaceAfterAnEarlierScreenClosed()
@@ -191,6 +203,10 @@ namespace Mobile.Tests.Controls
             holder.Items.Add(new Item { Name = "Caesar" });
             grid2.CurrentRowIndex = 1;
             Assert.Same(holder.Items[1], grid2.SelectedItem);
+
+            holder.Items = new BindingList<Item>();
+            holder.Items.Add(new Item { Name = "Dora" });
+            Assert.Equal(1, grid2.Count);
             grid2.FindForm().Close();
         }
 
