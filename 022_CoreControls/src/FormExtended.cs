@@ -223,6 +223,17 @@ namespace Core.Controls
 
         }
 
+        /// <summary>
+        /// As on the handheld, a closing screen validates only the control that has the focus.
+        /// This framework validates every control when a screen closes, and their bindings wrote
+        /// the old values back into a view model the screen had just reset (the consolidation's
+        /// carrier screen left its shipment list empty for the next consolidation).
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return Validate();
+        }
+
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);

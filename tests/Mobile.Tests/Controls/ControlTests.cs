@@ -210,6 +210,31 @@ namespace Mobile.Tests.Controls
             grid2.FindForm().Close();
         }
 
+        /// <summary>
+        /// A closing screen writes back only the control that has the focus, so a view model
+        /// reset just before the close keeps its reset values.
+        /// </summary>
+        [Fact]
+        public void ClosingScreenWritesBackOnlyTheFocusedControl()
+        {
+            var item = new Item { Name = "Anton" };
+            var form = new FormExtended();
+            var name = new TextBox();
+            var other = new TextBox { Top = 30 };
+            form.Controls.Add(name);
+            form.Controls.Add(other);
+            name.DataBindings.Add(new XBinding("Text", item, "Name"));
+            form.Show();
+            Application.DoEvents();
+
+            other.Focus();
+            name.Text = "Berta";
+            item.Name = "";
+            form.Close();
+
+            Assert.Equal("", item.Name);
+        }
+
         [Fact]
         public void ComboBoxChoiceReachesItsSource()
         {
