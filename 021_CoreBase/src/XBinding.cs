@@ -100,6 +100,35 @@ namespace Core.Base
             }
 
             this.SetTypeSpecificFormat(dataSource, dataMember);
+
+            // Mono's Binding reads the value as it joins its control and throws what the view
+            // model throws; with formatting on, the framework's Binding leaves the control as it
+            // is. Such a binding is read by ReadValue alone, when the view model announces a change.
+            if (this.FormattingEnabled && !CanRead(dataSource, dataMember))
+                this.ControlUpdateMode = ControlUpdateMode.Never;
+        }
+
+        private static bool CanRead(object source, string dataMember)
+        {
+            try
+            {
+                foreach (var part in dataMember.Split('.'))
+                {
+                    var property = source == null ? null : source.GetType().GetProperty(part);
+                    if (property == null)
+                        return true;
+                    source = property.GetValue(source, null);
+                }
+                return true;
+            }
+            catch (System.Reflection.TargetInvocationException)
+            {
+                return false;
+            }
+            catch (System.Reflection.AmbiguousMatchException)
+            {
+                return true;
+            }
         }
 
         private void SetTypeSpecificFormat(object dataSource, string dataMember)
