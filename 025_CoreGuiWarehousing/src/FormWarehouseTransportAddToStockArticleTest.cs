@@ -236,7 +236,7 @@ namespace Core.Gui.Warehousing
 		{
 			if (this.ViewModel.NextWarehouseTransport != null)
 			{
-				var warehouseTransportInfoForm = new FormWarehouseTransportInfo(this.ViewModel.NextWarehouseTransport.ID);
+				var warehouseTransportInfoForm = new FormWarehouseTransportInfo(this.ViewModel.NextWarehouseTransport.PicklistID);
 				ShowForm(warehouseTransportInfoForm);
 			}
 		}

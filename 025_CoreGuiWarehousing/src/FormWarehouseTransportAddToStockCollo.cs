@@ -123,7 +123,7 @@ namespace Core.Gui.Warehousing
         {
             if (this.ViewModel.WarehouseTransport != null)
             {
-                FormWarehouseTransportInfo form = new FormWarehouseTransportInfo(this.ViewModel.WarehouseTransport.ID);
+                FormWarehouseTransportInfo form = new FormWarehouseTransportInfo(this.ViewModel.WarehouseTransport.PicklistID);
 
                 ShowForm(form);
             }

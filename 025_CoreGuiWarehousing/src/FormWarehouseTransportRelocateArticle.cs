@@ -128,7 +128,7 @@ namespace Core.Gui.Warehousing
         {
             if (ViewModel.WarehouseTransport != null)
             {
-                var frm = new FormWarehouseTransportInfo(ViewModel.WarehouseTransport.ID);
+                var frm = new FormWarehouseTransportInfo(ViewModel.WarehouseTransport.PicklistID);
                 ShowForm(frm);
             }
         }

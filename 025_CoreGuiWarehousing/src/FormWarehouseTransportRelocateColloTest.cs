@@ -271,7 +271,7 @@ namespace Core.Gui.Warehousing
             // Without a transport, no info form opens.
             if (ViewModel.WarehouseTransport != null)
             {
-                FormWarehouseTransportInfo frmWarehouseTransportInfo = new FormWarehouseTransportInfo(ViewModel.WarehouseTransport.ID);
+                FormWarehouseTransportInfo frmWarehouseTransportInfo = new FormWarehouseTransportInfo(ViewModel.WarehouseTransport.PicklistID);
                 ShowForm(frmWarehouseTransportInfo);
             }
         }

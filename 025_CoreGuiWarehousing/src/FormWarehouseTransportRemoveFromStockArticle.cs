@@ -376,7 +376,7 @@ namespace Core.Gui.Warehousing
         {
             if (this.ViewModel.WarehouseTransport != null)
             {
-                FormWarehouseTransportInfo frm = new FormWarehouseTransportInfo(this.ViewModel.WarehouseTransport.ID);
+                FormWarehouseTransportInfo frm = new FormWarehouseTransportInfo(this.ViewModel.WarehouseTransport.PicklistID);
                 ShowForm(frm);
             }
         }

@@ -796,7 +796,7 @@ namespace Core.Gui.Warehousing
         {
             if (this.ViewModel.WarehouseTransport != null)
             {
-                FormWarehouseTransportInfo formInfo = new FormWarehouseTransportInfo(this.ViewModel.WarehouseTransport.ID);
+                FormWarehouseTransportInfo formInfo = new FormWarehouseTransportInfo(this.ViewModel.WarehouseTransport.PicklistID);
                 ShowForm(formInfo);
             }
         }
