@@ -17,7 +17,7 @@ namespace Mobile.Tests.Warehousing
     [Collection("ViewModel")]
     public class ScreenTests
     {
-        static string Show(Func<Form> create)
+        internal static string Show(Func<Form> create)
         {
             string error = null;
             var thread = new Thread(() =>

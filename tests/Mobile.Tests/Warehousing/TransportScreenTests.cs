@@ -18,30 +18,6 @@ namespace Mobile.Tests.Warehousing
     [Collection("ViewModel")]
     public class TransportScreenTests : TransportFixture
     {
-        static string Show(Func<Form> create)
-        {
-            string error = null;
-            var thread = new Thread(() =>
-            {
-                try
-                {
-                    using (var form = create())
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                    }
-                }
-                catch (Exception ex)
-                {
-                    error = ex.ToString();
-                }
-            });
-            thread.IsBackground = true;
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            return thread.Join(15000) ? error : "shows an error";
-        }
-
         [Fact]
         public void EachTransportAndStockMovementScreenOpens()
         {
@@ -74,7 +50,7 @@ namespace Mobile.Tests.Warehousing
             {
                 foreach (var screen in screens)
                 {
-                    var error = Show(screen.Value);
+                    var error = ScreenTests.Show(screen.Value);
                     if (error != null)
                         failed.Add(screen.Key + ": " + error);
                 }
