@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Core.Base;
 using Core.Controls.Styling;
 using System.ComponentModel;
+using System.Reflection;
 namespace Core.Controls
 {
     public class FormExtended : Form, IStyleable, INotifyPropertyChanged
@@ -190,7 +191,19 @@ namespace Core.Controls
             bool wasActivated = this.IsActivated;
             if (wasActivated)
                 this.OnDeactivate(EventArgs.Empty);
+            // Mono ends a modal loop by clearing the context of the last form it enables again (the
+            // modal form a non-modal one was opened from); its X11 driver then sends every
+            // activation of that non-modal form, whose context is empty too, back to the modal
+            // form, which stays in front. The contexts are put back. The framework has no such field.
+            var contextField = typeof(Form).GetField("context", BindingFlags.NonPublic | BindingFlags.Instance);
+            var contexts = new Dictionary<Form, object>();
+            if (contextField != null)
+                foreach (Form open in Application.OpenForms)
+                    contexts[open] = contextField.GetValue(open);
             DialogResult dialogResult = form.ShowDialog(this);
+            foreach (var pair in contexts)
+                if (contextField.GetValue(pair.Key) == null)
+                    contextField.SetValue(pair.Key, pair.Value);
             // The form is disposed here, so callers must not reuse it after this returns.
             form.Dispose();
             form = null;
