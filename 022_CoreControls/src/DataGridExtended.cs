@@ -207,8 +207,8 @@ namespace Core.Controls
 
         /// <summary>
         /// The handheld grid edits no cell: the cell box this framework's grid shows over a tapped
-        /// cell stays in navigate mode, so its keys (Enter too) reach the grid, and a double tap on it
-        /// is the grid's.
+        /// cell stays in navigate mode, so its keys (Enter too) reach the grid, and a double tap on it,
+        /// or one whose first tap showed it, is the grid's.
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -217,8 +217,23 @@ namespace Core.Controls
             if (cellBox == null)
                 return;
             cellBox.GotFocus += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
-            cellBox.MouseDown += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
+            cellBox.MouseDown += (sender, args) =>
+            {
+                cellBox.IsInEditOrNavigateMode = true;
+                // The grid's click showed the box under the pointer: a second tap soon after lands
+                // on the box, and this framework counts that as no double click of either.
+                if ((DateTime.Now - _LastMouseDown).TotalMilliseconds <= SystemInformation.DoubleClickTime)
+                    OnDoubleClick(args);
+            };
             cellBox.DoubleClick += (sender, args) => OnDoubleClick(args);
+        }
+
+        private DateTime _LastMouseDown;
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            _LastMouseDown = DateTime.Now;
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

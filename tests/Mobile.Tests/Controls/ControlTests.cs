@@ -191,6 +191,33 @@ namespace Mobile.Tests.Controls
         }
 
         /// <summary>
+        /// A double tap on a row: the first tap shows this framework's cell box under the pointer,
+        /// the second lands on that box.
+        /// </summary>
+        [Fact]
+        public void GridDoubleTapWhoseFirstTapShowedTheCellBoxIsTheGridsDoubleClick()
+        {
+            using (var form = new Form())
+            {
+                var grid = new DataGridExtended { Size = new Size(200, 200) };
+                form.Controls.Add(grid);
+                grid.DataSource = NewModel().Items;
+                form.Show();
+                Application.DoEvents();
+                int doubleClicks = 0;
+                grid.DoubleClick += (sender, e) => doubleClicks++;
+                MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                var tap = new MouseEventArgs(MouseButtons.Left, 1, 60, grid.GetCellBounds(1, 0).Top + 5, 0);
+                onMouseDown.Invoke(grid, new object[] { tap });
+                var cellBox = grid.Controls.OfType<DataGridTextBox>().Single(c => c.Visible);
+                onMouseDown.Invoke(cellBox, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+
+                Assert.Equal(1, doubleClicks);
+            }
+        }
+
+        /// <summary>
         /// A view model's list filled in place (emptied, then its first items added), as the
         /// transport lists load, while an earlier screen that showed it is closed; then replaced
         /// by a new list while a row is selected, as the consolidation starts anew after a save.
