@@ -124,6 +124,26 @@ namespace Mobile.Tests.Controls
         }
 
         [Fact]
+        public void EnterHandlerThatFocusesTheBoxAgainKeepsTheFocusThere()
+        {
+            using (var form = new Form())
+            {
+                var box = new TypingBox { TabIndex = 1 };
+                var next = new TextBoxExtended { Top = 30, TabIndex = 2 };
+                form.Controls.Add(box);
+                form.Controls.Add(next);
+                form.Show();
+                Application.DoEvents();
+
+                // As a screen does after a wrong scan.
+                box.KeyPress += (sender, e) => box.Focus();
+                box.Focus();
+                box.Type("\r");
+                Assert.True(box.Focused);
+            }
+        }
+
+        [Fact]
         public void ValidatorColoursTheBoxWhenTheTextOrItsOwnerValidates()
         {
             var box = new TextBoxExtended { BackColor = Color.White, InvalidValueBackColor = Color.Yellow, DisabledBackColor = Color.Gray };
@@ -167,6 +187,33 @@ namespace Mobile.Tests.Controls
 
                 model.Current = model.Items[3];
                 Assert.Equal(3, grid.CurrentRowIndex);
+            }
+        }
+
+        /// <summary>
+        /// A double tap on a row: the first tap shows this framework's cell box under the pointer,
+        /// the second lands on that box.
+        /// </summary>
+        [Fact]
+        public void GridDoubleTapWhoseFirstTapShowedTheCellBoxIsTheGridsDoubleClick()
+        {
+            using (var form = new Form())
+            {
+                var grid = new DataGridExtended { Size = new Size(200, 200) };
+                form.Controls.Add(grid);
+                grid.DataSource = NewModel().Items;
+                form.Show();
+                Application.DoEvents();
+                int doubleClicks = 0;
+                grid.DoubleClick += (sender, e) => doubleClicks++;
+                MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
+
+                var tap = new MouseEventArgs(MouseButtons.Left, 1, 60, grid.GetCellBounds(1, 0).Top + 5, 0);
+                onMouseDown.Invoke(grid, new object[] { tap });
+                var cellBox = grid.Controls.OfType<DataGridTextBox>().Single(c => c.Visible);
+                onMouseDown.Invoke(cellBox, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+
+                Assert.Equal(1, doubleClicks);
             }
         }
 
