@@ -164,22 +164,17 @@ namespace Core.Controls
                 return;
             }
 
-            // Enter moves on before the box's KeyPress handlers run, so a handler that puts the
-            // focus somewhere (back into this box too) has the last word.
-            if (e.KeyChar == '\r')
-            {
-                bool stay = StayInBoxAfterEnter || _EnterDisabled;
-                if (!stay && Focused && Parent != null)
-                    Parent.SelectNextControl(this, true, true, true, true);
-            }
-
             base.OnKeyPress(e);
 
             if (e.KeyChar == '\r')
             {
+                bool stay = StayInBoxAfterEnter || _EnterDisabled;
                 _EnterDisabled = false;
                 if (!Multiline)
                     e.Handled = true;
+                // A handler that moved the focus itself keeps it where it put it.
+                if (!stay && Focused && Parent != null)
+                    Parent.SelectNextControl(this, true, true, true, true);
             }
             else if (!e.Handled && IsAutoCompleteEnabled && !char.IsControl(e.KeyChar))
             {

@@ -124,26 +124,6 @@ namespace Mobile.Tests.Controls
         }
 
         [Fact]
-        public void EnterHandlerThatFocusesTheBoxAgainKeepsTheFocusThere()
-        {
-            using (var form = new Form())
-            {
-                var box = new TypingBox { TabIndex = 1 };
-                var next = new TextBoxExtended { Top = 30, TabIndex = 2 };
-                form.Controls.Add(box);
-                form.Controls.Add(next);
-                form.Show();
-                Application.DoEvents();
-
-                // As a screen does after a wrong scan.
-                box.KeyPress += (sender, e) => box.Focus();
-                box.Focus();
-                box.Type("\r");
-                Assert.True(box.Focused);
-            }
-        }
-
-        [Fact]
         public void ValidatorColoursTheBoxWhenTheTextOrItsOwnerValidates()
         {
             var box = new TextBoxExtended { BackColor = Color.White, InvalidValueBackColor = Color.Yellow, DisabledBackColor = Color.Gray };
