@@ -1224,6 +1224,20 @@ namespace Core.ViewModel.DataService {
         [Newtonsoft.Json.JsonIgnoreAttribute()]
         public string DisplayNumber { get; set; }
         
+        /// <summary>The collo as the consolidation grid shows it: its number and its shipment's, one per line.</summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public string ColloInfo {
+            get {
+                string info = this.DisplayNumber;
+                if ((this.ShipmentNumber != null)) {
+                    info = (info + (System.Environment.NewLine + this.ShipmentNumber));
+                }
+                return info;
+            }
+        }
+        
         [System.NonSerializedAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         [System.Xml.Serialization.XmlIgnoreAttribute()]

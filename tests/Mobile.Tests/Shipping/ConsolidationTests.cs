@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Windows.Forms;
 using Core.Resource;
 using Core.ViewModel.Shipping;
 using Xunit;
@@ -21,6 +23,9 @@ namespace Mobile.Tests.Shipping
             vm.ColloScan(1);
             Assert.Equal(2, vm.ColloList.Count);
             Assert.Equal("2/3", vm.ShipmentInfo);
+            // The screen's grid shows each collo through its one column, "ColloInfo".
+            var column = new BindingContext()[vm.ColloList].GetItemProperties().Find("ColloInfo", false);
+            Assert.Equal("500000000000000011" + Environment.NewLine + "S-5001", column.GetValue(vm.ColloList[0]));
 
             vm.ColloNumber = "500000000000000011";
             vm.ColloScan(1);
