@@ -53,6 +53,25 @@ namespace Core.ViewModel.DataService
             get { return LORRILIAOnlineColloInfo.Shorten(DisplayNumber); }
         }
 
+        /// <summary>The collo itself, for the grids' status symbol column.</summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public Collo ColloRef
+        {
+            get { return this; }
+        }
+
+        /// <summary>The collo as the delivery's colli grid shows it: its number, or, for a collo of the
+        /// shipment list (which brings the number only as the collo's codes), its codes.</summary>
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [ProtoBuf.ProtoIgnoreAttribute()]
+        [Newtonsoft.Json.JsonIgnoreAttribute()]
+        public string ColloListInfo
+        {
+            get { return DisplayNumber ?? (ColloCodeList == null ? null : string.Join(" ", ColloCodeList.Select(c => c.Code).ToArray())); }
+        }
+
         public Collo Clone()
         {
             try

@@ -97,6 +97,10 @@ namespace Mobile.Tests.Tours
         {
             PrepareAndStart("T1000");
             var stop = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery);
+            // FormShipmentDeliveryColloScan's grid shows the stop's colli through "ColloRef" and "ColloListInfo".
+            var columns = new BindingContext()[stop.ColloList].GetItemProperties();
+            Assert.Same(stop.ColloList[0], columns.Find("ColloRef", false).GetValue(stop.ColloList[0]));
+            Assert.Equal("340000000000100101", columns.Find("ColloListInfo", false).GetValue(stop.ColloList[0]));
 
             // As FormShipmentDeliveryStart and FormShipmentDeliveryColloScan: a collo of no
             // shipment is refused, the three colli of the two shipments are booked.
