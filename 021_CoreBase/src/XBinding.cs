@@ -140,11 +140,11 @@ namespace Core.Base
                 }
                 return true;
             }
-            catch (System.Reflection.TargetInvocationException)
+            catch (TargetInvocationException)
             {
                 return false;
             }
-            catch (System.Reflection.AmbiguousMatchException)
+            catch (AmbiguousMatchException)
             {
                 return true;
             }

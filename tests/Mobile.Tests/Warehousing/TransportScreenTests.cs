@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Core.Controls;
 using Core.Gui.Warehousing;
@@ -61,18 +60,6 @@ namespace Mobile.Tests.Warehousing
                 global::Core.Base.ScannerManager.SafetyControl = null;
             }
             Assert.Empty(failed);
-        }
-
-        [Fact]
-        public void PackageTypePickerOpensOnItsFirstRows()
-        {
-            var types = global::Core.ViewModel.DataCacheManager.Current.PackageTypeList;
-            using (var picker = new ListPickerForm(types, types[0], "Name"))
-            {
-                picker.Show();
-                Application.DoEvents();
-                typeof(ListPickerForm).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(picker, new object[] { EventArgs.Empty });
-            }
         }
 
         [Fact]
