@@ -440,8 +440,8 @@ namespace Core.Gui.Warehousing
 
     protected override void OnKeyDown(KeyEventArgs e)
     {
-      // Keys are mapped to commands for this form. GoPreviousField is reused here to cycle through
-      // the configured gates. Unmapped keys do nothing.
+      // Keys are mapped to commands for this form. IssuePackingLoadComLocation cycles through the
+      // configured gates. Unmapped keys do nothing.
       KeyCommands keyCommand = Core.Gui.Base.KeyCommandExecuter.Current.LookupCommand(this, e);
       switch (keyCommand)
       {

@@ -36,6 +36,11 @@ namespace Mobile.Tests.Devices
                 return string.Join(" ", device.GetType().Name, device.Scanner.GetType().Name, device.Scanner.Enabled, valid, device.Gps.GPSType);
             }
 
+            public void HoneywellOfAnUnknownModel()
+            {
+                Create("Honeywell", "PocketPC", "Dolphin 6100", "Honeywell");
+            }
+
             public string MotorolaMC91()
             {
                 IDevice device = Create("SYMBOL MC9090G", "SYMBOL WinCE", "SYMBOL MC9090G", "Symbol");
@@ -69,6 +74,12 @@ namespace Mobile.Tests.Devices
         {
             // No navigation app runs, so the GPS asks gpsapi, which has no fix.
             Assert.Equal("DeviceHoneywell HoneywellScanner True False GPS3800", InFreshFactory(run => run.HoneywellDolphin()));
+        }
+
+        [Fact]
+        public void HoneywellOfAnUnknownModelIsRefused()
+        {
+            Assert.Throws<NotImplementedException>(() => InFreshFactory(run => { run.HoneywellOfAnUnknownModel(); return null; }));
         }
 
         [Fact]

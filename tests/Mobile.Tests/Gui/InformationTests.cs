@@ -76,12 +76,19 @@ namespace Mobile.Tests.Gui
 
             var login = Login("demo", "demo");
             Assert.Equal("demo", Session.Current.User.UserName);
+            Assert.True(Session.CheckAccessRight(AccessRights.MenuWarehouse));
 
             // The org unit picker sets the selected unit; Refresh loads that client's data cache.
             Session.Current.OrgUnitSelected = Session.Current.OrgUnitList.Single(ou => ou.ID == 11);
             DataCacheManager.Prepare();
             Assert.Equal("Warehouse South", Session.Current.OrgUnitSelected.Name);
             Assert.NotEmpty(DataCacheManager.Current.PrinterList);
+            Assert.True(Configuration.IsClientConfigSet(ClientConfigNames.MobileWarehousingShowSuccessBox));
+
+            // Another client's org unit: the session moves there and the cache is that client's.
+            Session.Current.OrgUnitSelected = Session.Current.OrgUnitList.Single(ou => ou.ID == 20);
+            Assert.Equal(2, Session.Current.Client.ID);
+            Assert.False(Configuration.IsClientConfigSet(ClientConfigNames.MobileWarehousingShowSuccessBox));
 
             login.Logoff();
             Assert.Null(Session.Current);
@@ -288,6 +295,9 @@ namespace Mobile.Tests.Gui
                     form.Show();
                     // The picker centres the current row when it is activated.
                     typeof(Form).GetMethod("OnActivated", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                    var grid = (DataGridExtended)form.Controls.Find("gridElements", true).Single();
+                    Assert.Equal(0, grid.CurrentRowIndex);
+                    Assert.Same(units[0], grid.SelectedItem);
                 }
             });
         }

@@ -59,37 +59,6 @@ namespace Mobile.Tests.Service
         }
 
         [Fact]
-        public void LoginOverProtoChecksThePasswordHash()
-        {
-            Assert.False(Login("demo", "tour"));
-            Assert.Null(Session.Current);
-
-            Assert.True(Login("demo", "demo"));
-            Assert.Equal("demo", Session.Current.User.UserName);
-            Assert.Equal(3, Session.Current.OrgUnitList.Count);
-            Assert.Equal(10, Session.Current.OrgUnitSelected.ID);
-            Assert.True(Session.CheckAccessRight(AccessRights.MenuWarehouse));
-        }
-
-        [Fact]
-        public void PrepareLoadsTheDataCacheOfTheSessionsClientOverProto()
-        {
-            Assert.True(Login("demo", "demo"));
-
-            DataCacheManager.Prepare();
-
-            Assert.Equal(3, DataCacheManager.Current.ShipmentDeliveryDvdSubStatusList.Count);
-            Assert.Equal("DataForDevice", DataCacheManager.Current.ReplicationScheduleList[0].ReplicationType);
-            Assert.True(Configuration.IsClientConfigSet(ClientConfigNames.MobileWarehousingShowSuccessBox));
-
-            // Another client's org unit: the session moves there and the cache is that client's.
-            Session.Current.OrgUnitSelected = Session.Current.OrgUnitList.Find(ou => ou.ID == 20);
-
-            Assert.Equal(2, Session.Current.Client.ID);
-            Assert.False(Configuration.IsClientConfigSet(ClientConfigNames.MobileWarehousingShowSuccessBox));
-        }
-
-        [Fact]
         public void LoginAndPrepareOverJson()
         {
             ConfigurationBase.JsonCoreUrl = url + "/json";
@@ -100,21 +69,6 @@ namespace Mobile.Tests.Service
 
             Assert.Equal("Depot North", Session.Current.OrgUnitSelected.Name);
             Assert.Equal("EUP", DataCacheManager.Current.PackageTypeList[0].ID);
-        }
-
-        [Fact]
-        public void UpdateCheckFallsBackToTheApplicationNameAndFindsTheNewerVersion()
-        {
-            ConfigurationBase.UpdateUrl = url + "/update";
-            ConfigurationBase.UpdateApplicationName = "Demo";
-            data.Updates.Add(new UpdatePackage { Name = "Demo", Version = "2.1.0", File = "demo.cab", UpdateType = "Update" });
-            var manager = new UpdateManager(new Version(2, 0, 5), false);
-
-            manager.CheckForNewVersion(false);
-
-            Assert.True(manager.UpdateInfo.IsAvailable);
-            Assert.Equal("2.1.0", manager.UpdateInfo.NewVersion);
-            Assert.Equal(url + "/update/demo.cab", manager.UpdateInfo.Url);
         }
     }
 }

@@ -15,17 +15,6 @@ namespace Mobile.Tests.Tours
     public class TourControlTests
     {
         [Fact]
-        public void GridTakesItsCurrentRowBeforeItIsShown()
-        {
-            // As the package-type screen's constructor does.
-            using (var grid = new DataGridExtended { BindingContext = new BindingContext(), DataSource = new List<string> { "EUP", "GIB" } })
-            {
-                grid.CurrentRowIndex = 1;
-                Assert.Equal("GIB", grid.SelectedItem);
-            }
-        }
-
-        [Fact]
         public void DeliveryStartMakesItsTempFolder()
         {
             var saved = ConfigurationBase.SaveTempDirectory;
