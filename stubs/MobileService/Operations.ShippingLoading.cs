@@ -208,20 +208,32 @@ namespace MobileService
         /// <summary>
         /// The collo-based loading scan, first step: the collo of number, taken in as a new collo
         /// on no shipment when it is unknown and mode is CheckingAndCreate (status SCN when isSCN).
+        /// Save stores the program's edits of colloScan on the collo of its ID.
         /// </summary>
         public ColloScan ColloScanIndependent(string sessionID, string number, ColloScan colloScan, out string shipmentInfo, ColloScanMode mode, bool isSCN)
         {
             var session = GetSession(sessionID);
-            if (string.IsNullOrEmpty(number))
-                throw new ServiceFault("No collo number given.");
-            var collo = data.FindCollo(number);
-            if (collo == null)
+            ShippingCollo collo;
+            if (mode == ColloScanMode.Save)
             {
-                if (mode != ColloScanMode.CheckingAndCreate)
-                    throw new ServiceFault("Collo " + number + " is unknown.");
-                collo = new ShippingCollo { ID = data.NextColloID() };
-                collo.DisplayNumber = number;
-                data.Colli.Add(collo);
+                collo = colloScan == null || colloScan.ID == null ? null : data.FindCollo(colloScan.ID.Value);
+                if (collo == null)
+                    throw new ServiceFault("No collo to store.");
+                data.TakeEdits(collo, colloScan);
+            }
+            else
+            {
+                if (string.IsNullOrEmpty(number))
+                    throw new ServiceFault("No collo number given.");
+                collo = data.FindCollo(number);
+                if (collo == null)
+                {
+                    if (mode != ColloScanMode.CheckingAndCreate)
+                        throw new ServiceFault("Collo " + number + " is unknown.");
+                    collo = new ShippingCollo { ID = data.NextColloID() };
+                    collo.DisplayNumber = number;
+                    data.Colli.Add(collo);
+                }
             }
             if (isSCN)
                 data.AddColloStatus(collo, "SCN", null, null, null, null, session);

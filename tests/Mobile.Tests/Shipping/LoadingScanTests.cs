@@ -2,6 +2,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Core.Base;
 using Core.Resource;
+using Core.ViewModel.Base;
+using Core.ViewModel.DataService;
 using Core.ViewModel.Shipping;
 using Xunit;
 
@@ -105,6 +107,20 @@ namespace Mobile.Tests.Shipping
 
             vm.TransportNumber = "CAR-NONE";
             Assert.False(vm.LoadingScan());
+        }
+
+        /// <summary>
+        /// The inventory scan: the weight edited on the scanned collo is stored on it.
+        /// </summary>
+        [Fact]
+        public void InventoryScanStoresTheEditedCollo()
+        {
+            var vm = Watch(new VMColloScan { ColloNumber = "100000000000000011" });
+            Assert.True(vm.LookupCollo(ColloScanMode.Scan));
+            vm.Collo.Weight = 14;
+            vm.SaveCollo();
+            Assert.Empty(Faults);
+            Assert.Equal(14, Data.FindCollo(1).Weight);
         }
     }
 }
