@@ -211,6 +211,8 @@ namespace MobileService
                 OURecipientAddress = shipment.OURecipientAddress,
                 OUShipperAddress = shipment.OUShipperAddress,
                 OUUnloadingPointAddress = shipment.OUUnloadingPointAddress,
+                OULoadingPointAddress = shipment.OULoadingPointAddress,
+                RoutingTypeID = shipment.RoutingTypeID,
                 DeliveryRelationID = shipment.DeliveryRelationID,
                 DeliveryServiceID = shipment.DeliveryServiceID,
                 DispatchTypeID = shipment.DispatchTypeID,

@@ -175,6 +175,10 @@ namespace Mobile.Tests.Gui
             vm.LookupShipment();
             Assert.Equal(1001, vm.Shipment.ID);
             Assert.Equal(data.Colli.Count(c => c.ShipmentID == 1001), vm.ColloList.Count);
+
+            vm.ShipmentSearchString = "SHP-1001";
+            vm.LookupShipment();
+            Assert.NotEmpty(vm.Shipment.ShipmentInfoInvolvedParties);
         }
 
         [Fact]
