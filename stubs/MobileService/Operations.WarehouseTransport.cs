@@ -198,10 +198,13 @@ namespace MobileService
             record.State = "Started";
         }
 
+        /// <summary>
+        /// Completes the transport; the operation ReinitializeWarehouseTransport hands it back open.
+        /// </summary>
         public void WarehouseTransportSetCompleted(string sessionID, string operationID, int warehouseTransportID)
         {
             GetSession(sessionID);
-            GetTransport(warehouseTransportID).State = "Completed";
+            GetTransport(warehouseTransportID).State = operationID == "ReinitializeWarehouseTransport" ? "Open" : "Completed";
         }
 
         /// <summary>

@@ -484,6 +484,18 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(20, vm.InventoryRecordList.Single().Quantity);
         }
 
+        /// <summary>
+        /// Leaving the inventory screen hands its location back open.
+        /// </summary>
+        [Fact]
+        public void InventoryLocationLeftStaysOpen()
+        {
+            var vm = new VMInventoryLocation();
+            vm.Init(data.WarehouseTransports.Single(t => t.Item.ID == 6001).Item, "", null);
+            vm.WarehouseTransportReinitialize();
+            Assert.Equal("Open", data.WarehouseTransports.Single(t => t.Item.ID == 6001).State);
+        }
+
         [Fact]
         public void ColloAnnouncedReceivesTheScannedColloWithItsPackageType()
         {
