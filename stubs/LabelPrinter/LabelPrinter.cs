@@ -92,7 +92,7 @@ namespace LabelPrinter
             _Listener.Stop();
         }
 
-        /// <summary>LabelPrinter [port [file]]: prints until Enter is pressed.</summary>
+        /// <summary>LabelPrinter [port [file]]: prints until it is stopped.</summary>
         public static void Main(string[] args)
         {
             int port = args.Length > 0 ? int.Parse(args[0]) : 9100;
@@ -105,7 +105,7 @@ namespace LabelPrinter
                     File.AppendAllText(file, job + Environment.NewLine);
                 };
                 Console.WriteLine("Label printer on 127.0.0.1:" + printer.Port);
-                Console.ReadLine();
+                Thread.Sleep(Timeout.Infinite);
             }
         }
     }
