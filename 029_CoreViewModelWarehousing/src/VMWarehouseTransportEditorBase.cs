@@ -324,12 +324,13 @@ namespace Core.ViewModel.Warehousing
 
         private List<Collo> _Colli = new List<Collo>();
         /// <summary>
-        /// The colli picked on this run of transports, put down together after the last one.
+        /// The colli picked on this run of transports, put down together after the last one; the
+        /// remove-from-stock screen opens its destination once there are any.
         /// </summary>
         public List<Collo> Colli
         {
             get { return _Colli; }
-            set { _Colli = value; RaisePropertyChanged("Colli"); RaisePropertyChanged("ColloNumbersListing"); }
+            set { _Colli = value; RaisePropertyChanged("Colli"); RaisePropertyChanged("ColloNumbersListing"); RaisePropertyChanged("DestLocationEnabled"); }
         }
 
         public string ColloNumbersListing

@@ -63,6 +63,20 @@ namespace Mobile.Tests.Warehousing
         }
 
         [Fact]
+        public void RemoveFromStockColloOpensTheDestinationOnceAColloIsPicked()
+        {
+            using (var form = new FormWarehouseTransportRemoveFromStockCollo(Assign(WarehouseTransportType.RemoveFromStockCollo, ""), "L", null, null, null))
+            {
+                form.Show();
+                Application.DoEvents();
+                var destination = form.Controls.Find("txtDestinationNumber", true)[0];
+                Assert.False(destination.Enabled);
+                form.Init("340123450000000106");
+                Assert.True(destination.Enabled);
+            }
+        }
+
+        [Fact]
         public void BatchPutDownButtonTurnsTheMovementToPuttingDown()
         {
             using (var form = new FormArticleStockMovementBatch())
