@@ -164,6 +164,12 @@ namespace Core.Controls
                 return;
             }
 
+            // Enter ends an entry: a box bound OnValidation writes its value before the screen's
+            // Enter handlers act on it (it moves on after them, below).
+            Binding text = DataBindings["Text"];
+            if (e.KeyChar == '\r' && text != null && text.DataSourceUpdateMode == DataSourceUpdateMode.OnValidation)
+                text.WriteValue();
+
             base.OnKeyPress(e);
 
             if (e.KeyChar == '\r')

@@ -3,7 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
 using Core.Base;
+using Core.Gui.Warehousing;
 using Core.Resource;
 using Core.ViewModel;
 using Core.ViewModel.DataService;
@@ -100,6 +103,23 @@ namespace Mobile.Tests.Warehousing
 
             Assert.True(vm.GoodsReceiptFinish());
             Assert.Equal("GRC", data.AvisoStatuses.Single(s => s.Key == aviso.ID).Value.StatusID);
+        }
+
+        [Fact]
+        public void GoodsReceiptAndSortBooksOnTheFirstEnterOfATypedCollo()
+        {
+            var aviso = data.Avisos.Single(a => a.Number == "AV-2001");
+            using (var form = new FormGoodsReceiptAndSort(new Aviso { ID = aviso.ID, Number = aviso.Number }))
+            {
+                form.Show();
+                form.ViewModel.ColloArticle.Article.Number = "FILM500";
+                form.ViewModel.LookupArticle(4, true);
+                var box = form.Controls.Find("txtColloNr", true)[0];
+                box.Text = "CLL00000077";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+                Assert.Equal(SystemMessage.Message_Saved, form.ViewModel.StatusText);
+                Assert.Equal(4, Collo(data, "CLL00000077").ColloArticleList.Single().Quantity);
+            }
         }
 
         [Fact]
