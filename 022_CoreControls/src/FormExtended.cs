@@ -140,6 +140,14 @@ namespace Core.Controls
                 UnbindControls(this);
             }
             catch { }
+            // Windows deactivates a form as it closes. Mono does so only on its X11 driver's word,
+            // which a form that showed a modal box (ShowFormModal) no longer gets as it closes, and
+            // its listeners stayed on a shared view model. Mono's flag of the form is cleared here,
+            // which raises Deactivate once (the driver's, if it comes, then raises none). The
+            // framework's Form has no such property.
+            var isActive = typeof(Form).GetProperty("IsActive", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (isActive != null)
+                isActive.SetValue(this, false, null);
         }
 
         private void UnbindControls(Control control)

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Core.Gui.Shipping;
 using Core.Resource;
 using Core.ViewModel.Shipping;
 using Xunit;
@@ -41,6 +43,24 @@ namespace Mobile.Tests.Shipping
             Assert.Equal(5001, master.ShipmentID);
             Assert.Equal("EUP", master.PackageTypeID);
             Assert.Equal(new[] { 11, 12 }, Data.Colli.Where(c => c.ParentID == master.ID).Select(c => c.ID));
+        }
+
+        /// <summary>
+        /// The carrier screen, activated by the window system and closed where none deactivates
+        /// it (after a message box), no longer shows the consolidation's faults (the next save's).
+        /// </summary>
+        [Fact]
+        public void ClosedCarrierScreenLeavesTheFaultsOfTheNextSave()
+        {
+            var vm = Watch(new VMShipmentColloConsolidate());
+            var carrier = new FormShipmentColloConsolidateCarrier(vm);
+            carrier.Show();
+            var activate = Message.Create(carrier.Handle, 0x0006 /* WM_ACTIVATE */, (IntPtr)1, IntPtr.Zero);
+            typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(carrier, new object[] { activate });
+            carrier.Close();
+
+            vm.Save();
+            Assert.Single(Faults);
         }
 
         /// <summary>
