@@ -105,7 +105,9 @@ namespace Core.Base
         public void DownloadNewVersion()
         {
             _WebRequest = (HttpWebRequest)HttpWebRequest.Create(UpdateInfo.Url);
-            _WebRequest.BeginGetResponse(ResponseReceived, new Control());
+            var control = new Control();
+            control.CreateControl();
+            _WebRequest.BeginGetResponse(ResponseReceived, control);
         }
 
         private void ResponseReceived(IAsyncResult res)

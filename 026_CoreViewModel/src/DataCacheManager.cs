@@ -9,16 +9,30 @@ namespace Core.ViewModel
     /// </summary>
     public static class DataCacheManager
     {
-        public static DataCache Current { get; set; }
+        private static DataCache _Current;
+
+        /// <summary>
+        /// The data cache; set to null to drop it, and it is loaded anew for the session when it is next read.
+        /// </summary>
+        public static DataCache Current
+        {
+            get
+            {
+                if (_Current == null && Session.Current != null)
+                    Prepare();
+                return _Current;
+            }
+            set { _Current = value; }
+        }
 
         public static bool IsPrepared
         {
-            get { return Current != null; }
+            get { return _Current != null; }
         }
 
         public static bool ClientConfigListLoaded
         {
-            get { return Current != null && Current.ClientConfigNameValueList != null; }
+            get { return _Current != null && _Current.ClientConfigNameValueList != null; }
         }
 
         /// <summary>

@@ -204,11 +204,14 @@ namespace Mobile.Tests.Gui
             DataCacheManager.Prepare();
             var vm = new VMSystemInfo();
             var other = vm.LanguageList.First(l => l.ID != Session.Current.LanguageID);
+            var cache = DataCacheManager.Current;
 
             vm.UpdateLanguage(other);
 
             Assert.Equal(other.ID, data.Sessions[Session.Current.ID].LanguageID);
-            Assert.Null(DataCacheManager.Current);
+            // The system-info menu reads the cache on its next activation: it is loaded anew.
+            Assert.NotEmpty(DataCacheManager.Current.NumberTypeRegExpList);
+            Assert.NotSame(cache, DataCacheManager.Current);
             global::Core.Resource.ResourceManagerExtended.OverrideCultureInfo = new System.Globalization.CultureInfo("en");
         }
 
@@ -324,6 +327,34 @@ namespace Mobile.Tests.Gui
             vm = new VMUpdateForm(new Version(2, 0, 0));
             vm.CheckForNewVersion();
             Assert.False(vm.NewVersionAvailable, vm.StatusText);
+        }
+
+        [Fact]
+        public void UpdateInstallDownloadsTheNewVersionToItsFile()
+        {
+            var package = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "updates", "SYRINEX.Depot.cab");
+            Directory.CreateDirectory(Path.GetDirectoryName(package));
+            File.WriteAllBytes(package, Enumerable.Range(0, 200000).Select(i => (byte)i).ToArray());
+            data.Updates.Add(new UpdatePackage { Name = "SYRINEX.Depot", Version = "2.0.0", File = "SYRINEX.Depot.cab" });
+            ConfigurationBase.UpdateUrl = url + "/update";
+            ConfigurationBase.UpdateApplicationName = "SYRINEX.Depot";
+            ConfigurationBase.UpdateCabFolderName = Path.Combine(Path.GetTempPath(), "cabs-" + Guid.NewGuid().ToString("N"));
+
+            var vm = new VMUpdateForm(new Version(1, 0, 0));
+            vm.CheckForNewVersion();
+            // As the Install button does: the download reports its progress through the screen's thread.
+            // Mono's WinForms synchronization context posts to the first screen thread of the process
+            // (an earlier test's), so it stays off here, where the request would resume on it.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
+            OnScreenThread(() =>
+            {
+                vm.DownloadNewVersion();
+                while (vm.StatusText != SystemMessage.Message_DownloadingVersionCompleted)
+                    Application.DoEvents();
+            });
+            WindowsFormsSynchronizationContext.AutoInstall = true;
+            Assert.Equal(File.ReadAllBytes(package), File.ReadAllBytes(Path.Combine(ConfigurationBase.UpdateCabFolderName, "SYRINEX.Depot.cab")));
+            ConfigurationBase.UpdateCabFolderName = null;
         }
     }
 }
