@@ -178,11 +178,12 @@ namespace Core.Controls
         }
 
         /// <summary>
-        /// The current row; like SelectedItem, it can be set before the grid is shown.
+        /// The current row; like SelectedItem, it can be set before the grid is shown. As on the
+        /// handheld's grid, -1 while the grid has no rows (this framework's grid reports row 0).
         /// </summary>
         public new int CurrentRowIndex
         {
-            get { return base.CurrentRowIndex; }
+            get { return Count > 0 ? base.CurrentRowIndex : -1; }
             set
             {
                 if (!IsHandleCreated)

@@ -24,9 +24,9 @@ namespace Core.ViewModel.DataService
         DigitalSignature = SignatureDigital,
         DigitalSignatureRequired = SignatureDigital,
         ReceiverNumber = SignatureDigital,
-        Signature = SignatureDeliverynote,
+        Signature = SignatureDigital,
         ShipmentPhoto = PictureNeeded,
         PackageTypeRequired = PackageTypeScan,
-        Scan = ColloScan,
+        Scan = PackageTypeScan,
     }
 }

@@ -237,10 +237,9 @@ namespace Mobile.Tests.Tours
             DataStoreManager.SendDataToServer(true);
             Assert.Contains(data.ReplicationsReceived, r => r.Type == "TransportPackageTypeTradedList" && r.Data.Contains(">3<"));
         }
-        [Fact]
-        public void OfflineLoadingScanOfTheRelationsTour()
+        /// <summary>As Valbevia Tour's start form: the login names the relation, the tour starts from it.</summary>
+        void StartTheRelationsTour()
         {
-            // As Valbevia Tour's start form: the login names the relation, the tour starts from it.
             var login = new VMUserLogin(true, false, true) { UserName = "driver", Password = "tour", RelationName = "Tour South" };
             login.UserNameValidator.Value = "driver";
             login.PasswordValidator.Value = "tour";
@@ -250,6 +249,12 @@ namespace Mobile.Tests.Tours
             DataStoreTransport.Transport = new Transport { OfflineScan = true, MileageStart = 1200 };
             DataStoreTransport.Transport.Start(true);
             Assert.Equal(2, DataStoreTransport.Transport.ID);
+        }
+
+        [Fact]
+        public void OfflineLoadingScanOfTheRelationsTour()
+        {
+            StartTheRelationsTour();
 
             // A collo of no shipment of the tour is asked about as surplus; the others are loaded.
             var loading = new VMShipmentLORRILIAOfflineProcess();
@@ -263,6 +268,40 @@ namespace Mobile.Tests.Tours
             Assert.Equal(1, loading.CountDone);
             loading.FinishLORRILIA();
             Assert.Equal("LCP", data.Transports.Single(t => t.ID == 2).TransportStatusList.Last().StatusID);
+        }
+
+        /// <summary>
+        /// As Valbevia Tour's FormShipmentOfflineScan: its grid has no row to select before the first
+        /// scan; a number of the carrier's range is taken, another only once the driver accepts it.
+        /// </summary>
+        [Fact]
+        public void OfflineScanOfAValidAndAnAcceptedInvalidNumber()
+        {
+            StartTheRelationsTour();
+            var scan = new Valbevia.Tour.ViewModel.VMShipmentOfflineScan();
+            using (var grid = new DataGridExtended { BindingContext = new BindingContext(), DataSource = scan.ColloList })
+                Assert.Equal(-1, grid.CurrentRowIndex);
+
+            scan.ColloNumber = "340000000000300001";
+            Assert.False(scan.Scan(false));
+            scan.ColloNumber = "ABC123";
+            Assert.True(scan.Scan(false));
+            scan.Scan(true);
+            Assert.Equal(new[] { "340000000000300001", "ABC123" }, scan.ColloList.Select(c => c.DisplayNumber));
+            Assert.Equal(new int?[] { 261, 262 }, scan.ColloList.Select(c => c.ColloStatusList.Single().SubStatusID));
+        }
+
+        /// <summary>
+        /// The pickup asks for the receiver's name and a digital signature: FormShipmentPOPReqReceiverCleartext
+        /// and FormShipmentPickupConfirmDetails open the digital signature screen on POPRequirements.Signature.
+        /// </summary>
+        [Fact]
+        public void PickupAsksForTheNameAndTheDigitalSignature()
+        {
+            PrepareAndStart("T1000");
+            var pickupStop = DataStoreTransport.StopList.Single(s => s.RoutingTypePickup);
+            Assert.True(pickupStop.ValidatePOPRequirements(POPRequirements.ReceiverCleartext));
+            Assert.True(pickupStop.ValidatePOPRequirements(POPRequirements.Signature));
         }
     }
 }
