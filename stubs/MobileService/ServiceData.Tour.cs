@@ -62,8 +62,8 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The shipment as the tour takes it in: to insert, with its colli, each with its number as
-        /// its code (the collo number itself does not travel in the list) and its statuses so far.
+        /// The shipment as the tour takes it in: to insert, with its colli, each with its number (also
+        /// as its code) and its statuses so far.
         /// </summary>
         Shipment ToDevice(Shipment shipment)
         {
@@ -83,13 +83,15 @@ namespace MobileService
         }
    
         /// <summary>
-        /// Takes in the delivery and pickup results a tour's device replicates: the statuses of each
-        /// shipment and of its colli are added to them, so the next query shows the stop done.
+        /// Takes in the delivery and pickup results a tour's device replicates, and the shipments of
+        /// its offline loading scan (a "ShipmentList"): the statuses of each shipment and of its colli
+        /// the server has not yet are added to them, so the next query shows the stop done or loaded.
         /// </summary>
         public void ApplyTourResults(Replication replication)
         {
             var type = replication.Type == "ShipmentDeliveryResultList" ? typeof(ShipmentDeliveryResult)
-                : replication.Type == "ShipmentPickupResultList" ? typeof(ShipmentPickupResult) : null;
+                : replication.Type == "ShipmentPickupResultList" ? typeof(ShipmentPickupResult)
+                : replication.Type == "ShipmentList" ? typeof(Shipment) : null;
             if (type == null || string.IsNullOrEmpty(replication.Data))
                 return;
             var document = new XmlDocument();
@@ -97,6 +99,9 @@ namespace MobileService
             foreach (var element in document.DocumentElement.ChildNodes.OfType<XmlElement>())
             {
                 var result = new XmlSerializer(type, new XmlRootAttribute(element.LocalName) { Namespace = element.NamespaceURI }).Deserialize(new XmlNodeReader(element));
+                var loaded = result as Shipment;
+                if (loaded != null)
+                    result = new ShipmentPickupResult { ShipmentID = loaded.ID, ShipmentStatusList = loaded.ShipmentStatusList, ColloList = loaded.ColloList };
                 var delivery = result as ShipmentDeliveryResult;
                 var pickup = result as ShipmentPickupResult;
                 var shipment = FindShipment(delivery != null ? delivery.ShipmentID : pickup.ShipmentID);
@@ -106,6 +111,8 @@ namespace MobileService
                 {
                     if (shipment.ShipmentStatusList == null)
                         shipment.ShipmentStatusList = new List<ShipmentStatus>();
+                    if (shipment.ShipmentStatusList.Any(st => st.StatusID == status.StatusID && st.StatusDate == status.StatusDate))
+                        continue;
                     shipment.ShipmentStatusList.Add(status);
                     shipment.ShipmentStatusCurrent = status;
                 }
