@@ -1220,7 +1220,7 @@ namespace Core.ViewModel.DataService {
     [ProtoBuf.ProtoContractAttribute(InferTagFromName=true)]
     public partial class Collo : System.ComponentModel.INotifyPropertyChanged {
         [ProtoBuf.ProtoIgnoreAttribute()]
-        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true, Order=15)]
         [Newtonsoft.Json.JsonIgnoreAttribute()]
         public string DisplayNumber { get; set; }
         

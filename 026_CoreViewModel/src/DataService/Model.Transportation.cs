@@ -62,8 +62,8 @@ namespace Core.ViewModel.DataService
             get { return this; }
         }
 
-        /// <summary>The collo as the delivery's colli grid shows it: its number, or, for a collo of the
-        /// shipment list (which brings the number only as the collo's codes), its codes.</summary>
+        /// <summary>The collo as the delivery's colli grid shows it: its number, or, for a collo
+        /// without one, its codes.</summary>
         [System.Xml.Serialization.XmlIgnoreAttribute()]
         [ProtoBuf.ProtoIgnoreAttribute()]
         [Newtonsoft.Json.JsonIgnoreAttribute()]
