@@ -90,6 +90,18 @@ namespace Mobile.Tests.Service
         }
 
         [Fact]
+        public void AScannedColloNumberIsClassifiedByTheNumberTypesOfTheDataCache()
+        {
+            Assert.True(Login("demo", "demo"));
+            DataCacheManager.Prepare();
+
+            var barcode = new Barcode();
+            barcode.Decode(BarcodeType.Code128, "CLL12345678", DataCacheManager.Current.NumberTypeRegExpList);
+
+            Assert.Equal("CLL12345678", barcode.BarcodeData.ColloNumber);
+        }
+
+        [Fact]
         public void LoginAndPrepareOverJson()
         {
             ConfigurationBase.JsonCoreUrl = url + "/json";
