@@ -11,15 +11,26 @@ namespace MobileService
     public partial class Operations
     {
         /// <summary>
-        /// The collo of colloID or colloNumber; when there is none, a fault if isRequired, else null.
+        /// The collo of colloID or colloNumber (an SSCC also with its AI "00" in front, as a scan
+        /// decodes it), or null when there is none, isRequired or not: the callers tell "not found"
+        /// themselves, and the batch receipt takes a new collo number so.
         /// </summary>
         public Collo ColloRetrieve(String sessionID, int? colloID, string colloNumber, bool checkResolveCollo, bool isRequired, bool loadStock)
         {
             GetSession(sessionID);
-            var collo = colloID != null && colloID > 0 ? data.FindCollo(colloID.Value) : data.FindCollo(colloNumber);
-            if (collo == null && isRequired)
-                throw new ServiceFault("Collo " + (colloNumber ?? colloID.ToString()) + " is unknown.");
+            var collo = colloID != null && colloID > 0 ? data.FindCollo(colloID.Value) : FindScannedCollo(colloNumber);
             return collo == null ? null : data.ToClient(collo);
+        }
+
+        /// <summary>
+        /// The collo of the number; an SSCC with its AI "00" (20 digits) is the collo of its 18 digits.
+        /// </summary>
+        ShippingCollo FindScannedCollo(string number)
+        {
+            var collo = data.FindCollo(number);
+            if (collo == null && number != null && number.Length == 20 && number.StartsWith("00"))
+                collo = data.FindCollo(number.Substring(2));
+            return collo;
         }
 
         /// <summary>

@@ -164,18 +164,66 @@ namespace MobileService
             data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(avisoID, avisoStatus));
         }
         /// <summary>
-        /// The avisos whose number or delivery note number is the search string, each marked
-        /// whether colli are announced for it.
+        /// The avisos whose number or delivery note number is the search string, or that announce
+        /// the collo it names (that collo comes back too), each marked whether colli are announced
+        /// for it.
         /// </summary>
         public List<Aviso> AvisoLookup(string sessionID, string searchString, out int? colloID, out string colloNumber)
         {
             GetSession(sessionID);
-            colloID = null;
-            colloNumber = null;
+            var collo = FindScannedCollo(searchString);
+            var announced = collo == null ? new List<AvisoPosColloAnnounced>() : data.ColloAnnouncements.Where(c => c.ColloID == collo.ID).ToList();
+            colloID = announced.Count > 0 ? collo.ID : (int?)null;
+            colloNumber = announced.Count > 0 ? ColloNumber(collo) : null;
             var avisos = data.Avisos.Where(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase)
-                || string.Equals(a.DeliveryNoteNumber, searchString, StringComparison.OrdinalIgnoreCase)).ToList();
+                || string.Equals(a.DeliveryNoteNumber, searchString, StringComparison.OrdinalIgnoreCase)
+                || announced.Any(c => c.AvisoID == a.ID)).ToList();
             avisos.ForEach(a => a.HasColloAnnounced = data.ColloAnnouncements.Any(c => c.AvisoID == a.ID));
             return avisos;
+        }
+
+        /// <summary>
+        /// The positions of the avisos the filter selects (the positions list: one aviso's
+        /// positions with an announced quantity).
+        /// </summary>
+        public List<AvisoPos> AvisoPosQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
+        {
+            var session = GetSession(sessionID);
+            var positions = data.Avisos.SelectMany(a => a.AvisoPosList ?? new List<AvisoPos>());
+            return Query.Select(positions, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords);
+        }
+
+        /// <summary>
+        /// The article labels of the aviso's positions, one for each piece still open.
+        /// </summary>
+        public List<string> ArticleGetWarehouseLabelDataOverAviso(string sessionID, int printerID, int avisoID)
+        {
+            GetSession(sessionID);
+            if (!data.Printers.Any(p => p.ID == printerID))
+                throw new ServiceFault("Printer " + printerID + " not found.");
+            var labels = new List<string>();
+            foreach (var position in GetAviso(avisoID).AvisoPosList ?? new List<AvisoPos>())
+            {
+                var article = data.Articles.FirstOrDefault(a => a.ID == position.ArticleID);
+                if (article == null)
+                    throw new ServiceFault("Article " + position.ArticleID + " not found.");
+                for (var i = 0; i < position.QuantityAnnounced - position.QuantityDelivered; i++)
+                    labels.Add(Zpl(article.Number, new[] { article.Number, article.Name, position.AvisoNumber }));
+            }
+            return labels;
+        }
+
+        /// <summary>
+        /// The orders still waiting for the article (their open quantity), which the receipt may
+        /// hand on to them.
+        /// </summary>
+        public List<ArticleBacklog> GoodsReceiptGetArticleBacklogList(string sessionID, int articleID, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, string variantcode1, string variantcode2, string variantcode3, string variantcode4)
+        {
+            GetSession(sessionID);
+            return data.Orders.Select(r => r.Item)
+                .SelectMany(o => (o.OrderPosList ?? new List<OrderPos>()).Where(p => p.ArticleID == articleID && Open(p) > 0)
+                    .Select(p => new ArticleBacklog { OrderID = o.ID, OrderNumber = o.Number, Quantity = Open(p) }))
+                .ToList();
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
 // Stands in for the data server of the Core programs: the filter expressions of its *Query
 // operations, e.g. "it.Client.ID == @ClientID and it.Number == @Number and it.STODateTime is null".
 // A filter is clauses joined by "and" (or "&&"); a clause compares a property path of the record ("it.")
-// with a parameter (@Name) or a literal by == (or =) or !=, or tests it with "is null" / "is not
-// null"; member names are matched in any case.
+// with a parameter (@Name) or a literal by == (or =), != or > (as numbers), or tests it with "is
+// null" / "is not null"; member names are matched in any case.
 // A path through a missing object has the value null. A member the record does not have is looked
 // up on the model object it holds (its Item).
 namespace MobileService
@@ -16,7 +16,7 @@ namespace MobileService
 
     public static class Query
     {
-        static readonly Regex Clause = new Regex(@"^\(?\s*it\.([\w.]+)\s*(==|!=|=|is not null|is null)\s*(.*?)\s*\)?$", RegexOptions.IgnoreCase);
+        static readonly Regex Clause = new Regex(@"^\(?\s*it\.([\w.]+)\s*(==|!=|=|>|is not null|is null)\s*(.*?)\s*\)?$", RegexOptions.IgnoreCase);
 
         public static List<T> Select<T>(IEnumerable<T> records, string filterExpression, IDictionary<string, object> parameters, int skip, int top, string sortExpression, out int numberOfRecords)
         {
@@ -55,6 +55,8 @@ namespace MobileService
                 return value != null;
 
             var operand = Operand(match.Groups[3].Value, parameters);
+            if (op == ">")
+                return value != null && Convert.ToDecimal(value, CultureInfo.InvariantCulture) > Convert.ToDecimal(operand, CultureInfo.InvariantCulture);
             var equal = value == null || operand == null
                 ? value == null && operand == null
                 : string.Equals(Convert.ToString(value, CultureInfo.InvariantCulture), Convert.ToString(operand, CultureInfo.InvariantCulture), StringComparison.Ordinal);

@@ -53,7 +53,7 @@ namespace Mobile.Tests.Shipping
             vm.ColloNumber = "999999999999999999";
             vm.LoadCollo();
             Assert.Null(vm.ColloID);
-            Assert.Contains(Faults, f => f.Contains("999999999999999999"));
+            Assert.Equal(SystemMessage.Error_ColloNotFound, vm.StatusText);
 
             vm.ColloNumber = "600000000000000011";
             vm.LoadCollo();

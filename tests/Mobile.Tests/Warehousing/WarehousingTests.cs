@@ -348,6 +348,26 @@ namespace Mobile.Tests.Warehousing
             Assert.True(vm.GoodsReceiptFinish());
         }
         [Fact]
+        public void BatchReceiptFindsAScannedSsccAndTakesAnUnknownNumberAsANewCollo()
+        {
+            var vm = new VMGoodsReceiptBatch { Aviso = new Aviso { ID = 801 }, Context = ContextType.Aviso, ContextValue = "801" };
+            var errors = 0;
+            vm.DataServiceExceptionReceived += (s, e) => errors++;
+
+            // As the scan decodes an SSCC: with its AI.
+            var scan = new Barcode();
+            scan.Decode(BarcodeType.EAN128, "00340123450000000017", null);
+            vm.Collo.DisplayNumber = scan.BarcodeData.ColloNumber;
+            vm.LookupCollo();
+            Assert.Equal(9001, vm.Collo.ID);
+
+            vm.Collo = new Collo { DisplayNumber = "CLL00000201" };
+            vm.LookupCollo();
+            Assert.Equal(SystemMessage.Message_RecordNotFound, vm.StatusText);
+            Assert.Equal("CLL00000201", vm.Collo.DisplayNumber);
+            Assert.Equal(0, errors);
+        }
+        [Fact]
         public void ReceiptWithoutAvisoFindsTheOpenPositionAndBooksIt()
         {
             var vm = new VMGoodsReceiptAvisoIndependent();
@@ -406,6 +426,24 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(-2, differences.AvisoPosColloAnnouncedList.Single().Difference);
             Assert.True(differences.GoodsReceiptFinishByCollo());
             Assert.Equal("GRC", Collo(data, "340123450000000048").ColloStatusList.Last().StatusID);
+        }
+        [Fact]
+        public void AvisoSearchByAnAnnouncedColloGivesTheColloToSortAndThePositionsListPrints()
+        {
+            var list = new VMAvisoList { SearchString = "340123450000000048" };
+            list.Query();
+            Assert.Equal(801, list.AvisoSelected.ID);
+            Assert.Equal(9004, list.ColloSrcSelected.ID);
+
+            var positions = new VMAvisoPosList(list.AvisoSelected);
+            positions.Query();
+            Assert.Equal(new[] { "4001234567890", "4001234567906" }, positions.AvisoPosList.Select(p => p.ArticleNumber));
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                PrinterManager.CurrentLocalPrinter = new Printer { ID = 1, IPAddress = "127.0.0.1", Port = printer.Port, MaxNumberOfLabels = 50 };
+                positions.ArticleLabelPrintAll();
+                Assert.True(printer.WaitForJobs(1, 5000));
+            }
         }
         [Fact]
         public void ColloEditorSavesThePackageTypeAndDimensionsAndPrintsTheLabel()
