@@ -58,6 +58,10 @@ namespace Core.Controls
             }
         }
 
+        /// <summary>
+        /// Set from outside (as a binding sets it from its source), it reports no change: only the
+        /// user's pick is reported, so a binding does not write back what it has just set.
+        /// </summary>
         public object SelectedItem
         {
             get { return _SelectedItem; }
@@ -67,8 +71,6 @@ namespace Core.Controls
                     return;
                 _SelectedItem = value;
                 Invalidate();
-                if (SelectedItemChanged != null)
-                    SelectedItemChanged(this, EventArgs.Empty);
             }
         }
 
@@ -95,9 +97,11 @@ namespace Core.Controls
                     string.IsNullOrEmpty(FormDisplayMember) ? DisplayMember : FormDisplayMember, FormStyleName);
             }
 
-            if (_Form.ShowDialog(FindForm()) == DialogResult.OK)
+            if (_Form.ShowDialog(FindForm()) == DialogResult.OK && !Equals(SelectedItem, _Form.SelectedItem))
             {
                 SelectedItem = _Form.SelectedItem;
+                if (SelectedItemChanged != null)
+                    SelectedItemChanged(this, EventArgs.Empty);
             }
             Focus();
         }

@@ -306,6 +306,9 @@ namespace Mobile.Tests.Gui
                     form.ViewModel.Collo.DisplayNumber = "340123450000000017";
                     form.ViewModel.LookupCollo();
                     Assert.Equal("A-01-01", form.Controls.Find("txtLocation", true).Single().Text);
+                    // The collo's own dimensions (120x80x100), not its package type's (120x80x15).
+                    Assert.Equal("100", form.Controls.Find("txtHeight", true).Single().Text);
+                    Assert.Equal(100m, form.ViewModel.Collo.Height);
                 }
             });
         }
