@@ -13,6 +13,8 @@ namespace Core.Base
 
         private bool _Reading;
 
+        private bool _Writing;
+
         private string[] PathParts
         {
             get;
@@ -215,8 +217,9 @@ namespace Core.Base
                 }
 
                 // The control's new value can flow back into the source (a grid's DataSource),
-                // whose change would read it again.
-                if (!this._Reading)
+                // whose change would read it again. A change the control's own input wrote is not
+                // read back into it: the box keeps what is typed ("35." would read back as "35").
+                if (!this._Reading && !this._Writing)
                 {
                     this._Reading = true;
                     try
@@ -259,6 +262,22 @@ namespace Core.Base
                 if (refresh != null)
                     refresh.Invoke(manager, new object[] { null, EventArgs.Empty });
             }
+        }
+
+        /// <summary>
+        /// The control's value is being written into the source (Parse comes first, BindingComplete
+        /// after the write; as the framework's Binding, only with formatting on).
+        /// </summary>
+        protected override void OnParse(ConvertEventArgs cevent)
+        {
+            base.OnParse(cevent);
+            this._Writing = this.FormattingEnabled;
+        }
+
+        protected override void OnBindingComplete(BindingCompleteEventArgs e)
+        {
+            this._Writing = false;
+            base.OnBindingComplete(e);
         }
 
         private class ObjectWrapper : INotifyPropertyChanged

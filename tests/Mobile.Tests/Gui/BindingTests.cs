@@ -68,6 +68,28 @@ namespace Mobile.Tests.Gui
             }
         }
 
+        /// <summary>
+        /// A box bound with formatting as the value is typed keeps what is typed: "35." is written
+        /// as 35 and not read back as "35" (the colli editor's weight).
+        /// </summary>
+        [Fact]
+        public void BoundBoxKeepsWhatIsTyped()
+        {
+            var vm = new global::Core.ViewModel.Warehousing.VMColloEditor();
+            using (var form = new Form())
+            {
+                var weight = new TextBox();
+                form.Controls.Add(weight);
+                weight.DataBindings.Add(new XBinding("Text", vm, "Collo.Weight", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+                form.Show();
+
+                weight.Text = "35.";
+                Assert.Equal("35.", weight.Text);
+                weight.Text = "35.5";
+                Assert.Equal(35.5m, vm.Collo.Weight);
+            }
+        }
+
         public class Choice : System.ComponentModel.INotifyPropertyChanged
         {
             public CarrierService Selected { get; set; }
