@@ -206,9 +206,11 @@ namespace Core.Controls
         }
 
         /// <summary>
-        /// The handheld grid edits no cell: the cell box this framework's grid shows over a tapped
-        /// cell stays in navigate mode, so its keys (Enter too) reach the grid, and a double tap on it,
-        /// or one whose first tap showed it, is the grid's.
+        /// The handheld grid edits no cell: this framework's grid starts editing its current cell
+        /// when it is entered, tapped, keyed or given a new current row, and shows the cell's box
+        /// over it; the grid ends that edit as soon as the box shows. A box left showing covered
+        /// its row with what it read, and the edit left open ran past the grid's rows when it was
+        /// ended on leaving the grid.
         /// </summary>
         protected override void OnControlAdded(ControlEventArgs e)
         {
@@ -216,24 +218,13 @@ namespace Core.Controls
             var cellBox = e.Control as DataGridTextBox;
             if (cellBox == null)
                 return;
-            cellBox.GotFocus += (sender, args) => cellBox.IsInEditOrNavigateMode = true;
-            cellBox.MouseDown += (sender, args) =>
+            // The box is put away also when the grid is not shown yet (a current row set by the
+            // screen's binding), where its Visible reads false until the screen shows.
+            cellBox.VisibleChanged += (sender, args) =>
             {
-                cellBox.IsInEditOrNavigateMode = true;
-                // The grid's click showed the box under the pointer: a second tap soon after lands
-                // on the box, and this framework counts that as no double click of either.
-                if ((DateTime.Now - _LastMouseDown).TotalMilliseconds <= SystemInformation.DoubleClickTime)
-                    OnDoubleClick(args);
+                cellBox.Hide();
+                CancelEditing();
             };
-            cellBox.DoubleClick += (sender, args) => OnDoubleClick(args);
-        }
-
-        private DateTime _LastMouseDown;
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            base.OnMouseDown(e);
-            _LastMouseDown = DateTime.Now;
         }
 
         protected override bool ProcessDialogKey(Keys keyData)

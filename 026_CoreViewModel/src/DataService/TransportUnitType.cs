@@ -85,6 +85,13 @@ namespace Core.ViewModel.DataService {
             }
         }
 
+        /// <summary>
+        /// The type's name, as a grid column or list shows a transport unit's type.
+        /// </summary>
+        public override string ToString() {
+            return this.Name;
+        }
+
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {

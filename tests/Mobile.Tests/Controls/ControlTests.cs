@@ -171,11 +171,11 @@ namespace Mobile.Tests.Controls
         }
 
         /// <summary>
-        /// A double tap on a row: the first tap shows this framework's cell box under the pointer,
-        /// the second lands on that box.
+        /// The grid edits no cell: a tap on a row shows no cell box over it, so the second tap of a
+        /// double tap lands on the grid, whose double click it is.
         /// </summary>
         [Fact]
-        public void GridDoubleTapWhoseFirstTapShowedTheCellBoxIsTheGridsDoubleClick()
+        public void GridTapEditsNoCell()
         {
             using (var form = new Form())
             {
@@ -184,16 +184,11 @@ namespace Mobile.Tests.Controls
                 grid.DataSource = NewModel().Items;
                 form.Show();
                 Application.DoEvents();
-                int doubleClicks = 0;
-                grid.DoubleClick += (sender, e) => doubleClicks++;
                 MethodInfo onMouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic);
 
                 var tap = new MouseEventArgs(MouseButtons.Left, 1, 60, grid.GetCellBounds(1, 0).Top + 5, 0);
                 onMouseDown.Invoke(grid, new object[] { tap });
-                var cellBox = grid.Controls.OfType<DataGridTextBox>().Single(c => c.Visible);
-                onMouseDown.Invoke(cellBox, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
-
-                Assert.Equal(1, doubleClicks);
+                Assert.DoesNotContain(grid.Controls.OfType<DataGridTextBox>(), c => c.Visible);
             }
         }
 

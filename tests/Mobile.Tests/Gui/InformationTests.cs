@@ -314,6 +314,28 @@ namespace Mobile.Tests.Gui
         }
 
         [Fact]
+        public void SettingsGridListsTheTransportUnitsByTheirType()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            // As the start menu's login does: the warehouse unit (FL-2) becomes the current one.
+            SystemConfig.Init();
+            OnScreenThread(() =>
+            {
+                using (var vm = new VMSystemInfo())
+                using (var form = new FormSystemInfoSettings(vm))
+                {
+                    form.Show();
+                    var grid = (DataGridExtended)form.Controls.Find("gridTransportUnit", true).Single();
+                    Assert.Equal(new[] { "DEMO 100 Truck", "FL-2 Forklift" }, Enumerable.Range(0, grid.Count).Select(row => grid[row, 0] + " " + grid[row, 1]));
+                    // No cell box is left over the current row: the grid edits no cell.
+                    Assert.DoesNotContain(grid.Controls.OfType<DataGridTextBox>(), box => box.Visible);
+                }
+            });
+            SystemConfig.Stop();
+        }
+
+        [Fact]
         public void UpdateCheckFindsTheNewerVersion()
         {
             data.Updates.Add(new UpdatePackage { Name = "SYRINEX.Depot", Version = "2.0.0", File = "SYRINEX.Depot.cab" });
