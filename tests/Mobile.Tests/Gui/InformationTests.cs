@@ -323,8 +323,33 @@ namespace Mobile.Tests.Gui
                     form.ViewModel.Collo.DisplayNumber = "340123450000000017";
                     form.ViewModel.LookupCollo();
                     Assert.Equal("A-01-01", form.Controls.Find("txtLocation", true).Single().Text);
+                    // The collo's own dimensions (120x80x100), not its package type's (120x80x15).
+                    Assert.Equal("100", form.Controls.Find("txtHeight", true).Single().Text);
+                    Assert.Equal(100m, form.ViewModel.Collo.Height);
                 }
             });
+        }
+
+        [Fact]
+        public void SettingsGridListsTheTransportUnitsByTheirType()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            // As the start menu's login does: the warehouse unit (FL-2) becomes the current one.
+            SystemConfig.Init();
+            OnScreenThread(() =>
+            {
+                using (var vm = new VMSystemInfo())
+                using (var form = new FormSystemInfoSettings(vm))
+                {
+                    form.Show();
+                    var grid = (DataGridExtended)form.Controls.Find("gridTransportUnit", true).Single();
+                    Assert.Equal(new[] { "DEMO 100 Truck", "FL-2 Forklift" }, Enumerable.Range(0, grid.Count).Select(row => grid[row, 0] + " " + grid[row, 1]));
+                    // No cell box is left over the current row: the grid edits no cell.
+                    Assert.DoesNotContain(grid.Controls.OfType<DataGridTextBox>(), box => box.Visible);
+                }
+            });
+            SystemConfig.Stop();
         }
 
         [Fact]
