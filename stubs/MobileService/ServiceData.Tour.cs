@@ -83,15 +83,18 @@ namespace MobileService
         }
    
         /// <summary>
-        /// Takes in the delivery and pickup results a tour's device replicates, and the shipments of
-        /// its offline loading scan (a "ShipmentList"): the statuses of each shipment and of its colli
-        /// the server has not yet are added to them, so the next query shows the stop done or loaded.
+        /// Takes in the delivery and pickup results a tour's device replicates, the shipments of
+        /// its offline loading scan (a "ShipmentList") and the colli of its offline scan (a
+        /// "ColloListOSC"): the statuses of each shipment and of its colli the server has not yet
+        /// are added to them, so the next query shows the stop done or loaded; an offline-scanned
+        /// collo the server does not know is taken in as a new collo.
         /// </summary>
         public void ApplyTourResults(Replication replication)
         {
             var type = replication.Type == "ShipmentDeliveryResultList" ? typeof(ShipmentDeliveryResult)
                 : replication.Type == "ShipmentPickupResultList" ? typeof(ShipmentPickupResult)
-                : replication.Type == "ShipmentList" ? typeof(Shipment) : null;
+                : replication.Type == "ShipmentList" ? typeof(Shipment)
+                : replication.Type == "ColloListOSC" ? typeof(Collo) : null;
             if (type == null || string.IsNullOrEmpty(replication.Data))
                 return;
             var document = new XmlDocument();
@@ -102,12 +105,24 @@ namespace MobileService
                 var loaded = result as Shipment;
                 if (loaded != null)
                     result = new ShipmentPickupResult { ShipmentID = loaded.ID, ShipmentStatusList = loaded.ShipmentStatusList, ColloList = loaded.ColloList };
+                var scanned = result as Collo;
+                if (scanned != null)
+                {
+                    var known = FindCollo(scanned.DisplayNumber);
+                    if (known == null)
+                    {
+                        known = new ShippingCollo { ID = NextColloID(), DisplayNumber = scanned.DisplayNumber };
+                        Colli.Add(known);
+                    }
+                    scanned.ID = known.ID;
+                    result = new ShipmentPickupResult { ShipmentID = known.ShipmentID, ColloList = new System.ComponentModel.BindingList<Collo> { scanned } };
+                }
                 var delivery = result as ShipmentDeliveryResult;
                 var pickup = result as ShipmentPickupResult;
                 var shipment = FindShipment(delivery != null ? delivery.ShipmentID : pickup.ShipmentID);
-                if (shipment == null)
+                if (shipment == null && scanned == null)
                     continue;
-                foreach (var status in (delivery != null ? delivery.ShipmentStatusList : pickup.ShipmentStatusList) ?? new List<ShipmentStatus>())
+                foreach (var status in (shipment == null ? null : delivery != null ? delivery.ShipmentStatusList : pickup.ShipmentStatusList) ?? new List<ShipmentStatus>())
                 {
                     if (shipment.ShipmentStatusList == null)
                         shipment.ShipmentStatusList = new List<ShipmentStatus>();

@@ -289,6 +289,11 @@ namespace Mobile.Tests.Tours
             scan.Scan(true);
             Assert.Equal(new[] { "340000000000300001", "ABC123" }, scan.ColloList.Select(c => c.DisplayNumber));
             Assert.Equal(new int?[] { 261, 262 }, scan.ColloList.Select(c => c.ColloStatusList.Single().SubStatusID));
+
+            // Finish queues the colli under their replication type, which the server takes in.
+            scan.ColloScanComplete();
+            DataStoreManager.SendDataToServer(true);
+            Assert.Equal(262, data.FindCollo("ABC123").ColloStatusList.Single().SubStatusID);
         }
 
         /// <summary>
