@@ -505,12 +505,16 @@ namespace BRINENOR.NET
             }
         }
 
+        /// <summary>
+        /// Runs on the parent's UI thread, so that a form that has no window yet gets it there
+        /// (f.Handle makes it on the calling thread).
+        /// </summary>
         public void SetWindowsCE(Form f)
         {
-            if (f.InvokeRequired)
+            if (parent.InvokeRequired)
             {
                 var d = new SetWindowsCECallback(SetWindowsCE);
-                f.Invoke(d, new object[] { f });
+                parent.Invoke(d, new object[] { f });
             }
             else
             {

@@ -59,11 +59,20 @@ static BOOL read_line(const char *path, char *buf, size_t size)
 #define SPI_GETPLATFORMMANUFACTURER 0x106
 #define SPI_GETUUID                 0x107
 
+/* The value of the environment variable, or the desktop's name when it is not set. */
+static const char *platform(const char *variable, const char *desktop)
+{
+    const char *value = getenv(variable);
+    return value ? value : desktop;
+}
+
 /*
  * The platform queries of Base.Common.Win32 (GetPlatformType, GetOemInfo, GetPlatformName,
- * GetPlatformManuFacturer, GetUUid). This machine is a desktop computer, not a handheld, so it
- * answers with the names the programs give the desktop platform ("Windows" by "Microsoft");
- * the UUID is the machine's id. Other actions are not supported, as on the desktop.
+ * GetPlatformManuFacturer, GetUUid). The names are those of the handheld given in the
+ * environment variables COREDLL_PLATFORMTYPE, COREDLL_OEMINFO, COREDLL_PLATFORMNAME and
+ * COREDLL_PLATFORMMANUFACTURER; unset, they are the names the programs give the desktop platform
+ * ("Windows" by "Microsoft"), as this machine is a desktop computer. The UUID is the machine's
+ * id. Other actions are not supported, as on the desktop.
  */
 BOOL SystemParametersInfo(unsigned action, unsigned param, void *pv, unsigned winini)
 {
@@ -72,12 +81,16 @@ BOOL SystemParametersInfo(unsigned action, unsigned param, void *pv, unsigned wi
 
     switch (action) {
     case SPI_GETPLATFORMTYPE:
+        to_wide(platform("COREDLL_PLATFORMTYPE", "Windows"), buf, param);
+        return TRUE;
     case SPI_GETPLATFORMNAME:
-        to_wide("Windows", buf, param);
+        to_wide(platform("COREDLL_PLATFORMNAME", "Windows"), buf, param);
         return TRUE;
     case SPI_GETOEMINFO:
+        to_wide(platform("COREDLL_OEMINFO", "Microsoft"), buf, param);
+        return TRUE;
     case SPI_GETPLATFORMMANUFACTURER:
-        to_wide("Microsoft", buf, param);
+        to_wide(platform("COREDLL_PLATFORMMANUFACTURER", "Microsoft"), buf, param);
         return TRUE;
     case SPI_GETUUID:
         if (!read_line("/etc/machine-id", id, sizeof id))

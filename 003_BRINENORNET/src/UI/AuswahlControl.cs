@@ -110,6 +110,7 @@ namespace BRINENOR.NET.UI
             bool IsDesc = false;
             ParaItem kv = null;
             list = new List<ParaItem>();
+            _Vorschlag = "";
 
             try
             {
@@ -266,6 +267,15 @@ namespace BRINENOR.NET.UI
             if (DeviceFactory.isWinCE)
             {
                 dataGridView1.Height = dataGridView1.Height - SystemInformation.MenuHeight;
+            }
+            // frmAuswahl_Load binds the list only once; a form shown before (the controller keeps
+            // it off Windows CE) gets the new rows and default here, in place of the old rows.
+            if (Created)
+            {
+                dataGridView1.Controls.Clear();
+                dataGridView1.DataSource = list;
+                dataGridView1.DefaultValue = this._Vorschlag;
+                dataGridView1.Refresh();
             }
             txtInput.Focus();
         }

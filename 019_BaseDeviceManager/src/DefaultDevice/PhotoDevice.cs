@@ -7,7 +7,8 @@ using System.Windows.Forms;
 namespace Base.DeviceManager.DefaultDevice {
 	/// <summary>
 	/// A device without a camera of its own: its one camera, "Screen", takes its pictures from
-	/// the screen and shows them in the control the camera was opened on.
+	/// the screen and shows them in the control the camera was opened on. A tap on that control
+	/// is the camera button (PhotoButtonPressedDelegate) while the camera is open.
 	/// </summary>
 	public class PhotoDevice : IPhoto {
 		public const string ScreenCamera = "Screen";
@@ -23,7 +24,13 @@ namespace Base.DeviceManager.DefaultDevice {
 		}
 
 		public void OpenCamera(string devicename, Control parent, int resolutionIndex) {
+			Close();
 			this.parent = parent;
+			parent.Click += ButtonPressed;
+		}
+
+		private void ButtonPressed(object sender, System.EventArgs e) {
+			if (PhotoButtonPressedDelegate != null) PhotoButtonPressedDelegate();
 		}
 
 		public Bitmap TakePicture() {
@@ -60,6 +67,7 @@ namespace Base.DeviceManager.DefaultDevice {
 		}
 
 		public void Close() {
+			if (parent != null) parent.Click -= ButtonPressed;
 			parent = null;
 		}
 	}

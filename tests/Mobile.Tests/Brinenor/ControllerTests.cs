@@ -91,6 +91,29 @@ namespace Mobile.Tests.Brinenor
             OnUi(() => { ((Button)Find(f, c => c is Button && c.Text == text)).PerformClick(); return 0; });
         }
 
+        /// <summary>
+        /// Whether the visible dialog's pick list comes to show exactly these rows.
+        /// </summary>
+        public bool ShowsRows(string type, params string[] rows)
+        {
+            Form f = Dialog(type);
+            for (int i = 0; i < 100; i++)
+            {
+                if (OnUi(() => Find(f, c => c is TouchListView).Controls.Cast<Control>().Select(c => c.Text).SequenceEqual(rows))) return true;
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// A tap on the dialog's picture box.
+        /// </summary>
+        public void TapPicture(string type)
+        {
+            Form f = Dialog(type);
+            OnUi(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find(f, c => c is PictureBox), new object[] { EventArgs.Empty }));
+        }
+
         public void Scan(string code)
         {
             ((WindowsScanner)DeviceFactory.Create().Scanner).Read(new BarCode(code, eBarcodeType.Code128));
@@ -168,6 +191,24 @@ namespace Mobile.Tests.Brinenor
             Assert.Contains("answer to FORM 0: 2", WaitFor(log, "answer to FORM 0"));
             Assert.Contains("MODUL = MOBIL", Read(log));
             Assert.True(terminal.StartScreenShown());
+            server.Stop();
+        }
+
+        /// <summary>
+        /// The controller keeps the pick list's form for the next list of the session, which shows
+        /// and answers from its own rows.
+        /// </summary>
+        [Fact]
+        public void SecondPickListShowsAndAnswersItsOwnRows()
+        {
+            var log = Session("FORM 0\n1\nChoose a tour /*HIDDEN*/PROPERTY:SCANCOL=1\n1\nBerlin\n2\nHamburg\n\nFORM 0\n1\nChoose a colour /*HIDDEN*/PROPERTY:SCANCOL=1\n7\nRed\n8\nGreen\n9\nBlue", out var server);
+            Assert.True(terminal.ShowsRows("AuswahlControl", "1  Berlin", "2  Hamburg"));
+            terminal.Scan("Hamburg");
+            Assert.True(terminal.ShowsRows("AuswahlControl", "7  Red", "8  Green", "9  Blue"));
+            Thread.Sleep(500); // the controller takes scans for the list just after it fills it
+            terminal.Scan("Blue");
+            Assert.Contains("answer to FORM 0: 2", WaitFor(log, "answer to FORM 0: 3"));
+            Assert.Contains("answer to FORM 0: 3", Read(log));
             server.Stop();
         }
 
@@ -257,6 +298,23 @@ namespace Mobile.Tests.Brinenor
             }
             Assert.True(terminal.StartScreenShown());
             listener.Stop();
+        }
+
+        /// <summary>
+        /// A tap on the picture is the desktop camera's button: it takes the photo, which Ok saves
+        /// under the back end's file name.
+        /// </summary>
+        [Fact]
+        public void PhotoTakenByTheCameraButtonIsSaved()
+        {
+            string name = Guid.NewGuid() + ".jpg";
+            var log = Session("FORM 4\nFILENAME=" + name, out var server);
+            terminal.TapPicture("PhotoControl");
+            terminal.Menu("PhotoControl", "Ok");
+            Assert.Contains("answer to FORM 4: 1", WaitFor(log, "answer to FORM 4"));
+            using (var photo = System.Drawing.Image.FromFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Export", name)))
+                Assert.Equal(System.Drawing.Imaging.ImageFormat.Jpeg, photo.RawFormat);
+            server.Stop();
         }
 
         [Fact]
