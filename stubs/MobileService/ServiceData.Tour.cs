@@ -99,7 +99,11 @@ namespace MobileService
                 return;
             var document = new XmlDocument();
             document.LoadXml(replication.Data);
-            foreach (var element in document.DocumentElement.ChildNodes.OfType<XmlElement>())
+            var elements = document.DocumentElement.ChildNodes.OfType<XmlElement>();
+            // The offline scan queues its colli as one list.
+            if (type == typeof(Collo))
+                elements = elements.SelectMany(list => list.ChildNodes.OfType<XmlElement>()).ToList();
+            foreach (var element in elements)
             {
                 var result = new XmlSerializer(type, new XmlRootAttribute(element.LocalName) { Namespace = element.NamespaceURI }).Deserialize(new XmlNodeReader(element));
                 var loaded = result as Shipment;
@@ -115,7 +119,7 @@ namespace MobileService
                         Colli.Add(known);
                     }
                     scanned.ID = known.ID;
-                    result = new ShipmentPickupResult { ShipmentID = known.ShipmentID, ColloList = new System.ComponentModel.BindingList<Collo> { scanned } };
+                    result = new ShipmentPickupResult { ShipmentID = known.ShipmentID ?? 0, ColloList = new System.ComponentModel.BindingList<Collo> { scanned } };
                 }
                 var delivery = result as ShipmentDeliveryResult;
                 var pickup = result as ShipmentPickupResult;
