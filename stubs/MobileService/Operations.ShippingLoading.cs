@@ -239,7 +239,7 @@ namespace MobileService
                 data.AddColloStatus(collo, "SCN", null, null, null, null, session);
             var shipment = data.FindShipment(collo.ShipmentID);
             shipmentInfo = shipment == null ? "" : shipment.Number + "|" + (shipment.OURecipientAddress == null ? "" : shipment.OURecipientAddress.PostalCode)
-                                                   + "|" + (collo.DeliveryRelation == null ? "" : collo.DeliveryRelation.Name);
+                                                   + "|" + (collo.DeliveryRelation == null ? "" : collo.DeliveryRelation.Name) + "|" + ServiceData.AddressText(shipment.OURecipientAddress);
             return data.ToColloScan(collo);
         }
 
