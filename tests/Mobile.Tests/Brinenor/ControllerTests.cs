@@ -96,6 +96,14 @@ namespace Mobile.Tests.Brinenor
             ((WindowsScanner)DeviceFactory.Create().Scanner).Read(new BarCode(code, eBarcodeType.Code128));
         }
 
+        /// <summary>
+        /// The terminal's standard input, read once the scanner is next switched on.
+        /// </summary>
+        public void Input(string lines)
+        {
+            Console.SetIn(new StringReader(lines));
+        }
+
         public bool StartScreenShown()
         {
             for (int i = 0; i < 100; i++)
@@ -211,6 +219,18 @@ namespace Mobile.Tests.Brinenor
             terminal.Scan("LBL-77");
             terminal.Menu("PromptControl", "OK");
             Assert.Contains("answer to FORM 2: LBL-77", WaitFor(log, "answer to FORM 2"));
+            server.Stop();
+        }
+
+        /// <summary>
+        /// A line on the terminal's standard input is a scan, and the prompt answers it.
+        /// </summary>
+        [Fact]
+        public void ALineOnTheStandardInputAnswersThePrompt()
+        {
+            terminal.Input("LBL-88\n");
+            var log = Session("FORM 2\nLabel", out var server);
+            Assert.Contains("answer to FORM 2: LBL-88", WaitFor(log, "answer to FORM 2"));
             server.Stop();
         }
 
