@@ -364,7 +364,7 @@ namespace Mobile.Tests.Warehousing
             vm.Collo.DisplayNumber = "CLL00000200";
             vm.GoodsReceipt();
             Assert.Equal(2, data.FindCollo("CLL00000200").ColloArticleList.Single().Quantity);
-            Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
+            Assert.Equal(2, data.Avisos.Single(a => a.Number == "AV-2001").AvisoPosList[1].QuantityDelivered);
             Assert.True(vm.GoodsReceiptFinish());
         }
         [Fact]
@@ -404,7 +404,7 @@ namespace Mobile.Tests.Warehousing
             vm.Collo.DisplayNumber = "CLL00000300";
             Assert.True(vm.GoodsReceipt());
             Assert.Equal(3, data.FindCollo("CLL00000300").ColloArticleList.Single().Quantity);
-            Assert.Equal(3, data.Avisos.Single().AvisoPosList[0].QuantityDelivered);
+            Assert.Equal(3, data.Avisos.Single(a => a.Number == "AV-2001").AvisoPosList[0].QuantityDelivered);
         }
         [Fact]
         public void ReservationReceiptBooksIntoANewCollo()
@@ -423,7 +423,7 @@ namespace Mobile.Tests.Warehousing
             vm.Quantity = 2;
             vm.GoodsReceipt();
             Assert.Equal(2, data.Colli[colli].ColloArticleList.Single().Quantity);
-            Assert.Equal(2, data.Avisos.Single().AvisoPosList[1].QuantityDelivered);
+            Assert.Equal(2, data.Avisos.Single(a => a.Number == "AV-2001").AvisoPosList[1].QuantityDelivered);
         }
         [Fact]
         public void AnnouncedColloIsSortedArticleByArticleAndItsDifferencesShown()
