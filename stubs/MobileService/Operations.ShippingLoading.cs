@@ -238,8 +238,7 @@ namespace MobileService
             if (isSCN)
                 data.AddColloStatus(collo, "SCN", null, null, null, null, session);
             var shipment = data.FindShipment(collo.ShipmentID);
-            shipmentInfo = shipment == null ? "" : shipment.Number + "|" + (shipment.OURecipientAddress == null ? "" : shipment.OURecipientAddress.PostalCode)
-                                                   + "|" + (collo.DeliveryRelation == null ? "" : collo.DeliveryRelation.Name) + "|" + ServiceData.AddressText(shipment.OURecipientAddress);
+            shipmentInfo = shipment == null ? "" : data.ShipmentInfo(collo, "SCN", 0);
             return data.ToColloScan(collo);
         }
 

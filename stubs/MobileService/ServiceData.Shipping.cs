@@ -311,7 +311,7 @@ namespace MobileService
                 colli.Count, colli.Sum(c => c.Weight ?? 0), colli.Sum(c => (c.Length ?? 0) * (c.Width ?? 0) * (c.Height ?? 0) / 1000000m));
         }
 
-        public static string AddressText(Address address)
+        static string AddressText(Address address)
         {
             if (address == null)
                 return "";
