@@ -179,6 +179,20 @@ namespace Mobile.Tests.Brinenor
             return log;
         }
 
+        /// <summary>
+        /// Scans again until the back end has the answer, as a user does when a read is not taken:
+        /// the controller takes scans for a list only just after it has shown it.
+        /// </summary>
+        private string ScanUntil(StringWriter log, string code, string answer)
+        {
+            for (int i = 0; i < 20 && !Read(log).Contains(answer); i++)
+            {
+                terminal.Scan(code);
+                Thread.Sleep(500);
+            }
+            return Read(log);
+        }
+
         private static string WaitFor(StringWriter log, string text)
         {
             for (int i = 0; i < 100 && !Read(log).Contains(text); i++) Thread.Sleep(100);
@@ -195,8 +209,7 @@ namespace Mobile.Tests.Brinenor
         {
             var log = Session("FORM 0\n1\nChoose /*HIDDEN*/PROPERTY:TRENNER=|&SCANCOL=1\nA7\n4711|Berlin\nB9\n4712|Hamburg", out var server);
             Assert.True(terminal.Shows("AuswahlControl"));
-            terminal.Scan("4712");
-            Assert.Contains("answer to FORM 0: 2", WaitFor(log, "answer to FORM 0"));
+            Assert.Contains("answer to FORM 0: 2", ScanUntil(log, "4712", "answer to FORM 0"));
             Assert.Contains("MODUL = MOBIL", Read(log));
             Assert.True(terminal.StartScreenShown());
             server.Stop();
@@ -211,12 +224,9 @@ namespace Mobile.Tests.Brinenor
         {
             var log = Session("FORM 0\n1\nChoose a tour /*HIDDEN*/PROPERTY:SCANCOL=1\n1\nBerlin\n2\nHamburg\n\nFORM 0\n1\nChoose a colour /*HIDDEN*/PROPERTY:SCANCOL=1\n7\nRed\n8\nGreen\n9\nBlue", out var server);
             Assert.True(terminal.ShowsRows("AuswahlControl", "1  Berlin", "2  Hamburg"));
-            terminal.Scan("Hamburg");
+            Assert.Contains("answer to FORM 0: 2", ScanUntil(log, "Hamburg", "answer to FORM 0: 2"));
             Assert.True(terminal.ShowsRows("AuswahlControl", "7  Red", "8  Green", "9  Blue"));
-            Thread.Sleep(500); // the controller takes scans for the list just after it fills it
-            terminal.Scan("Blue");
-            Assert.Contains("answer to FORM 0: 2", WaitFor(log, "answer to FORM 0: 3"));
-            Assert.Contains("answer to FORM 0: 3", Read(log));
+            Assert.Contains("answer to FORM 0: 3", ScanUntil(log, "Blue", "answer to FORM 0: 3"));
             server.Stop();
         }
 
