@@ -142,11 +142,11 @@ namespace Core.Base
                 }
                 return true;
             }
-            catch (TargetInvocationException)
+            catch (System.Reflection.TargetInvocationException)
             {
                 return false;
             }
-            catch (AmbiguousMatchException)
+            catch (System.Reflection.AmbiguousMatchException)
             {
                 return true;
             }

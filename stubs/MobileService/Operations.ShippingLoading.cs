@@ -93,10 +93,7 @@ namespace MobileService
             ShippingCollo collo;
             if (mode == ColloScanMode.WriteOnly)
             {
-                collo = colloScan == null || colloScan.ID == null ? null : data.FindCollo(colloScan.ID.Value);
-                if (collo == null)
-                    throw new ServiceFault("No collo to store.");
-                data.TakeEdits(collo, colloScan);
+                collo = data.TakeEdits(colloScan);
             }
             else
             {
@@ -216,10 +213,7 @@ namespace MobileService
             ShippingCollo collo;
             if (mode == ColloScanMode.Save)
             {
-                collo = colloScan == null || colloScan.ID == null ? null : data.FindCollo(colloScan.ID.Value);
-                if (collo == null)
-                    throw new ServiceFault("No collo to store.");
-                data.TakeEdits(collo, colloScan);
+                collo = data.TakeEdits(colloScan);
             }
             else
             {

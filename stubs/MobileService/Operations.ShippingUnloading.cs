@@ -43,10 +43,7 @@ namespace MobileService
             ShippingCollo collo;
             if (mode == ColloScanMode.StoreOnly)
             {
-                collo = colloScan == null || colloScan.ID == null ? null : data.FindCollo(colloScan.ID.Value);
-                if (collo == null)
-                    throw new ServiceFault("No collo to store.");
-                data.TakeEdits(collo, colloScan);
+                collo = data.TakeEdits(colloScan);
                 if (colloScan.IsDamaged && !ServiceData.HasStatus(collo, "DMG", null))
                     data.AddColloStatus(collo, "DMG", colloScan.DamagedSubStatusID, reference, null, null, session);
             }

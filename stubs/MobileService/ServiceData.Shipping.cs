@@ -262,10 +262,14 @@ namespace MobileService
         }
 
         /// <summary>
-        /// Takes the measures, package types and location the program edited on the collo.
+        /// Takes the measures, package types and location the program edited on the collo of the
+        /// scan's ID, and answers that collo.
         /// </summary>
-        public void TakeEdits(Collo collo, ColloScan edited)
+        public ShippingCollo TakeEdits(ColloScan edited)
         {
+            var collo = edited == null || edited.ID == null ? null : FindCollo(edited.ID.Value);
+            if (collo == null)
+                throw new ServiceFault("No collo to store.");
             if (edited.PackageTypeID != null)
                 collo.PackageTypeID = edited.PackageTypeID;
             collo.Length = edited.Length;
@@ -277,6 +281,7 @@ namespace MobileService
                 collo.ColloPackageTypeList = edited.PackageTypeList;
             if (!string.IsNullOrEmpty(edited.WarehouseLocationName))
                 collo.Location = new Location { Name = edited.WarehouseLocationName, Code = edited.WarehouseLocationName };
+            return collo;
         }
 
         /// <summary>
