@@ -43,6 +43,10 @@ namespace Core.Gui.Shipping
                 DisposeViewModelOnFormDispose = false;
                 ViewModel = viewmodel;
                 Text = Caption.FRM_TransportList;
+                // Set before the grid has its list: this framework's grid ends the edit of its current
+                // cell when the height changes, and the check box column of the empty list's first
+                // property (a bool) ends it on a row 0 the grid lacks (IndexOutOfRange).
+                this.gridTransportList.PreferredRowHeight = this.gridTransportList.PreferredRowHeight / DataStoreManager.Multiplicator;
                 SetDataBindings();
                 // This reads gridTransportList.DataSource, so it has to run after SetDataBindings
                 // has bound TransportList. If it throws, the catch below only logs the exception.
@@ -88,7 +92,6 @@ namespace Core.Gui.Shipping
 
         private void ApplyTableLayoutDataFound()
         {
-            this.gridTransportList.PreferredRowHeight = this.gridTransportList.PreferredRowHeight / DataStoreManager.Multiplicator;
             DataGridTableStyle tableStyleDataFound = new DataGridTableStyle();
 
             // The grid applies a table style only when MappingName equals the type name of its

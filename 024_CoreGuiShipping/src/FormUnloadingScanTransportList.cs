@@ -28,6 +28,10 @@ namespace Core.Gui.Shipping
                 DisposeViewModelOnFormDispose = false;
                 ViewModel = viewmodel;
 
+                // Set before the grid has its list: this framework's grid ends the edit of its current
+                // cell when the height changes, and the check box column of the empty list's first
+                // property (a bool) ends it on a row 0 the grid lacks (IndexOutOfRange).
+                gridTransportList.PreferredRowHeight = gridTransportList.PreferredRowHeight / DataStoreManager.Multiplicator;
                 // Bindings must come before the table style, because the style reads the grid's
                 // DataSource that the TransportList binding sets.
                 SetDataBindings();
@@ -86,8 +90,6 @@ namespace Core.Gui.Shipping
         private void ApplyTableLayoutDataFound()
         {
             // Integer division, so 335 / 2 gives a column 167 wide.
-            gridTransportList.PreferredRowHeight = gridTransportList.PreferredRowHeight / DataStoreManager.Multiplicator;
-
             DataGridTableStyle dataGridTableStyle = new DataGridTableStyle();
             // The style only applies when MappingName equals the type name of the bound list. A
             // null DataSource throws here.

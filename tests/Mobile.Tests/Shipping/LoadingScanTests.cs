@@ -1,7 +1,10 @@
 using System.Linq;
 using System.Windows.Forms;
 using Core.Base;
+using Core.Controls;
+using Core.Gui.Shipping;
 using Core.Resource;
+using Core.ViewModel;
 using Core.ViewModel.Base;
 using Core.ViewModel.DataService;
 using Core.ViewModel.Shipping;
@@ -87,6 +90,36 @@ namespace Mobile.Tests.Shipping
 
                 Assert.Equal(SystemMessage.Message_StatusSet, vm.StatusText);
                 Assert.Equal("1/2", vm.LoadedCount);
+            }
+        }
+
+        /// <summary>
+        /// The transport list on a QVGA screen (Multiplicator 2): its grid, still empty, takes the
+        /// smaller rows and its info column, is left for the search field and shows the transport.
+        /// </summary>
+        [Fact]
+        public void TransportListAtMultiplicator2TakesTheTransport()
+        {
+            var vm = Watch(new VMLoadingScan());
+            DataStoreManager.Multiplicator = 2;
+            try
+            {
+                using (var form = new FormLoadingScanTransportList(vm))
+                {
+                    form.Show();
+                    var grid = (DataGridExtended)form.Controls.Find("gridTransportList", true).Single();
+                    grid.Focus();
+                    form.Controls.Find("txtTransportSearchString", true).Single().Focus();
+
+                    vm.TransportSearchString = "L-2001";
+                    vm.LoadTransportList();
+                    Assert.Same(vm.TransportList.Single(), grid.SelectedItem);
+                    Assert.Equal(vm.TransportCurrent.InfoWithOUEndPointName, grid[0, 0]);
+                }
+            }
+            finally
+            {
+                DataStoreManager.Multiplicator = 1;
             }
         }
 
