@@ -228,6 +228,19 @@ namespace Core.Controls
             };
         }
 
+        /// <summary>
+        /// A tap on a cell makes its row current and leaves the grid in place, as on the handheld:
+        /// this framework's grid scrolled sideways to a tapped column it showed only in part and
+        /// left its header as it was, so the tap counts as one on the first column shown.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == HitTestType.Cell && hit.Column != FirstVisibleColumn)
+                e = new MouseEventArgs(e.Button, e.Clicks, GetCellBounds(hit.Row, FirstVisibleColumn).Right - 1, e.Y, e.Delta);
+            base.OnMouseDown(e);
+        }
+
         protected override bool ProcessDialogKey(Keys keyData)
         {
             if (keyData == Keys.Enter)

@@ -347,6 +347,11 @@ namespace Mobile.Tests.Gui
                     Assert.Equal(new[] { "DEMO 100 Truck", "FL-2 Forklift" }, Enumerable.Range(0, grid.Count).Select(row => grid[row, 0] + " " + grid[row, 1]));
                     // No cell box is left over the current row: the grid edits no cell.
                     Assert.DoesNotContain(grid.Controls.OfType<DataGridTextBox>(), box => box.Visible);
+                    // A tap on the second column's cell leaves the grid in place, as on the handheld.
+                    var tap = new MouseEventArgs(MouseButtons.Left, 1, grid.GetCellBounds(0, 1).Left + 5, grid.GetCellBounds(0, 1).Top + 5, 0);
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { tap });
+                    Assert.Equal(0, grid.FirstVisibleColumn);
+                    Assert.Equal(0, grid.CurrentRowIndex);
                 }
             });
             SystemConfig.Stop();
