@@ -683,7 +683,7 @@ namespace Core.Gui.Warehousing
             this.txtDestinationNumber.DataBindings.Add(new XBinding("Text", this.ViewModel, "LocDest.Name", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
             this.txtDestinationNumber.DataBindings.Add(new XBinding("Enabled", this.ViewModel, "DestLocationEnabled", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
 
-            this.lblColliInfo.DataBindings.Add(new XBinding("Text", this.ViewModel, "Colli", true, DataSourceUpdateMode.Never));
+            this.lblColliInfo.DataBindings.Add(new XBinding("Text", this.ViewModel, "ColloNumbersListing", true, DataSourceUpdateMode.Never));
             this.txtDestination.DataBindings.Add(new XBinding("Text", this.ViewModel, "Destination", true, DataSourceUpdateMode.Never, ControlUpdateMode.OnPropertyChanged));
             this.btnInstructions.DataBindings.Add(new XBinding("Visible", this.ViewModel, "HasInstructions", true, DataSourceUpdateMode.OnPropertyChanged));
 

@@ -63,7 +63,7 @@ namespace Mobile.Tests.Warehousing
         }
 
         [Fact]
-        public void RemoveFromStockColloOpensTheDestinationOnceAColloIsPicked()
+        public void RemoveFromStockColloListsThePickedColloAndOpensTheDestination()
         {
             using (var form = new FormWarehouseTransportRemoveFromStockCollo(Assign(WarehouseTransportType.RemoveFromStockCollo, ""), "L", null, null, null))
             {
@@ -73,6 +73,7 @@ namespace Mobile.Tests.Warehousing
                 Assert.False(destination.Enabled);
                 form.Init("340123450000000106");
                 Assert.True(destination.Enabled);
+                Assert.Equal("340123450000000106", form.Controls.Find("lblColliInfo", true)[0].Text);
             }
         }
 
