@@ -25,8 +25,8 @@ namespace MobileService
 
         /// <summary>
         /// The picklists the filter selects (see Query): a picklist gathers the warehouse
-        /// transports of its PicklistID, goes to their destination and counts them and the
-        /// completed ones.
+        /// transports of its PicklistID, goes to their destination (the first one that has one)
+        /// and counts them and the completed ones.
         /// </summary>
         public List<Picklist> PicklistQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
         {
@@ -35,7 +35,7 @@ namespace MobileService
             {
                 ID = g.Key,
                 Number = g.First().Item.PicklistNumber,
-                LocationDest = data.Locations.FirstOrDefault(l => l.ID == g.First().Item.LocationDestID),
+                LocationDest = data.Locations.FirstOrDefault(l => l.ID == g.Select(t => t.Item.LocationDestID).FirstOrDefault(id => id > 0)),
                 PicklistInfo = new PicklistInfo { WarehouseTransportCount = g.Count(), FinishedWarehouseTransportCount = g.Count(t => t.State == "Completed") },
             });
             return Query.Select(picklists, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords);
