@@ -18,19 +18,8 @@ namespace MobileService
         public Collo ColloRetrieve(String sessionID, int? colloID, string colloNumber, bool checkResolveCollo, bool isRequired, bool loadStock)
         {
             GetSession(sessionID);
-            var collo = colloID != null && colloID > 0 ? data.FindCollo(colloID.Value) : FindScannedCollo(colloNumber);
+            var collo = colloID != null && colloID > 0 ? data.FindCollo(colloID.Value) : data.FindCollo(colloNumber);
             return collo == null ? null : data.ToClient(collo);
-        }
-
-        /// <summary>
-        /// The collo of the number; an SSCC with its AI "00" (20 digits) is the collo of its 18 digits.
-        /// </summary>
-        ShippingCollo FindScannedCollo(string number)
-        {
-            var collo = data.FindCollo(number);
-            if (collo == null && number != null && number.Length == 20 && number.StartsWith("00"))
-                collo = data.FindCollo(number.Substring(2));
-            return collo;
         }
 
         /// <summary>

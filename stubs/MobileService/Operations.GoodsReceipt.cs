@@ -164,21 +164,27 @@ namespace MobileService
             data.AvisoStatuses.Add(new KeyValuePair<int, AvisoStatus>(avisoID, avisoStatus));
         }
         /// <summary>
-        /// The avisos whose number or delivery note number is the search string, or that announce
-        /// the collo it names (that collo comes back too), each marked whether colli are announced
-        /// for it.
+        /// The avisos of the session's client whose number or delivery note number is the search
+        /// string, or that announce the collo it names (that collo comes back too), each with the
+        /// count of its announced colli and of those received.
         /// </summary>
         public List<Aviso> AvisoLookup(string sessionID, string searchString, out int? colloID, out string colloNumber)
         {
-            GetSession(sessionID);
-            var collo = FindScannedCollo(searchString);
+            var session = GetSession(sessionID);
+            var collo = data.FindCollo(searchString);
             var announced = collo == null ? new List<AvisoPosColloAnnounced>() : data.ColloAnnouncements.Where(c => c.ColloID == collo.ID).ToList();
             colloID = announced.Count > 0 ? collo.ID : (int?)null;
             colloNumber = announced.Count > 0 ? ColloNumber(collo) : null;
-            var avisos = data.Avisos.Where(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase)
+            var avisos = data.Avisos.Where(a => a.ClientID == session.Client.ID && (string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase)
                 || string.Equals(a.DeliveryNoteNumber, searchString, StringComparison.OrdinalIgnoreCase)
-                || announced.Any(c => c.AvisoID == a.ID)).ToList();
-            avisos.ForEach(a => a.HasColloAnnounced = data.ColloAnnouncements.Any(c => c.AvisoID == a.ID));
+                || announced.Any(c => c.AvisoID == a.ID))).ToList();
+            avisos.ForEach(a =>
+            {
+                var colli = data.ColloAnnouncements.Where(c => c.AvisoID == a.ID).GroupBy(c => c.ColloID).ToList();
+                a.HasColloAnnounced = colli.Count > 0;
+                a.ColliCountAnnounced = colli.Count;
+                a.ColliCountDelivered = colli.Count(g => g.All(c => c.QuantityDelivered >= c.QuantityAnnounced));
+            });
             return avisos;
         }
 
@@ -239,14 +245,14 @@ namespace MobileService
 
         /// <summary>
         /// The positions of the aviso for the article; with aviso 0 the open positions of every
-        /// aviso (the receipt without aviso picks one of them).
+        /// aviso of the session's client (the receipt without aviso picks one of them).
         /// </summary>
         public List<AvisoPos> AvisoPosGetListForArticle(string sessionID, int avisoID, ColloArticle colloArticle)
         {
-            GetSession(sessionID);
+            var session = GetSession(sessionID);
             var articleID = colloArticle != null && colloArticle.Article != null ? colloArticle.Article.ID : 0;
             if (avisoID == 0)
-                return data.Avisos.SelectMany(a => a.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID && p.QuantityDelivered < p.QuantityAnnounced).ToList();
+                return data.Avisos.Where(a => a.ClientID == session.Client.ID).SelectMany(a => a.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID && p.QuantityDelivered < p.QuantityAnnounced).ToList();
             var aviso = GetAviso(avisoID);
             return (aviso.AvisoPosList ?? new List<AvisoPos>()).Where(p => p.ArticleID == articleID).ToList();
         }

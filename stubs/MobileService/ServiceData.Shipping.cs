@@ -41,9 +41,14 @@ namespace MobileService
         /// </summary>
         public List<FileExchangeShipment> FileExchangeShipments { get; set; } = new List<FileExchangeShipment>();
 
+        /// <summary>
+        /// The collo of the number; an SSCC with its AI "00" (20 digits), as a scan decodes it, is
+        /// the collo of its 18 digits.
+        /// </summary>
         public ShippingCollo FindCollo(string number)
         {
-            return string.IsNullOrEmpty(number) ? null : Colli.FirstOrDefault(c => string.Equals(c.DisplayNumber, number, StringComparison.OrdinalIgnoreCase));
+            var collo = string.IsNullOrEmpty(number) ? null : Colli.FirstOrDefault(c => string.Equals(c.DisplayNumber, number, StringComparison.OrdinalIgnoreCase));
+            return collo == null && number != null && number.Length == 20 && number.StartsWith("00") ? FindCollo(number.Substring(2)) : collo;
         }
 
         public ShippingCollo FindCollo(int id)

@@ -202,6 +202,15 @@ namespace Mobile.Tests.Tours
         }
 
         [Fact]
+        public void LoadingLookupFindsAColloScannedWithItsAi00()
+        {
+            // As VMShipmentLORRILIAOnlineProcess asks for a collo its list lacks: a label scan
+            // decodes the SSCC as "00" + its 18 digits.
+            var found = VMBase.DataServiceClient.LORRILIAColloLookup(Session.Current.ID, "00340000000000100101", data.FindTransport("T1000").ID);
+            Assert.Equal(100101, found.ID);
+        }
+
+        [Fact]
         public void PickupObstacleAndTourEndWithPackageTypes()
         {
             PrepareAndStart("T1000");

@@ -288,6 +288,19 @@ namespace Mobile.Tests.Warehousing
         }
 
         [Fact]
+        public void LocationCheckOfAColloFinishesWithItsStatus()
+        {
+            var check = new VMStellko { LocationSearchString = "A-01-01" };
+            check.LookupLocation();
+            check.ColloSearchString = "340123450000000017";
+            check.LookupCollo();
+
+            // As FormStellkoCollo's Finish.
+            new VMStellkoCollo(check.ColloCurrent).ColloInsertStatus();
+            Assert.Equal("CSC", Collo(data, "340123450000000017").ColloStatusList.Last().StatusID);
+        }
+
+        [Fact]
         public void OrderPackingListsTheScannedArticlesAgainstTheOpenOrderLines()
         {
             var vm = new VMGoodsIssueOrderPacking { OrderID = 602, OrderNumber = "ORD-1002", LocationName = "A-01-02", Context = ContextType.OrderID, ContextValue = "602" };
@@ -454,6 +467,7 @@ namespace Mobile.Tests.Warehousing
             list.Query();
             Assert.Equal(801, list.AvisoSelected.ID);
             Assert.Equal(9004, list.ColloSrcSelected.ID);
+            Assert.Equal(1, list.AvisoSelected.ColliCountAnnounced);
 
             var positions = new VMAvisoPosList(list.AvisoSelected);
             positions.Query();
