@@ -13,6 +13,13 @@ namespace Core.Controls
         /// </summary>
         public event EventHandler SelectedItemChanged;
 
+        public ComboBoxExtended()
+        {
+            // The handheld's combo box is a drop-down list unless a screen sets DropDown; this
+            // framework's editable default clears the selection on Escape in its text part.
+            this.DropDownStyle = ComboBoxStyle.DropDownList;
+        }
+
         public string StyleName
         {
             get { return _StyleName; }
