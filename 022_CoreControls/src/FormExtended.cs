@@ -135,6 +135,7 @@ namespace Core.Controls
         /// </summary>
         protected override void OnClosed(EventArgs e)
         {
+            base.OnClosed(e);
             try
             {
                 UnbindControls(this);

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Core.Base;
 using Core.Gui.Shipping;
 using Core.Resource;
 using Core.ViewModel.Shipping;
@@ -61,6 +62,27 @@ namespace Mobile.Tests.Shipping
 
             vm.Save();
             Assert.Single(Faults);
+        }
+
+        /// <summary>
+        /// Next opens the carrier screen, its Back closes it: the consolidation takes scans again
+        /// (here a label the server does not know, which it refuses).
+        /// </summary>
+        [Fact]
+        public void ConsolidationTakesScansAgainOnceTheCarrierScreenCloses()
+        {
+            using (var form = new FormShipmentColloConsolidate())
+            {
+                form.Show();
+                typeof(FormShipmentColloConsolidate).GetMethod("BtnNextClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                var carrier = Application.OpenForms.OfType<FormShipmentColloConsolidateCarrier>().Single();
+                typeof(FormShipmentColloConsolidateCarrier).GetMethod("BtnBackClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(carrier, new object[] { carrier, EventArgs.Empty });
+
+                form.ViewModel.IsScannerEnabled = true;
+                ScannerManager.SafetyControl = null;
+                ScannerManager.TestScanner(BarcodeType.Code128, "00999999999999999999");
+                Assert.Equal(SystemMessage.Message_DataLoadingFailed, form.ViewModel.StatusText);
+            }
         }
 
         /// <summary>
