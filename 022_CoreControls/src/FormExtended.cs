@@ -119,9 +119,20 @@ namespace Core.Controls
         /// </summary>
         protected override void OnActivated(EventArgs e)
         {
+            // Windows deactivates the active form when another one is activated. Mono raises
+            // Deactivate only where its own flag of that form is set, which it is not where
+            // ShowFormModal raised Activated after a modal box: the Valbevia loading list, activated
+            // so after its completion box and then covered by the stop list it opened, went on
+            // taking the scans of the screens over it. That form is deactivated here.
+            if (_LastActivated != null && _LastActivated != this && _LastActivated.IsActivated)
+                _LastActivated.ClearActive();
+            _LastActivated = this;
             base.OnActivated(e);
             this.IsActivated = true;
         }
+
+        private static FormExtended _LastActivated;
+
         /// <summary>
         /// when current form loses focus
         /// </summary>
@@ -143,12 +154,23 @@ namespace Core.Controls
             catch { }
             // Windows deactivates a form as it closes. Mono does so only on its X11 driver's word,
             // which a form that showed a modal box (ShowFormModal) no longer gets as it closes, and
-            // its listeners stayed on a shared view model. Mono's flag of the form is cleared here,
-            // which raises Deactivate once (the driver's, if it comes, then raises none). The
-            // framework's Form has no such property.
+            // its listeners stayed on a shared view model.
+            ClearActive();
+        }
+
+        /// <summary>
+        /// Mono's flag of the form is cleared, which raises Deactivate once (the driver's, if it
+        /// comes, then raises none, and its next activation of the form raises Activated again).
+        /// Where the flag was cleared already, Deactivate is raised here. The framework's Form has
+        /// no such property.
+        /// </summary>
+        private void ClearActive()
+        {
             var isActive = typeof(Form).GetProperty("IsActive", BindingFlags.NonPublic | BindingFlags.Instance);
             if (isActive != null)
                 isActive.SetValue(this, false, null);
+            if (this.IsActivated)
+                this.OnDeactivate(EventArgs.Empty);
         }
 
         private void UnbindControls(Control control)
