@@ -19,11 +19,12 @@ namespace Mobile.Tests.Brinenor
     public class Terminal : MarshalByRefObject
     {
         private MainForm main;
+        private readonly Thread ui;
 
         public Terminal()
         {
             var ready = new ManualResetEvent(false);
-            var ui = new Thread(() => { try { main = new MainForm(); main.Load += (s, e) => ready.Set(); Application.Run(main); } catch (Exception e) { Console.Error.WriteLine("TERMINAL " + e); ready.Set(); } });
+            ui = new Thread(() => { try { main = new MainForm(); main.Load += (s, e) => ready.Set(); Application.Run(main); } catch (Exception e) { Console.Error.WriteLine("TERMINAL " + e); ready.Set(); } });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
             ui.Start();
@@ -31,6 +32,15 @@ namespace Mobile.Tests.Brinenor
         }
 
         private T OnUi<T>(Func<T> f) { return (T)main.Invoke(f); }
+
+        /// <summary>
+        /// Ends the UI thread's message loop, so that unloading the domain aborts no running loop.
+        /// </summary>
+        public void Stop()
+        {
+            main.BeginInvoke((MethodInvoker)Application.ExitThread);
+            ui.Join(10000);
+        }
 
         private static Control Find(Control parent, Func<Control, bool> match)
         {
@@ -151,6 +161,7 @@ namespace Mobile.Tests.Brinenor
 
         public void Dispose()
         {
+            Terminal.Stop();
             AppDomain.Unload(domain);
         }
     }
