@@ -164,7 +164,7 @@ namespace MobileService
                 ID = collo.ID,
                 ShipmentID = shipment.ID,
                 Number = collo.DisplayNumber,
-                CodeList = collo.ColloCodeList == null ? new List<string>() : collo.ColloCodeList.Select(c => c.Code).ToList(),
+                CodeList = new List<string> { "00" + collo.DisplayNumber },
                 IsLORRILIASet = statuses.Any(s => s.StatusID == "LORRILIA"),
                 IsDamaged = statuses.Any(s => s.StatusID == "DMG"),
                 IsSPNSet = statuses.Any(s => s.StatusID == "SPN"),

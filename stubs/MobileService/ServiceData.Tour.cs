@@ -62,8 +62,8 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The shipment as the tour takes it in: to insert, with its colli, each with its number (also
-        /// as its code) and its statuses so far.
+        /// The shipment as the tour takes it in: to insert, with its colli, each with its number, the
+        /// code of its label ("00" + its number) and its statuses so far.
         /// </summary>
         Shipment ToDevice(Shipment shipment)
         {
@@ -75,7 +75,7 @@ namespace MobileService
             copy.ColloList = new System.ComponentModel.BindingList<Collo>(ColliOf(shipment).Select(c =>
             {
                 var collo = ToClient(c);
-                collo.ColloCodeList = new List<ColloCode> { new ColloCode { Code = c.DisplayNumber } };
+                collo.ColloCodeList = new List<ColloCode> { new ColloCode { Code = "00" + c.DisplayNumber } };
                 collo.ColloStatusList = c.ColloStatusList ?? new List<ColloStatus>();
                 return collo;
             }).ToList());

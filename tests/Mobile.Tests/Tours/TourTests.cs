@@ -107,7 +107,7 @@ namespace Mobile.Tests.Tours
             var delivery = new VMShipmentDeliveryProcess { StopCurrent = stop };
             delivery.ColloNumber = "340000000000999999";
             Assert.Equal(2, delivery.ColloScan());
-            foreach (var number in new[] { "340000000000100101", "340000000000100102", "340000000000100201" })
+            foreach (var number in new[] { "340000000000100101", "00340000000000100102", "340000000000100201" })
             {
                 delivery.ColloNumber = number;
                 Assert.Equal(0, delivery.ColloScan());
