@@ -169,6 +169,8 @@ namespace Core.Gui.Shipping
 		{
 			// Reset runs before Close because the view model outlives this form.
 			ViewModel.Reset();
+			ViewModel.ScanFinished -= ViewModelScanFinished;
+			ViewModel.SaveCompletedNew -= ViewModelSaveCompleted;
 
 			Close();
 		}

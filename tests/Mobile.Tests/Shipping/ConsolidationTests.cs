@@ -5,8 +5,10 @@ using System.Windows.Forms;
 using Core.Base;
 using Core.Gui.Shipping;
 using Core.Resource;
+using Core.ViewModel;
 using Core.ViewModel.Shipping;
 using Xunit;
+using Printer = Core.ViewModel.DataService.Printer;
 
 namespace Mobile.Tests.Shipping
 {
@@ -82,6 +84,35 @@ namespace Mobile.Tests.Shipping
                 ScannerManager.SafetyControl = null;
                 ScannerManager.TestScanner(BarcodeType.Code128, "00999999999999999999");
                 Assert.Equal(SystemMessage.Message_DataLoadingFailed, form.ViewModel.StatusText);
+            }
+        }
+
+        /// <summary>
+        /// Colli and master scanned, Done books the consolidation and closes the carrier screen:
+        /// the next scan goes into the next consolidation (not, as master, to the closed screen).
+        /// </summary>
+        [Fact]
+        public void ScansAfterABookedConsolidationGoIntoTheNextOne()
+        {
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            using (var form = new FormShipmentColloConsolidate())
+            {
+                form.Show();
+                PrinterManager.CurrentLocalPrinter = new Printer { ID = 1, IPAddress = "127.0.0.1", Port = printer.Port, MaxNumberOfLabels = 10 };
+                ScannerManager.SafetyControl = null;
+                foreach (var scans in new[] { new[] { "11", "12", "91" }, new[] { "13", "92" } })
+                {
+                    form.ViewModel.IsScannerEnabled = true;
+                    foreach (var collo in scans.Take(scans.Length - 1))
+                        ScannerManager.TestScanner(BarcodeType.Code128, "005000000000000000" + collo);
+                    Assert.Equal(scans.Length - 1, form.ViewModel.ColloList.Count);
+                    typeof(FormShipmentColloConsolidate).GetMethod("BtnNextClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                    var carrier = Application.OpenForms.OfType<FormShipmentColloConsolidateCarrier>().Single();
+                    ScannerManager.TestScanner(BarcodeType.Code128, "005000000000000000" + scans.Last());
+                    typeof(FormShipmentColloConsolidateCarrier).GetMethod("BtnDoneClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(carrier, new object[] { carrier, EventArgs.Empty });
+                    Assert.Equal(SystemMessage.Message_Saved, form.ViewModel.StatusText);
+                }
+                Assert.Equal(Data.FindCollo("00500000000000000092").ID, Data.FindCollo(13).ParentID);
             }
         }
 
