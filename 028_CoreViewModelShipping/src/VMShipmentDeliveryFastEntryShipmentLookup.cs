@@ -143,8 +143,9 @@ namespace Core.ViewModel.Shipping
             {
                 if (value != null && value.ID != "0")
                 {
-                    // Here the package type object is set on the Collo itself, not only its ID.
+                    // The getter and the save read the ID, so it is set with the package type.
                     Collo.PackageType = value;
+                    Collo.PackageTypeID = value.ID;
                 }
                 RaisePropertyChanged("PackageTypeSelected");
             }

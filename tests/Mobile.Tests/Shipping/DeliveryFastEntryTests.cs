@@ -68,7 +68,7 @@ namespace Mobile.Tests.Shipping
 
         /// <summary>
         /// The delivery note's reference finds the shipment the file exchange announced; its first
-        /// collo is delivered. An unknown reference finds nothing.
+        /// collo is delivered with the package type picked. An unknown reference finds nothing.
         /// </summary>
         [Fact]
         public void ReferenceOfTheFileExchangeFindsTheShipmentToDeliver()
@@ -84,9 +84,11 @@ namespace Mobile.Tests.Shipping
             Assert.Equal("S-3001", vm.Shipment.Number);
             Assert.Equal(8, vm.Collo.ID);
             Assert.Equal("5020", vm.PostalCode);
+            vm.PackageTypeSelected = vm.PackageTypeList.Single(p => p.ID == "EUP");
             vm.ColloScan();
 
             Assert.True(HasStatus(Data.FindCollo(8), "DVD"));
+            Assert.Equal("EUP", Data.FindCollo(8).PackageTypeID);
             Assert.False(HasStatus(Data.FindCollo(9), "DVD"));
         }
     }
