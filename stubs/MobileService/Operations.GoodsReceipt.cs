@@ -280,15 +280,16 @@ namespace MobileService
             return (GetAviso(avisoID).AvisoPosList ?? new List<AvisoPos>()).Any(p => p.QuantityDelivered < p.QuantityAnnounced);
         }
         /// <summary>
-        /// The announced colli of the aviso, or the announced collo, the search string names.
+        /// The announced colli of the aviso, or the announced collo, the search string names, of
+        /// the session's client's avisos.
         /// </summary>
         public List<AvisoPosColloAnnouncedInfo> AvisoPosColloAnnouncedLookup(string sessionID, string searchString)
         {
-            GetSession(sessionID);
+            var session = GetSession(sessionID);
             var collo = data.FindCollo(searchString);
-            var aviso = data.Avisos.FirstOrDefault(a => string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase));
+            var aviso = data.Avisos.FirstOrDefault(a => a.ClientID == session.Client.ID && string.Equals(a.Number, searchString, StringComparison.OrdinalIgnoreCase));
             return data.ColloAnnouncements
-                .Where(a => collo != null ? a.ColloID == collo.ID : aviso != null && a.AvisoID == aviso.ID)
+                .Where(a => GetAviso(a.AvisoID).ClientID == session.Client.ID && (collo != null ? a.ColloID == collo.ID : aviso != null && a.AvisoID == aviso.ID))
                 .GroupBy(a => new { a.AvisoID, a.ColloID })
                 .Select(g => new AvisoPosColloAnnouncedInfo
                 {
@@ -343,7 +344,11 @@ namespace MobileService
                 Collo = data.FindCollo(a.ColloID) != null ? data.ToClient(data.FindCollo(a.ColloID)) : null,
                 Item = a,
             }).ToList();
-            var selected = Query.Select(lines, filterExpression, Parameters(session, filterParams), skip, top, sortExpression, out numberOfRecords);
+            // A collo number is taken as the data's lookup takes it (a label's "00" + 18 digits too).
+            var parameters = Parameters(session, filterParams);
+            if (parameters.ContainsKey("ColloNr") && data.FindCollo(parameters["ColloNr"] as string) != null)
+                parameters["ColloNr"] = ColloNumber(data.FindCollo(parameters["ColloNr"] as string));
+            var selected = Query.Select(lines, filterExpression, parameters, skip, top, sortExpression, out numberOfRecords);
             selected.ForEach(l =>
             {
                 var article = data.Articles.FirstOrDefault(a => a.ID == l.Item.ArticleID);

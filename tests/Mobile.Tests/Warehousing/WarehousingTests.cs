@@ -441,7 +441,15 @@ namespace Mobile.Tests.Warehousing
         [Fact]
         public void AnnouncedColloIsSortedArticleByArticleAndItsDifferencesShown()
         {
-            var list = new VMAvisoPosColloAnnouncedList { SearchString = "340123450000000048" };
+            // Client 2's aviso and its collo are not demo's (client 1).
+            var list = new VMAvisoPosColloAnnouncedList { SearchString = "AV-2002" };
+            list.Query();
+            Assert.Equal(SystemMessage.Message_RecordNotFound, list.StatusText);
+            list.SearchString = "340123450000000055";
+            list.Query();
+            Assert.Equal(SystemMessage.Message_RecordNotFound, list.StatusText);
+
+            list.SearchString = "340123450000000048";
             list.Query();
             var announced = list.AvisoPosColloAnnouncedSelected;
             Assert.Equal(801, announced.AvisoID);
@@ -574,7 +582,10 @@ namespace Mobile.Tests.Warehousing
             var aviso = data.Avisos.Single(a => a.Number == "AV-2001");
             var vm = new VMGoodsReceiptColloAnnounced { Aviso = new Aviso { ID = aviso.ID, Number = aviso.Number } };
 
-            vm.ColloNumber = "340123450000000048";
+            // As the scan decodes the collo's label: with its AI.
+            var scan = new Barcode();
+            scan.Decode(BarcodeType.EAN128, "00340123450000000048", null);
+            vm.ColloNumber = scan.BarcodeData.ColloNumber;
             vm.LookupColloNumber();
             Assert.Equal(6, vm.ArticleList.Single().QuantityAnnounced);
 
