@@ -68,7 +68,7 @@ namespace Core.Gui.Shipping
 		{
 			// FormBase
 			DataBindings.Add(new XBinding("IsProcessing", ViewModel, "IsProcessing", false));
-			DataBindings.Add(new XBinding("IsActivated", ViewModel, "IsScannerEnabled", false));
+			DataBindings.Add(new XBinding("IsActivated", ViewModel, "IsScannerEnabled", false, DataSourceUpdateMode.OnPropertyChanged));
 
 			// Status Bar
 			StatusBar.DataBindings.Add(new XBinding("Text", ViewModel, "StatusText", false));

@@ -88,7 +88,8 @@ namespace Mobile.Tests.Shipping
         }
 
         /// <summary>
-        /// Colli and master scanned, Done books the consolidation and closes the carrier screen:
+        /// Colli and master scanned (the master in the activated carrier screen), Done books the
+        /// consolidation and closes the carrier screen:
         /// the next scan goes into the next consolidation (not, as master, to the closed screen).
         /// </summary>
         [Fact]
@@ -108,6 +109,9 @@ namespace Mobile.Tests.Shipping
                     Assert.Equal(scans.Length - 1, form.ViewModel.ColloList.Count);
                     typeof(FormShipmentColloConsolidate).GetMethod("BtnNextClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
                     var carrier = Application.OpenForms.OfType<FormShipmentColloConsolidateCarrier>().Single();
+                    // As the window manager does: the list is deactivated, the carrier screen activated.
+                    typeof(Form).GetMethod("OnDeactivate", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                    typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(carrier, new object[] { EventArgs.Empty });
                     ScannerManager.TestScanner(BarcodeType.Code128, "005000000000000000" + scans.Last());
                     typeof(FormShipmentColloConsolidateCarrier).GetMethod("BtnDoneClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(carrier, new object[] { carrier, EventArgs.Empty });
                     Assert.Equal(SystemMessage.Message_Saved, form.ViewModel.StatusText);
