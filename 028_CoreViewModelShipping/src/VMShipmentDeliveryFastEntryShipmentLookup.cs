@@ -57,7 +57,7 @@ namespace Core.ViewModel.Shipping
             set
             {
                 _Shipment = value;
-                RaisePropertyChanged("Shipment");
+                RaisePropertyChanged(new string[] { "Shipment", "PostalCode" });
             }
         }
 

@@ -67,8 +67,9 @@ namespace Mobile.Tests.Shipping
         }
 
         /// <summary>
-        /// The delivery note's reference finds the shipment the file exchange announced; its first
-        /// collo is delivered with the package type picked. An unknown reference finds nothing.
+        /// The delivery note's reference finds the shipment the file exchange announced, and its
+        /// postal code is shown; its first collo is delivered with the package type picked. An
+        /// unknown reference finds nothing.
         /// </summary>
         [Fact]
         public void ReferenceOfTheFileExchangeFindsTheShipmentToDeliver()
@@ -79,11 +80,14 @@ namespace Mobile.Tests.Shipping
             Assert.Equal(SystemMessage.Message_DataLoadingFailed, vm.StatusText);
             Assert.Contains(Faults, f => f.Contains("DN-9999"));
 
+            var changed = new System.Collections.Generic.List<string>();
+            vm.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
             vm.ShipmentSearchString = "DN-3001";
             vm.LookupShipment();
             Assert.Equal("S-3001", vm.Shipment.Number);
             Assert.Equal(8, vm.Collo.ID);
             Assert.Equal("5020", vm.PostalCode);
+            Assert.Contains("PostalCode", changed);
             vm.PackageTypeSelected = vm.PackageTypeList.Single(p => p.ID == "EUP");
             vm.ColloScan();
 
