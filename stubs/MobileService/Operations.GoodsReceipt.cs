@@ -346,8 +346,9 @@ namespace MobileService
             }).ToList();
             // A collo number is taken as the data's lookup takes it (a label's "00" + 18 digits too).
             var parameters = Parameters(session, filterParams);
-            if (parameters.ContainsKey("ColloNr") && data.FindCollo(parameters["ColloNr"] as string) != null)
-                parameters["ColloNr"] = ColloNumber(data.FindCollo(parameters["ColloNr"] as string));
+            var collo = parameters.ContainsKey("ColloNr") ? data.FindCollo(parameters["ColloNr"] as string) : null;
+            if (collo != null)
+                parameters["ColloNr"] = ColloNumber(collo);
             var selected = Query.Select(lines, filterExpression, parameters, skip, top, sortExpression, out numberOfRecords);
             selected.ForEach(l =>
             {
