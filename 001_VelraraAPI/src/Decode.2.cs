@@ -83,7 +83,7 @@ namespace Velrara.API
         /// <summary>
         /// Contactless tag write.
         /// </summary>
-        TagWrite = 0,
+        TagWrite = 2,
         /// <summary>
         /// Contactless tag write failed.
         /// </summary>
@@ -609,7 +609,7 @@ namespace Velrara.API
         /// <returns>True if successful, False otherwise.</returns>
         public static bool PlayGoodReadBeep(DecodeGoodReadBeepType beepType)
         {
-            // LabelRead and TagWrite are both 0, so they produce the same native beep value.
+            // Each beep type is passed to the native call as its raw value.
             return DecodeWrapApi.Unmanaged_DecodeGoodRead((uint)beepType);
         }
 
