@@ -316,6 +316,7 @@ namespace Velrara.API
 				
 				dcdThreadStart = new ThreadStart(WaitForScan);
 				dcdThread = new Thread(dcdThreadStart);
+				dcdThread.IsBackground = true;
 				
 				// Auto-reset and unsignaled. StopScanListener or the finalizer signals it to end
 				// the wait loop.
@@ -351,9 +352,14 @@ namespace Velrara.API
 					if (hStopListeningEvent != (IntPtr)0)
 					{
 						// Join waits for the thread's cleanup, including clearing bWait, before
-						// the lock is released.
+						// the lock is released. From the listener thread itself or the invoking
+						// control's thread, the thread is only signaled and finishes on its own.
 						WinCEApi.SetEvent(hStopListeningEvent);
-						dcdThread.Join();
+						if (Thread.CurrentThread != dcdThread
+							&& (ctlInvoker == null || ctlInvoker.InvokeRequired))
+						{
+							dcdThread.Join();
+						}
 					}
 					return true;
 				}
