@@ -18,7 +18,7 @@ namespace Velrara.API
 	internal class WinCEApi
 	{
 		public const long ERROR_SUCCESS = 0;
-        public const int INVALID_HANDLE_VALUE = 0;
+        public const int INVALID_HANDLE_VALUE = -1;
 		/// <summary>
 		/// WaitForMultipleObjects returns WAIT_OBJECT_0 plus the index of the signaled handle, or
 		/// WAIT_FAILED on error.
