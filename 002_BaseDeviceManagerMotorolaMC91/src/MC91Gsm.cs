@@ -31,6 +31,9 @@ namespace Base.DeviceManager.Motorola.MC91
         private void BribeNexGSM_PhoneEvent(object sender, PhoneEventArgs e)
         {
           _PhoneState = e.State;
+          EventHandler<PhoneEventArgs> handler = PhoneEvent;
+          if (handler != null)
+              handler(this, e);
         }
 
         private ePhoneState _PhoneState = ePhoneState.None;
