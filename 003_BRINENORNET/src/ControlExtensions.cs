@@ -91,8 +91,10 @@ namespace BRINENOR.NET
             try
             {
                 System.Windows.Forms.Button b = sender as System.Windows.Forms.Button;
-                // Only the second character is read: "F7" gives 7, and "F10" gives 1.
-                int fkey = Int32.Parse(b.Text[1].ToString());
+                // The digits after the first character are read: "F7" gives 7, and "F10" gives 10.
+                int end = 1;
+                while (end < b.Text.Length && Char.IsDigit(b.Text[end])) end++;
+                int fkey = Int32.Parse(b.Text.Substring(1, end - 1));
                 string k = string.Empty;
                 switch (fkey)
                 {
