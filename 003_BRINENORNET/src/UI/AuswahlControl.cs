@@ -444,8 +444,8 @@ namespace BRINENOR.NET.UI
         //handlen des Enterevents
         private void txtInput_KeyDown(object sender, KeyEventArgs e)
         {//Autoupload durch Texteingabe bei Enter
-            // Enter with input that parses as an integer is treated as a typed key. Anything else,
-            // including empty or too-large numbers, falls through to barcode matching.
+            // Enter with input that parses as an integer is treated as a typed key. Empty input is
+            // ignored; anything else, including too-large numbers, falls through to barcode matching.
             if (e.KeyValue == 13)
             {
                 e.Handled = true;
@@ -457,7 +457,10 @@ namespace BRINENOR.NET.UI
                 }catch(Exception exInt){
                     Base.Logging.ScanLog.err(exInt);
                     Base.Logging.ScanLog.err("parse-ex:" +txtInput.Text);
-                    ScanCodeReceived(txtInput.Text);
+                    if (!String.IsNullOrEmpty(txtInput.Text))
+                    {
+                        ScanCodeReceived(txtInput.Text);
+                    }
                 }
             }
         }
