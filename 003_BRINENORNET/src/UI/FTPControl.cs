@@ -23,6 +23,7 @@ namespace BRINENOR.NET.UI
 		public event SendEventHandler Send;
 		bool _delete = true;
 		bool canType = true;
+		int[] _finished = new int[1];
 		public FTPControl()
 		{
 			InitializeComponent();
@@ -87,12 +88,13 @@ namespace BRINENOR.NET.UI
 					}
 				}
 			}
-			ThreadStart ft = new ThreadStart(ftpThread);
+			int[] finished = _finished = new int[1];
+			ThreadStart ft = () => ftpThread(finished);
 			new Thread(ft).Start();
 
 		}
 
-		void ftpThread()
+		void ftpThread(int[] finished)
 		{
 			int result = 0;
 			try
@@ -139,7 +141,7 @@ namespace BRINENOR.NET.UI
 
 							File.Delete(uploadFilePath);
 						}
-						if (_delete)
+						if (_delete && Interlocked.CompareExchange(ref finished[0], 2, 0) != 1)
 						{
 							File.Delete(localfilename);
 						}
@@ -151,7 +153,7 @@ namespace BRINENOR.NET.UI
 			{
 				ScanLog.err("FTP", ex);
 			}
-			if (Send != null)
+			if (Interlocked.CompareExchange(ref finished[0], 2, 0) != 1 && Send != null)
 			{
 				Send(this, result.ToString(CultureInfo.InvariantCulture));
 			}
@@ -195,7 +197,7 @@ namespace BRINENOR.NET.UI
 
 		private void btnCancel_Click(object sender, EventArgs e)
 		{
-			if (this.Send != null)
+			if (Interlocked.CompareExchange(ref _finished[0], 1, 0) == 0 && this.Send != null)
 			{
 				this.Send(this, "0");
 			}
