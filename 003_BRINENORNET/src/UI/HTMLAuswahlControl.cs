@@ -40,7 +40,8 @@ namespace BRINENOR.NET.UI
 				this.panel1.Top = SystemInformation.MenuHeight;
 				TabOriginalHeight = this.ClientSize.Height - panel1.Top;
 			}
-			TabOriginalHeight = this.Height;
+			else
+				TabOriginalHeight = this.Height;
 
 			if ( AutoScaleMode == System.Windows.Forms.AutoScaleMode.Dpi )
 			{
