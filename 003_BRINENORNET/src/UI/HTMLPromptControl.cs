@@ -22,7 +22,7 @@ namespace BRINENOR.NET.UI
         /// <summary>
         /// Yes/No is the default layout. Only the OK case changes the menu.
         /// </summary>
-        private MessageBoxButtons _Buttons;
+        private MessageBoxButtons _Buttons = MessageBoxButtons.YesNo;
         public MessageBoxButtons Buttons
         {
             get { return this._Buttons; }
