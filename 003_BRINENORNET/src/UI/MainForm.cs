@@ -388,7 +388,7 @@ namespace BRINENOR.NET.UI
             }
             catch (Exception ex)
             {
-                TraceText(string.Format("Can not connect to Server {0}", Common.Setting.LIServer));
+                TraceText(string.Format("Can not connect to Server {0}", Common.Setting != null ? Common.Setting.LIServer : ""));
                 ScanLog.err("start", ex);
             }
         }
@@ -497,15 +497,14 @@ namespace BRINENOR.NET.UI
             {
                 if (f.InvokeRequired)
                 {
-                    // The delegate is called directly instead of through Invoke, so it runs on the
-                    // calling thread even when InvokeRequired is true.
+                    // The delegate is run through Invoke, so it runs on the form's UI thread.
                     DefaultFormCallback del = delegate()
                     {
                         f.Show();
                         this.currentForm = f;
                         this.RestartAfterIdleTime(f);
                     };
-                    del();
+                    f.Invoke(del);
                     
                 }
                 else
