@@ -64,6 +64,7 @@ namespace BRINENOR.NET.UI
                 // Dispose Previous
                 if (bmp != null)
                 {
+                    if (picFoto.Image == bmp) picFoto.Image = null;
                     bmp.Dispose();
                     bmp = null;
                 }
