@@ -178,7 +178,8 @@ namespace BRINENOR.NET.UI
                 ctl.Enabled = false;
             // The camera is closed after the controls are disabled, so nothing can start a new
             // capture in between.
-            _cam.Close();
+            if (_cam != null)
+                _cam.Close();
         }
 
         private void PromptControl_Load(object sender, EventArgs e)
@@ -191,7 +192,8 @@ namespace BRINENOR.NET.UI
         {
             // Removing a freshly created delegate works because delegates compare by target and
             // method.
-            _cam.PhotoButtonPressedDelegate -= new PhotoButtonPressedHandler(PhotoButtonPressed);
+            if (_cam != null)
+                _cam.PhotoButtonPressedDelegate -= new PhotoButtonPressedHandler(PhotoButtonPressed);
         }
 
         private void cboCam_SelectedIndexChanged(object sender, EventArgs e)
