@@ -160,20 +160,22 @@ namespace BRINENOR.NET.UI
     private void setItems(object items)
     {
       int lastBottom = 1;
+      while (this.Controls.Count > 0) this.Controls[0].Dispose();
+      this._selected = null;
       this._list = items as List<AuswahlControl.ParaItem>;
       bool special = false;
       int len = 0;
       int z1 = 0;
       int z2 = 0;
       int z3 = 0;
-      // Column mode only starts if some entry has Zusatz1 set; the Max calls then need every Value
-      // and Zusatz field to be non-null.
+      // Column mode only starts if some entry has Zusatz1 set; null Value and Zusatz fields count
+      // as empty.
       if (this._list != null && this._list.Any(l => l.Zusatz1 != null))
       {
-        len = this._list.Max(l => l.Value.Length);
-        z1 = this._list.Max(l => l.Zusatz1.Length);
-        z2 = this._list.Max(l => l.Zusatz2.Length);
-        z3 = this._list.Max(l => l.Zusatz3.Length);
+        len = this._list.Max(l => l.Value == null ? 0 : l.Value.Length);
+        z1 = this._list.Max(l => l.Zusatz1 == null ? 0 : l.Zusatz1.Length);
+        z2 = this._list.Max(l => l.Zusatz2 == null ? 0 : l.Zusatz2.Length);
+        z3 = this._list.Max(l => l.Zusatz3 == null ? 0 : l.Zusatz3.Length);
         if (z1 + z2 + z3 > 0) special = true;
       }
       // Throws when items is not a List of ParaItem, because _list is then null.
@@ -209,9 +211,9 @@ namespace BRINENOR.NET.UI
         if (special)
         {
           while (p.Value.Length < len) p.Value += ".";
-          while (p.Zusatz1.Length < z1) p.Zusatz1 += " ";
-          while (p.Zusatz2.Length < z2) p.Zusatz2 += " ";
-          while (p.Zusatz3.Length < z3) p.Zusatz3 += " ";
+          while ((p.Zusatz1 ?? "").Length < z1) p.Zusatz1 += " ";
+          while ((p.Zusatz2 ?? "").Length < z2) p.Zusatz2 += " ";
+          while ((p.Zusatz3 ?? "").Length < z3) p.Zusatz3 += " ";
 
           System.Text.StringBuilder t = new System.Text.StringBuilder(String.Format("{0}  {1}", p.Key, p.Value));
           if (z1 > 0) t.Append(string.Format(" | {0} ", p.Zusatz1));
@@ -271,8 +273,7 @@ namespace BRINENOR.NET.UI
       // Pending layout runs first so ClientSize already allows for the scroll bar before the
       // widths are set.
       Application.DoEvents();
-      // Handlers are added here on every call, so loading data a second time attaches them again
-      // to labels already present.
+      // Handlers are added here to the labels just built; earlier labels were removed at the start.
       foreach (FormattedLabel l in this.Controls)
       {
         l.Width = this.ClientSize.Width - 5;
@@ -341,14 +342,18 @@ namespace BRINENOR.NET.UI
     {
       set
       {
-        // The last entry with a matching key wins; the label marked selected is a new one that is
-        // never added to Controls and has no Tag, so SelectedItem then returns null.
+        // The last entry with a matching key wins; its label in Controls is marked selected.
         AuswahlControl.ParaItem p = (from p1 in this._list where p1.Key == value select p1).LastOrDefault();
         if (p != null)
         {
-          FormattedLabel l = new FormattedLabel();
-          l.Text = p.Key;
-          this.selectLabel(l);
+          foreach (Control c in this.Controls)
+          {
+            if (c.Tag == p)
+            {
+              this.selectLabel((FormattedLabel)c);
+              break;
+            }
+          }
         }
       }
     }
@@ -400,9 +405,8 @@ namespace BRINENOR.NET.UI
         }
         else
         {
-          // Drawing into ClipRectangle lays the text out in the invalidated area only, not the
-          // whole label.
-          e.Graphics.DrawString(this.Text, this.Font, b, e.ClipRectangle);
+          // Drawing into ClientRectangle lays the text out over the whole label.
+          e.Graphics.DrawString(this.Text, this.Font, b, this.ClientRectangle);
         }
       }
     }
