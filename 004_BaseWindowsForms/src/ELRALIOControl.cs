@@ -312,6 +312,7 @@ namespace Base.Windows.Forms
                 if (!IsInputPanelAllowed)
                 {
                     SoftKeyboard.Enabled = false;
+                    SoftKeyboard.EnabledChanged += SoftKeyboard_EnabledChanged;
                     return;
                 }
                 if (SoftKeyboard.Enabled)
