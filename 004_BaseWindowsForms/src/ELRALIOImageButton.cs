@@ -46,10 +46,12 @@ namespace Base.Windows.Forms
 				int nHeight = this.Height;
 			    int nWeidth = this.Width;
 			
-                // The offscreen bitmap is made once, at the client size of the first paint. All
-                // drawing goes to it, then it is copied to the screen in one step.
-                if (m_bmpOffscreen == null)
+                // The offscreen bitmap is made at the current client size and made again when that
+                // size changes. All drawing goes to it, then it is copied to the screen in one step.
+                if (m_bmpOffscreen == null || m_bmpOffscreen.Width != this.ClientSize.Width
+                    || m_bmpOffscreen.Height != this.ClientSize.Height)
                 {
+                    if (m_bmpOffscreen != null) m_bmpOffscreen.Dispose();
                     m_bmpOffscreen = new Bitmap(this.ClientSize.Width,
  						this.ClientSize.Height);
                 }
@@ -131,7 +133,8 @@ namespace Base.Windows.Forms
 				
 				    System.Drawing.Imaging.ImageAttributes imgAttr = new System.Drawing.Imaging.ImageAttributes();
 				    // The image's top-left pixel colour is drawn as transparent.
-				    imgAttr.SetColorKey(BackgroundImageColor(image), BackgroundImageColor(image));
+				    Color keyColor = BackgroundImageColor(image);
+				    imgAttr.SetColorKey(keyColor, keyColor);
 				
 				    if ( bText )
 				    {
@@ -205,9 +208,10 @@ namespace Base.Windows.Forms
 		
 		private Color BackgroundImageColor(Image image)
 		{
-			Bitmap bitMap = new Bitmap(image);
-			
-			return bitMap.GetPixel(0, 0);
+			using (Bitmap bitMap = new Bitmap(image))
+			{
+				return bitMap.GetPixel(0, 0);
+			}
 		}
 		public string origTransition
 		{
