@@ -55,15 +55,26 @@ namespace Base.Windows.Forms
 
         private SortedList<String, ListViewItem> GetAscSortedList(int ColumnId)
         {
-            SortedList<String, ListViewItem> SortedListItems = new SortedList<String, ListViewItem>();
+            SortedList<String, ListViewItem> SortedListItems = new SortedList<String, ListViewItem>(new SortKeyComparer());
             foreach (ListViewItem item in this.Items)
             {
                 // The subitem's hash code is added to the text so rows with equal text get
                 // distinct keys; without it Add throws on a duplicate. Order is by text, then by
                 // hash string.
-                SortedListItems.Add(item.SubItems[ColumnId].Text + item.SubItems[ColumnId].GetHashCode().ToString(), item);
+                SortedListItems.Add(item.SubItems[ColumnId].Text + "\0" + item.SubItems[ColumnId].GetHashCode().ToString(), item);
             }
             return SortedListItems;
+        }
+
+        private class SortKeyComparer : IComparer<String>
+        {
+            public int Compare(String x, String y)
+            {
+                int ix = x.LastIndexOf('\0');
+                int iy = y.LastIndexOf('\0');
+                int result = String.Compare(x.Substring(0, ix), y.Substring(0, iy));
+                return result != 0 ? result : String.CompareOrdinal(x.Substring(ix), y.Substring(iy));
+            }
         }
 
         private List<ListViewItem> GetDescSortedList(int ColumnId)
@@ -187,9 +198,9 @@ namespace Base.Windows.Forms
                 return;
             }
 
-            // Compares only the text of the first column: if the first row already matches the
-            // ascending first row, it sorts descending, so each click toggles.
-            if (SortedListItems == null || this.Items[0].Text == SortedListItems.Values[0].Text)
+            // If the first row already is the ascending first row, it sorts descending, so each
+            // click toggles.
+            if (SortedListItems == null || this.Items[0].Equals(SortedListItems.Values[0]))
             {
                 SortListViewDesc(ColumnId);
             }
