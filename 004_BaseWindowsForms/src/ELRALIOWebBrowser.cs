@@ -114,7 +114,7 @@ namespace Base.Windows.Forms
             _btnForward.Enabled = false;
             // Nothing in this class adds pages. The history comes from whoever fills the public
             // HtmlSiteCode list.
-            if (HtmlSiteCode.Count > 0)
+            if (HtmlSiteCode.Count > 0 && CurrentSite > 0)
                 this.DocumentText = HtmlSiteCode[--CurrentSite];
         }
 
@@ -127,7 +127,7 @@ namespace Base.Windows.Forms
         {
             _btnBack.Enabled = false;
             _btnForward.Enabled = false;
-            if (HtmlSiteCode.Count > 0)
+            if (HtmlSiteCode.Count > 0 && CurrentSite < HtmlSiteCode.Count - 1)
                 this.DocumentText = HtmlSiteCode[++CurrentSite];
         }
 
@@ -173,6 +173,7 @@ namespace Base.Windows.Forms
                 _btnForward.Enabled = false;
 
             Cursor.Current = Cursors.Default;
+            base.OnDocumentCompleted(e);
         }
 
         #region IDesignable Members
