@@ -175,7 +175,8 @@ namespace Base.Windows.Forms
           Lines.AddRange(lines.ToArray());
           foreach (Point[] ps in Lines)
           {
-            _graphics.DrawLines(_pen, ps);
+            if (ps.Length > 1)
+              _graphics.DrawLines(_pen, ps);
           }
 
           //generate the string representation from the actuall data in order to prevent propagation
@@ -185,8 +186,10 @@ namespace Base.Windows.Forms
           {
             foreach (Point p in ps)
             {
-              regenerated +=
-                  p.X + "," + p.Y + ";";
+              if (VerticalLayout)
+                regenerated += (this.Height - p.Y) + "," + p.X + ";";
+              else
+                regenerated += p.X + "," + p.Y + ";";
             }
             regenerated = regenerated.TrimEnd(';');
             regenerated += "/";
@@ -222,7 +225,7 @@ namespace Base.Windows.Forms
     protected override void OnPaint(PaintEventArgs e)
     {
       if (SignatureBitmap != null)//do only after all initialized
-        e.Graphics.DrawImage(SignatureBitmap, 0, 0);
+        e.Graphics.DrawImage(_SignatureBitmap, 0, 0);
     }
     protected override void OnPaintBackground(PaintEventArgs e)
     {
@@ -386,7 +389,8 @@ namespace Base.Windows.Forms
       {
         foreach (Point[] linePoints in Lines)
         {
-          _graphics.DrawLines(_pen, linePoints);
+          if (linePoints.Length > 1)
+            _graphics.DrawLines(_pen, linePoints);
         }
       }
       base.OnResize(e);
@@ -402,8 +406,8 @@ namespace Base.Windows.Forms
       if (_graphics != null)
         _graphics.Dispose();
       _SignatureBitmap = new Bitmap(this.Width, this.Height);
-      _SignatureBitmapresize = new Bitmap(this.Width, this.Height);
-      _graphics = Graphics.FromImage(SignatureBitmap);
+      _SignatureBitmapresize = null;
+      _graphics = Graphics.FromImage(_SignatureBitmap);
       _graphics.FillRectangle(
           new SolidBrush(this.BackColor),
           0, 0, this.Width, this.Height);
