@@ -47,8 +47,8 @@ namespace Lorvalix.GSM
         EVDO = 4,
         EVDV = 8,
         GPRS = 16,
-        UMTS = 17,
-        HSDPA = 18,
+        UMTS = 32,
+        HSDPA = 64,
     }
     public class GSMLib : IDisposable
     {
