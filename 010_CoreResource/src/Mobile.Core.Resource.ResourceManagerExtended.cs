@@ -44,12 +44,12 @@ namespace Core.Resource {
         public static EventHandler LanguageChanged;
         
         /// <summary>
-        /// Initialised from the thread's CurrentCulture when the type is first used. It is
+        /// Initialised from the thread's CurrentUICulture when the type is first used. It is
         /// therefore non-null from the start and wins over any culture passed to GetString for the
         /// base lookup.
         /// </summary>
         private static global::System.Globalization.CultureInfo _OverrideCultureInfo
-            = System.Globalization.CultureInfo.CurrentCulture;
+            = System.Globalization.CultureInfo.CurrentUICulture;
 
         /// <summary>
         /// Shared by all managers. Changing it makes each manager reload its overrides on its next
