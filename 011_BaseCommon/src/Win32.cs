@@ -252,13 +252,13 @@ namespace Base.Common
 		/// sSubKey stays null on error.
 		/// </summary>
 		public static int W32EnumerateKey(IntPtr hKey, int nIndex, out string sSubKey) {
-			// The native call reads this as a length in characters, but the buffer below is
-			// allocated with this many bytes, which is only half of 260 Unicode characters.
+			// The native call reads this as a length in characters, so the buffer below is
+			// allocated with two bytes for each of the 260 Unicode characters.
 			uint uMaxLength = 260;
 			sSubKey = null;
 
 			// Allocate a buffer to hold the Subkey
-			IntPtr ptrClassName = Marshal.AllocHGlobal((int)uMaxLength);
+			IntPtr ptrClassName = Marshal.AllocHGlobal((int)uMaxLength * 2);
 
 			int nRC = RegEnumKeyEx(hKey,
 								   (uint)nIndex,
@@ -441,10 +441,10 @@ namespace Base.Common
 		public static int W32RegSetKey(IntPtr iphKey, string sValueName, int nReserved,
 										int nType, string sData, int nDataSize) {
 
-			IntPtr ptrValueData = Marshal.AllocHGlobal(260);
-			// Unicode marshalling takes 2 bytes per character, so sData has to fit in 260 bytes
-			// including its terminator, which allows at most 129 characters; a null sData throws.
-			MarshalStringTo(ptrValueData, 0, sData, sData.Length);
+			IntPtr ptrValueData = Marshal.AllocHGlobal(Math.Max(260, (sData.Length + 1) * 2));
+			// Unicode marshalling takes 2 bytes per character, so the buffer holds sData and its
+			// terminator, and at least 260 bytes; a null sData throws.
+			MarshalStringTo(ptrValueData, 0, sData, sData.Length + 1);
 
 			// Save the value
 			int nRC = RegSetValueEx(iphKey, sValueName, nReserved, (int)nType,
@@ -460,12 +460,11 @@ namespace Base.Common
 		// string sValueName	registry value to open
 		// string sValue		string to save as a String value
 		public static int W32RegSetString(IntPtr hKey, string sValueName, string sValue) {
-			// The full 260 bytes are always stored as the value length, so everything in the
-			// buffer after the terminator is saved along with the string.
-			uint nValueLength = 260;
-			IntPtr ptrValueData = Marshal.AllocHGlobal(260);
+			// The value length covers the UTF-16 string and its terminator.
+			uint nValueLength = (uint)((sValue.Length + 1) * 2);
+			IntPtr ptrValueData = Marshal.AllocHGlobal((int)nValueLength);
 
-			MarshalStringTo(ptrValueData, 0, sValue, sValue.Length);
+			MarshalStringTo(ptrValueData, 0, sValue, sValue.Length + 1);
 
 			int nRC = RegSetValueEx(hKey,
 									sValueName,
