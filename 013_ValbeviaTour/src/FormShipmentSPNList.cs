@@ -401,7 +401,10 @@ namespace Valbevia.Tour
             // Reloads the stop from the shared list, because a child form may have replaced or
             // removed it. When it is gone, StopCurrent becomes null and the form stays open unless
             // test mode is on.
-            this.ViewModel.StopCurrent = DataStoreTransport.StopList.FirstOrDefault(stp => stp.ID == this.ViewModel.StopCurrent.ID);
+            if ((this.ViewModel != null) && (this.ViewModel.StopCurrent != null))
+            {
+                this.ViewModel.StopCurrent = DataStoreTransport.StopList.FirstOrDefault(stp => stp.ID == this.ViewModel.StopCurrent.ID);
+            }
             // Test mode always closes the form automatically.
             if (((this.ViewModel != null) && (this.ViewModel.StopCurrent != null) && this.ViewModel.StopCurrent.IsCompleted)
                 || ConfigurationBase.IsTestMode)
