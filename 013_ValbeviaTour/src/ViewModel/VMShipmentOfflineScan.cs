@@ -208,14 +208,15 @@ namespace Valbevia.Tour.ViewModel
                                     // number.
                                     if (ColloNumer.StartsWith(oNumberRange.Prefix))
                                     {
-                                        // The prefix is removed wherever it occurs and the rest
-                                        // must parse as a long. Letters or an overflowing number
-                                        // throw, the catch handles it, and Scan returns false.
-                                        var nrs = long.Parse(ColloNumer.Replace(oNumberRange.Prefix, ""));
+                                        // The leading prefix is removed and the rest must parse
+                                        // as a long. A rest that does not parse skips this range,
+                                        // and the other ranges are still tried.
+                                        long nrs;
+                                        bool IsNumber = long.TryParse(ColloNumer.Substring(oNumberRange.Prefix.Length), out nrs);
                                         // Both bounds are exclusive. With StartNr 1000 and EndNr
                                         // 2000, "AB1500" under prefix "AB" passes, but "AB1000"
                                         // and "AB2000" do not.
-                                        if (oNumberRange.StartNr < nrs && nrs < oNumberRange.EndNr)
+                                        if (IsNumber && oNumberRange.StartNr < nrs && nrs < oNumberRange.EndNr)
                                         {
                                             IsValid = true;
                                         }
