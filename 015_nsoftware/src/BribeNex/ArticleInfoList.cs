@@ -152,7 +152,7 @@ namespace nsoftware.BribeNex {
 			// Items are cloned one by one, and the read-only flag is carried over.
 			ObjectList newlist = new ObjectList();
 			for(int i = 0; i < Count; i++) {
-				newlist.Add(this[i].Clone());
+				newlist.Add(UnwrapHelper(this[i].Clone()));
 			}
 
 			return new ArticleInfoList(newlist, readOnly);
