@@ -748,7 +748,8 @@ namespace nsoftware.BribeNex
             // independent channels.
             nsoftware.core.j2cs.ListImpl list = new nsoftware.core.j2cs.ListImpl();
             for (int i = 0; i < Count; i++) {
-               list.Add(this[i].Clone());
+               AtomChannel item = this[i];
+               list.Add(item == null ? null : ((AtomChannel)item.Clone()).Unwrap());
             }
             return new AtomChannelList(list, readOnly);
         }
