@@ -200,7 +200,7 @@ namespace nsoftware.BribeNex {
 			// A deep copy that clones each filter into a new list and keeps the read-only flag.
 			ipw81b coll = new ipw81b();
 			for (int i=0; i<this.Count; i++) {
-				coll.Add(this[i].Clone());
+				coll.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new CalReportFilterList(coll, readOnly);
 		}
