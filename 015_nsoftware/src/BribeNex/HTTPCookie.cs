@@ -310,7 +310,7 @@ namespace nsoftware.BribeNex
             // Deep-clones each cookie into a new list and keeps the read-only flag.
             nsoftware.core.j2cs.ListImpl list = new nsoftware.core.j2cs.ListImpl();
             for (int i = 0; i < Count; i++) {
-               list.Add(this[i].Clone());
+               list.Add(UnwrapHelper(this[i].Clone()));
             }
             return new HTTPCookieList(list, readOnly);
         }
