@@ -163,7 +163,7 @@ namespace nsoftware.BribeNex {
 			// read-only flag.
 			ObjectList newlist = new ObjectList();
 			for(int i = 0; i < Count; i++) {
-				newlist.Add(this[i].Clone());
+				newlist.Add(UnwrapHelper(this[i].Clone()));
 			}
 
 			return new MIMEPartList(newlist, readOnly);
