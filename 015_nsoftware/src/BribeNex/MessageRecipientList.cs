@@ -124,7 +124,7 @@ namespace nsoftware.BribeNex {
 		public Object Clone() {
 			IList newList = new ipw81b();
 			for (int i = 0; i < Count; i++) {
-				newList.Add(this[i].Clone());
+				newList.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new MessageRecipientList(newList, readOnly);
 		}
