@@ -442,7 +442,7 @@ namespace nsoftware.BribeNex {
 					SyslogErrorEventArgs errorArgs = new SyslogErrorEventArgs();
 					errorArgs._ErrorCode = __ipwex.a();
 					errorArgs._Description = __ipwex.b();
-					OnError(this, errorArgs);
+					__n83c4fe79cb8bbd68fa62c77f(errorArgs._ErrorCode, errorArgs._Description);
 				}
 				obj.aa(__ipwex);
 			}
