@@ -144,7 +144,7 @@ public sealed class TraceHopList : IList, ICloneable {
     ipw81b copy;
     copy = new ipw81b();
     for (int i = 0; i < Count; i++) {
-      copy.Add(this[i].Clone());
+      copy.Add(UnwrapHelper(this[i].Clone()));
     }
     return new TraceHopList(copy, readOnly);
   }
