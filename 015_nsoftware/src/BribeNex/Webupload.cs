@@ -521,7 +521,7 @@ namespace nsoftware.BribeNex {
 		public delegate void OnStatusHandler(object sender, WebuploadStatusEventArgs e);
 		public event OnStatusHandler OnStatus;
 
-		private void FireStatus(string HTTPVersion, int statusCode, string description) {
+		void nsoftware.core.ipw81ao.c1(string HTTPVersion, int statusCode, string description) {
 
 			if (OnStatus != null) {
 				WebuploadStatusEventArgs e = new WebuploadStatusEventArgs();
