@@ -151,7 +151,7 @@ namespace nsoftware.BribeNex {
 			// Clones each attribute and keeps the read-only flag.
 			ObjectList newlist = new ObjectList();
 			for(int i = 0; i < Count; i++) {
-				newlist.Add(this[i].Clone());
+				newlist.Add(UnwrapHelper(this[i].Clone()));
 			}
 
 			return new XMLAttributeList(newlist, readOnly);
