@@ -150,7 +150,7 @@ namespace nsoftware.BribeNex {
 			// Deep copy: each element is cloned, and the read-only flag carries over.
 			ObjectList newlist = new ObjectList();
 			for(int i = 0; i < Count; i++) {
-				newlist.Add(this[i].Clone());
+				newlist.Add(UnwrapHelper(this[i].Clone()));
 			}
 
 			return new XMLElementList(newlist, readOnly);
