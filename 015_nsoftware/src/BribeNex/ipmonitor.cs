@@ -322,7 +322,7 @@ Control invoker = null;
           IpmonitorErrorEventArgs err = new IpmonitorErrorEventArgs();	
           err._ErrorCode = nsoex.a();
           err._Description = nsoex.b();
-          OnError(this, err);
+          ((nsoftware.core.ipw81d5)this).ch(err._ErrorCode, err._Description);
         }
         
         obj.aa(nsoex);
