@@ -115,11 +115,10 @@ namespace nsoftware.Sys.Internal.Private {
             return GetInt(IfTypeOffset);
         }
         internal int[] ZoneIndices() {
-            // Reads 16 ints starting at the IPv6 interface index, so the first element is that
-            // index and not zone index 0.
+            // Reads the 16 ints of the zone index array.
             int[] val = new int[16];
             for (int i = 0; i < 16; i++) {
-                val[i] = GetInt(Ipv6IfIndexOffset + i * 4);
+                val[i] = GetInt(ZoneIndicesOffset + i * 4);
             }
             return val;
         }
