@@ -100,6 +100,7 @@ namespace nsoftware.Sys.Internal.Private {
             byte[] bytes = val.GetAddressBytes();
             len = bytes.Length + 12;
             IntPtr ptr = Marshal.AllocHGlobal(len);
+            Marshal.Copy(new byte[len], 0, ptr, len);
             WriteInt(ptr, 0, (int)val.AddressFamily);
             int offset = 4;
             // IPv6 has a 4-byte flow-info field before the address.
