@@ -106,12 +106,13 @@ namespace nsoftware.Sys.Internal.Private {
         /// <param name="count">the number of characters to copy to the structure</param>
         protected void WriteString(int offset, String val, int count) {
             // Clamps the count to the structure end; count is in characters, so for Unicode the
-            // clamp is against a byte size and is only approximate.
-            if (offset + count > StructSize()) count = StructSize() - offset;
+            // clamp converts it to bytes first.
+            int width = ansi ? 1 : sizeof(char);
+            if (offset + count * width > StructSize()) count = (StructSize() - offset) / width;
             if (count == 0) return;
             // A string shorter than the field writes only its own characters followed by a
             // terminator.
-            count = Math.Min(val.Length, count);
+            count = Math.Min(val.Length, count - 1);
 
             IntPtr dest = new IntPtr(handle.ToInt64() + offset);
             if (ansi) { // ANSI
@@ -119,8 +120,8 @@ namespace nsoftware.Sys.Internal.Private {
                     // Characters above 0xFF are truncated to their low byte.
                     Marshal.WriteByte(dest, i, (byte)(val[i])); // only byte is allowed here
                 }
-                // The terminator is written at index count, one past the copied text, so a field
-                // filled to its full length gets a terminator just beyond it.
+                // The terminator is written at index count, one past the copied text, which the
+                // count leaves room for inside the field.
                 Marshal.WriteByte(dest, count, 0);
             } else { // Unicode
                 Marshal.Copy(val.ToCharArray(), 0, dest, count);
