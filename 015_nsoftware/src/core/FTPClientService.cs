@@ -904,11 +904,12 @@ namespace nsoftware.core
 
 		/// <summary>
 		/// Assigns tokens to fields by position from the format. Extra tokens beyond the format are
-		/// ignored. Multiple filetime tokens are joined with spaces. Fields are not reset between
-		/// calls, so fileTime keeps accumulating from earlier lines, and an unparsable size throws.
+		/// ignored. Multiple filetime tokens are joined with spaces. Fields other than fileTime are
+		/// not reset between calls, and an unparsable size throws.
 		/// </summary>
 		public void a(String line)
 		{
+			fileTime = "";
 			j2cs.ipw81a tokens = new j2cs.ipw81a(line, " ;");
 			int index = 0;
 			while (index < fieldNames.Length && tokens.c())
@@ -1145,9 +1146,9 @@ namespace nsoftware.core
 			}
 			// Join RFC 2231 style continuations: a parameter named "x*0*" absorbs "x*1*", "x*2*"
 			// and so on in order, and each consumed entry is removed. Removing an entry before the
-			// current one shifts it down, so current is decremented to stay on the same item. Note
-			// that other is still incremented after a removal, so a continuation that slides into
-			// the freed slot is not examined on that pass.
+			// current one shifts it down, so current is decremented to stay on the same item.
+			// After a removal other is not incremented, so the entry that slides into the freed
+			// slot is examined next.
 			int current = 0;
 			while (current < list.ad())
 			{
@@ -1171,6 +1172,7 @@ namespace nsoftware.core
 								current--;
 							}
 							part++;
+							continue;
 						}
 						other++;
 					}
