@@ -307,16 +307,14 @@ namespace nsoftware.core
   }
 
   /// <summary>
-  /// New data is copied starting at the read position a; the array grows to exactly a + count when
-  /// too short.
+  /// New data is copied starting at the read position a; when too short, the array is replaced by
+  /// one of exactly count bytes and a restarts at 0, dropping bytes already read.
   /// </summary>
   public override void ch(byte[] data, int offset, int count) {
     if (count + this.a > this.b.Length)
     {
-      byte[] bytes = new byte[this.b.Length];
-      nsoftware.core.j2cs.ipw81l.a(this.b, 0, bytes, 0, this.b.Length);
-      this.b = new byte[count + this.a];
-      nsoftware.core.j2cs.ipw81l.a(bytes, 0, this.b, 0, bytes.Length);
+      this.b = new byte[count];
+      this.a = 0;
     }
     nsoftware.core.j2cs.ipw81l.a(data, offset, this.b, this.a, count);
   }
