@@ -97,7 +97,7 @@ public void n(string address){BindSettings();ResetResponse();h8(address,"MKCALEN
 /// Imported text is sent as-is when present; otherwise the body is composed from the fields. The
 /// ETag is refreshed from the reply headers afterwards.
 /// </summary>
-public void aw(string address){BindSettings();ResetResponse();fa();y("text/calendar");a3(fg().a());if(importedCalendar!=null&&importedCalendar.Length>0)ig(ipw81gf.ar(importedCalendar));else ig(ipw81gf.ar(ComposeCalendar()));bv(address);co(5);this.UpdateETag();}
+public void aw(string address){BindSettings();string imported=importedCalendar;ResetResponse();importedCalendar=imported;fa();y("text/calendar");a3(fg().a());if(importedCalendar!=null&&importedCalendar.Length>0)ig(ipw81gf.ar(importedCalendar));else ig(ipw81gf.ar(ComposeCalendar()));bv(address);co(5);this.UpdateETag();}
 /// <summary>
 /// The fetched body is stored as importedCalendar after loading, because loading goes through
 /// setters that clear it.
