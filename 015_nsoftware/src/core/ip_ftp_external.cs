@@ -104,7 +104,7 @@ namespace nsoftware.core {
                 // delivered as plain data with no IAC handling, and any bytes already collected go
                 // out with them.
                 if (this.passThrough) {
-                    this.pending.u(data,index,data.Length-index);
+                    this.pending.u(data,index,data.Length);
                     this.FlushPending();
                     return;
                 }
@@ -192,7 +192,7 @@ namespace nsoftware.core {
             // Data still collected when the packet ends is delivered now, so plain data is never
             // held back until the next packet. A subnegotiation cut off at a packet boundary is
             // not flushed here, because its bytes go only to the subnegotiation event.
-            this.FlushPending();
+            if (this.state != 3 && this.state != 4) this.FlushPending();
         }
         public virtual void cq(int command) {
             if (this.owner != null) {
@@ -394,22 +394,22 @@ namespace nsoftware.core {
                 nsoftware.core.j2cs.ipw81s.b(w);
             }
 
-            if (action!=0) {
-                // Binds a local port (0) and aims at the server's well-known port. The reply
-                // handler later moves the target to the port the server chose for the transfer.
-                cy(0);
-                cx(remotePort);
-                i5(true);
-            }
-
             nsoftware.core.j2cs.ipw81n target = null;
             nsoftware.core.j2cs.ipw81n source = null;
 
             try {
+                if (action!=0) {
+                    // Binds a local port (0) and aims at the server's well-known port. The reply
+                    // handler later moves the target to the port the server chose for the transfer.
+                    cy(0);
+                    cx(remotePort);
+                    i5(true);
+                }
+
                 switch(action) {
                     case 1:
                         if ( outputStream==null ) {
-                            if (localFile.Length==0) throw new ipw81ex(126,"A valid local file must be provided for put operations.");
+                            if (localFile.Length!=0)
                             try {
                                 target = new nsoftware.core.j2cs.ipw81j(localFile);
                             } catch (System.IO.IOException ex) {
@@ -986,7 +986,7 @@ namespace nsoftware.core {
             return this.length == 0?this.y(source):this.ab(source);
         }
         internal ipw81bh v(byte[] source, int offset, int count) {
-            return this.length == 0?this.t(source, offset, count):this.u(source, offset, count);
+            return this.length == 0?this.t(source, offset, count):this.u(source, offset, offset + count);
         }
         internal ipw81bh ag(string text) {
             return this.ab(ipw81gf.c5(text, encodingName));
