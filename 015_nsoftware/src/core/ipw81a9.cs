@@ -225,7 +225,7 @@ internal class ipw81a9 : ipw81b
 					{
 						routeResult.f(-1);
 						de(17302, "Hop " + currentHop + " timed out.");
-						resolvedHostsCounter++;
+						System.Threading.Interlocked.Increment(ref resolvedHostsCounter);
 					}
 					
 					lv(currentHop, routeResult.d(), routeResult.c());
@@ -308,7 +308,7 @@ internal class ipw81a9 : ipw81b
 			km(hop+1, 0, routeResult.e());
 		}
 		
-		resolvedHostsCounter++;
+		System.Threading.Interlocked.Increment(ref resolvedHostsCounter);
 	}
 
 	public override void a6(int command, int messageid, byte[] data, bool fromServer, string cacheip)
@@ -348,7 +348,7 @@ internal class ipw81a9 : ipw81b
 			{
 				if (!tv)
 				{
-					if(data.Length < 32)
+					if(data.Length < 32 + (tl ? 20 : 0))
 						return;
 					int datalen;
 					// The error message quotes the original packet. The probe bytes start at
