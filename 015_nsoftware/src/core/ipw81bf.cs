@@ -427,7 +427,7 @@ namespace nsoftware.core
           case CMD_INTERRUPT:
             if(m_State == STATE_DIALING)
             {
-              // Hangs up the handle being dialed, then polls the status of hConn until the query
+              // Hangs up the handle being dialed, then polls the status of hDial until the query
               // fails. A nonzero status return is taken to mean the connection no longer exists.
               // Each pass pumps messages through hw() and reports the interim state, and the final
               // pass reports 8193 "Disconnected".
@@ -436,7 +436,7 @@ namespace nsoftware.core
               do
               {
                 hw();
-                gone = (0 != nsoftware.Sys.Internal.Public.ipw81q.bos(hConn, nsoftware.Sys.Internal.Private.ipw81n.a8(rasc)));
+                gone = (0 != nsoftware.Sys.Internal.Public.ipw81q.bos(hDial, nsoftware.Sys.Internal.Private.ipw81n.a8(rasc)));
                 if (gone)
                   lx(8193, 0, "Disconnected", "OK");
                 else
@@ -447,7 +447,7 @@ namespace nsoftware.core
                 }
               } while (!gone);
 
-              hConn = IntPtr.Zero;
+              hDial = IntPtr.Zero;
               // Setting this flag ends the dial wait loop in CMD_DIAL, which checks it on every
               // pass.
               hangupRequested = true;
@@ -550,10 +550,10 @@ namespace nsoftware.core
                     hw();
                   }
 
-                  // Even when the loop ended because of an interrupt or an error, hDial is copied
-                  // here. An interrupt clears hConn before this point, so after an interrupt hConn
-                  // can end up holding a handle that was cleared to zero.
-                  hConn = hDial;
+                  // hDial is copied here only when it still holds a handle; after an interrupt or
+                  // an error it is zero and hConn keeps its earlier value.
+                  if (hDial != System.IntPtr.Zero)
+                    hConn = hDial;
                 }
                 else
                 {
