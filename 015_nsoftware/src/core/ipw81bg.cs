@@ -131,7 +131,7 @@ try {
 localFile = new nsoftware.core.j2cs.ipw81j(fy());
 }
 catch (System.IO.IOException) {
-aa(new ipw81ex(304, "Cannot write to file \"" + fy() + "\"."));
+throw new ipw81ex(304, "Cannot write to file \"" + fy() + "\".");
 }
 @in(ipw81cx.b);
 im(ipw81j.b);
@@ -205,6 +205,11 @@ if (bytesRemaining == -1) {
 base.c5(data, flag);
 }
 else {
+if (data.Length > bytesRemaining) {
+byte[] part = new byte[bytesRemaining];
+Array.Copy(data, part, bytesRemaining);
+data = part;
+}
 try {
 localFile.cg(data);
 }
