@@ -380,6 +380,7 @@ internal class ipw81c9 : ipw81fg
 
 					String best = "";
 					int bestPreference = 65535;
+					bool found = false;
 					for ( int j = 0; j < answerCount; ++j )
 					{
 						ipw81d name = new ipw81d();
@@ -416,6 +417,7 @@ internal class ipw81c9 : ipw81fg
 								bestPreference = preference;
 								best = name.a();
 							}
+							found = true;
 							nj( requestId, domain.a(), name.a(), preference, ttl, rcode, "OK", flag );
 						}
 
@@ -423,7 +425,15 @@ internal class ipw81c9 : ipw81fg
 					}
 
 					mailServer = best;
-					status = "OK";
+					if ( !found )
+					{
+						status = "No mail servers were found.";
+						nj( requestId, domain.a(), "", 0, 0, 100, status, flag );
+					}
+					else
+					{
+						status = "OK";
+					}
 				}
 			}
 		}
