@@ -290,6 +290,7 @@ namespace nsoftware.core {
       // Result state and the paging cookie are reset before every operation, so the first page of
       // a new search never sends an earlier cookie.
       pageCookie = ipw81cx.b;
+      dz();
 
       try {
         switch (action) {
@@ -904,11 +905,12 @@ namespace nsoftware.core {
         converter.@if((byte[])vals2.am(i));
         converter.cn(2);
 
+        if (i > 0) retString.j(' ');
         retString.k(ipw81gf.b9((byte[])vals1.am(i)));			// append control type
         retString.j(' ');
         byte[] crit = converter.ea();
         // An empty value is written as "-" so the text output keeps its pairs; every pair after
-        // the first is appended with no separator.
+        // the first is preceded by a space.
         string critString = crit.Length > 0 ? ipw81gf.b9(crit) : "-";				// "-" means an empty value
         retString.k(critString);
       }
@@ -1053,6 +1055,7 @@ namespace nsoftware.core {
           thisControl = controls.ac(i);
           type = thisControl.aa(0);
           int of = 1;
+          value = null;
           try {
             value = thisControl.ac(of);
           } catch (ipw81ex) {
