@@ -347,7 +347,7 @@ namespace nsoftware.core
               break;
           }
         }
-        if (answerCount + authorityCount == 0)
+        else if (answerCount + authorityCount == 0)
         {
           statusCode = 100;
           statusDescription = "No records were found.";
