@@ -204,6 +204,7 @@ namespace nsoftware.core {
 			try {
 				if (active) {
 					b8();
+					active = false;
 				}
 				// An active socket is closed first, so the new handle takes effect on the next
 				// activation.
@@ -229,7 +230,7 @@ namespace nsoftware.core {
 		internal virtual int co() {
 			if (active) {
 				try {
-					tn = (int) z.GetSocketOption(tl ? SocketOptionLevel.IPv6 : SocketOptionLevel.IP, SocketOptionName.ReuseAddress);
+					tn = (int) z.GetSocketOption(tl ? SocketOptionLevel.IPv6 : SocketOptionLevel.IP, SocketOptionName.IpTimeToLive);
 				}
 				catch {}
 			}
@@ -242,7 +243,7 @@ namespace nsoftware.core {
 			tn = (value >= 0 && value <= 255) ? value : 255;
 			if (active && value != 0) {
 				try {
-					z.SetSocketOption(tl ? SocketOptionLevel.IPv6 : SocketOptionLevel.IP, SocketOptionName.ReuseAddress, value);
+					z.SetSocketOption(tl ? SocketOptionLevel.IPv6 : SocketOptionLevel.IP, SocketOptionName.IpTimeToLive, value);
 				}
 				catch (Exception e) {
 					String msg = "Cold not set TimetoLive: " + ipw81ex.f(e);
@@ -593,11 +594,11 @@ namespace nsoftware.core {
 				if (!readyToSend) {
 					throw new ipw81ex(135, "Operation would block.");
 				}
-				readyToSend = false;
 				if (!active) {
 					throw new ipw81ex(109, "Control must be Active for this operation.");
 				}
 				a();
+				readyToSend = false;
 				try {
 					z.SendTo(data, offset, length, SocketFlags.None, ad);
 					base.ab(length);
@@ -609,6 +610,7 @@ namespace nsoftware.core {
 						ThreadPool.QueueUserWorkItem(writableCallback, z);
 						throw new ipw81ex(135, "Operation would block.");
 					}
+					readyToSend = true;
 					throw new ipw81ex(e);
 				}
 				readyToSend = true;
@@ -780,10 +782,11 @@ namespace nsoftware.core {
 				}
 				catch (System.FormatException) {}
 				ev();
+				t = null;
 				Dns.BeginGetHostEntry(localHost, localHostCallback, resolveId);
 				// This waits until kk sets aa. If the lookup fails, kk stores the error in t and
-				// leaves aa null, and this loop checks only aa.
-				while (aa == null) {
+				// leaves aa null, so this loop also ends when t is set.
+				while (aa == null && t == null) {
 					a7(100);
 				}
 			}
