@@ -128,9 +128,9 @@ namespace nsoftware.core
 
 						ThreadPool.QueueUserWorkItem(resolveRemoteCallback, remoteResolveToken);
 
-						// Waits through owner.hw until the work item stores an address; a failed
-						// lookup only sets owner.t here.
-						while (this.remoteAddress == null)
+						// Waits through owner.hw until the work item stores an address or a failed
+						// lookup sets owner.t.
+						while (this.remoteAddress == null && owner.t == null)
 						{
 							owner.hw();
 						}
@@ -210,7 +210,7 @@ namespace nsoftware.core
 		internal String eb()
 		{
 
-			if (Environment.OSVersion.Platform != PlatformID.WinCE)
+			if (Environment.OSVersion.Platform == PlatformID.WinCE)
 				return "";
 
 			ipw81s.c(base.w);
@@ -311,7 +311,7 @@ namespace nsoftware.core
 
 						ThreadPool.QueueUserWorkItem(resolveLocalCallback, localResolveToken);
 
-						// Unlike remote resolution, this wait also ends when the lookup fails and
+						// As with remote resolution, this wait also ends when the lookup fails and
 						// sets owner.t.
 						while (this.localAddress == null && owner.t == null)
 						{
