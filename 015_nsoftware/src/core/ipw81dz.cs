@@ -133,9 +133,8 @@ namespace nsoftware.core
 						{
 								throw new ipw81ex(211, "Cannot change Firewall Password while connected.");
 						}
-						// Unlike the other string setters, null is stored as is;
-						// UpdateAuthorization then reads its Length.
-						password = value;
+						// Like the other string setters, null is stored as ipw81cs.sx.
+						password = value != null ? value : ipw81cs.sx;
 						this.UpdateAuthorization();
 
 				}
