@@ -725,7 +725,7 @@ internal class ipw81e4 : ipw81c8, ipw81bw
     }
   }
   public void j7(string A_0, string A_1) {
-    ipw81d2.b(userInfo, A_0, new ipw81gr(A_0, jid.ayj));
+    ipw81d2.b(userInfo, A_0, new ipw81gr(A_0, A_1));
   }
   public void ax(string A_0) {
     ipw81s.c(base.w);
@@ -834,7 +834,7 @@ internal class ipw81e4 : ipw81c8, ipw81bw
               }
               else
               {
-                  if (IsElement("password") && !A_0)
+                  if (IsElement("password") && (!A_0 || !canDigest))
                   {
                     attributes.k("<password>" + EscapeXml(er()) + "</password>");
                   }
@@ -1566,6 +1566,7 @@ internal class ipw81e4 : ipw81c8, ipw81bw
       }
 
       string me = stanzaParser.em();
+      stanzaParser.y("..");
       de(ci, me);
       cerror = "," + ci + ",";
     }
