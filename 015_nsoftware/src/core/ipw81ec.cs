@@ -1179,7 +1179,7 @@ internal class ipw81ec : ipw81eq
                       string strDescription = "SMPP protocol error: " + getErrorDescription(m_iCommandStatus) + ".";
                       aa(new ipw81ex(620, strDescription));
                   }
-                  else if (m_bIsWaitingResponse && sequenceNumber == m_iSequenceNumber)
+                  else if (m_bIsWaitingResponse && (m_iCommandId & RESPONSE_FLAG) != 0 && sequenceNumber == m_iSequenceNumber - 1)
                   {
                       m_iLastResponseReceived = sequenceNumber;
                       ipw81d2.f(base.w);
