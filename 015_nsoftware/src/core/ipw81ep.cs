@@ -261,7 +261,7 @@ internal class ipw81ep : ipw81b {
         if (data.Length < 28 + 4) {
           return;
         }
-        id = System.BitConverter.ToInt32(data,28);
+        id = ipw81gf.bx(data,28);
         if (hv() != 0 && id != requestId) {
           return;
         }
