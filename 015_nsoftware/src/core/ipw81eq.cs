@@ -1090,11 +1090,11 @@ namespace nsoftware.core {
 			} else if (endOfLine && (data.Length == 0 || data[0] == 13)) {
 				try {
 					// Index 9 is the first digit of the status code in "HTTP/1.x NNN". A 2xx opens
-					// the tunnel and a 4xx is an error. A line shorter than 10 bytes also ends up
-					// as error 118 through the catch.
+					// the tunnel and any other status is an error. A line shorter than 10 bytes also
+					// ends up as error 118 through the catch.
 					if (proxyStatusLine[9] == '2') {
 						onTunnelReady();
-					} else if (proxyStatusLine[9] == '4') {
+					} else {
 						throw new ipw81ex(118, "Firewall error. " + ipw81gf.ca(proxyStatusLine) + ".");
 					}
 				} catch (System.Exception) {
@@ -1178,12 +1178,14 @@ namespace nsoftware.core {
 		/// </summary>
 		private void sendAuthTunnelRequest() {
 			String token = dj(authScheme(), u.i(), u.h(), hf(), "");
-			String request = "CONNECT " + remoteHost + ":" + remotePort + " " + httpVersion + ipw81cx.g + "Proxy-Authorization: " + authScheme() + " " + token + ipw81cx.g + "Proxy-Connection: Keep-Alive" + ipw81cx.g + ipw81cx.g;
+			String request = "CONNECT " + remoteHost + ":" + remotePort + " " + httpVersion + ipw81cx.g + "Proxy-Authorization: " + authScheme() + " " + token + ipw81cx.g + "Proxy-Connection: Keep-Alive" + ipw81cx.g;
 			vk.ig(ipw81gf.at(request.ToString()));
 
 			if (firewallData.Length > 0) {
 				vk.ig(firewallData);
 			}
+
+			vk.ig(ipw81cx.k);
 
 			firewallStep = 1;
 		}
@@ -1251,6 +1253,7 @@ namespace nsoftware.core {
 						// An empty line ends the headers, so the next step skips the body.
 						if (endOfLine && data.Length == 0) {
 							firewallStep = 3;
+							if (contentLength == 0) goto case 3;
 						}
 
 						lineBuffer.c();
