@@ -191,7 +191,7 @@ throw new ipw81ex(202,"Invalid DAVPropertyIndex.");
 }
 
 if (properties.am(A_0)==null) {
-properties.ai(new ipw81df(),A_0);
+properties.ai(new ipw81dm(),A_0);
 }
 
 }
@@ -274,7 +274,7 @@ int index=a8(A_0);
 if (index==-1) {
 for (int i=0;i<properties.ad();i++) {
 // The loop variable is overwritten with the result of fd, so the loop does not walk the list; it
-// breaks on the first pass unless the entry it found has a value.
+// always breaks on the first pass.
 i=fd();
 if (i==-1) {
 break;
@@ -284,6 +284,7 @@ if (cn(i).c().Equals(ipw81cx.d)) {
 index=i;
 break;
 }
+break;
 
 }
 
