@@ -40,6 +40,7 @@ namespace nsoftware.core
 		private int fieldIndex = -1;
 		private byte[] packet = null;
 		private int dataOffset = 0;
+		private int dataLength = 0;
 		private string recordName = "";
 		private int recordTtl = 0;
 		private int recordType = 0;
@@ -53,6 +54,7 @@ namespace nsoftware.core
 		{
 			packet = data;
 			dataOffset = offset;
+			dataLength = length;
 			recordName = name;
 			recordTtl = ttl;
 			recordType = type;
@@ -117,6 +119,7 @@ namespace nsoftware.core
       {
         if (ipw81gf.c7(fieldName, names[index]))
         {
+          bs(index);
           return br(index);
         }
       }
@@ -144,8 +147,6 @@ namespace nsoftware.core
           case 8:
           case 9:
           case 12:
-          case 19:
-          case 20:
           case 39:
             position = ReadDomainName(packet, position, fieldValue);
             break;
@@ -230,6 +231,8 @@ namespace nsoftware.core
             position += 4;
             break;
           case 16:
+          case 19:
+          case 20:
             fieldValue.c();
             fieldValue.ab(ipw81gf.cv(packet, position + 1, packet[position] & 255));
             position += packet[position] + 1;
@@ -274,7 +277,7 @@ namespace nsoftware.core
             fieldValue.c();
             const byte mask = 0x80;
             int port = 0;
-            while (position < packet.Length)
+            while (position < dataOffset + dataLength)
             {
               for (int bit = 0; bit < 8; bit++)
               {
@@ -316,13 +319,19 @@ namespace nsoftware.core
             position += 2;
             if (field == 1)
               break;
-            position = ReadDomainName(packet, position, fieldValue);
+            fieldValue.c();
+            fieldValue.ab(ipw81gf.cv(packet, position + 1, packet[position] & 255));
+            position += (packet[position] & 255) + 1;
             if (field == 2)
               break;
-            position = ReadDomainName(packet, position, fieldValue);
+            fieldValue.c();
+            fieldValue.ab(ipw81gf.cv(packet, position + 1, packet[position] & 255));
+            position += (packet[position] & 255) + 1;
             if (field == 3)
               break;
-            position = ReadDomainName(packet, position, fieldValue);
+            fieldValue.c();
+            fieldValue.ab(ipw81gf.cv(packet, position + 1, packet[position] & 255));
+            position += (packet[position] & 255) + 1;
             if (field == 4)
               break;
             position = ReadDomainName(packet, position, fieldValue);
@@ -334,11 +343,13 @@ namespace nsoftware.core
             if (field == 0)
               break;
             position += 1;
+            int suffixLength = (128 - bits + 7) / 8;
             fieldValue.c();
-            fieldValue.ab(ipw81gf.at("" + ipw81gf.co(packet, position, 16 - bits)));
+            fieldValue.ab(ipw81gf.at("" + ipw81gf.co(packet, position, suffixLength)));
             if (field == 1)
               break;
-            ReadDomainName(packet, 16, fieldValue);
+            position += suffixLength;
+            ReadDomainName(packet, position, fieldValue);
             break;
           default:
             string message = "Unknown record type (can't parse fields).";
