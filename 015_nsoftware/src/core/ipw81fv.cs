@@ -48,7 +48,7 @@ using System;
         loopback = value;
         if (socket != null) {
           try {
-            socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.MulticastLoopback, value);
+            socket.SetSocketOption((tl) ? SocketOptionLevel.IPv6 : SocketOptionLevel.IP, SocketOptionName.MulticastLoopback, value);
           }
           catch (Exception ex1) {
             string msg = "Could not set Loopback: " + ipw81ex.f(ex1);
