@@ -629,7 +629,7 @@ namespace nsoftware.core
 					{
 						CheckCancel(con);
 						hw();
-						result.AsyncWaitHandle.WaitOne();
+						result.AsyncWaitHandle.WaitOne(100);
 					}
 					stream = con.EndGetRequestStream(result);
 				} catch( WebException wex ) {
@@ -738,7 +738,7 @@ namespace nsoftware.core
 				{
 					CheckCancel(con);
 					hw();
-					result.AsyncWaitHandle.WaitOne();
+					result.AsyncWaitHandle.WaitOne(100);
 				}
 				httpResp = (System.Net.HttpWebResponse)con.EndGetResponse(result);
 			}
@@ -801,16 +801,17 @@ namespace nsoftware.core
 							while( (count = respStrm.Read(buffer, 0, buffer.Length)) > 0 ) 
 							{
 								CheckCancel(con);
+								int length = count;
+								if( this.g == 1 && this.transferLimit > 0 )
+								{
+									length = Math.Min( count, (int)(this.transferLimit - this.bytesReceived) );
+								}
 								this.bytesReceived += count;
 								if( this.g == 1 ) 
 								{
-									if( this.transferLimit > 0 )
+									if( length > 0 )
 									{
-										count = Math.Min( count, (int)(this.transferLimit - this.bytesReceived) );
-									}
-									if( count > 0 )
-									{
-										this.transferredData.v( buffer, 0, count );
+										this.transferredData.v( buffer, 0, length );
 									}
 									this.db( 1, this.bytesReceived, ipw81gf.cv(buffer, 0, count) );
 								} else if( this.g == 2 ) 
@@ -1463,6 +1464,9 @@ namespace nsoftware.core
 						e = 3;
 					}
 				} else {
+					if( redirectLocation.Length > 0 && (transferMode == 3 || transferMode == 1) ) {
+						remainingLength -= Math.Min( (long)data.Length, remainingLength );
+					}
 					if( redirectLocation.Length == 0 ) {
 						int length = data.Length;
 						if( transferMode == 3 || transferMode == 1 ) {
@@ -1595,7 +1599,7 @@ namespace nsoftware.core
 							this.SetReadLength( false, remainingLength ); // Set for more reads with a length.
 						}
 
-						if( redirectLocation.Length > 0 && this.bytesReceived + data.Length >= this.remainingLength ) {
+						if( redirectLocation.Length > 0 && this.remainingLength == 0 ) {
 							this.e = 3;
 						}
 						break;
@@ -1956,6 +1960,7 @@ namespace nsoftware.core
 			localUserid[0] = "";
 			localUserPassword[0] = "";
 			string oldHost = this.host;
+			string oldScheme = this.scheme;
 			int oldPort = port;
 			if( newUrl.Length == 0 ) {
 				this.url = "";
@@ -2006,7 +2011,7 @@ namespace nsoftware.core
 				this.host = localHost[0];
 				this.port = localPortNum[0];
 				
-				if( (moved && this.followRedirects != 1) ||
+				if( (moved && (this.followRedirects != 1 || !ipw81gf.c7( this.host, oldHost ) || !ipw81gf.c7( this.scheme, oldScheme ))) ||
 					localUserid[0].Length > 0 || localUserPassword[0].Length > 0 ) {
 					this.user = localUserid[0];
 					this.password = localUserPassword[0];
