@@ -63,7 +63,10 @@ internal class ipw81gx : ipw81av {
         nsoftware.core.j2cs.ipw81b fields = ipw81fo.g(header, ',');
         // Only the first header is read as a challenge. A missing algorithm falls back to MD5.
         if ((step == 1)) {
-            charset = ipw81fo.a(fields, "charset");
+            string offeredCharset = ipw81fo.a(fields, "charset");
+            if ((offeredCharset.Length > 0)) {
+                charset = offeredCharset;
+            }
             qop = ipw81fo.a(fields, "qop");
             algorithm = ipw81fo.a(fields, "algorithm");
             if ((algorithm.Length == 0)) {
