@@ -214,6 +214,8 @@ internal class ipw81j : ipw81c8 {
 			
 			k = "";
 			stderrPort = 0;
+			if (pendingListener != null)
+				((nsoftware.core.j2cs.ipw81k)pendingListener).c();
 			pendingListener = null;
 		}
 		finally
@@ -238,7 +240,7 @@ internal class ipw81j : ipw81c8 {
 		try
 		{
 			int originalStderrPort;
-			nsoftware.core.j2cs.ipw81k listener;
+			nsoftware.core.j2cs.ipw81k listener = null;
 			
 			// A null or empty command disconnects instead of sending.
 			if (value == null || value.Length == 0)
@@ -287,6 +289,8 @@ internal class ipw81j : ipw81c8 {
 				}
 				catch (ipw81ex e)
 				{
+					if (listener != null)
+						listener.c();
 					aa(e);
 				}
 			}
@@ -481,6 +485,7 @@ internal class ipw81j : ipw81c8 {
 			ss.c();
 		}
 		catch(IOException) { }
+		catch(ObjectDisposedException) { }
 	}
 
 	protected static string a = "\0";
