@@ -84,6 +84,7 @@ namespace Core.Gui.Transportation
             this.btnMenuTourEnd.StretchImage = true;
             this.btnMenuTourEnd.StyleName = "ButtonDefault";
             this.btnMenuTourEnd.TabIndex = 1015;
+            this.btnMenuTourEnd.Click += new System.EventHandler(this.BtnMenuTourEndClick);
             // 
             // btnMenuTourStart
             // 
@@ -219,6 +220,11 @@ namespace Core.Gui.Transportation
 		private void BtnMenuTourStartClick(object sender, EventArgs e)
 		{
 			ShowMenuTourStart();
+		}
+		
+		private void BtnMenuTourEndClick(object sender, EventArgs e)
+		{
+			ShowMenuTourEnd();
 		}
 		
 		private void BtnMenuShipmentListClick(object sender, EventArgs e)
