@@ -183,9 +183,9 @@ namespace Core.Gui.Transportation
     private void gridColli_Click(object sender, EventArgs e)
     {
       // A tap marks the current collo only when the row index is in range, a collo is current, the
-      // tap-to-deliver config is not set and test mode is off.
+      // tap-to-deliver config is set or test mode is on.
       if (ViewModel.StopCurrent != null && gridColli.Count > gridColli.CurrentRowIndex && ViewModel.ColloCurrent != null &&
-        !Configuration.IsClientConfigSet(ClientConfigNames.BrariNor_SetDeliveredOnTap) && !ConfigurationBase.IsTestMode)
+        (Configuration.IsClientConfigSet(ClientConfigNames.BrariNor_SetDeliveredOnTap) || ConfigurationBase.IsTestMode))
       {
         ViewModel.SetColloDVD();
 				RefreshControls();
