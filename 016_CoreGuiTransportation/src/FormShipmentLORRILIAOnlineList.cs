@@ -250,7 +250,7 @@ namespace Core.Gui.Transportation
             // A selected parcel is checked first, so damage is reported per parcel whenever one is
             // selected. Otherwise it is reported for the shipment.
             if (ViewModel.ColloCurrent != null && ViewModel.ColloCurrent.ID > 0)
-                ShowFormModal(new FormSubStatus("DMG", ViewModel.ShipmentCurrent.ID, SubTypeMode.Collo));
+                ShowFormModal(new FormSubStatus("DMG", ViewModel.ColloCurrent.ID, SubTypeMode.Collo));
             else if (ViewModel.ShipmentCurrent != null && ViewModel.ShipmentCurrent.ID > 0)
                 ShowFormModal(new FormSubStatus("DMG", ViewModel.ShipmentCurrent.ID, SubTypeMode.Shipment));
             else
