@@ -39,8 +39,8 @@ namespace Core.Gui.Transportation
                 InitializeComponent();
 
                 ViewModel = viewModel;
-                // This subscription is never removed, so the view model keeps a reference to the
-                // form after it closes.
+                // This subscription is removed again on closing, so the view model does not keep a
+                // reference to the form after it closes.
                 ViewModel.AddBarcode += AddPackageTypeCode;
                 ViewModel.ScanPackageType = true;
 
@@ -168,6 +168,7 @@ namespace Core.Gui.Transportation
                 // the form goes away. The null check covers a constructor that failed before
                 // ViewModel was set.
                 ViewModel.ScanPackageType = false;
+                ViewModel.AddBarcode -= AddPackageTypeCode;
             }
 
             base.OnClosing(e);
