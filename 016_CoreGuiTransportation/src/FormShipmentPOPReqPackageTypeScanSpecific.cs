@@ -35,6 +35,10 @@ namespace Core.Gui.Transportation
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && ViewModel != null)
+            {
+                ViewModel.AddBarcode -= new EventHandler<StringEventArgs>(AddPackageTypeCode);
+            }
             if (disposing && components != null)
             {
                 components.Dispose();
