@@ -442,6 +442,8 @@ namespace Core.Gui.Transportation
             newTakePictureButton.toTempDirectory = true;
             newTakePictureButton.PictureTakenCompleted += TakePictureButton_PictureTakenCompleted;
             bool flag = newTakePictureButton.TakePicture( "Collo", e.Info );
+            if ( !flag )
+                _LinkMultimediaFileToColloDMGStatus = false;
             e.Cancel = !flag;
         }
 
