@@ -114,7 +114,7 @@ namespace Core.ViewModel.Transportation
 
 				// StartButtonEnabled depends on ShipmentID, which this setter changes, so it is
 				// raised together with the field.
-				RaisePropertyChanged("ShipmentNumberStart", "StartButtonEnabled");
+				RaisePropertyChanged("ShipmentNumberStart", "StartButtonEnabled", "TargetAddress");
 			}
 		}
 
@@ -174,9 +174,9 @@ namespace Core.ViewModel.Transportation
                     }
 				}
 
-				// Unlike the start setter, StartButtonEnabled is not raised here even though it
+				// As in the start setter, StartButtonEnabled is raised here because it
 				// reads the end ShipmentID.
-				RaisePropertyChanged("ShipmentNumberEnd");
+				RaisePropertyChanged("ShipmentNumberEnd", "StartButtonEnabled", "TargetAddress");
 			}
 		}
 
@@ -270,7 +270,7 @@ namespace Core.ViewModel.Transportation
                 // stays as it was.
                 if (transport.DeviceInfoSectionCurrent.DeviceInfoStart.RID == 0)
 				{
-					var rpi = DataStoreTransport.Transport.ResourcePackageInstance.ResourcePackageInstanceItemList.FirstOrDefault(ri => ri.ResourceTypeID == 3);
+					var rpi = transport.ResourcePackageInstance.ResourcePackageInstanceItemList.FirstOrDefault(ri => ri.ResourceTypeID == 3);
 					if (rpi != null)
 					{
 						var transportUnit = DataCacheManager.Current.TransportUnitList.FirstOrDefault(t => t.ID == rpi.RefINT);
