@@ -99,10 +99,10 @@ namespace Core.ViewModel.Transportation
                         // Only stops that have a routing type 2 shipment are listed, and stops
                         // made up only of the extra "SPN" shipment are left out. The order is
                         // loading-scan sort key first, then latest arrival, then country, postal
-                        // code and name. Substring(0, 3) throws when a shipment number is shorter
-                        // than three characters.
+                        // code and name. A shipment number shorter than three characters does not
+                        // count as "SPN".
                         _StopList =
-                            DataStoreTransport.StopList.Where(s => s.ShipmentList.Exists(shp => shp.Number.Substring(0, 3) != "SPN")).Where(s => s.ShipmentList.Exists(shp => shp.RoutingTypeID == 2)).OrderBy(s => s.SortOrderLoadingScan).ThenByDescending(s => s.ArrivalDateTime).ThenBy(s => s.UnloadingPointAddress.CountryID).ThenBy(s => s.UnloadingPointAddress.PostalCode).ThenBy(s => s.UnloadingPointAddress.Name1).ToBindingList();
+                            DataStoreTransport.StopList.Where(s => s.ShipmentList.Exists(shp => !shp.Number.StartsWith("SPN", StringComparison.Ordinal))).Where(s => s.ShipmentList.Exists(shp => shp.RoutingTypeID == 2)).OrderBy(s => s.SortOrderLoadingScan).ThenByDescending(s => s.ArrivalDateTime).ThenBy(s => s.UnloadingPointAddress.CountryID).ThenBy(s => s.UnloadingPointAddress.PostalCode).ThenBy(s => s.UnloadingPointAddress.Name1).ToBindingList();
                     }
                     else
                     {
@@ -754,10 +754,15 @@ namespace Core.ViewModel.Transportation
                         cloCurrent = shipmentCurrent.ColloList.FirstOrDefault(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(code => code.Code == cloNew.DisplayNumber)));
 
                         // The stop is selected only when it is in the filtered list; otherwise the
-                        // earlier selection is kept while the collo is still marked.
+                        // earlier selection is kept and the collo's stop becomes ChangeItem, which
+                        // ShipmentSetStatusLORRILIA marks.
                         if (StopList.Count(stp => stp.ShipmentList.Exists(s=>s.ID == shipmentCurrent.ID)) > 0)
                         {
                             SelectedItem = StopList.FirstOrDefault( stp => stp.ShipmentList.Exists(s => s.ID == shipmentCurrent.ID));
+                        }
+                        else
+                        {
+                            ChangeItem = DataStoreTransport.StopList.FirstOrDefault(stp => stp.ShipmentList.Exists(s => s.ID == shipmentCurrent.ID));
                         }
                     }
                     else
@@ -862,7 +867,7 @@ namespace Core.ViewModel.Transportation
                         ColloCurrent = cloCurrent;
 
                         //all scanned
-                        if (shipmentCurrent.ColloList != null && shipmentCurrent.ColloList.Count(c => c.ColloStatusList != null && !c.ColloStatusList.Exists(cs => cs.StatusID == "LORRILIA")) == 0)
+                        if (shipmentCurrent.ColloList != null && shipmentCurrent.ColloList.Count(c => c.ColloStatusList == null || !c.ColloStatusList.Exists(cs => cs.StatusID == "LORRILIA")) == 0)
                         {
                             ShipmentSetStatusLORRILIA();
                         }
