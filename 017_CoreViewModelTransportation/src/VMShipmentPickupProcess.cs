@@ -817,7 +817,7 @@ namespace Core.ViewModel.Transportation
                         if (!pictureEventArgs.Cancel)
                         {
                             this.IsProcessing = true;
-                            ColloCurrent.SetStatusClient(statusCll, null, null, Core.ViewModel.DataService.Session.Current.ID, PictureFileName);
+                            ColloCurrent.SetStatusClient(statusCll, null, null, Core.ViewModel.DataService.Session.Current.User.ID, PictureFileName);
                             ColloCurrent.Damaged = true;
                             PictureFileName = null;
                             StatusText=SystemMessage.Message_ColloStatusSet;
@@ -826,7 +826,7 @@ namespace Core.ViewModel.Transportation
                     else
                     {
                         this.IsProcessing = true;
-                        ColloCurrent.SetStatusClient(statusCll, null, null, Core.ViewModel.DataService.Session.Current.ID, PictureFileName);
+                        ColloCurrent.SetStatusClient(statusCll, null, null, Core.ViewModel.DataService.Session.Current.User.ID, PictureFileName);
                         ColloCurrent.Damaged = true;
                         PictureFileName = null;
                         StatusText=SystemMessage.Message_ColloStatusSet;
@@ -1248,10 +1248,10 @@ namespace Core.ViewModel.Transportation
                             // Otherwise, a shipment whose collo matches and whose loading point
                             // equals this stop's is cloned onto this stop. The collo is then
                             // looked up again on the stop.
-                            Stop stpFnd = DataStoreTransport.StopList.FirstOrDefault(stp => stp.ShipmentList.Exists(s => s.OULoadingPointAddress.AddressComparable == StopCurrent.LoadingPointAddress.AddressComparable && s.ColloList.FirstOrDefault(c => c.DisplayNumber == cloNew.DisplayNumber || c.ColloCodeList.Exists(cc => cc.Code == cloNew.DisplayNumber)) != null));
+                            Stop stpFnd = DataStoreTransport.StopList.FirstOrDefault(stp => stp.ShipmentList.Exists(s => s.OULoadingPointAddress.AddressComparable == StopCurrent.LoadingPointAddress.AddressComparable && s.ColloList != null && s.ColloList.FirstOrDefault(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(cc => cc.Code == cloNew.DisplayNumber))) != null));
                             if (stpFnd != null)
                             {
-                                Shipment shpFnd = stpFnd.ShipmentList.FirstOrDefault(s => s != null && s.ColloList.Any(c => c.DisplayNumber == cloNew.DisplayNumber || c.ColloCodeList.Exists(cc => cc.Code == cloNew.DisplayNumber)));
+                                Shipment shpFnd = stpFnd.ShipmentList.FirstOrDefault(s => s != null && s.ColloList != null && s.ColloList.Any(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(cc => cc.Code == cloNew.DisplayNumber))));
                                 if (shpFnd != null)
                                     StopCurrent.ShipmentList.Add(shpFnd.Clone());
                             }
