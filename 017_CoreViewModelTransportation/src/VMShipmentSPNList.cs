@@ -25,8 +25,11 @@ namespace Core.ViewModel.Transportation
         _ShipmentCurrent = StopCurrent.ShipmentList.FirstOrDefault();
       }
 
-      // ColloList dereferences StopCurrent, so this throws when no stop holds the parcel.
-      ColloCurrent = ColloList.FirstOrDefault(c => c.DisplayNumber == colloNumber);
+      // ColloList dereferences StopCurrent, so it is only read when a stop holds the parcel.
+      if (StopCurrent != null)
+      {
+        ColloCurrent = ColloList.FirstOrDefault(c => c.DisplayNumber == colloNumber);
+      }
     }
 
     #endregion
