@@ -153,7 +153,7 @@ namespace Core.ViewModel.Transportation
             {
                 return (DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.TransportDeviceInfoAction) + 
                         DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.Status) + 
-                        DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.Status)).ToString();
+                        DataStoreManager.GetNotReplicatedCount(SystemReplicationTypes.Stop)).ToString();
             }
         }
 
