@@ -239,7 +239,7 @@ namespace Base.Net
                 }
                 else
                 {
-                    ftp.ListDirectory();
+                    ftp.ListDirectoryLong();
                 }
             }
             catch (Exception ex)
@@ -259,7 +259,8 @@ namespace Base.Net
         {
             if (!string.IsNullOrEmpty(path))
             {
-                this.RemoteFile = path;
+                this.RemotePath = path;
+                this.RemoteFile = "";
             }
             List<FtpClientFileInfo> fileInfos = new List<FtpClientFileInfo>();
             Ftp.OnDirListHandler _OnDirListEvent = (object sender, FtpDirListEventArgs e) =>
