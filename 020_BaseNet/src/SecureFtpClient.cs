@@ -24,7 +24,7 @@ namespace Base.Net
 
         public SecureFtpClient(string host,string user, string pw ,bool passive,int FtpTimeout, int FtpPort)
         {
-            ConnectionInfo ci = new ConnectionInfo(host, 22, user,new AuthenticationMethod[]{
+            ConnectionInfo ci = new ConnectionInfo(host, FtpPort, user,new AuthenticationMethod[]{
             new PasswordAuthenticationMethod(user,pw),
             new PrivateKeyAuthenticationMethod("sftp-user",new PrivateKeyFile[]{new PrivateKeyFile("openssh.key","YOUR-KEY-PASSPHRASE"),})});
 
@@ -209,6 +209,21 @@ namespace Base.Net
 
         public void RemoveDirectoryRecursive(string name)
         {
+            foreach (var entry in _sftp.ListDirectory(name))
+            {
+                if (entry.Name == "." || entry.Name == "..")
+                {
+                    continue;
+                }
+                if (entry.IsDirectory)
+                {
+                    RemoveDirectoryRecursive(entry.FullName);
+                }
+                else
+                {
+                    _sftp.DeleteFile(entry.FullName);
+                }
+            }
             _sftp.DeleteDirectory(name);
         }
 
