@@ -426,9 +426,9 @@ namespace Core.Base {
                 s.Append(";LastIdleTimerReset:");
                 s.Append(LastSystemIdleTimerReset);
 
-                // The record is written through WriteToLog without force, so when debug mode is
-                // off the record is dropped even if this method was called with force.
-                WriteToLog(s.ToString());
+                // The record is written through WriteToLog with the same force value, so a forced
+                // record is kept even when debug mode is off.
+                WriteToLog(s.ToString(), force);
             } catch (Exception ex) {
                 WriteToLog("WritePerformanceLog Exception: " + ex);
             }
