@@ -35,7 +35,7 @@ namespace Core.Base
 				info.Attributes = FileAttributes.Normal;
 			}
 
-			DirectoryInfo dirinfo = new DirectoryInfo(ConfigurationBase.SaveTempDirectory);
+			DirectoryInfo dirinfo = new DirectoryInfo(ConfigurationBase.SaveDirectory);
 			if (!dirinfo.Exists)
 			{
 				dirinfo.Create();
