@@ -162,8 +162,11 @@ namespace Core.Base
                     // delivered. Join waits at most one second, and the handles are closed either
                     // way.
                     _IsStarted = false;
-                    _MessageLoopThread.Abort();
-                    _MessageLoopThread.Join(1000);
+                    if (_MessageLoopThread != Thread.CurrentThread)
+                    {
+                        _MessageLoopThread.Abort();
+                        _MessageLoopThread.Join(1000);
+                    }
                     if (_PowerNotificationHandle != IntPtr.Zero)
                     {
                         StopPowerNotifications(_PowerNotificationHandle);
