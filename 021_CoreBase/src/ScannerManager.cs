@@ -306,7 +306,10 @@ namespace Core.Base
 
         private static void RaiseDataReceived(object sender, ScannerDataReceivedEventArgs e)
         {
-            DataReceivedEvent(sender, e);
+            EventHandler<ScannerDataReceivedEventArgs> handler = DataReceivedEvent;
+            if (handler == null)
+                return;
+            handler(sender, e);
 
             // Checked only after every handler has run, so any single handler can claim the scan.
             if(e.Handled == false)
