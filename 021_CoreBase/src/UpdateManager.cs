@@ -120,7 +120,7 @@ namespace Core.Base
             {
                 _WebRequest.Abort();
                 LogManagerBase.WriteToLog(ex);
-                throw;
+                return;
             }
 
             _DataBuffer = new byte[INTDataBlockSize];
@@ -188,7 +188,7 @@ namespace Core.Base
                 
                 MessageBox.Show(SystemMessage.Message_UpdateFinished, Caption.BTN_Install, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 
-                var process = Process.Start("wceload.exe", @"/delete 1 /noui \Application\updateConfig.cab");
+                var process = Process.Start("wceload.exe", "/delete 1 /noui " + Path.Combine(_ApplicationPath, "updateConfig.cab"));
 
                 if (process != null) 
                     Application.Exit();
@@ -206,7 +206,7 @@ namespace Core.Base
 
                 MessageBox.Show(SystemMessage.Message_UpdateFinished, Caption.BTN_Install, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                 
-                var process = Process.Start("wceload.exe", @"/delete 1 /noui \Application\update.cab");
+                var process = Process.Start("wceload.exe", "/delete 1 /noui " + Path.Combine(_ApplicationPath, "update.cab"));
 
                 if (process != null) 
                     Application.Exit();
