@@ -51,7 +51,14 @@ namespace Core.Base
 			////Wird bei der Unit-Test nicht benutzt
 			if (!AppDomain.CurrentDomain.FriendlyName.Contains("DefaultDomain"))
 			{
-				LoadFromFile();
+				try
+				{
+					LoadFromFile();
+				}
+				catch (Exception ex)
+				{
+					LogManagerBase.WriteToLog(ex);
+				}
 
 			}
 			
