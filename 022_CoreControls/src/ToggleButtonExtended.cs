@@ -209,7 +209,7 @@ namespace Core.Controls
                     SizeF size = e.Graphics.MeasureString(Caption, Font);
                     // Keeps the caption outside the focus frame. For example, height 55, margin 5
                     // and caption height 12 give 55 + 2 - 5 - 12 = 40.
-                    e.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 4), 0, 0, ClientSize.Width - 2, ClientSize.Height + 2 - CaptionMargin - int.Parse(size.Height.ToString()));
+                    e.Graphics.DrawRectangle(new Pen(Color.Gainsboro, 4), 0, 0, ClientSize.Width - 2, ClientSize.Height + 2 - CaptionMargin - (int)size.Height);
                 }
             }
 
@@ -245,7 +245,7 @@ namespace Core.Controls
                     // Extends the source past the image, which squeezes it into the upper part.
                     // For example, a 40 pixel image with margin 5 and font size 7 gives a source
                     // of 52, so the image fills about 42 of 55 pixels.
-                    e.Graphics.DrawImage(image, ClientRectangle, new Rectangle(0, 0, BackgroundImage.Width, BackgroundImage.Height + CaptionMargin + int.Parse(Font.Size.ToString())), GraphicsUnit.Pixel);
+                    e.Graphics.DrawImage(image, ClientRectangle, new Rectangle(0, 0, BackgroundImage.Width, BackgroundImage.Height + CaptionMargin + (int)Font.Size), GraphicsUnit.Pixel);
                 }
                 else
                 {
