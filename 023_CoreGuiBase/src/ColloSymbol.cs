@@ -91,7 +91,7 @@ namespace Core.Gui.Base
             // middle. They are white by default, and a null cell is skipped so the main fill shows
             // through.
             Brush[] aBrushes = new Brush[9];
-            for (int n = 0; n < aBrushes.Length; n++) aBrushes[n] = new SolidBrush(Color.White);
+            for (int n = 0; n < aBrushes.Length; n++) aBrushes[n] = _BrushWhite;
             // A null or unlisted status leaves all nine cells white.
             switch (StatusID)
             {
