@@ -424,6 +424,12 @@ namespace Core.Gui.Base
 
         private void Gui_To_Class()
         {
+            // Blank or whitespace-only printer ID text stores null. Any other text must parse as an
+            // Int32, or Convert.ToInt32 throws before any setting is written.
+            int? printerID = null;
+            if (!txtPrinterID.Text.Trim().Equals(""))
+                printerID = Convert.ToInt32(txtPrinterID.Text);
+
             // Blank or whitespace-only text is stored as null. Other text is stored untrimmed.
             UserSettingsBase.LastTransport = (txtLastTransport.Text.Trim().Equals("") ? null : txtLastTransport.Text);
             ConfigurationBase.NavigationDrivePath = (txtNavigationDrivePath.Text.Trim().Equals("") ? null : txtNavigationDrivePath.Text);
@@ -432,12 +438,8 @@ namespace Core.Gui.Base
             UserSettingsBase.DefaultPassword = txtPasswort.Text;
             UserSettingsBase.DefaultTourName = (txtTourName.Text.Trim().Equals("") ? null : txtTourName.Text);
 
-            // Empty text stores null. Any other text must parse as an Int32, or Convert.ToInt32
-            // throws after the settings above are already written, and the form stays open.
-            if (!string.IsNullOrEmpty(txtPrinterID.Text))
-                UserSettingsBase.DefaultPrinterID = Convert.ToInt32(txtPrinterID.Text);
-            else
-                UserSettingsBase.DefaultPrinterID = null;
+            // The printer ID was parsed above, before any setting was written.
+            UserSettingsBase.DefaultPrinterID = printerID;
 
             // With no radio button checked, saving stores "presentation".
             if (rbLive.Checked)
@@ -465,9 +467,21 @@ namespace Core.Gui.Base
 
         private void btnOK_Click(Object sender, EventArgs e)
         {
-            // Writes the settings back before closing.
-            Gui_To_Class();
-            Close();
+            // Writes the settings back before closing. If the printer ID cannot be parsed, nothing
+            // is written, the failure is logged and the form stays open.
+            try
+            {
+                Gui_To_Class();
+                Close();
+            }
+            catch (FormatException ex)
+            {
+                LogManagerBase.WriteToLog(ex);
+            }
+            catch (OverflowException ex)
+            {
+                LogManagerBase.WriteToLog(ex);
+            }
         }
         #endregion
     }
