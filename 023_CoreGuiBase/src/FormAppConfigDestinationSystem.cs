@@ -75,9 +75,7 @@ namespace Core.Gui.Base
                     ConfigurationBase.TestCoreUrl = txtDataServiceURL.Text;
                     ConfigurationBase.TestUploadUrl = txtDataServiceUploadUrl.Text;
                     ConfigurationBase.TestUpdateUrl = txtUpdateServiceUrl.Text;
-                    // An empty box is stored as 0. Text that is not an integer makes
-                    // Convert.ToInt32 throw, and the three addresses above are already written by
-                    // then.
+                    // An empty box is stored as 0. btnOK_Click lets only integer text get here.
                     ConfigurationBase.TestClientID = (!string.IsNullOrEmpty(txtClientID.Text)) ? Convert.ToInt32(txtClientID.Text) : 0;
                     break;
                 case "Presentation":
@@ -109,6 +107,13 @@ namespace Core.Gui.Base
         {
             // Edits reach ConfigurationBase only here; the back button closes without writing, so
             // cancelling discards them.
+            int clientId;
+            if (!string.IsNullOrEmpty(txtClientID.Text) && !int.TryParse(txtClientID.Text, out clientId))
+            {
+                txtClientID.Focus();
+                return;
+            }
+
             Gui_To_Class();
 
             Close();
