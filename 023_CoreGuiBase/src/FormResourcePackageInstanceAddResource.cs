@@ -238,14 +238,16 @@ namespace Core.Gui.Base
             if (e.KeyChar == '\r')
             {
                 this.ViewModel.AddSelectedItem();
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
         }
 
         private void GridSearchResultClick(object sender, System.EventArgs e)
         {
-            // Leaves DialogResult unchanged, which lets the caller tell an add from a cancel.
+            // Sets DialogResult to OK, which lets the caller tell an add from a cancel.
             this.ViewModel.AddSelectedItem();
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
@@ -257,7 +259,7 @@ namespace Core.Gui.Base
 
         private void BtnCancelClick(object sender, EventArgs e)
         {
-            // Cancel is the only path that sets DialogResult.
+            // Cancel sets DialogResult to Cancel; adding a resource sets it to OK.
             this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
