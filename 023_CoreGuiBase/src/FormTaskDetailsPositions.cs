@@ -267,7 +267,8 @@ namespace Core.Gui.Base
             {
                 // The incidentals form opens only when the whole chain down to
                 // ArticlePartChildList is non-null. An empty child list still opens it.
-                if (this.ViewModel.SelectedItem.OrderPos != null &&
+                if (this.ViewModel.SelectedItem != null &&
+                    this.ViewModel.SelectedItem.OrderPos != null &&
                     this.ViewModel.SelectedItem.OrderPos.ArticleVersion != null &&
                     this.ViewModel.SelectedItem.OrderPos.ArticleVersion.Article != null &&
                     this.ViewModel.SelectedItem.OrderPos.ArticleVersion.Article.ArticlePartChildList != null)
@@ -282,7 +283,8 @@ namespace Core.Gui.Base
             // Enter behaves like a tap, under the same access rule and null checks.
             if ((e.KeyChar == '\r') && (this.ViewModel.AccessRight == AccessRight.Processing))
             {
-                if (this.ViewModel.SelectedItem.OrderPos != null &&
+                if (this.ViewModel.SelectedItem != null &&
+                    this.ViewModel.SelectedItem.OrderPos != null &&
                     this.ViewModel.SelectedItem.OrderPos.ArticleVersion != null &&
                     this.ViewModel.SelectedItem.OrderPos.ArticleVersion.Article != null &&
                     this.ViewModel.SelectedItem.OrderPos.ArticleVersion.Article.ArticlePartChildList != null)
