@@ -26,6 +26,7 @@ namespace Core.Gui.Base
             {
                 components.Dispose();
             }
+            if (disposing) DataStoreTaskmanager.DataStoreTaskManagerTaskReached -= DataStoreTaskmanagerDataStoreTaskManagerTaskReached;
             base.Dispose(disposing);
         }
 
