@@ -154,6 +154,10 @@ namespace Core.Gui.Base.Information
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
+			if (disposing && ViewModel != null)
+			{
+				ViewModel.ScanCompleted -= new EventHandler<EventArgs>(FillNumberType);
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
