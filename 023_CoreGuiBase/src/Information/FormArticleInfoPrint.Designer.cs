@@ -378,6 +378,8 @@ namespace Core.Gui.Base.Information
             txtArticleExpirationDate.DataBindings.Add(new Core.Base.XBinding("FieldValidator", this.ViewModel, "EDValidator"));
 
             txtNumberOfLabels.DataBindings.Add(new Core.Base.XBinding("Text", this.ViewModel, "NumberOfLabels", true, DataSourceUpdateMode.OnPropertyChanged, ControlUpdateMode.OnPropertyChanged));
+
+            lblNumberValue2.DataBindings.Add(new Core.Base.XBinding("Text", this.ViewModel, "Article.Number", true, DataSourceUpdateMode.OnPropertyChanged, ""));
         }
 
         #region Private Event-Methods
