@@ -31,6 +31,7 @@ namespace Core.Gui.Base.Information
             {
                 components.Dispose();
             }
+            DeviceInfoManager.DataReceived -= DeviceInfoManager_DataReceived;
             base.Dispose(disposing);
         }
         private void InitializeComponent()
