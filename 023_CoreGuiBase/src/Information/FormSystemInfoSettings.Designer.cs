@@ -136,6 +136,10 @@ namespace Core.Gui.Base.Information
             {
                 components.Dispose();
             }
+            if (disposing && ViewModel != null)
+            {
+                ViewModel.ChangeTransportUnit -= ViewModelChangeTransportUnit;
+            }
             base.Dispose(disposing);
         }
 
