@@ -119,19 +119,25 @@ namespace Core.Gui.Base
             g.DrawLine(penLightGray, rectObj.Left + iColumn, rectObj.Bottom, rectObj.Left + iColumn + 11, rectObj.Bottom);
             g.DrawLine(penLightGray, rectObj.Left + iColumn, rectObj.Top, rectObj.Left + iColumn / 2 + 11, rectObj.Top);
             g.DrawLine(penGray, rectObj.Left + iColumn / 2 + 11, rectObj.Top, rectObj.Left + iColumn + 11, rectObj.Top + 4);
+            penGray.Dispose();
+            penLightGray.Dispose();
 
             if (RunningSymbol == true)
             {
                 // The circle sits at the package's top left with diameter iColumn.
-                g.DrawEllipse(new Pen(Color.FromArgb(255, 40, 50), 3), rectObj.Left + iColumn, rectObj.Top, iColumn, iColumn);
+                using (Pen penRed = new Pen(Color.FromArgb(255, 40, 50), 3))
+                    g.DrawEllipse(penRed, rectObj.Left + iColumn, rectObj.Top, iColumn, iColumn);
             }
 
             if (CheckmarkSymbol == true)
             {
                 // The checkmark runs from mid-height down to 4 pixels above the bottom, then up to
                 // the package's top right.
-                g.DrawLine(new Pen(Color.FromArgb(0, 205, 0), 2), rectObj.Left + iColumn + 2, rectObj.Top + (rectObj.Height / 2), rectObj.Left - 2 + rectObj.Width / 2, rectObj.Bottom - 4);
-                g.DrawLine(new Pen(Color.FromArgb(0, 205, 0), 2), rectObj.Left - 2 + rectObj.Width / 2, rectObj.Bottom - 4, rectObj.Left + iColumn + 11, rectObj.Top + 4);
+                using (Pen penGreen = new Pen(Color.FromArgb(0, 205, 0), 2))
+                {
+                    g.DrawLine(penGreen, rectObj.Left + iColumn + 2, rectObj.Top + (rectObj.Height / 2), rectObj.Left - 2 + rectObj.Width / 2, rectObj.Bottom - 4);
+                    g.DrawLine(penGreen, rectObj.Left - 2 + rectObj.Width / 2, rectObj.Bottom - 4, rectObj.Left + iColumn + 11, rectObj.Top + 4);
+                }
             }
         }
 
