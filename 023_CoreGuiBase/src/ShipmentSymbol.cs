@@ -241,7 +241,7 @@ namespace Core.Gui.Base
             base.OnPaint(e);
 
             // Control zeichnen!
-            DrawControl(e.Graphics, e.ClipRectangle);
+            DrawControl(e.Graphics, base.ClientRectangle);
         }
 
         /// <summary>
@@ -497,14 +497,15 @@ namespace Core.Gui.Base
             // Überzählige Versandeinheit
             if (Supernumerous)
             {
+                int l = rectInner.Left + iBorderW * 2;
                 int t = rectInner.Top;
                 int w = rectInner.Width - 2 * iBorderW - 2;
                 int h = rectInner.Height - 2;
                 int ll = w / 4;
                 int l2 = h / 5;
                 // The stroke is h / 5, the same as the finished cross.
-                g.DrawLine(new Pen(Color.DarkGreen, (float)l2), ll, t + ll, w - ll, t + h - ll);
-                g.DrawLine(new Pen(Color.DarkGreen, (float)l2), w - ll, t + ll, ll, t + h - ll);
+                g.DrawLine(new Pen(Color.DarkGreen, (float)l2), l + ll, t + ll, l + w - ll, t + h - ll);
+                g.DrawLine(new Pen(Color.DarkGreen, (float)l2), l + w - ll, t + ll, l + ll, t + h - ll);
             }
 
             // Ladescan läuft
