@@ -59,7 +59,7 @@ namespace Core.Gui.Base
                     {
                         if (shipment.ShipmentStatusList.Exists(ss1 => ss1.StatusID == "LORRILIA"))
                         {                            
-                            List<Collo> Collos = shipment.ColloList.ToList();
+                            List<Collo> Collos = shipment.ColloList != null ? shipment.ColloList.ToList() : new List<Collo>();
                             // Scanning counts as finished only when every collo has an LORRILIA status.
                             // An empty collo list counts as finished, because 0 equals 0.
                             if(Collos.Count(y => y.ColloStatusList != null && y.ColloStatusList.Exists(cs => cs.StatusID == "LORRILIA")) == Collos.Count)
