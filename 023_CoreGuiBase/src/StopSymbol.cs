@@ -178,7 +178,7 @@ namespace Core.Gui.Base
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			DrawControl(e.Graphics, e.ClipRectangle);
+			DrawControl(e.Graphics, ClientRectangle);
 		}
 		#endregion
 		#region public void DrawControl(Graphics g, Rectangle bounds)
@@ -315,8 +315,7 @@ namespace Core.Gui.Base
 			int roundingCorner = ClientRectangle.Height / 2;
 			int cell_width = (ClientSize.Width - (roundingCorner * 2)) / 3; ;
 			int cell_height = ClientSize.Height / 3;
-			// rr is the control's full client size centred inside bounds; when bounds is a smaller
-			// clip rectangle, rr is shifted accordingly.
+			// rr is the control's full client size centred inside bounds.
 			Rectangle rr = new Rectangle(bounds.Left + (bounds.Width - ClientRectangle.Width) / 2, bounds.Top + (bounds.Height - ClientRectangle.Height) / 2, ClientRectangle.Width, ClientRectangle.Height);
 
 			// Routing type 1 fills the left corner, 2 fills the right, and 3 fills both.
