@@ -145,8 +145,7 @@ namespace Core.Gui.Base
                     }
                     if (result == DialogResult.OK)
                     {
-                        if (PictureTakenCompleted != null
-                            && File.Exists(Path.Combine(toTempDirectory ? ConfigurationBase.SaveTempDirectory : ConfigurationBase.SaveDirectory, pictureFileName)))
+                        if (File.Exists(Path.Combine(toTempDirectory ? ConfigurationBase.SaveTempDirectory : ConfigurationBase.SaveDirectory, pictureFileName)))
                         {
                             // Nothing is logged while the control is hosted in a designer.
                             if (this.Site == null || !this.Site.DesignMode)
