@@ -30,7 +30,7 @@ namespace Core.Gui.Base
     protected override void OnPaint(PaintEventArgs e)
 {
 base.OnPaint(e);
-this.DrawControl(e.Graphics, e.ClipRectangle);
+this.DrawControl(e.Graphics, this.ClientRectangle);
 }
         public void DrawControl(Graphics g, Rectangle bounds)
         {
