@@ -187,7 +187,7 @@ namespace Core.Gui.Shipping
 
         void ViewModelSignoScanCompleted(object sender, EventArgs e)
         {
-            lblPackageType.Focus();
+            lpPackageType.Focus();
         }
 
         /// <summary>
