@@ -216,6 +216,7 @@ namespace Core.Gui.Warehousing {
                     // an earlier lookup are dropped first. Otherwise the field would still write
                     // into the previous property.
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
 
                     // The flags are tested in this fixed order and only the first one that is set
                     // gets bound.
