@@ -300,6 +300,7 @@ namespace Core.Gui.Warehousing
         {
           lblReq.Visible = true;
           txtReq.Visible = true;
+          lblArticleDetails.Visible = false;
 
           //Since data bindings cannot be changed and are not clearable let them remove here
           txtReq.DataBindings.Clear();
@@ -356,6 +357,7 @@ namespace Core.Gui.Warehousing
           txtQuantityToPick.SelectAll();
           lblReq.Visible = false;
           txtReq.Visible = false;
+          lblArticleDetails.Visible = false;
         }
 
         //if net- and grossweight are missing then show articleinfo.
