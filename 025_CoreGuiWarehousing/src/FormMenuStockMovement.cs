@@ -234,7 +234,7 @@ namespace Core.Gui.Warehousing
             // a revoked right hides its button on the next call.
             btnMenuArticleStockMovementBatch.Visible = ViewModel.DataService.Session.CheckAccessRight(ViewModel.DataService.AccessRights.StockMovementBatch);
             btnMenuArticleStockMovement.Visible = ViewModel.DataService.Session.CheckAccessRight(ViewModel.DataService.AccessRights.StockMovementArticle);
-            btnMenuColloStockMovement.Visible = ViewModel.DataService.Session.CheckAccessRight(ViewModel.DataService.AccessRights.StockMovementCollo);
+            btnMenuColloStockMovement.Visible = Core.Base.ConfigurationBase.ClientID != (int)ClientTypes.Solrezo && ViewModel.DataService.Session.CheckAccessRight(ViewModel.DataService.AccessRights.StockMovementCollo);
             btnSplitCollo.Visible = ViewModel.DataService.Session.CheckAccessRight(ViewModel.DataService.AccessRights.CollosplitWarehouse);
             btnColloConsolidate.Visible = ViewModel.DataService.Session.CheckAccessRight(ViewModel.DataService.AccessRights.WarehouseLocationAssign);
 		}
