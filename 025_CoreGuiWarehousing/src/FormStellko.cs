@@ -33,6 +33,7 @@ using Core.ViewModel.Warehousing;
 		private Core.Controls.ButtonExtended btnCollobla;
 		private Core.Controls.ButtonExtended btnColloNotAvailable;
 		private Core.Controls.ButtonExtended btnColloRelocate;
+		private int baseRowHeight = -1;
 
 		#region Properties
 
@@ -299,7 +300,11 @@ using Core.ViewModel.Warehousing;
 
 		private void ApplyTableLayoutDataFoundColloList()
 		{
-			this.gridColloList.PreferredRowHeight = this.gridColloList.PreferredRowHeight / DataStoreManager.Multiplicator;
+			if (this.baseRowHeight < 0)
+			{
+				this.baseRowHeight = this.gridColloList.PreferredRowHeight;
+			}
+			this.gridColloList.PreferredRowHeight = this.baseRowHeight / DataStoreManager.Multiplicator;
 
 			DataGridTableStyle ts = new DataGridTableStyle();
 			ColloLigthsSymbolDataGridColumn columnSymbol = new ColloLigthsSymbolDataGridColumn();
