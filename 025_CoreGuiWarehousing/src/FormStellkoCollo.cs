@@ -38,6 +38,7 @@ namespace Core.Gui.Warehousing
         public TextBoxExtended txtNumberOfLabels;
         private LabelExtended lblNumberOfLabels;
         private ButtonExtended btnFinish;
+        private bool colloListRowHeightScaled;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -507,7 +508,11 @@ namespace Core.Gui.Warehousing
         /// </summary>
         private void ApplyTableLayoutDataFoundColloList()
         {
-            gridColloList.PreferredRowHeight = gridColloList.PreferredRowHeight / DataStoreManager.Multiplicator;
+            if (!colloListRowHeightScaled)
+            {
+                gridColloList.PreferredRowHeight = gridColloList.PreferredRowHeight / DataStoreManager.Multiplicator;
+                colloListRowHeightScaled = true;
+            }
 
             // Definition of column widths and header captions
             DataGridTableStyle tableStyle = new DataGridTableStyle { MappingName = this.gridColloList.DataSource.GetType().Name };
