@@ -248,6 +248,12 @@ namespace Core.Gui.Warehousing
         /// </summary>
         private void FormStockCorrection_MyLoaded(object sender, System.EventArgs e)
         {
+            if (this.ViewModel == null)
+            {
+                this.Close();
+                return;
+            }
+
             CheckRequirements();
         }
 
