@@ -226,7 +226,7 @@ namespace Core.Gui.Warehousing
 
         private void gridColloArticleList_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == '\r')
+            if (e.KeyChar == '\r' && ViewModel.HasElements)
             {
                 FormStockCorrection frm = new FormStockCorrection(ViewModel.ColloArticleSelected, ViewModel.LastScannedColloNumber);
 
