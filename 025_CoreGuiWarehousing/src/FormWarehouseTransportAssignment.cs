@@ -513,7 +513,7 @@ namespace Core.Gui.Warehousing
                 {
                     if (Configuration.IsClientConfigSet(ClientConfigNames.Warehouse_WarehouseTransportAssignment_RetryAfterCancel))
                     {
-                        ViewModel.WarehouseTransportTypeRestricted = WarehouseTransportType.RelocateArticle;
+                        ViewModel.WarehouseTransportTypeRestricted = WarehouseTransportType.BuildColloForRestocking;
                         ViewModel.WarehouseTransportGetNext();
                         ViewModel.WarehouseTransportTypeRestricted = null;
                     }
