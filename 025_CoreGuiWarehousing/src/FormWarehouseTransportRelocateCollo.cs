@@ -738,7 +738,7 @@ namespace Core.Gui.Warehousing
                         this.ShowFormModal(
                         new MessageBoxExtended(
                             Core.Resource.Common.Field_MessageBoxQuestion,
-                            Core.Resource.Common.Field_ColloDifferentialLocationBooking + Environment.NewLine + Core.Resource.Common.Field_ColloNumber + ": " + (!string.IsNullOrEmpty(this.ViewModel.ColloNumber) ? this.ViewModel.ColloNumber : this.ViewModel.WarehouseTransport.ColloSrc.DisplayNumber),
+                            Core.Resource.Common.Field_ColloDifferentialLocationBooking + Environment.NewLine + Core.Resource.Common.Field_ColloNumber + ": " + (!string.IsNullOrEmpty(this.ViewModel.ColloNumber) ? this.ViewModel.ColloNumber : (this.ViewModel.WarehouseTransport.ColloSrc != null ? this.ViewModel.WarehouseTransport.ColloSrc.DisplayNumber : string.Empty)),
                             MessageBoxButtons.YesNo));
 
                     if (dialogResult == DialogResult.Yes)
