@@ -246,7 +246,7 @@ namespace Core.Gui.Warehousing
             base.ShowForm(form);
             // Location info is loaded by LocationSrcID. Package info is loaded only when the
             // transport has a source package with ID > 0.
-            if (form is FormLocationInfo)
+            if (form is FormLocationInfo && ViewModel.WarehouseTransport != null)
             {
                 (form as FormLocationInfo).ViewModel.Load(ViewModel.WarehouseTransport.LocationSrcID);
             }
