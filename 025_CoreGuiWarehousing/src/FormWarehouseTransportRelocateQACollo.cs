@@ -267,12 +267,12 @@ namespace Core.Gui.Warehousing
                 if (isOk == true)
                 {
                     // The collo number shown is the entered one if there is one. Otherwise it is
-                    // the display number of the transport's source collo.
+                    // the display number of the transport's source collo, or empty if it has none.
                     if (this.ShowFormModal(new MessageBoxExtended(Common.Field_MessageBoxQuestion,
                                                 Common.Field_ColloDifferentialLocationBooking +
                                                 Environment.NewLine +
                                                 Common.Field_ColloNumber + ": " +
-                                                (!string.IsNullOrEmpty(this.ViewModel.ColloNumber) ? this.ViewModel.ColloNumber : this.ViewModel.WarehouseTransport.ColloSrc.DisplayNumber),
+                                                (!string.IsNullOrEmpty(this.ViewModel.ColloNumber) ? this.ViewModel.ColloNumber : (this.ViewModel.WarehouseTransport.ColloSrc != null ? this.ViewModel.WarehouseTransport.ColloSrc.DisplayNumber : "")),
                                                 MessageBoxButtons.YesNo)) == DialogResult.Yes)
                     {
                         this.ViewModel.WarehouseTransportSetCompleted();
