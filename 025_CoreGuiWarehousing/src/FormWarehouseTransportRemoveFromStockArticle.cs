@@ -365,7 +365,10 @@ namespace Core.Gui.Warehousing
         public void ShowArticleInfoForm()
 		{
 			FormArticleInfo frm = new FormArticleInfo();
-		    frm.ViewModel.Load(this.ViewModel.WarehouseTransport.ArticleID);
+		    if (this.ViewModel.WarehouseTransport != null)
+		    {
+		        frm.ViewModel.Load(this.ViewModel.WarehouseTransport.ArticleID);
+		    }
 		    frm.ViewModel.ArticleCharge = this.ViewModel.ColloArticle.Charge;
 		    frm.ViewModel.ArticleSerialNumber = this.ViewModel.ColloArticle.SerialNumber;
 		    frm.ViewModel.ArticleExpirationDate = this.ViewModel.ColloArticle.ExpirationDate;
