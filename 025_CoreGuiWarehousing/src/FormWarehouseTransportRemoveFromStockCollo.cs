@@ -764,10 +764,10 @@ namespace Core.Gui.Warehousing
         {
             base.ShowForm(form);
 
-            // The base call runs first, then the info form is loaded. The location form always
-            // gets the transport's source location, and the collo form loads only a source collo
-            // with an ID above zero.
-            if (form is FormLocationInfo)
+            // The base call runs first, then the info form is loaded. The location form gets the
+            // transport's source location when a transport is set, and the collo form loads only
+            // a source collo with an ID above zero.
+            if (form is FormLocationInfo && this.ViewModel.WarehouseTransport != null)
             {
                 (form as FormLocationInfo).ViewModel.Load(this.ViewModel.WarehouseTransport.LocationSrcID);
             }
