@@ -155,10 +155,10 @@ namespace Core.ViewModel.Base
 				if (_ColloDamaged != value)
 				{
 					_ColloDamaged = value;
-                    Collo.IsDamaged = value;
+                    if (Collo != null) Collo.IsDamaged = value;
                     // The damage sub status ID is copied only when setting to true; clearing the
                     // flag leaves the previous ID on the collo.
-                    if (value && DMGSubStatusSelected != null)
+                    if (value && DMGSubStatusSelected != null && Collo != null)
                     {
                         Collo.DamagedSubStatusID = DMGSubStatusSelected.ID;
                     }
@@ -205,7 +205,7 @@ namespace Core.ViewModel.Base
 				if (value != null)
 				{
 					_DMGSubStatusSelected = value;
-					Collo.DamagedSubStatusID = value.ID;
+					if (Collo != null) Collo.DamagedSubStatusID = value.ID;
 					RaisePropertyChanged("DMGSubStatusSelected");
 				}
 			}
@@ -430,7 +430,7 @@ namespace Core.ViewModel.Base
                 else
                 {
                     SaveCollo();
-                    result = LookupCollo(mode);
+                    result = _IsEdit ? false : LookupCollo(mode);
                 }
             }
             else
@@ -503,6 +503,7 @@ namespace Core.ViewModel.Base
                     IsProcessing = false;
                     CheckException(ex);
                     StatusText = SystemMessage.Message_DataLoadingFailed;
+                    result = false;
                 }
                 finally
                 {
