@@ -110,6 +110,7 @@ namespace Core.ViewModel.Base
                         // Clears the stored choice so the next read falls back to the first sub
                         // status.
                         this._DMGSubStatusSelected = null;
+                        RaisePropertyChanged("DMGSubStatusSelected");
                     }
                     catch (System.Exception ex)
                     {
