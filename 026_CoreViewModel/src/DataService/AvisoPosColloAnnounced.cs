@@ -120,7 +120,7 @@ namespace Core.ViewModel.DataService {
 		public string AvisoInformation
 		{
 			get {
-				Unit unit = DataCacheManager.Current.UnitList.FirstOrDefault(x => x.ID.ToUpper() == systemUnitField.ToUpper());
+				Unit unit = DataCacheManager.Current.UnitList.FirstOrDefault(x => systemUnitField != null && x.ID.ToUpper() == systemUnitField.ToUpper());
 
 				string value = ""
 					+ QuantityAnnounced + " "
@@ -753,6 +753,10 @@ namespace Core.ViewModel.DataService {
 			get {
 				string value = "";
 
+				if (OUShipperAddress == null) {
+					return Core.Resource.Common.Field_ShipmentShipper + " " + value;
+				}
+
 				if (!string.IsNullOrEmpty(OUShipperAddress.Name1)) {
 					value += OUShipperAddress.Name1.PadRight(23,' ').Substring(0,23);
 				}
@@ -796,6 +800,10 @@ namespace Core.ViewModel.DataService {
 			get {
 				string value = "";
 				
+				if (OUUnloadingPointAddress == null) {
+					return Core.Resource.Common.Field_ShipmentReceiver + " " + value;
+				}
+
 				if (!string.IsNullOrEmpty(OUUnloadingPointAddress.Name1)) {
 					value += OUUnloadingPointAddress.Name1.PadRight(20,' ').Substring(0, 20);
 				}
