@@ -246,7 +246,7 @@ namespace Core.ViewModel.DataService {
         {
             get
             {
-                if (DeviceInfoStart.M == null)
+                if (DeviceInfoStart == null || DeviceInfoStart.M == null)
                     return "-";
 
                 return DeviceInfoStart.M.ToString();
@@ -260,7 +260,7 @@ namespace Core.ViewModel.DataService {
         {
             get
             {
-                if (DeviceInfoEnd.M == null)
+                if (DeviceInfoEnd == null || DeviceInfoEnd.M == null)
                     return "-";
                 
                 return DeviceInfoEnd.M.ToString();
@@ -274,7 +274,7 @@ namespace Core.ViewModel.DataService {
         {
             get
             {
-                string comment = deviceInfoStartField.SD;
+                string comment = deviceInfoStartField != null ? deviceInfoStartField.SD : null;
 
                 switch (comment)
                 {
@@ -306,7 +306,7 @@ namespace Core.ViewModel.DataService {
         {
             get
             {
-                string comment = deviceInfoEndField.SD;
+                string comment = deviceInfoEndField != null ? deviceInfoEndField.SD : null;
 
                 switch (comment)
                 {
