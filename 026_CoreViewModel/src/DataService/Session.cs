@@ -88,10 +88,11 @@ namespace Core.ViewModel.DataService
                 {
                     OrgUnitID = _OrgUnitSelected.ID;
                     this.Client = _OrgUnitSelected.Client;
+                    int currentClientID = this.Client != null ? this.Client.ID : 0;
 
                     if (previousClientID == 0)
                     {
-                        previousClientID = this.Client.ID;
+                        previousClientID = currentClientID;
                     }
 
                     if (previousOrgUnitID == 0)
@@ -99,10 +100,13 @@ namespace Core.ViewModel.DataService
                         previousOrgUnitID = OrgUnitID;
                     }
 
-                    if ((previousClientID != this.Client.ID || previousOrgUnitID != OrgUnitID) && !Core.Base.ConfigurationBase.IsTestMode)
+                    if ((previousClientID != currentClientID || previousOrgUnitID != OrgUnitID) && !Core.Base.ConfigurationBase.IsTestMode)
                     {
                         VMBase.DataServiceClient.SessionUpdate(ID, this);
-                        Core.Resource.ResourceManagerExtended.CustomResourceID = Current.Client.ID;
+                        if (Current.Client != null)
+                        {
+                            Core.Resource.ResourceManagerExtended.CustomResourceID = Current.Client.ID;
+                        }
                         DataCacheManager.Current = null;
                         DataCacheManager.Prepare();
                     }
