@@ -1232,7 +1232,7 @@ namespace Core.ViewModel.DataService
                 if (this.LocalDateTimeFrom != null && this.LocalDateTimeTo != null)
                     info += this.LocalDateTimeFrom.Value.TimeOfDay.ToString() + " - " + this.LocalDateTimeTo.Value.TimeOfDay.ToString() + "\n";
 
-                if (this.ShipmentOrderPosList != null && this.ShipmentOrderPosList.First().OrderPos != null && this.ShipmentOrderPosList.First().OrderPos.Order != null)
+                if (this.ShipmentOrderPosList != null && this.ShipmentOrderPosList.Count > 0 && this.ShipmentOrderPosList.First().OrderPos != null && this.ShipmentOrderPosList.First().OrderPos.Order != null)
                     info += "A# " + this.ShipmentOrderPosList.First().OrderPos.Order.Number + "\n";
                 else
                     info += "A# " + this.Number + "\n";
@@ -1256,14 +1256,14 @@ namespace Core.ViewModel.DataService
             get
             {
                 string info = "";
-                             if (this.ShipmentOrderPosList != null && this.ShipmentOrderPosList.First().OrderPos != null && this.ShipmentOrderPosList.First().OrderPos.Order != null)
+                             if (this.ShipmentOrderPosList != null && this.ShipmentOrderPosList.Count > 0 && this.ShipmentOrderPosList.First().OrderPos != null && this.ShipmentOrderPosList.First().OrderPos.Order != null)
                     info += "A# " + this.ShipmentOrderPosList.First().OrderPos.Order.Number + Environment.NewLine;
                 else
                 info += "# " + this.Number + Environment.NewLine;
 
                 info += "-----------------------------------------------" + Environment.NewLine;
                 string customerDescription = "---";
-                if (this.ShipmentOrderPosList != null && this.ShipmentOrderPosList.First().OrderPos != null && this.ShipmentOrderPosList.First().OrderPos.Order != null)
+                if (this.ShipmentOrderPosList != null && this.ShipmentOrderPosList.Count > 0 && this.ShipmentOrderPosList.First().OrderPos != null && this.ShipmentOrderPosList.First().OrderPos.Order != null)
                     customerDescription = this.ShipmentOrderPosList.First().OrderPos.Order.Description + Environment.NewLine;
 
                 info += Resource.Common.Field_Description + ":" + customerDescription.PadRight(41, ' ').Substring(0, 39) + Environment.NewLine;
@@ -1478,7 +1478,7 @@ namespace Core.ViewModel.DataService
 
                 if (Core.Base.ConfigurationBase.ClientID == 30001)
                 {
-                    shipmentInfo += Number + "\n" + this.ShipmentOrderPosList.Count + "\n";
+                    shipmentInfo += Number + "\n" + (this.ShipmentOrderPosList == null ? 0 : this.ShipmentOrderPosList.Count) + "\n";
                 }
                 else
                 {
@@ -1690,8 +1690,11 @@ namespace Core.ViewModel.DataService
             {
                 string shipmentData = "";
 
-                shipmentData += Resource.Common.Field_ShipmentFreightPayer + " ";
-                shipmentData += this.OUFreightPayerAddress.Name1 + Environment.NewLine;
+                if (this.OUFreightPayerAddress != null)
+                {
+                    shipmentData += Resource.Common.Field_ShipmentFreightPayer + " ";
+                    shipmentData += this.OUFreightPayerAddress.Name1 + Environment.NewLine;
+                }
 
 
                 if (this.OUUnloadingPointAddress != null && this.RoutingTypeID == (int)RoutingTypeE.Delivery)
