@@ -1817,7 +1817,7 @@ namespace Core.ViewModel.DataService
             {
                 // Removing DVD parcel statuses and clearing the current one means the parcels no
                 // longer count as delivered.
-                c.ColloStatusList.RemoveAll(cs => cs.StatusID == "DVD");
+                c.ColloStatusList?.RemoveAll(cs => cs.StatusID == "DVD");
                 c.ColloStatusCurrent = null;
             }
 
@@ -1837,7 +1837,7 @@ namespace Core.ViewModel.DataService
         {
             foreach (Collo c in ColloList)
             {
-                c.ColloStatusList.RemoveAll(cs => cs.StatusID == "PUC");
+                c.ColloStatusList?.RemoveAll(cs => cs.StatusID == "PUC");
                 c.ColloStatusCurrent = null;
             }
 
@@ -2368,12 +2368,13 @@ namespace Core.ViewModel.DataService
 
                 if (shipment.ColloList != null)
                 {
-                    // Every parcel is sent whole here, and each one needs a non-null
-                    // ColloStatusList.
+                    // Every parcel is sent whole here. Parcels with a null ColloStatusList add no
+                    // file names.
                     foreach (Collo c in shipment.ColloList)
                     {
                         shipmentResult.ColloList.Add(c);
-                        filenames.AddRange(c.ColloStatusList.Where(colloStatus => !String.IsNullOrEmpty(colloStatus.MultimediaFileName)).Select(colloStatus => colloStatus.MultimediaFileName.Split('/')).Where(splittedFilename => splittedFilename.Length > 2).Select(splittedFilename => splittedFilename[2]));
+                        if (c.ColloStatusList != null)
+                            filenames.AddRange(c.ColloStatusList.Where(colloStatus => !String.IsNullOrEmpty(colloStatus.MultimediaFileName)).Select(colloStatus => colloStatus.MultimediaFileName.Split('/')).Where(splittedFilename => splittedFilename.Length > 2).Select(splittedFilename => splittedFilename[2]));
                     }
                 }
                 DataStoreManager.AddToSendingQueue(shipmentResult, SystemReplicationTypes.ShipmentPickupResult);
@@ -2482,10 +2483,9 @@ namespace Core.ViewModel.DataService
                 {
                     CurrentShipment.OUUnloadingPointAddress.Longitude = 0;
                 }
-                // Absolute values are taken for the address coordinates only, not for the
-                // device's.
-                Double latitudeAdress = Math.Abs(CurrentShipment.OUUnloadingPointAddress.Latitude.GetValueOrDefault());
-                Double longitudeAdress = Math.Abs(CurrentShipment.OUUnloadingPointAddress.Longitude.GetValueOrDefault());
+                // The address coordinates are used with their sign, like the device's.
+                Double latitudeAdress = CurrentShipment.OUUnloadingPointAddress.Latitude.GetValueOrDefault();
+                Double longitudeAdress = CurrentShipment.OUUnloadingPointAddress.Longitude.GetValueOrDefault();
 
 
                 // The tolerance defaults to 1 when the address has none.
