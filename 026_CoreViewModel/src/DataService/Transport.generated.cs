@@ -475,7 +475,7 @@ namespace Core.ViewModel.DataService {
                 this.ShipmentApproaching = ShipmentList.FirstOrDefault(x => x.ID == this.DeviceInfoSectionCurrent.DeviceInfoEnd.ShipmentID.Value);
             }
           
-            RaisePropertyChanged("IsInitialized");
+            RaisePropertyChanged("IsInitalized");
             RaisePropertyChanged("IsStarted");
             RaisePropertyChanged("IsStopped");
         }
@@ -487,7 +487,7 @@ namespace Core.ViewModel.DataService {
             {
                 Session.Current.TransportSelected = DataStoreTransport.Transport;
                 DataStoreTransport.Transport.IsPreparated = true;
-                RaisePropertyChanged("IsInitialized");
+                RaisePropertyChanged("IsInitalized");
                 RaisePropertyChanged("IsStarted");
                 RaisePropertyChanged("IsStopped");
             }
@@ -531,7 +531,7 @@ namespace Core.ViewModel.DataService {
                 }
             }
 
-            RaisePropertyChanged("IsInitialized");
+            RaisePropertyChanged("IsInitalized");
             RaisePropertyChanged("IsStarted");
             RaisePropertyChanged("IsStopped");
         }
@@ -551,7 +551,7 @@ namespace Core.ViewModel.DataService {
             
             this.DeviceInfoSectionCurrent = deviceInfoSectionNew;
             
-            RaisePropertyChanged("IsInitialized");
+            RaisePropertyChanged("IsInitalized");
             RaisePropertyChanged("IsStarted");
             RaisePropertyChanged("IsStopped");
         }
