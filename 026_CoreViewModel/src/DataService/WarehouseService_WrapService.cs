@@ -677,6 +677,7 @@ namespace Core.ViewModel.DataService {
 
         [global::Newtonsoft.Json.JsonIgnoreAttribute()]
         [global::ProtoBuf.ProtoIgnoreAttribute()]
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
         public object Value {
             get {
                 return SerializationValueDate ?? (object)SerializationValueDouble ?? (object)SerializationValueInt ?? SerializationValueString ?? SerializationValueGuid ?? (object)(SerializationValueBool);
