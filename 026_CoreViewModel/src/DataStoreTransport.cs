@@ -189,10 +189,9 @@ namespace Core.ViewModel
                             {
                                 foreach (TransportShipmentPackageTypeTraded t in shipment.TransportShipmentPackageTypeTradedList)
                                  {
-                                   // Every traded package type must have a matching entry in the
-                                   // cached package type list. Otherwise Name is read from null
-                                   // and the whole batch throws.
-                                   t.PackageTypeName = DataCacheManager.Current.PackageTypeList.FirstOrDefault(pt => pt.ID == t.PackageTypeID).Name;   
+                                   // A traded package type without a matching entry in the
+                                   // cached package type list gets no name.
+                                   t.PackageTypeName = DataCacheManager.Current.PackageTypeList.Where(pt => pt.ID == t.PackageTypeID).Select(pt => pt.Name).FirstOrDefault();   
                                  }
                             }
                             else
@@ -317,20 +316,20 @@ namespace Core.ViewModel
                                                 }
                                                 else
                                                 {
-                                                    // The shipment is moved. Unlike an Insert, the
-                                                    // completion match here uses the old copy s, and no
-                                                    // contact person check is made.
+                                                    // The shipment is moved. The completion match works
+                                                    // as for an Insert, but no contact person check is
+                                                    // made.
                                                     stopOld.ShipmentList.Remove(s);
                                                     Stop stop = null;
 
                                                     if (ConfigurationBase.AggregateDeliveryShipments && shipment.RoutingTypeID == 2)
                                                     {
-                                                        stop = StopList.FirstOrDefault(stopTemp => stopTemp.UnloadingPointAddress.AddressComparable == shipment.OUUnloadingPointAddress.AddressComparable && stopTemp.RoutingTypeDelivery == true && ((s.IsCompleted == false && shipment.IsCompleted == false) || (s.IsCompleted && shipment.IsCompleted)));
+                                                        stop = StopList.FirstOrDefault(stopTemp => stopTemp.UnloadingPointAddress.AddressComparable == shipment.OUUnloadingPointAddress.AddressComparable && stopTemp.RoutingTypeDelivery == true && ((stopTemp.IsCompleted == false && shipment.IsCompleted == false) || (stopTemp.IsCompleted && shipment.IsCompleted)));
                                                     }
 
                                                     if (ConfigurationBase.AggregatePickupShipments && shipment.RoutingTypeID == 1)
                                                     {
-                                                        stop = StopList.FirstOrDefault(stopTemp => stopTemp.LoadingPointAddress.AddressComparable == shipment.OULoadingPointAddress.AddressComparable && stopTemp.RoutingTypePickup == true && ((s.IsCompleted == false && shipment.IsCompleted == false) || (s.IsCompleted && shipment.IsCompleted)));
+                                                        stop = StopList.FirstOrDefault(stopTemp => stopTemp.LoadingPointAddress.AddressComparable == shipment.OULoadingPointAddress.AddressComparable && stopTemp.RoutingTypePickup == true && ((stopTemp.IsCompleted == false && shipment.IsCompleted == false) || (stopTemp.IsCompleted && shipment.IsCompleted)));
                                                     }
 
                                                     if (stop == null)
