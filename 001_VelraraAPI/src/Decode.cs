@@ -76,7 +76,7 @@ namespace Velrara.API {
             rcHandle = new RCHandle();
             rcHandle.hFile = WinCEApi.Win32_CreateFile(deviceName, 3,
                 Win32Api.FILE_SHARE_NONE, IntPtr.Zero, Win32Api.OPEN_EXISTING, Win32Api.FILE_FLAG_NONE, IntPtr.Zero);
-            if (rcHandle.hFile == IntPtr.Zero)
+            if (rcHandle.hFile == (IntPtr)WinCEApi.INVALID_HANDLE_VALUE)
             {
                 throw new DecodeException("Unable to open a handle to the decoding device.");
             }
@@ -104,7 +104,7 @@ namespace Velrara.API {
                 rcHandle = new RCHandle();
                 rcHandle.hFile = WinCEApi.Win32_CreateFile(deviceName, 3,
                     Win32Api.FILE_SHARE_NONE, IntPtr.Zero, Win32Api.OPEN_EXISTING, Win32Api.FILE_FLAG_NONE, IntPtr.Zero);
-                if (rcHandle.hFile == IntPtr.Zero)
+                if (rcHandle.hFile == (IntPtr)WinCEApi.INVALID_HANDLE_VALUE)
                 {
                     throw new DecodeException("Unable to open a handle to the decoding device.");
                 }
