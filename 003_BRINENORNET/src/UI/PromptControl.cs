@@ -19,7 +19,7 @@ namespace BRINENOR.NET.UI
         /// <summary>
         /// Yes/No is the default layout. OK renames the Yes item and removes the No item.
         /// </summary>
-        private MessageBoxButtons _Buttons;
+        private MessageBoxButtons _Buttons = MessageBoxButtons.YesNo;
         public MessageBoxButtons Buttons
         {
             get { return this._Buttons; }
