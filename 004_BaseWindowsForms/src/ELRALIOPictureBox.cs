@@ -103,10 +103,11 @@ namespace Base.Windows.Forms
             {
                 try
                 {
-                    // The offscreen bitmap is sized at the first transparent paint and reused for
-                    // later paints at that size.
-                    if (m_bmpOffscreen == null)
+                    // The offscreen bitmap is sized at the first transparent paint and made again
+                    // when the client size changes.
+                    if (m_bmpOffscreen == null || m_bmpOffscreen.Size != ClientSize)
                     {
+                        if (m_bmpOffscreen != null) m_bmpOffscreen.Dispose();
                         m_bmpOffscreen = new Bitmap(ClientSize.Width, ClientSize.Height);
                     }
 
