@@ -104,7 +104,8 @@ namespace Base.Windows.Forms
           newPoint.Add(p);
         }
         resizedLines.Add(newPoint.ToArray());
-        new_Graphics.DrawLines(_pen, newPoint.ToArray());
+        if (newPoint.Count > 1)
+          new_Graphics.DrawLines(_pen, newPoint.ToArray());
       }
       new_Graphics.Dispose();
     }
