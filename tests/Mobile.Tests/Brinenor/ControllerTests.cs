@@ -102,6 +102,15 @@ namespace Mobile.Tests.Brinenor
         }
 
         /// <summary>
+        /// Enter in the dialog's input box.
+        /// </summary>
+        public void Enter(string type)
+        {
+            Form f = Dialog(type);
+            OnUi(() => typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Find(f, c => c is TextBox), new object[] { new KeyEventArgs(Keys.Enter) }));
+        }
+
+        /// <summary>
         /// Whether the visible dialog's pick list comes to show exactly these rows.
         /// </summary>
         public bool ShowsRows(string type, params string[] rows)
@@ -238,6 +247,19 @@ namespace Mobile.Tests.Brinenor
             Assert.Contains("answer to FORM 0: 2", ScanUntil(log, "Hamburg", "answer to FORM 0: 2"));
             Assert.True(terminal.ShowsRows("AuswahlControl", "7  Red", "8  Green", "9  Blue"));
             Assert.Contains("answer to FORM 0: 3", ScanUntil(log, "Blue", "answer to FORM 0: 3"));
+            server.Stop();
+        }
+
+        /// <summary>
+        /// Enter on the empty input box chooses nothing; the row scanned then is the answer.
+        /// </summary>
+        [Fact]
+        public void EnterOnAnEmptyPickListInputAnswersNothing()
+        {
+            var log = Session("FORM 0\n1\nChoose a tour /*HIDDEN*/PROPERTY:SCANCOL=1\n1\nBerlin\n2\nHamburg", out var server);
+            Assert.True(terminal.ShowsRows("AuswahlControl", "1  Berlin", "2  Hamburg"));
+            terminal.Enter("AuswahlControl");
+            Assert.Contains("answer to FORM 0: 2", ScanUntil(log, "Hamburg", "answer to FORM 0"));
             server.Stop();
         }
 
