@@ -217,6 +217,12 @@ namespace nsoftware.core {
 				listener.c0(str, protectionInfo);
 		}
 
+		public override void bi(string version, int code, string description) {
+			if (listener != null) {
+				listener.c1(version, code, description);
+			}
+		}
+
 		public override void c9(int statusCode, string description) {
 			base.c9(statusCode, description);
 			if (listener != null && ((ipw81c3)this).h != null) {
