@@ -170,7 +170,7 @@ namespace nsoftware.BribeNex {
 			nsoftware.core.j2cs.ipw81b newList = new nsoftware.core.j2cs.ipw81b();
 			for (int i = 0; i < Count; i++)
 			{
-				newList.Add(this[i].Clone());
+				newList.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new FileVarList( newList , readOnly );
 		}
@@ -453,7 +453,7 @@ namespace nsoftware.BribeNex {
 			nsoftware.core.j2cs.ipw81b newList = new nsoftware.core.j2cs.ipw81b();
 			for (int i = 0; i < Count; i++)
 			{
-				newList.Add(this[i].Clone());
+				newList.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new XMPPBuddyList( newList , readOnly );
 		}
