@@ -206,7 +206,7 @@ namespace nsoftware.BribeNex {
 			// carried over.
 			ipw81b coll = new ipw81b();
 			for (int i=0; i<this.Count; i++) {
-				coll.Add(this[i].Clone());
+				coll.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new CalLockList(coll, readOnly);
 		}
