@@ -201,7 +201,7 @@ namespace nsoftware.BribeNex {
 			// Builds an independent deep copy of every item and keeps the same read-only setting.
 			ipw81b coll = new ipw81b();
 			for (int i=0; i<this.Count; i++) {
-				coll.Add(this[i].Clone());
+				coll.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new CalRecurrenceList(coll, readOnly);
 		}
