@@ -143,7 +143,7 @@ public sealed class DAVPropertyList : IList, ICloneable {
     ipw81b copy;
     copy = new ipw81b();
     for (int i = 0; i < Count; i++) {
-      copy.Add(this[i].Clone());
+      copy.Add(UnwrapHelper(this[i].Clone()));
     }
     return new DAVPropertyList(copy, readOnly);
   }
