@@ -275,7 +275,7 @@ namespace nsoftware.BribeNex {
 		public object Clone() {
 			ipw81b list1 = new ipw81b();
 			for (int i = 0; i < Count; i++) {
-				list1.Add(this[i].Clone());
+				list1.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new FirewallList(list1, readOnly);
 		}
