@@ -151,7 +151,7 @@ namespace nsoftware.BribeNex {
 			// Builds an independent copy with cloned items and the same read-only setting.
 			ObjectList newlist = new ObjectList();
 			for(int i = 0; i < Count; i++) {
-				newlist.Add(this[i].Clone());
+				newlist.Add(UnwrapHelper(this[i].Clone()));
 			}
 
 			return new GroupInfoList(newlist, readOnly);
