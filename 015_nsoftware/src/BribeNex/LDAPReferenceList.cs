@@ -74,7 +74,7 @@ public sealed class LDAPReferenceList : System.ICloneable, IList, ICollection, I
     public object Clone() {
       nsoftware.core.j2cs.ipw81b vec = new nsoftware.core.j2cs.ipw81b();
       for (int i = 0; i < Count; i++) {
-        vec.Add(this[i].Clone());
+        vec.Add(UnwrapHelper(this[i].Clone()));
       }
       return new LDAPReferenceList(vec, readOnly);
     }
