@@ -258,7 +258,7 @@ namespace nsoftware.BribeNex {
     public object Clone() {
       ipw81b coll = new ipw81b();
       for (int i = 0; i < Count; i++) {
-        coll.Add(this[i].Clone());
+        coll.Add(UnwrapHelper(this[i].Clone()));
       }
       return new MessageInfoList(coll, readOnly);
     }
