@@ -273,7 +273,7 @@ public sealed class ProxyList: ICloneable, IList {
   public object Clone() {
     ipw81b newList = new ipw81b();
     for (int i = 0; i < Count; i++) {
-      newList.Add(this[i].Clone());
+      newList.Add(UnwrapHelper(this[i].Clone()));
     }
     return new ProxyList(newList, readOnly);
   }
