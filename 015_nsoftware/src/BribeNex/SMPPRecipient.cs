@@ -265,7 +265,7 @@ namespace nsoftware.BribeNex {
 			CoreList newlist = new CoreList();
 			for(int i = 0; i < Count; i++)
 			{
-				newlist.Add(this[i].Clone());
+				newlist.Add(UnwrapHelper(this[i].Clone()));
 			}
 			return new SMPPRecipientList(newlist, readOnly);
 		}
