@@ -240,7 +240,7 @@ return ea() - 20;
 internal override int co() {
 if(z != null){
 try {
-tn = (int) z.GetSocketOption(tl?System.Net.Sockets.SocketOptionLevel.IPv6:System.Net.Sockets.SocketOptionLevel.IP,System.Net.Sockets.SocketOptionName.ReuseAddress);
+tn = (int) z.GetSocketOption(tl?System.Net.Sockets.SocketOptionLevel.IPv6:System.Net.Sockets.SocketOptionLevel.IP,System.Net.Sockets.SocketOptionName.IpTimeToLive);
 } catch(System.Exception)
 {
 }
@@ -250,7 +250,7 @@ internal override void cp(int ttl) {
 tn = (ttl>0)?ttl:255;
 if((z != null) && (ttl != 0)) {
 try {
-z.SetSocketOption(tl?System.Net.Sockets.SocketOptionLevel.IPv6:System.Net.Sockets.SocketOptionLevel.IP,System.Net.Sockets.SocketOptionName.ReuseAddress,ttl); } catch (System.Exception ex) {
+z.SetSocketOption(tl?System.Net.Sockets.SocketOptionLevel.IPv6:System.Net.Sockets.SocketOptionLevel.IP,System.Net.Sockets.SocketOptionName.IpTimeToLive,ttl); } catch (System.Exception ex) {
 throw new ipw81ex(700, "Could not set TimeToLive [" + ex.ToString() + "].");
 }
 }
