@@ -622,9 +622,10 @@ namespace Core.Gui.Transportation
 
         private void TakePictureButton_PictureTakeStarted(object sender, PictureTakenEventArgs e)
         {
-            // Photos are refused while the view model disallows them; the picture type comes from
-            // the view model, not from the button's own type.
-            e.Cancel = !ViewModel.IsPictureButtonEnabled();
+            // Photos are refused while the view model disallows them, which IsPictureButtonEnabled
+            // reports as true; the picture type comes from the view model, not from the button's
+            // own type.
+            e.Cancel = ViewModel.IsPictureButtonEnabled();
             e.Type = ViewModel.GetPictureType();
         }
 
