@@ -1004,9 +1004,7 @@ namespace Core.ViewModel.Transportation
                         if (!args.Cancel)
                         {
                             IsProcessing = true;
-                            // Session.Current.ID is passed here, unlike Session.Current.User.ID in
-                            // the other status calls.
-                            ColloCurrent.SetStatusClient(st, null, null, Session.Current.ID,
+                            ColloCurrent.SetStatusClient(st, null, null, Session.Current.User.ID,
                                                          PictureFileName);
                             ColloCurrent.Damaged = true;
                             PictureFileName = null;
@@ -1023,7 +1021,7 @@ namespace Core.ViewModel.Transportation
                     else
                     {
                         IsProcessing = true;
-                        ColloCurrent.SetStatusClient(st, null, null, Session.Current.ID, PictureFileName);
+                        ColloCurrent.SetStatusClient(st, null, null, Session.Current.User.ID, PictureFileName);
                         ColloCurrent.Damaged = true;
                         PictureFileName = null;
                         StatusText = SystemMessage.Message_ColloStatusSet;
