@@ -1004,7 +1004,7 @@ namespace Core.ViewModel.Transportation
 
                             if (collo != null)
                             {
-                                collo.SetStatusClient(status, null, null, Session.Current.ID, null);
+                                collo.SetStatusClient(status, null, null, Session.Current.User.ID, null);
                                 collo.Damaged = true;
                                 StatusText = Resource.Common.Field_Collo + " " + collo.DisplayNumber + " - " + Resource.Common.Field_damaged;
                             }
