@@ -412,7 +412,7 @@ namespace Valbevia.Tour.ViewModel
 
                         // No substatus and no reason are passed. The damaged status comes from the
                         // cache's CllDMGStatus.
-                        this.ColloCurrent.SetStatusClient(DamagedStatus, null, null, Core.ViewModel.DataService.Session.Current.ID);
+                        this.ColloCurrent.SetStatusClient(DamagedStatus, null, null, Core.ViewModel.DataService.Session.Current.User.ID);
                         this.ColloCurrent.Damaged = true;
                         this.StatusText = Common.Field_Collo + " " + this.ColloCurrent.DisplayNumber + " - " + Common.Field_damaged;
                     }
