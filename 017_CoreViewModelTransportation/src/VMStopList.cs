@@ -58,7 +58,7 @@ namespace Core.ViewModel.Transportation
 					if (CurrentRoutingType == RoutingTypeE.Delivery)
 					{
 						_StopList = DataStoreTransport.StopList
-							.Where(s => s.ShipmentList.Exists(shp => shp.Number.Substring(0, 3) != "SPN"))
+							.Where(s => s.ShipmentList.Exists(shp => !shp.Number.StartsWith("SPN", StringComparison.Ordinal)))
 							.Where(s => s.ShipmentList.Exists(shp => shp.RoutingTypeID == (int)RoutingTypeE.Delivery))
 							.OrderBy(s => s.IsCompleted)
 							.ThenBy(s => s.SortOrder)
@@ -71,7 +71,7 @@ namespace Core.ViewModel.Transportation
 					else if (CurrentRoutingType == RoutingTypeE.Pickup)
 					{
 						_StopList = DataStoreTransport.StopList
-							.Where(s => s.ShipmentList.Exists(shp => shp.Number.Substring(0, 3) != "SPN"))
+							.Where(s => s.ShipmentList.Exists(shp => !shp.Number.StartsWith("SPN", StringComparison.Ordinal)))
 							.Where(s => s.ShipmentList.Exists(shp => shp.RoutingTypeID == (int)RoutingTypeE.Pickup))
 							.OrderBy(s => s.IsCompleted)
 							.ThenBy(s => s.SortOrder)
@@ -84,7 +84,7 @@ namespace Core.ViewModel.Transportation
 					else if (CurrentRoutingType == RoutingTypeE.SPN)
 					{
 						_StopList = DataStoreTransport.StopList
-							.Where(s => s.ShipmentList.Exists(shp => shp.Number.Substring(0, 3) == "SPN"))
+							.Where(s => s.ShipmentList.Exists(shp => shp.Number.StartsWith("SPN", StringComparison.Ordinal)))
 							.Where(s => s.ShipmentList.Exists(shp => shp.RoutingTypeID == (int)RoutingTypeE.Delivery))
 							.OrderBy(s => s.IsCompleted)
 							.ThenBy(s => s.SortOrder)
@@ -288,7 +288,7 @@ namespace Core.ViewModel.Transportation
 			get
 			{
 				// SPN shipments are excluded, so surplus goods never keep the tour open.
-				if (DataStoreTransport.StopList.Any(s => s.ShipmentList.Exists(shp => shp.Number.Substring(0, 3) != "SPN" && !shp.IsCompleted)))
+				if (DataStoreTransport.StopList.Any(s => s.ShipmentList.Exists(shp => !shp.Number.StartsWith("SPN", StringComparison.Ordinal) && !shp.IsCompleted)))
 				{
 					return true;
 				}
@@ -770,7 +770,7 @@ namespace Core.ViewModel.Transportation
 
 						// Delivers a parcel only on non-SPN, unfinished shipments and only once. A
 						// repeat scan plays the info sound.
-						if (shpCur != null && shpCur.Number.Substring(0, 3) != "SPN" && !shpCur.IsCompleted)
+						if (shpCur != null && !shpCur.Number.StartsWith("SPN", StringComparison.Ordinal) && !shpCur.IsCompleted)
 						{
 							cNew = shpCur.ColloList.FirstOrDefault(c => c.DisplayNumber == bd.Data ||
 								(c.ColloCodeList != null && c.ColloCodeList.Exists(code => code.Code == bd.Data)));
@@ -790,7 +790,7 @@ namespace Core.ViewModel.Transportation
 					}
 				}
 
-				if (shpCur != null && shpCur.Number.Substring(0, 3) != "SPN")
+				if (shpCur != null && !shpCur.Number.StartsWith("SPN", StringComparison.Ordinal))
 				{
 					if ((int)CurrentRoutingType != shpCur.RoutingTypeID)
 					{
@@ -809,7 +809,7 @@ namespace Core.ViewModel.Transportation
 					stopConnection = true;
 				}
 
-				if (shpCur != null && shpCur.Number.Substring(0, 3) == "SPN")
+				if (shpCur != null && shpCur.Number.StartsWith("SPN", StringComparison.Ordinal))
 				{
 					//If selected shipment belongs to spn child shipment, create/show SPN parent shipment
 					if (!shpCur.IsCompleted)
