@@ -29,8 +29,8 @@ namespace Core.ViewModel.Transportation
                     }
 
                     // SPNs in Stops, einfach ignorieren
-                    if (DataStoreTransport.StopList.Where(s => s.ShipmentList.Exists(shp => shp.Number.Substring(0,3)!="SPN")).Count(s => s.IsCompleted) ==
-                        DataStoreTransport.StopList.Where(s => s.ShipmentList.Exists(shp => shp.Number.Substring(0, 3) != "SPN")).Count())
+                    if (DataStoreTransport.StopList.Where(s => s.ShipmentList.Exists(shp => !shp.Number.StartsWith("SPN", StringComparison.Ordinal))).Count(s => s.IsCompleted) ==
+                        DataStoreTransport.StopList.Where(s => s.ShipmentList.Exists(shp => !shp.Number.StartsWith("SPN", StringComparison.Ordinal))).Count())
                     {
                         return true;
                     }
@@ -68,7 +68,7 @@ namespace Core.ViewModel.Transportation
             get
             {
                 return DataStoreTransport.StopList.SelectMany(s => s.ShipmentList).Count(s => s.RoutingTypeID == (int)RoutingTypeEnum.Delivery 
-                           && s.Number.Substring(0,3) != "SPN").ToString();
+                           && !s.Number.StartsWith("SPN", StringComparison.Ordinal)).ToString();
             }
         }
 
@@ -78,7 +78,7 @@ namespace Core.ViewModel.Transportation
             get
             {
                 return DataStoreTransport.StopList.SelectMany(s => s.ShipmentList).Count(s => (s.ShipmentStatusCurrent != null && s.ShipmentStatusCurrent.StatusID== "DVD") && s.RoutingTypeID == (int)RoutingTypeEnum.Delivery 
-                    && s.Number.Substring(0, 3) != "SPN").ToString();
+                    && !s.Number.StartsWith("SPN", StringComparison.Ordinal)).ToString();
             }
         }
 
@@ -87,7 +87,7 @@ namespace Core.ViewModel.Transportation
             get
             {
                 return DataStoreTransport.StopList.SelectMany(s => s.ShipmentList).Count(s => (s.ShipmentStatusCurrent != null && s.ShipmentStatusCurrent.StatusID != "DVD") && s.RoutingTypeID == (int)RoutingTypeEnum.Delivery 
-                    && s.Number.Substring(0, 3) != "SPN").ToString();
+                    && !s.Number.StartsWith("SPN", StringComparison.Ordinal)).ToString();
             }
         }
 
@@ -97,7 +97,7 @@ namespace Core.ViewModel.Transportation
             get
             {
                 return DataStoreTransport.StopList.SelectMany(s => s.ShipmentList).Count(s => s.RoutingTypeID == (int)RoutingTypeEnum.Collection
-                    && s.Number.Substring(0, 3) != "SPN").ToString();
+                    && !s.Number.StartsWith("SPN", StringComparison.Ordinal)).ToString();
             }
         }
 
@@ -107,7 +107,7 @@ namespace Core.ViewModel.Transportation
             get
             {
                 return DataStoreTransport.StopList.SelectMany(s => s.ShipmentList).Count(s => (s.ShipmentStatusCurrent != null && s.ShipmentStatusCurrent.StatusID == "PUC") && s.RoutingTypeID == (int)RoutingTypeEnum.Collection
-                    && s.Number.Substring(0, 3) != "SPN").ToString();
+                    && !s.Number.StartsWith("SPN", StringComparison.Ordinal)).ToString();
             }
         }
 
@@ -116,7 +116,7 @@ namespace Core.ViewModel.Transportation
             get
             {
                 return DataStoreTransport.StopList.SelectMany(s => s.ShipmentList).Count(s => (s.ShipmentStatusCurrent != null && s.ShipmentStatusCurrent.StatusID != "PUC") && s.RoutingTypeID == (int)RoutingTypeEnum.Collection 
-                    && s.Number.Substring(0, 3) != "SPN").ToString();
+                    && !s.Number.StartsWith("SPN", StringComparison.Ordinal)).ToString();
             }
         }
 
