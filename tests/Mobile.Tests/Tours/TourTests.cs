@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Core.Base;
 using Core.Controls;
@@ -135,6 +136,28 @@ namespace Mobile.Tests.Tours
             // The server takes the result in: the next query shows the colli delivered.
             Assert.Contains(data.FindCollo(100101).ColloStatusList, st => st.StatusID == "DVD");
             Assert.Equal("DVD", data.FindShipment(8001).ShipmentStatusCurrent.StatusID);
+        }
+        /// <summary>
+        /// FormShipmentDeliveryColloScan: a tap on a collo row books it (or takes the booking back)
+        /// only with the client's set-delivered-on-tap option or in test mode; without them the
+        /// tap only selects the row.
+        /// </summary>
+        [Fact]
+        public void DeliveryColliTapBooksNothingWithoutTheOption()
+        {
+            PrepareAndStart("T1000");
+            var stop = DataStoreTransport.StopList.Single(s => s.RoutingTypeDelivery);
+            var delivery = new VMShipmentDeliveryProcess { StopCurrent = stop };
+            delivery.ColloCurrent = stop.ColloList[0];
+            using (var form = new global::Core.Gui.Transportation.FormShipmentDeliveryColloScan(delivery))
+            {
+                form.Show();
+                Application.DoEvents();
+                var grid = form.Controls.Find("gridColli", true).Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+            }
+            Assert.Equal(0, stop.TotalColliDeliveredPicked);
+            Assert.DoesNotContain(stop.ColloList[0].ColloStatusList, st => st.StatusID == "DVD");
         }
         [Fact]
         public void DeliveryObstacle()
