@@ -576,6 +576,7 @@ namespace Core.ViewModel.Base
                         // Resets the selection so the next damage report falls back to the first
                         // sub status.
                         _DMGSubStatusSelected = null;
+                        RaisePropertyChanged("DMGSubStatusSelected");
                     }
                     catch (Exception ex)
                     {
