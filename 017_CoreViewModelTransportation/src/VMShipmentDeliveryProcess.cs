@@ -937,7 +937,7 @@ namespace Core.ViewModel.Transportation
                         {
                             // Their DVD collo statuses for that shipment are withdrawn first, and
                             // the current collo status is cleared where any was removed.
-                            int n = c.ColloStatusList.RemoveAll(cs => cs.StatusID == "DVD" && cs.ShipmentID == shp.ID);
+                            int n = c.ColloStatusList == null ? 0 : c.ColloStatusList.RemoveAll(cs => cs.StatusID == "DVD" && cs.ShipmentID == shp.ID);
                             if (n > 0)
                                 c.ColloStatusCurrent = null;
                         }
