@@ -93,6 +93,17 @@ namespace Mobile.Tests.Tours
             stops.CurrentRoutingType = RoutingTypeE.Pickup;
             Assert.Equal("SHP-1003", stops.StopList.Single().ShipmentList.Single().Number);
         }
+        /// <summary>
+        /// A shipment list whose traded package type the data cache lacks still gives the tour all
+        /// its shipments.
+        /// </summary>
+        [Fact]
+        public void ShipmentListWithAnUnknownTradedPackageTypeGivesAllShipments()
+        {
+            data.FindShipment(8002).TransportShipmentPackageTypeTradedList[0].PackageTypeID = "IBC";
+            PrepareAndStart("T1000");
+            Assert.Equal(new[] { "SHP-1001", "SHP-1002", "SHP-1003" }, DataStoreTransport.StopList.SelectMany(s => s.ShipmentList).Select(s => s.Number).OrderBy(n => n));
+        }
         [Fact]
         public void DeliveryColliScanProofOfDeliveryAndReplication()
         {
