@@ -221,7 +221,7 @@ namespace Core.Gui.Base
 			// is the centre.
 			Brush[] digit = new Brush[9];
 			for (int x = 0; x < digit.Length; x++)
-				digit[x] = new SolidBrush(Color.White);
+				digit[x] = _BrushWhite;
 
 			int digitID;
 			// Cells set to the dark brush are drawn in the dark shade of the shipment type; a null
