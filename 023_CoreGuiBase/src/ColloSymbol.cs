@@ -61,9 +61,7 @@ namespace Core.Gui.Base
         {
             base.OnPaint(e);
 
-            // The symbol is centred in the clip rectangle, but its size is the control's own
-            // client size.
-            DrawControl(e.Graphics, e.ClipRectangle);
+            DrawControl(e.Graphics, ClientRectangle);
         }
 
         /// <summary>
@@ -171,9 +169,12 @@ namespace Core.Gui.Base
                 var h = r.Height - 2;
                 var dx = w / 4;
                 var dy = h / 7;
-                g.DrawLine(new Pen(Color.Red, dy), r.Left + nH, delDmgY + (h / 2), delDmgX, delDmgY + (h / 3));
-                g.DrawLine(new Pen(Color.Red, dy), delDmgX - 2, delDmgY + (h / 3) - 2, delDmgX + (dx / 3), delDmgY + h - dx);
-                g.DrawLine(new Pen(Color.Red, dy), delDmgX + (dx / 3) - 2, delDmgY + h - dx, r.Left + nH + 32, delDmgY + (h / 2));
+                using (Pen penRed = new Pen(Color.Red, dy))
+                {
+                    g.DrawLine(penRed, r.Left + nH, delDmgY + (h / 2), delDmgX, delDmgY + (h / 3));
+                    g.DrawLine(penRed, delDmgX - 2, delDmgY + (h / 3) - 2, delDmgX + (dx / 3), delDmgY + h - dx);
+                    g.DrawLine(penRed, delDmgX + (dx / 3) - 2, delDmgY + h - dx, r.Left + nH + 32, delDmgY + (h / 2));
+                }
             }
 
             if (fError)
