@@ -74,7 +74,7 @@ namespace Core.Gui.Base
 
             // Bounds only position the icon; its size always comes from the control's own client
             // size.
-            DrawControl(e.Graphics, e.ClipRectangle);
+            DrawControl(e.Graphics, ClientRectangle);
         }
 
         public void DrawControl(Graphics g, Rectangle bounds)
