@@ -52,7 +52,7 @@ namespace Core.Gui.Base
             base.OnPaint(e);
 
             // Control zeichnen!
-            DrawControl(e.Graphics, e.ClipRectangle);
+            DrawControl(e.Graphics, ClientRectangle);
         }
 
         /// <summary>
