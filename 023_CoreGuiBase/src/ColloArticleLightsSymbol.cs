@@ -43,7 +43,7 @@ namespace Core.Gui.Base
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            DrawControl(e.Graphics, e.ClipRectangle);
+            DrawControl(e.Graphics, ClientRectangle);
         }
 
         public void DrawControl(Graphics g, Rectangle bounds)
