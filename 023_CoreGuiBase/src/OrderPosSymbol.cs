@@ -24,7 +24,7 @@ namespace Core.Gui.Base
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			DrawControl(e.Graphics, e.ClipRectangle);
+			DrawControl(e.Graphics, ClientRectangle);
 		}
 
 		public void DrawControl(Graphics g, Rectangle bounds)
@@ -38,13 +38,8 @@ namespace Core.Gui.Base
 			else
 				BrushSignal = _BrushRed;
 
-			Brush[] digit = new Brush[9];
-			for (int x = 0; x < digit.Length; x++)
-				digit[x] = new SolidBrush(Color.White);
-
 			int roundingCorner = base.ClientRectangle.Height / 2;
-			// rr is the full client area centred in bounds, so a partial clip rectangle offsets
-			// the drawing.
+			// rr is the full client area centred in bounds.
 			Rectangle rr = new Rectangle(bounds.Left + (bounds.Width - (base.ClientRectangle.Width)) / 2,
                                          bounds.Top + (bounds.Height - (base.ClientRectangle.Height)) / 2,
                                          base.ClientRectangle.Width,
