@@ -30,6 +30,7 @@ namespace Core.Gui.Base
         static SolidBrush _BrushDispatchTypeFullLoadDark = new SolidBrush(Color.FromArgb(0, 0, 0));
         static SolidBrush _BrushDispatchTypeMissing = new SolidBrush(Color.FromArgb(170, 170, 170));
         static SolidBrush _BrushDispatchTypeMissingDark = new SolidBrush(Color.FromArgb(37, 37, 37));
+        static SolidBrush _BrushLoaded = new SolidBrush(Color.Green);
         static SolidBrush _BrushLoadedDark = new SolidBrush(Color.DarkViolet);
         static SolidBrush _BrushError = new SolidBrush(Color.FromArgb(255, 0, 0));
         static SolidBrush _BrushWhite = new SolidBrush(Color.White);
@@ -259,7 +260,7 @@ namespace Core.Gui.Base
             Brush[] Brushes = new Brush[9];
             // Every cell starts white, and each status overwrites only the cells it uses.
             for (int i = 0; i < Brushes.Length; i++)
-                Brushes[i] = new SolidBrush(Color.White);
+                Brushes[i] = _BrushWhite;
 
             // Farben nach Versandtyp
             SolidBrush brushInner;
@@ -393,7 +394,7 @@ namespace Core.Gui.Base
                     }
                     else
                     {
-                        Brushes[i] = new SolidBrush(Color.Green);
+                        Brushes[i] = _BrushLoaded;
                     }
                 }
             }
