@@ -24,6 +24,9 @@ namespace Core.Gui.Base
 
         private static SolidBrush _BrushTaskItemDark =
             new SolidBrush(Color.FromArgb(0, 0, 64));
+
+        private static SolidBrush _BrushTaskItemWhite =
+            new SolidBrush(Color.White);
         #endregion
 
         #region ons
@@ -39,7 +42,7 @@ this.DrawControl(e.Graphics, this.ClientRectangle);
             Brush[] Pieces = new Brush[9];
 
             for (int i = 0; i < Pieces.Length; i++)
-                Pieces[i] = new SolidBrush(System.Drawing.Color.White);
+                Pieces[i] = _BrushTaskItemWhite;
 
             // A null or unknown status falls to default and leaves all nine cells white.
             switch (this.StatusID)
