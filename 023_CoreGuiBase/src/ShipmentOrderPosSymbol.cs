@@ -14,6 +14,7 @@ namespace Core.Gui.Base
     {
         private static SolidBrush _BrushShipmentOrderPos = new SolidBrush(Color.FromArgb(39, 18, 17)); // dunkelgrau
         private static SolidBrush _BrushShipmentOrderPosDark = new SolidBrush(Color.FromArgb(0, 0, 0)); // schwarz
+        private static SolidBrush _BrushWhite = new SolidBrush(Color.White);
 
         #region Attributes
 
@@ -55,7 +56,7 @@ namespace Core.Gui.Base
             Brush[] BrushList = new Brush[9];
             for (int i = 0; i < BrushList.Length; i++)
             {
-                BrushList[i] = new SolidBrush(Color.White);
+                BrushList[i] = _BrushWhite;
             }
 
             try
