@@ -23,5 +23,29 @@ namespace Mobile.Tests.Core
             ConfigurationBase.LoadFromFile();
             Assert.Equal("Tour", ConfigurationBase.DataCacheLoadingTypes);
         }
+
+        /// <summary>
+        /// The chosen destination system's own client ID is the one the program logs in with; the
+        /// live ClientID stands in only where the destination has none.
+        /// </summary>
+        [Fact]
+        public void TheDestinationSystemsOwnClientIDIsKept()
+        {
+            ConfigurationBase.LoadFromFile();
+            Assert.Equal(7, ConfigurationBase.ClientID);
+            try
+            {
+                ConfigurationBase.TestClientID = 8;
+                ConfigurationBase.WriteToFile();
+                ConfigurationBase.LoadFromFile();
+                Assert.Equal(8, ConfigurationBase.ClientID);
+            }
+            finally
+            {
+                ConfigurationBase.TestClientID = 0;
+                ConfigurationBase.WriteToFile();
+                ConfigurationBase.LoadFromFile();
+            }
+        }
     }
 }
