@@ -1,4 +1,6 @@
+using System.Reflection;
 using Core.Base;
+using Core.Gui.Base;
 using Xunit;
 
 namespace Mobile.Tests.Core
@@ -44,6 +46,38 @@ namespace Mobile.Tests.Core
             {
                 ConfigurationBase.TestClientID = 0;
                 ConfigurationBase.WriteToFile();
+                ConfigurationBase.LoadFromFile();
+            }
+        }
+
+        /// <summary>
+        /// The defaults screen stores a printer ID box left holding only spaces as no printer, as
+        /// it does for its other boxes, and closes on OK.
+        /// </summary>
+        [Fact]
+        public void TheDefaultsScreenSavesAPrinterIDOfSpacesAsNoPrinter()
+        {
+            ConfigurationBase.LoadFromFile();
+            string userName = UserSettingsBase.DefaultUserName, password = UserSettingsBase.DefaultPassword;
+            UserSettingsBase.DefaultPrinterID = 5;
+            try
+            {
+                using (var form = new FormAppConfigDefault())
+                {
+                    form.Show();
+                    var printerID = form.Controls.Find("txtPrinterID", true)[0];
+                    Assert.Equal("5", printerID.Text);
+                    printerID.Text = "  ";
+                    typeof(FormAppConfigDefault).GetMethod("btnOK_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, System.EventArgs.Empty });
+                    Assert.Null(UserSettingsBase.DefaultPrinterID);
+                    Assert.False(form.Visible);
+                }
+            }
+            finally
+            {
+                UserSettingsBase.DefaultPrinterID = null;
+                UserSettingsBase.DefaultUserName = userName;
+                UserSettingsBase.DefaultPassword = password;
                 ConfigurationBase.LoadFromFile();
             }
         }
