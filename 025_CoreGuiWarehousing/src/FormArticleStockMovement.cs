@@ -584,6 +584,7 @@ namespace Core.Gui.Warehousing
                     txtReq.Visible = true;
 
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
 
                     // Only one requirement is set when c is 1, so the first matching flag picks
                     // the single field shown. The date fields also get DateTimeValidator.
@@ -685,6 +686,7 @@ namespace Core.Gui.Warehousing
                     txtReq.Visible = true;
 
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
 
                     if (ViewModel.ColloArticle.Article.ChargeRequired)
                     {
