@@ -717,6 +717,7 @@ namespace Core.Gui.Warehousing
                             lblReq.Visible = true;
                             txtReq.Visible = true;
                             txtReq.DataBindings.Clear();
+                            txtReq.FieldValidator = null;
 
                             // Only the first required flag in this order is shown: charge, serial
                             // number, best before date, expiration date, variant codes 1 to 4.
@@ -836,6 +837,7 @@ namespace Core.Gui.Warehousing
                         lblReq.Visible = true;
                         txtReq.Visible = true;
                         txtReq.DataBindings.Clear();
+                        txtReq.FieldValidator = null;
 
                         if (ViewModel.ColloArticle.Article.ChargeRequired)
                         {
