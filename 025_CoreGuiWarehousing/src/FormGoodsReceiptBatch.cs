@@ -794,6 +794,7 @@ namespace Core.Gui.Warehousing
           lblReq.Visible = true;
           txtReq.Visible = true;
           txtReq.DataBindings.Clear();
+          txtReq.FieldValidator = null;
           // Only the first required detail in this fixed order gets the inline field: charge,
           // serial number, best-before date, expiration date, then variant codes 1 to 4.
           if (ViewModel.ColloArticle.Article.ChargeRequired)
