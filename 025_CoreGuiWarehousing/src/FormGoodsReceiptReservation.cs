@@ -515,6 +515,7 @@ namespace Core.Gui.Warehousing
                     txtReq.Visible = true;
 
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
 
                     // Only the first required flag in this order gets bound: charge, serial
                     // number, best-before date, expiry date, then variant codes 1 to 4.
