@@ -410,6 +410,7 @@ namespace Core.Gui.Warehousing
                     // Bindings from the previous article are cleared first, so txtReq never writes
                     // into two ColloArticle properties at once.
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
                     // When one flag is expected, the first true flag in this chain wins: charge,
                     // serial number, best-before date, expiration date, then variant codes 1 to 4.
                     // Only the two date fields get the DateTimeValidator.
