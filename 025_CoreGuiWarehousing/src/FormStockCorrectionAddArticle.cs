@@ -195,6 +195,7 @@ namespace Core.Gui.Warehousing
                     lblReq.Visible = true;
                     txtReq.Visible = true;
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
 
                     // If several flags are set, only the first match in this order is bound.
                     if (ViewModel.ColloArticle.Article.ChargeRequired)
