@@ -288,6 +288,7 @@ namespace Core.Gui.Warehousing
                     // The previous binding is cleared first, so a field bound for an earlier
                     // article cannot keep writing into the wrong property.
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
 
                     // Only the first required flag in this order gets the inline field: charge,
                     // serial, best-before, expiry, then variant codes 1 to 4. The count is exactly
@@ -394,6 +395,7 @@ namespace Core.Gui.Warehousing
                     lblReq.Visible = true;
                     txtReq.Visible = true;
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
 
                     if (ViewModel.ColloArticle.Article.ChargeRequired)
                     {
