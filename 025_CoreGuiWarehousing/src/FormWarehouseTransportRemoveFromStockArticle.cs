@@ -543,6 +543,7 @@ namespace Core.Gui.Warehousing
                         // Forms. The previous article's binding is therefore removed before the
                         // new one is added.
                         txtReq.DataBindings.Clear();
+                        txtReq.FieldValidator = null;
 
                         // Only the first required field in this order is bound: charge, serial
                         // number, best-before date, expiration date, then variant codes 1 to 4.
@@ -655,6 +656,7 @@ namespace Core.Gui.Warehousing
                     lblReq.Visible = true;
                     txtReq.Visible = true;
                     txtReq.DataBindings.Clear();
+                    txtReq.FieldValidator = null;
                     if (this.ViewModel.ColloArticle.Article.ChargeRequired)
                     {
                         lblReq.Text = Core.Resource.Warehouse.Field_Charge + ":";
