@@ -184,6 +184,7 @@ namespace Core.Gui.Warehousing
                     // Bindings are cleared again so a binding left from a previous article never
                     // stays on txtReq next to the new one.
                     this.txtReq.DataBindings.Clear();
+                    this.txtReq.FieldValidator = null;
                     // Only the first required flag in this order is bound: charge, serial number,
                     // best-before date, expiration date, then variant codes 1 to 4.
                     if (this.ViewModel.ColloArticle.Article.ChargeRequired)
