@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Core.Controls;
@@ -74,6 +75,30 @@ namespace Mobile.Tests.Warehousing
                 form.Init("340123450000000106");
                 Assert.True(destination.Enabled);
                 Assert.Equal("340123450000000106", form.Controls.Find("lblColliInfo", true)[0].Text);
+            }
+        }
+
+        /// <summary>
+        /// Once its last transport is done the screen stays open without one; the location info
+        /// still opens.
+        /// </summary>
+        [Fact]
+        public void RemoveFromStockColloOpensLocationInfoAfterItsLastTransport()
+        {
+            using (var form = new FormWarehouseTransportRemoveFromStockCollo(Assign(WarehouseTransportType.RemoveFromStockCollo, ""), "L", null, null, null))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.True(form.ViewModel.LookupCollo("340123450000000106"));
+                Assert.True(form.ViewModel.WarehouseTransportGetNext(true));
+                Assert.True(form.ViewModel.LookupCollo("340123450000000107"));
+                Assert.False(form.ViewModel.WarehouseTransportGetNext(true));
+                Assert.True(form.ViewModel.IsLastTransport);
+
+                form.ShowLocationInfoForm();
+                var info = Application.OpenForms.OfType<global::Core.Gui.Base.Information.FormLocationInfo>().Single();
+                info.Close();
+                info.Dispose();
             }
         }
 

@@ -287,6 +287,34 @@ namespace Mobile.Tests.Warehousing
             Assert.Empty(vm.ColloList);
         }
 
+        /// <summary>
+        /// The location check on a QVGA screen (Multiplicator 2): its collo list keeps the row
+        /// height it was laid out with when the list is loaded again.
+        /// </summary>
+        [Fact]
+        public void LocationCheckKeepsItsRowHeightWhenTheListIsLoadedAgain()
+        {
+            DataStoreManager.Multiplicator = 2;
+            try
+            {
+                using (var form = new FormStellko())
+                {
+                    form.Show();
+                    var grid = (global::Core.Controls.DataGridExtended)form.Controls.Find("gridColloList", true).Single();
+                    var height = grid.PreferredRowHeight;
+                    form.ViewModel.LocationSearchString = "A-01-01";
+                    form.ViewModel.LookupLocation();
+                    form.ViewModel.LoadColloList();
+                    Assert.Equal(9001, form.ViewModel.ColloList.Single().ID);
+                    Assert.Equal(height, grid.PreferredRowHeight);
+                }
+            }
+            finally
+            {
+                DataStoreManager.Multiplicator = 1;
+            }
+        }
+
         [Fact]
         public void LocationCheckOfAColloFinishesWithItsStatus()
         {
