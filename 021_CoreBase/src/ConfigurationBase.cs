@@ -317,7 +317,6 @@ namespace Core.Base
 				IsTestMode = cw.IsTestMode == null ? false : (bool)cw.IsTestMode;
 				IsWifiEnabled = cw.IsWifiEnabled == null ? false : (bool)cw.IsWifiEnabled;
 				IsGprsEnabled = cw.IsGprsEnabled == null ? false : (bool)cw.IsGprsEnabled;
-				if (ClientID == 0) ClientID = cw.ClientID == null ? 0 : (int)cw.ClientID;
 				DeliveryDetailsRequired = cw.DeliveryDetailsRequired == null ? false : (bool)cw.DeliveryDetailsRequired;
 				PickupDetailsRequired = cw.PickupDetailsRequired == null ? false : (bool)cw.PickupDetailsRequired;
 				UpdateEnabled = cw.UpdateEnabled == null ? false : (bool)cw.UpdateEnabled;
