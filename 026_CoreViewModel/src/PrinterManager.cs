@@ -20,12 +20,25 @@ namespace Core.ViewModel
         //Current printer that is mapped on the loacl system
         public static Core.ViewModel.DataService.Printer CurrentLocalPrinter { get; set; }
 
-        public static Core.ViewModel.DataService.Printer LastLocalPrinter { get; set; }
+        // Setting a Last printer marks its slot as switched to a temporary printer; the
+        // switch-back restores exactly the marked slots, even when the saved printer is null.
+        private static Core.ViewModel.DataService.Printer _LastLocalPrinter, _LastMobilePrinter;
+        private static bool _RestoreLocal, _RestoreMobile;
+
+        public static Core.ViewModel.DataService.Printer LastLocalPrinter
+        {
+            get { return _LastLocalPrinter; }
+            set { _LastLocalPrinter = value; _RestoreLocal = true; }
+        }
 
         //Current mobile printer that is bount to this handheld
         public static Core.ViewModel.DataService.Printer CurrentMobilePrinter { get; set; }
 
-        public static Core.ViewModel.DataService.Printer LastMobilePrinter { get; set; }
+        public static Core.ViewModel.DataService.Printer LastMobilePrinter
+        {
+            get { return _LastMobilePrinter; }
+            set { _LastMobilePrinter = value; _RestoreMobile = true; }
+        }
 
         public static int? PrintsToSwitchBack { get; set; }
 
@@ -118,18 +131,19 @@ namespace Core.ViewModel
             // first print. With 2, the switch happens after the second print.
             if (PrintsToSwitchBack == 0)
             {
-                // Only the slot matching the printer just used is restored. If that Last printer
-                // was never set, the current printer becomes null and GetPrinter then falls
-                // through to the other kind.
-                if (printer.IsMobile)
+                // Each slot switched to a temporary printer is restored, whichever printer was
+                // just used; a slot that was not switched keeps its printer.
+                if (_RestoreMobile)
                 {
-                    CurrentMobilePrinter = LastMobilePrinter;
-                    LastMobilePrinter = null;
+                    CurrentMobilePrinter = _LastMobilePrinter;
+                    _LastMobilePrinter = null;
+                    _RestoreMobile = false;
                 }
-                else
+                if (_RestoreLocal)
                 {
-                    CurrentLocalPrinter = LastLocalPrinter;
-                    LastLocalPrinter = null;
+                    CurrentLocalPrinter = _LastLocalPrinter;
+                    _LastLocalPrinter = null;
+                    _RestoreLocal = false;
                 }
 
                 PrintsToSwitchBack = null;
