@@ -25,7 +25,7 @@ namespace Core.ViewModel
       set
       {
         _CurrentTransportUnit = value;
-        if (value != null && !String.IsNullOrEmpty(value.TransportUnitType.Name))
+        if (value != null && value.TransportUnitType != null && !String.IsNullOrEmpty(value.TransportUnitType.Name))
           CurrentTransportUnitType = DataCacheManager.Current.TransportUnitTypeList != null
             ? DataCacheManager.Current.TransportUnitTypeList.FirstOrDefault(x => x.Name == value.TransportUnitType.Name)
             : null;
