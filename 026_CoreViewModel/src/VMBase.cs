@@ -403,10 +403,10 @@ namespace Core.ViewModel
             if (string.IsNullOrEmpty(text))
                 return false;
 
-            // Inside a character class the '|' is literal, so a pipe in the barcode also counts as
-            // invalid. Tab (\x09) is rejected too, while LF, CR, \x10 and \x1D are allowed.
-            string pattern = "[\\0|\\x01|\\x02|\\x03|\\x04|\\x05|\\x06|\\x07|\\x08|\\x09|\\x0B|\\x0C|\\x0E|\\x0F" +
-            "|\\x11|\\x12|\\x13|\\x14|\\x15|\\x16|\\x17|\\x18|\\x19|\\x1A|\\x1B|\\x1C|\\x1E|\\x1F|\\x7F]";
+            // The character class lists only control characters. Tab (\x09) is rejected too,
+            // while LF, CR, \x10 and \x1D are allowed.
+            string pattern = "[\\0\\x01\\x02\\x03\\x04\\x05\\x06\\x07\\x08\\x09\\x0B\\x0C\\x0E\\x0F" +
+            "\\x11\\x12\\x13\\x14\\x15\\x16\\x17\\x18\\x19\\x1A\\x1B\\x1C\\x1E\\x1F\\x7F]";
             if (Regex.IsMatch(text, pattern))
                 return true;
             else
