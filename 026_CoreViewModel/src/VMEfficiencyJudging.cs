@@ -44,7 +44,7 @@ namespace Core.ViewModel
         {
             // The lookup goes by article name, so positions sharing a name resolve to the first
             // one. With no match, a fresh empty position is returned rather than null.
-            get { return _ShipmentCurrent.ShipmentOrderPosList.Where(s => s.OrderPosArticleName == _SelectedItem.OrderPos.ArticleName).FirstOrDefault() ?? new ShipmentOrderPos(); }
+            get { return _ShipmentCurrent.ShipmentOrderPosList.Where(s => _SelectedItem.OrderPos != null && s.OrderPosArticleName == _SelectedItem.OrderPos.ArticleName).FirstOrDefault() ?? new ShipmentOrderPos(); }
             set
             {
                 _SelectedItem = value;
@@ -165,8 +165,8 @@ namespace Core.ViewModel
 
                 // Update delivered
                 var sopLast = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
-                // The division is integer, so (1 - packed/10) is 1 for grades 0 to 9 and 0 for
-                // grade 10. Delivered therefore equals ordered unless the grade is exactly 10.
+                // The quantities are decimal, so the division is exact: delivered is the ordered
+                // quantity reduced in proportion to the grade, and grade 10 gives zero.
                 if (sopLast != null)
                     sopLast.OrderPos.QuantityDelivered = sopLast.OrderPos.QuantityOrdered * (1 - sopLast.OrderPos.QuantityPacked/10);
 
