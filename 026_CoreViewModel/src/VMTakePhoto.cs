@@ -363,6 +363,10 @@ namespace Core.ViewModel
                 // case-insensitively as Windows paths are.
                 if (!string.Equals(TempPhotoFilePath, TargetPhotoFilePath, StringComparison.InvariantCultureIgnoreCase))
                 {
+                    if (File.Exists(TargetPhotoFilePath))
+                    {
+                        File.Delete(TargetPhotoFilePath);
+                    }
                     File.Move(TempPhotoFilePath, TargetPhotoFilePath);
                 }
             }
@@ -426,9 +430,11 @@ namespace Core.ViewModel
                     InterpolationHint.InterpolationHintDefault, out thumb);
 
                 // Rotate
-                var source = ImageUtils.IBitmapImageToBitmap(thumb);
-                var dest = ImageUtils.Rotate(source, angle);
-                dest.Save(strBakFile, ImageFormat.Jpeg);
+                using (var source = ImageUtils.IBitmapImageToBitmap(thumb))
+                using (var dest = ImageUtils.Rotate(source, angle))
+                {
+                    dest.Save(strBakFile, ImageFormat.Jpeg);
+                }
             }
             catch (Exception ex)
             {
