@@ -25,7 +25,7 @@ namespace Core.ViewModel.Information
         {
             // A package counts as locked only when it is loaded (ID > 0) and its current status is
             // exactly "LOK".
-            get { return Collo != null && Collo.ID > 0 && Collo.ColloStatusCurrent.StatusID == "LOK"; }
+            get { return Collo != null && Collo.ID > 0 && Collo.ColloStatusCurrent != null && Collo.ColloStatusCurrent.StatusID == "LOK"; }
         }
         public Collo Collo
         {
