@@ -40,6 +40,8 @@ namespace Core.ViewModel.Information
                                      Location = new Location(),
                                      ColloArticleList = new List<ColloArticle>()
                                  };
+                _Index = 0;
+                RaisePropertyChanged("Index");
                 // The derived properties are raised too, because they read the article list of
                 // whichever package is current.
                 RaisePropertyChanged("Collo");
@@ -378,7 +380,7 @@ namespace Core.ViewModel.Information
 
         /// <summary>
         /// One label per item line regardless of quantity; the line count is used for printer
-        /// selection and passed to PrintLabels.
+        /// selection.
         /// </summary>
         public void PrintColloArticleLabelOneTime()
         {
@@ -403,7 +405,7 @@ namespace Core.ViewModel.Information
                                                                        colloArticle.VariantCode4));
                 }
 
-                PrinterManager.PrintLabels(list, sum, true);
+                PrinterManager.PrintLabels(list, 1, true);
             }
             catch (PrinterNotConfiguredException ex)
             {
