@@ -156,6 +156,9 @@ namespace Core.ViewModel.Information
           Location = DataServiceClient.LocationRetrieve(Session.Current.ID, null, LocationSearchString, true, true);
           if (Location == null)
           {
+            ColloList = new List<Collo>();
+            ColloCurrent = new Collo();
+            RaisePropertyChanged("ColloCountFormatted");
             StatusText = SystemMessage.Message_RecordNotFound;
             SoundManager.PlayError();
           }
