@@ -22,6 +22,7 @@ namespace Core.ViewModel.Information
       {
         _Picklist = value;
         RaisePropertyChanged("Picklist");
+        RaisePropertyChanged("Count");
       }
     }
     public string Count
