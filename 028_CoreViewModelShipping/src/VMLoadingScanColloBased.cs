@@ -180,9 +180,12 @@ namespace Core.ViewModel.Shipping
                 {
                     StatusText = SystemMessage.Message_Saving;
 
-                    // The result of LoadingScan is not checked, so the saved message and reset
-                    // follow even when loading fails.
-                    LoadingScan();
+                    // A failed load keeps the scans and shows a failure message instead.
+                    if (!LoadingScan())
+                    {
+                        StatusText = SystemMessage.Message_SaveFailed;
+                        return;
+                    }
 
                     // Success status.
                     StatusText = SystemMessage.Message_Saved;
