@@ -15,6 +15,7 @@ namespace Core.ViewModel.Shipping
         public event EventHandler ScanFinished;
         public event EventHandler ColloWorkDone;
         private bool ProcessingLookup;
+        private bool _SaveFailed;
         private bool _IsEdit;
         private BindingList<ColloPackageType> _ColloPackageTypeList = new BindingList<ColloPackageType>();
         private Collo _ColloData;
@@ -343,7 +344,7 @@ namespace Core.ViewModel.Shipping
 
             // Same number as the loaded collo means the user is confirming the current record, so
             // only save. A different number first saves the loaded collo, if any, and then loads
-            // the new one.
+            // the new one unless that save failed.
             if (this.Collo.DisplayNumber == this.ColloNumber)
             {
                 this.ScanStationSave();
@@ -353,8 +354,12 @@ namespace Core.ViewModel.Shipping
                 if (!string.IsNullOrEmpty(this.Collo.DisplayNumber))
                 {
                     this.ScanStationSave();
+                    result = !this._SaveFailed;
                 }
-                result = this.LookupCollo();
+                if (result)
+                {
+                    result = this.LookupCollo();
+                }
             }
             if (this.ColloWorkDone != null)
             {
@@ -471,8 +476,12 @@ namespace Core.ViewModel.Shipping
                             // Each server entry is matched by PackageTypeID against the cached
                             // list; a package type that is not in the cache, or that has ID "0",
                             // finds no match, and the FirstOrDefault result is null.
-                            this.ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).Quantity = cpt.Quantity;
-                            this.ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).ID = cpt.ID;
+                            var match = this.ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID);
+                            if (match != null)
+                            {
+                                match.Quantity = cpt.Quantity;
+                                match.ID = cpt.ID;
+                            }
                         }
                     }
                     base.RaisePropertyChanged("HasColloPackageTypes");
@@ -520,6 +529,7 @@ namespace Core.ViewModel.Shipping
                 Reset();
                 base.CheckException(ex);
                 base.StatusText = SystemMessage.Message_DataLoadingFailed;
+                result = false;
             }
             finally
             {
@@ -534,6 +544,7 @@ namespace Core.ViewModel.Shipping
         public void ScanStationSave()
         {
             this.IsProcessing = true;
+            this._SaveFailed = false;
             try
             {
                 // Saving runs only when something changed: _IsEdit is set, the selected package
@@ -625,6 +636,7 @@ namespace Core.ViewModel.Shipping
             }
             catch (Exception ex)
             {
+                this._SaveFailed = true;
                 base.CheckException(ex);
             }
             finally
