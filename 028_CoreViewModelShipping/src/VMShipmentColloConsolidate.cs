@@ -110,11 +110,11 @@ namespace Core.ViewModel.Shipping
                     // add Shipment
                     if (_MasterCollo.ShipmentID != null)
                     {
-                        // Adds to the backing field without going through ShipmentList, so the
-                        // lazy build from ColloList does not run. A loaded master whose shipment
+                        // Adds through ShipmentList, so the lazy build from ColloList runs first
+                        // if needed. A loaded master whose shipment
                         // is already in the list gets a second entry with the same ID. Selection
                         // still goes to the first match by ID.
-                        _ShipmentList.Add(new Shipment()
+                        ShipmentList.Add(new Shipment()
                         {
                             ID = _MasterCollo.ShipmentID.Value,
                             Number = _MasterCollo.ShipmentNumber,
@@ -474,7 +474,7 @@ namespace Core.ViewModel.Shipping
                     _AutoRelation = value;
                     // 輸送指定は許可されていない場合、強制的に自動判別
                     if (!AllowManualDelivererRouting)
-                        _AutoRelation = false;
+                        _AutoRelation = true;
                     RaisePropertyChanged("AutoRelation");
                     RaisePropertyChanged("NotAutoRelation");
                 }
