@@ -310,7 +310,7 @@ namespace Core.ViewModel.Shipping
                 IsProcessing = true;
                 List<string> lstLabels = null;
                 // Only a package with a shipment is saved; otherwise nothing is sent to the
-                // service, yet the status still reads saved and the screen resets.
+                // service, the status reports the record as not found and the screen is kept.
                 if (Collo.ShipmentID.HasValue) {
                     Shipment shipment = new Shipment() {
                         ID = Collo.ShipmentID.Value
@@ -337,6 +337,9 @@ namespace Core.ViewModel.Shipping
                     } else {
                         DataServiceClient.ShipmentSaveDeliveryFastEntry(Session.Current.ID, shipment, ColloDamaged, substatus, null);
                     }
+                } else {
+                    StatusText = SystemMessage.Message_RecordNotFound;
+                    return;
                 }
                 StatusText = SystemMessage.Message_Saved;
                 if (lstLabels != null && PrintOnScan) {
