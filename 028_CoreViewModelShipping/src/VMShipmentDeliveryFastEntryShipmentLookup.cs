@@ -367,7 +367,7 @@ namespace Core.ViewModel.Shipping
 
         public void ChangeNumberOfPt(int anz)
         {
-            if (SelectedPackageType != null)
+            if (ColloPackageTypeList.Any(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID))
             {
                 // Adds anz, which may be negative, to the selected type's count and never lets it
                 // drop below zero; for example 2 plus -3 gives 0.
