@@ -3,6 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 
 using Core.Base;
 using Core.ViewModel.DataService;
@@ -232,9 +233,10 @@ namespace Core.ViewModel.Shipping
         {
             get
             {
-                // Throws when no transport was ever set, since _TransportCurrent is read without a
-                // null check; when one was set, returns the matching item from the current list,
-                // or null if the list no longer holds it.
+                // Returns null when no transport is set; when one was set, returns the matching item
+                // from the current list, or null if the list no longer holds it.
+                if (_TransportCurrent == null)
+                    return null;
                 return TransportList.FirstOrDefault(c => c.ID == _TransportCurrent.ID);
             }
             set
@@ -324,7 +326,8 @@ namespace Core.ViewModel.Shipping
                 if (_ColloDamaged != value)
                 {
                     _ColloDamaged = value;
-                    Collo.IsDamaged = value;
+                    if (Collo != null)
+                        Collo.IsDamaged = value;
                     // set if a damaged subsatus selected
                     if (value && DMGSubStatusSelected != null)
                         Collo.DamagedSubStatusID = DMGSubStatusSelected.ID;
@@ -1020,9 +1023,9 @@ namespace Core.ViewModel.Shipping
                     // check object required for correct carrier
                     if (!string.IsNullOrEmpty(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation)))
                     {
-                        // A plain substring test on the configured ID list, so carrier 1 also
-                        // matches a list that contains 12.
-                        if (Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation).Contains(Collo.DeliveryCarrierID.ToString()) && 
+                        // The carrier ID must appear as a whole number in the configured ID list.
+                        if (Collo.DeliveryCarrierID != null &&
+                            Regex.IsMatch(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation), @"(?<!\d)" + Regex.Escape(Collo.DeliveryCarrierID.ToString()) + @"(?!\d)") && 
                             string.IsNullOrEmpty(Collo.WarehouseLocationName))
                         {
                             SoundManager.PlayError();
@@ -1167,8 +1170,13 @@ namespace Core.ViewModel.Shipping
 
             try
             {
+                // remember the previous collo data
+                RememberColloData();
+
                 // reset collo
                 Collo = null;
+                _ColloDamaged = false;
+                RaisePropertyChanged("ColloDamaged");
                 MeasurementsFilledByPackageType = false;
 
                 StatusText = Common.Field_Scan;
@@ -1295,15 +1303,11 @@ namespace Core.ViewModel.Shipping
         }
 
         /// <summary>
-        /// Process Loading Scan
+        /// Keeps the measures and package type of a loaded collo for the copy-previous function.
         /// </summary>
-        /// <param name="number"></param>
-        public ColloScan UnloadingScan(string number, ColloScanMode mode)
+        private void RememberColloData()
         {
-            List<string> labels = null;
-            int? printerID;
-            // remember the current collo data
-            if (Collo != null)
+            if (Collo != null && Collo.ID > 0)
             {
                 if(_ColloData == null)
                     _ColloData = new Collo();
@@ -1313,6 +1317,18 @@ namespace Core.ViewModel.Shipping
                 _ColloData.Weight = Collo.Weight;
                 _ColloData.PackageTypeID = Collo.PackageTypeID;
             }
+        }
+
+        /// <summary>
+        /// Process Loading Scan
+        /// </summary>
+        /// <param name="number"></param>
+        public ColloScan UnloadingScan(string number, ColloScanMode mode)
+        {
+            List<string> labels = null;
+            int? printerID;
+            // remember the current collo data
+            RememberColloData();
 
             try
             {
