@@ -364,6 +364,8 @@ namespace Core.ViewModel.Warehousing.Base
                         var packageType = ColloArticle.Article.ArticlePackageTypeList.FirstOrDefault(apt => apt.Barcode.EqualsIgnoreCase(scanValue)) ?? ArticlePackageTypeSelected;
                         if (packageType == null)
                             ArticlePackageTypeSelected = ColloArticle.Article.SystemArticlePackageTypeID == null ? ColloArticle.Article.ArticlePackageTypeList.FirstOrDefault() : ColloArticle.Article.ArticlePackageTypeList.FirstOrDefault(x => x.ID == ColloArticle.Article.SystemArticlePackageTypeID);
+                        else if (packageType != ArticlePackageTypeSelected)
+                            ArticlePackageTypeSelected = packageType;
                         RaisePropertyChanged(() => ShowArticlePackageType);
                     }
                     // These values are what the next scan compares against to detect a repeat of
@@ -404,7 +406,7 @@ namespace Core.ViewModel.Warehousing.Base
 
         /// <summary>
         /// Returns false at the first required detail that is still empty. Dates count as empty
-        /// when they equal DateTime.MinValue.
+        /// when they are null or equal DateTime.MinValue.
         /// </summary>
         public bool CheckRequirements()
         {
@@ -412,9 +414,9 @@ namespace Core.ViewModel.Warehousing.Base
                 return false;
             if (ColloArticle.Article.SerialNumberRequired && string.IsNullOrEmpty(ColloArticle.SerialNumber))
                 return false;
-            if (ColloArticle.Article.BestBeforeDateRequired && ColloArticle.BestBeforeDate == DateTime.MinValue)
+            if (ColloArticle.Article.BestBeforeDateRequired && (ColloArticle.BestBeforeDate == null || ColloArticle.BestBeforeDate == DateTime.MinValue))
                 return false;
-            if (ColloArticle.Article.ExpirationDateRequired && ColloArticle.ExpirationDate == DateTime.MinValue)
+            if (ColloArticle.Article.ExpirationDateRequired && (ColloArticle.ExpirationDate == null || ColloArticle.ExpirationDate == DateTime.MinValue))
                 return false;
             if (ColloArticle.Article.VariantCode1Required && string.IsNullOrEmpty(ColloArticle.VariantCode1))
                 return false;
