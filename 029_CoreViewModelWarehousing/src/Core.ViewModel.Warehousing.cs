@@ -382,11 +382,16 @@ namespace Core.ViewModel.Warehousing
                 filterParameters.Add(new FilterParameter() { Name = "ClientID", Value = Session.Current.Client.ID });
                 filterParameters.Add(new FilterParameter() { Name = "DisplayNumber", Value = ColloCurrent.DisplayNumber });
                 // Both filter parameters must be set before the query runs. FirstOrDefault returns
-                // null when no top-level collo matches, and the next line then throws into the
-                // catch below.
-                ColloCurrent = DataServiceClient.ColloQuery(Session.Current.ID
+                // null when no top-level collo matches, and the current collo is then kept.
+                Collo refreshedCollo = DataServiceClient.ColloQuery(Session.Current.ID
                     , "ArticleList.Article, PackageType, StatusCurrent, Children", "it.Client.ID == @ClientID and it.Displaynumber == @Displaynumber and it.STODateTime is null and it.ParentID is null", filterParameters, 0, 0, "it.ID", out itemCount)
                     .FirstOrDefault();
+                if (refreshedCollo == null)
+                {
+                    StatusText = String.Format(SystemMessage.Error_SpecificColloNotFound, ColloCurrent.DisplayNumber);
+                    return;
+                }
+                ColloCurrent = refreshedCollo;
 
                 if (ColloCurrent.ColloArticleList != null)
                 {
