@@ -306,7 +306,9 @@ namespace Core.ViewModel.Warehousing
             // null argument.
             decimal? invRecordsQtySum = 0;
             // The file-name suffix is only a quick prefilter; the deserialized fields are compared
-            // below. With an empty article number the suffix is ".rw", which matches every file.
+            // below. Transport files (four dash-separated name parts, see GetLocalInventoryRecords)
+            // are skipped, as they hold no InventoryRecord. With an empty article number the
+            // suffix is ".rw", which matches every record file.
             // Such a request still removes nothing, because files with an empty article number are
             // skipped and the article comparison fails for all others.
             var allowedFileName = (string.IsNullOrEmpty(inventoryRecordToRemove.ArticleNumber) ? "" : "-" + inventoryRecordToRemove.ArticleNumber) + ".rw";
@@ -315,7 +317,7 @@ namespace Core.ViewModel.Warehousing
 
             foreach (var file in directory.GetFiles())
             {
-                if (file.Name.EndsWith(allowedFileName))
+                if (file.Name.EndsWith(allowedFileName) && file.Name.Split('-').Length > 4)
                 {
                     using (XmlReader reader = new XmlTextReader(file.FullName) { DtdProcessing = DtdProcessing.Prohibit })
                     {
