@@ -146,7 +146,10 @@ namespace Core.ViewModel.Warehousing
                     {
                         Collo = lCollo;
                         StatusText = SystemMessage.Message_ColloLookupFinished;
-                        // The lookup succeeded but the error sound is played.
+                    }
+                    else
+                    {
+                        // The lookup found no parcel, so the error sound is played.
                         SoundManager.PlayError();
                     }
                 }
