@@ -20,10 +20,10 @@ namespace Core.ViewModel.Warehousing
 		public DecimalValidator GetValidator()
 		{
 			// Upper bound is what may still go into this row: order's open quantity minus
-			// everything already listed for this article, plus the current row's own quantity,
+			// everything already listed for this article in this order, plus the current row's own quantity,
 			// because that row is counted in the sum. Example: open 10, listed 7 of which the
 			// current row holds 3, gives 10 - 7 + 3 = 6.
-			return new DecimalValidator(true, 1M, OrderArticleInfo.QuantityOpen - ColloArticleList.Where(x => x.Article.Number.EqualsIgnoreCase(ColloArticleCurrent.ArticleNumber)).Sum(y => y.Quantity) + ColloArticleCurrent.Quantity);
+			return new DecimalValidator(true, 1M, OrderArticleInfo.QuantityOpen - ColloArticleList.Where(x => x.Article.Number.EqualsIgnoreCase(ColloArticleCurrent.ArticleNumber) && x.GoodsIssuePackingOrder.ID == OrderArticleInfo.OrderID).Sum(y => y.Quantity) + ColloArticleCurrent.Quantity);
 		}
 
 		List<string> _LastLabelData;
@@ -357,7 +357,7 @@ namespace Core.ViewModel.Warehousing
 			Reset();
 
 			// in folgender Bedingung wird geprft: wurde die Artikelmenge aus der ArtikelInfo bereits eingeholt, wenn nicht, wird die Artikelinfo fr den gleichen Artikel abgefragt, wenn alle Daten eingeholt wurde, wird die Artikelinfo fr den nchsten Artikel abgefragt
-			if (ColloArticleList.Where(x => x.Article.Number == _OrderArticleInfo.ArticleNumber).Sum(y => y.Quantity) < OrderArticleInfo.QuantityOpen)
+			if (ColloArticleList.Where(x => x.Article.Number == _OrderArticleInfo.ArticleNumber && x.GoodsIssuePackingOrder.ID == _OrderArticleInfo.OrderID).Sum(y => y.Quantity) < OrderArticleInfo.QuantityOpen)
 				this.LookupNextOrderArticleInfo(_OrderArticleInfo.ArticleNumber);
 			else
             {
@@ -495,6 +495,15 @@ namespace Core.ViewModel.Warehousing
                 if (string.IsNullOrEmpty(ColloArticle.Charge))
                     return false;
             }
+
+            if ((ColloArticle.Article.VariantCode1RequiredOnPacking || ColloArticle.Article.VariantCode1Required) && string.IsNullOrEmpty(ColloArticle.VariantCode1))
+                return false;
+            if ((ColloArticle.Article.VariantCode2RequiredOnPacking || ColloArticle.Article.VariantCode2Required) && string.IsNullOrEmpty(ColloArticle.VariantCode2))
+                return false;
+            if ((ColloArticle.Article.VariantCode3RequiredOnPacking || ColloArticle.Article.VariantCode3Required) && string.IsNullOrEmpty(ColloArticle.VariantCode3))
+                return false;
+            if ((ColloArticle.Article.VariantCode4RequiredOnPacking || ColloArticle.Article.VariantCode4Required) && string.IsNullOrEmpty(ColloArticle.VariantCode4))
+                return false;
 
             // Quantity must be positive and set.
             if (Quantity <= 0 || Quantity == null)
