@@ -42,11 +42,12 @@ namespace Core.ViewModel.Warehousing
         {
             get
             {
-                // Matches by article ID, so when several entries share one article the first match
-                // is the one selected and removed.
+                // Matches the selected entry itself; failing that, by article ID, where the first
+                // match is taken.
                 if (_SelectedItem != null && _SelectedItem.Article != null)
                 {
-                    return ColloArticleBindingList.FirstOrDefault(ir => ir.Article.ID == _SelectedItem.Article.ID);
+                    return ColloArticleBindingList.FirstOrDefault(ir => ReferenceEquals(ir, _SelectedItem))
+                        ?? ColloArticleBindingList.FirstOrDefault(ir => ir.Article.ID == _SelectedItem.Article.ID);
                 }
                 else
                 {
