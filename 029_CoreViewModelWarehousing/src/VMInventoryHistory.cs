@@ -45,7 +45,7 @@ namespace Core.ViewModel.Warehousing
             {
                 // Looks the selection up again by ID in the current list, so after a reload a
                 // record that has gone returns null instead of a stale object.
-                return _InventoryRecordList.FirstOrDefault(ir => ir.ID == _SelectedItem.ID);
+                return _SelectedItem == null ? null : InventoryRecordList.FirstOrDefault(ir => ir.ID == _SelectedItem.ID);
             }
             set
             {
