@@ -34,6 +34,7 @@ namespace Core.ViewModel.Warehousing {
 					// Article and its units never meet null.
 					this._Article = value ?? new Article() { SystemUnit = new Unit(), ConsumerUnit = new Unit() };
 					RaisePropertyChanged("Article");
+					RaisePropertyChanged("ArticleInfo");
 				}
 			}
 		}
@@ -311,8 +312,16 @@ namespace Core.ViewModel.Warehousing {
 			var tweak = false;
 
 			if (barcodeData != null) {
+				if (barcodeData.ArticleNumber != null) {
+					// Setting the search string clears the previous article's fields before the
+					// values from this scan are taken below.
+					this.ArticleSearchString = barcodeData.ArticleNumber;
+					tweak = true;
+					this.LookupArticle();
+				}
+
 				// Extra values are taken only when the current article requires them. Since the
-				// article number is handled last, they apply to the article loaded before this
+				// article number is handled first, they apply to the article loaded by this
 				// scan.
 				if (barcodeData.VariantCode1 != null && Article.VariantCode1Required) {
 					this.ArticleVariantCode1 = barcodeData.VariantCode1;
@@ -342,14 +351,6 @@ namespace Core.ViewModel.Warehousing {
 				if (barcodeData.BestBeforeDate != null && Article.BestBeforeDateRequired) {
 					this.ArticleBestBeforeDate = barcodeData.BestBeforeDate;
 					tweak = true;
-				}
-
-				if (barcodeData.ArticleNumber != null) {
-					// Setting the search string clears the fields taken above from this same scan
-					// when the number differs.
-					this.ArticleSearchString = barcodeData.ArticleNumber;
-					tweak = true;
-					this.LookupArticle();
 				}
 			}
 
