@@ -824,6 +824,10 @@ namespace Core.ViewModel.Warehousing
                 {
                     if (!isZeroPosition) PrintInventoryLabel(false);
 
+                    // The record is written to file before the counters and Last* values change,
+                    // so a write error leaves the in-memory state as it was.
+                    OfflineManager.WriteInventoryRecordToFile(CurrentInventoryRecord);
+
                     if (CurrentOriginalStock != null)
                     {
                         // QuantityProcessed is added up over repeated counts of the same stock row
@@ -832,9 +836,6 @@ namespace Core.ViewModel.Warehousing
                         else { CurrentOriginalStock.QuantityProcessed = CurrentInventoryRecord.Quantity; }
                     }
 
-                    // The record is written to file before the counters and Last* values change,
-                    // so a write error leaves the in-memory state as it was.
-                    OfflineManager.WriteInventoryRecordToFile(CurrentInventoryRecord);
                     CurrentWarehouseTransport.InventoryRecordCount++;
                     LogManagerBase.WriteToLog("ArticleInventoryCompleted: Inventoried Article " + CurrentInventoryRecord.ArticleNumber + " with QTY=" + CurrentInventoryRecord.Quantity + " and properties: " + ColloArticle.Info);
 
@@ -871,10 +872,12 @@ namespace Core.ViewModel.Warehousing
             else
             {
                 // A transport with no saved count is closed by storing a zero position after
-                // confirmation.
+                // confirmation; the open input is dropped first, so an entered article number does
+                // not turn the zero position into an invalid count.
                 if (ShowMessageBox(SystemMessage.Message_FinishWarehouseTransportTitle, SystemMessage.Message_NoInventoryRecordsFound, MessageBoxButtons.YesNo) == DialogResult.No) { return false; }
+                Reset();
                 CurrentInventoryRecord.Quantity = 0;
-                ArticleInventoryCompleted();
+                if (!ArticleInventoryCompleted()) { return false; }
             }
 
             OfflineManager.WriteWarehouseTransportToFile(CurrentWarehouseTransport);
