@@ -443,7 +443,7 @@ namespace Core.ViewModel.Warehousing
                     NextWarehouseTransport = DataServiceClient.WarehouseAddToStock(Session.Current.ID, ColloArticle.Article.ID, null,
                         ColloArticle.SerialNumber, ColloArticle.Charge, ColloArticle.BestBeforeDate,
                         ColloArticle.ExpirationDate, _QuantityPicked,
-                        ColloArticle.VariantCode1, ColloArticle.VariantCode2, ColloArticle.VariantCode3, ColloArticle.VariantCode4, NextWarehouseTransport.ColloSrc.ID, null, null,
+                        ColloArticle.VariantCode1, ColloArticle.VariantCode2, ColloArticle.VariantCode3, ColloArticle.VariantCode4, NextWarehouseTransport.ColloSrc?.ID, null, null,
                         colloNr, null, locationNr, _NextWarehouseTransport.ID, SystemConfig.CurrentTransportUnitID, _DirectionSelected, RootWarehouseTransportID, printer, out List<string> stockLabels);
 
                     if (stockLabels != null && stockLabels.Count > 0)
@@ -678,6 +678,9 @@ namespace Core.ViewModel.Warehousing
             {
                 return;
             }
+
+            if (NextWarehouseTransport == null)
+                return;
 
             Decimal quantity;
 
