@@ -412,8 +412,8 @@ namespace Core.ViewModel.Information
                 IsProcessing = true;
 
                 List<string> DataList = new List<string>();
-                // Here the count is of article lines, not units. With 3 lines, one label is
-                // fetched per line and the whole set is printed 3 times.
+                // Here the count is of article lines, not units, and only chooses the printer.
+                // With 3 lines, one label is fetched per line and the set is printed once.
                 var totalQty = Collo.ColloArticleList.Count();
                 
 
@@ -425,7 +425,7 @@ namespace Core.ViewModel.Information
                     DataList.AddRange(DataServiceClient.ArticleGetWarehouseLabelData(Session.Current.ID, PrinterManager.GetPrinter(totalQty).ID, ArticleIDList, colloArticle.Charge, colloArticle.SerialNumber, colloArticle.ExpirationDate, colloArticle.VariantCode1, colloArticle.VariantCode2, colloArticle.VariantCode3, colloArticle.VariantCode4));
                 }
 
-                PrinterManager.PrintLabels(DataList, totalQty, true);
+                PrinterManager.PrintLabels(DataList, 1, true);
             }
             catch (PrinterNotConfiguredException ex)
             {
