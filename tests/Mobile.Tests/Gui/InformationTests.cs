@@ -138,6 +138,45 @@ namespace Mobile.Tests.Gui
         }
 
         [Fact]
+        public void InventoryPrintsEachItemLineOfTheColloOnce()
+        {
+            Login("demo", "demo");
+            DataCacheManager.Prepare();
+            using (var printer = new LabelPrinter.LabelPrinter(0))
+            {
+                PrinterManager.CurrentLocalPrinter = DataCacheManager.Current.PrinterList.Single(p => !p.IsMobile);
+                PrinterManager.CurrentLocalPrinter.Port = printer.Port;
+
+                // As the inventory screen's item-label print does for a collo of two item lines.
+                var vm = new VMColloInfo { ColloSearchString = "340123450000000108" };
+                vm.LookupCollo();
+                vm.PrintColloArticleLabelOneTime();
+
+                Assert.True(printer.WaitForJobs(1, 5000), vm.StatusText);
+                Assert.Equal(2, printer.Jobs[0].Split(new[] { "^XA" }, StringSplitOptions.None).Length - 1);
+                PrinterManager.CurrentLocalPrinter = null;
+            }
+        }
+
+        [Fact]
+        public void ColloPackingShowsTheFirstItemOfTheNextCollo()
+        {
+            Login("demo", "demo");
+            OnScreenThread(() =>
+            {
+                using (var form = new FormColloInfoPackingNew("340123450000000108"))
+                {
+                    form.Show();
+                    form.ViewModel.Index++; // the screen's next button: the second item line
+                    form.ViewModel.ColloSearchString = "340123450000000017";
+                    form.ViewModel.LookupCollo();
+                    Assert.Equal("1 / 1", form.Controls.Find("lblCount", true).Single().Text);
+                    Assert.Contains("4001234567890", form.Controls.Find("lblArticleInfo", true).Single().Text);
+                }
+            });
+        }
+
+        [Fact]
         public void OrderInfoFindsTheOrderOfTheClientByNumber()
         {
             Login("demo", "demo");
