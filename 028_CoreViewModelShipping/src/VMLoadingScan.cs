@@ -1090,11 +1090,14 @@ namespace Core.ViewModel.Shipping
                         {
                             foreach (ColloPackageType cpt in Collo.PackageTypeList)
                             {
-                                // Assumes every package type on the collo exists in the cached
-                                // list without ID "0"; an unknown ID makes FirstOrDefault return
-                                // null and the assignment throws, which ends in Reset.
-                                ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).Quantity = cpt.Quantity;
-                                ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).ID = cpt.ID;
+                                // A package type that is not in the cached list, or has ID "0",
+                                // finds no row and is skipped.
+                                var match = ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID);
+                                if (match != null)
+                                {
+                                    match.Quantity = cpt.Quantity;
+                                    match.ID = cpt.ID;
+                                }
                             }
                         }
 
