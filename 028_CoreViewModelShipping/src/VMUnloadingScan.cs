@@ -1227,12 +1227,14 @@ namespace Core.ViewModel.Shipping
                     {
                         foreach (ColloPackageType cpt in Collo.PackageTypeList)
                         {
-                            // Assumes every package type on the collo has a grid row; a type
-                            // missing from the cache list makes FirstOrDefault return null and
-                            // throws.
-                            ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).Quantity =
-                                cpt.Quantity;
-                            ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).ID = cpt.ID;
+                            // A package type on the collo without a grid row (missing from the
+                            // cache list, or ID "0") is skipped.
+                            var match = ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID);
+                            if (match != null)
+                            {
+                                match.Quantity = cpt.Quantity;
+                                match.ID = cpt.ID;
+                            }
                         }
                     }
                     RaisePropertyChanged("HasColloPackageTypes");
