@@ -475,10 +475,13 @@ namespace Core.ViewModel.Base
                         {
                             foreach (ColloPackageType cpt in Collo.PackageTypeList)
                             {
-                                // Assumes every returned package type exists in the local list; an
-                                // unknown ID makes FirstOrDefault return null here.
-                                ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).Quantity = cpt.Quantity;
-                                ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID).ID = cpt.ID;
+                                // A returned package type missing from the local list is skipped.
+                                var match = ColloPackageTypeList.FirstOrDefault(pt => pt.PackageTypeID == cpt.PackageTypeID);
+                                if (match != null)
+                                {
+                                    match.Quantity = cpt.Quantity;
+                                    match.ID = cpt.ID;
+                                }
                             }
                         }
 						// Applying the loaded data is not a user edit, so the dirty flag is
