@@ -49,6 +49,31 @@ namespace Mobile.Tests.Shipping
         }
 
         /// <summary>
+        /// The carrier is changed to Fast Freight, which allows no manual routing, and automatic
+        /// relation is ticked and unticked: the relation stays automatic, so the master is booked
+        /// without the relation taken over from the colli.
+        /// </summary>
+        [Fact]
+        public void CarrierWithoutManualRoutingKeepsTheRelationAutomatic()
+        {
+            var vm = Watch(new VMShipmentColloConsolidate());
+            vm.ColloNumber = "500000000000000011";
+            vm.ColloScan(1);
+            Assert.Equal(5001, vm.ShipmentSelected.ID);
+            Assert.Equal("Tour North 1", vm.DeliveryRelationSelected.Name);
+            vm.DeliveryCarrierSelected = vm.DeliveryCarrierList.Single(c => c.Name == "Fast Freight");
+            vm.AutoRelation = true;
+            vm.AutoRelation = false;
+            vm.ColloNumber = "M-5001";
+            vm.ColloScan(2);
+            vm.Save();
+
+            var master = Data.FindCollo("M-5001");
+            Assert.Equal(master.ID, Data.FindCollo(11).ParentID);
+            Assert.Null(master.DeliveryRelation);
+        }
+
+        /// <summary>
         /// The carrier screen, activated by the window system and closed where none deactivates
         /// it (after a message box), no longer shows the consolidation's faults (the next save's).
         /// </summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Base;
@@ -140,6 +141,44 @@ namespace Mobile.Tests.Shipping
 
             vm.TransportNumber = "CAR-NONE";
             Assert.False(vm.LoadingScan());
+        }
+
+        /// <summary>
+        /// The collo-based loading onto a transport the server does not know: the screen says the
+        /// save failed and keeps both scans (not "saved" with the scans cleared).
+        /// </summary>
+        [Fact]
+        public void ColloBasedLoadingOntoAnUnknownTransportKeepsTheScans()
+        {
+            var vm = Watch(new VMLoadingScanColloBased());
+            vm.ColloNumber = "100000000000000021";
+            vm.LookupCollo();
+            vm.TransportNumber = "CAR-NONE";
+            vm.SaveCollo();
+            Assert.Equal(SystemMessage.Message_SaveFailed, vm.StatusText);
+            Assert.Equal(3, vm.Collo.ID);
+            Assert.Equal("CAR-NONE", vm.TransportNumber);
+        }
+
+        /// <summary>
+        /// A collo whose package types include one the device does not list (ID "0") is loaded,
+        /// with the count of the listed one.
+        /// </summary>
+        [Fact]
+        public void ColloWithAnUnlistedPackageTypeIsLoaded()
+        {
+            Data.FindCollo(1).ColloPackageTypeList = new List<ColloPackageType>
+            {
+                new ColloPackageType { PackageTypeID = "0", Quantity = 1 },
+                new ColloPackageType { PackageTypeID = "EUP", Quantity = 2 },
+            };
+            var vm = Watch(new VMLoadingScan());
+            vm.LoadTransportList();
+            vm.TransportCurrent = vm.TransportList.Single(t => t.Number == "L-2001");
+            vm.ColloNumber = "100000000000000011";
+            vm.ColloWork();
+            Assert.Equal(1, vm.Collo.ID);
+            Assert.Equal(2, vm.ColloPackageTypeList.Single(p => p.PackageTypeID == "EUP").Quantity);
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using Core.Resource;
 using Core.ViewModel.DataService;
@@ -34,6 +35,25 @@ namespace Mobile.Tests.Shipping
             Assert.True(HasStatus(collo, "SCN"));
             Assert.Equal(2, Data.FindShipment(7001).DispatchTypeID);
             Assert.Empty(Faults);
+        }
+
+        /// <summary>
+        /// The scan station loads a collo whose package types include one it does not list (ID
+        /// "0"), with the count of the listed one.
+        /// </summary>
+        [Fact]
+        public void ScanStationLoadsAColloWithAnUnlistedPackageType()
+        {
+            Data.FindCollo(17).ColloPackageTypeList = new List<ColloPackageType>
+            {
+                new ColloPackageType { PackageTypeID = "0", Quantity = 1 },
+                new ColloPackageType { PackageTypeID = "EUP", Quantity = 2 },
+            };
+            var vm = Watch(new VMScanStation());
+            vm.ColloNumber = "700000000000000011";
+            Assert.True(vm.ColloWork());
+            Assert.Equal(17, vm.Collo.ID);
+            Assert.Equal(2, vm.ColloPackageTypeList.Single(p => p.PackageTypeID == "EUP").Quantity);
         }
 
         /// <summary>
