@@ -740,7 +740,7 @@ namespace Core.ViewModel.Shipping
             {
                 if(Collo.DeliveryCarrierID != null)
                     if(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation) != null)
-                        if(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation).Contains(Collo.DeliveryCarrierID.ToString()))
+                        if(Regex.IsMatch(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation), @"(?<!\d)" + Regex.Escape(Collo.DeliveryCarrierID.ToString()) + @"(?!\d)"))
                             return string.IsNullOrEmpty(Collo.WarehouseLocationName);
             }
             return false;
