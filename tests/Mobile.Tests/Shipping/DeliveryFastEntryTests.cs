@@ -40,6 +40,20 @@ namespace Mobile.Tests.Shipping
         }
 
         /// <summary>
+        /// Saved with the collo number typed but not looked up: no collo with a shipment is on
+        /// screen, so nothing is delivered and it is not reported saved.
+        /// </summary>
+        [Fact]
+        public void NothingDeliveredIsNotReportedSaved()
+        {
+            var vm = Watch(new VMShipmentDeliveryFastEntry { PrintOnScan = false });
+            vm.ColloSearchString = "300000000000000011";
+            vm.ColloScan();
+            Assert.Equal(SystemMessage.Message_RecordNotFound, vm.StatusText);
+            Assert.False(HasStatus(Data.FindCollo(8), "DVD"));
+        }
+
+        /// <summary>
         /// The shipment scanned, then its sign code: the delivery is booked and its labels printed.
         /// Without a sign code nothing is saved.
         /// </summary>
