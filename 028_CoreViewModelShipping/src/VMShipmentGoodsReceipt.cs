@@ -546,11 +546,11 @@ namespace Core.ViewModel.Shipping
         public bool CheckRequirements()
         {
 
-            // DateTime.MinValue marks a date that was not entered.
+            // A null or DateTime.MinValue date was not entered.
             if (ColloArticle.Article.ChargeRequired && String.IsNullOrEmpty(ColloArticle.Charge)) return false;
             if (ColloArticle.Article.SerialNumberRequired && String.IsNullOrEmpty(ColloArticle.SerialNumber)) return false;
-            if (ColloArticle.Article.BestBeforeDateRequired && ColloArticle.BestBeforeDate == DateTime.MinValue) return false;
-            if (ColloArticle.Article.ExpirationDateRequired && ColloArticle.ExpirationDate == DateTime.MinValue) return false;
+            if (ColloArticle.Article.BestBeforeDateRequired && (ColloArticle.BestBeforeDate == null || ColloArticle.BestBeforeDate == DateTime.MinValue)) return false;
+            if (ColloArticle.Article.ExpirationDateRequired && (ColloArticle.ExpirationDate == null || ColloArticle.ExpirationDate == DateTime.MinValue)) return false;
 
             if (ColloArticle.Article.VariantCode1Required && String.IsNullOrEmpty(ColloArticle.VariantCode1)) return false;
             if (ColloArticle.Article.VariantCode2Required && String.IsNullOrEmpty(ColloArticle.VariantCode2)) return false;
