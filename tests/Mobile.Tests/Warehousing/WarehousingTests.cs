@@ -639,5 +639,50 @@ namespace Mobile.Tests.Warehousing
             Assert.Contains("4001234567890", data.ReplicationsReceived.Single(r => r.Type == "InventoryRecord").Data);
             Assert.Equal("Completed", data.WarehouseTransports.Single(t => t.Item.ID == 6001).State);
         }
+
+        [Fact]
+        public void StockCorrectionAddArticleTakesTheScannedPackageTypeAndAsksForARequiredDate()
+        {
+            // The stretch hood also comes in boxes of 12, whose barcode finds the article.
+            var hood = data.Articles.Single(a => a.ID == 503);
+            hood.ArticlePackageTypeList = new[] { new ArticlePackageType { ID = 1, ArticleID = 503, Barcode = "4001234567913", SystemUnitQuantity = 1 }, new ArticlePackageType { ID = 2, ArticleID = 503, Barcode = "14001234567910", SystemUnitQuantity = 12 } }.ToList();
+            hood.ArticleCodeList = new[] { new ArticleCode { ArticleID = 503, Code = "14001234567910" } }.ToList();
+            var vm = new VMStockCorrectionAddArticle { ColloDest = new Collo { ID = 9003, DisplayNumber = "340123450000000031" } };
+            vm.ColloArticle.Article.Number = "14001234567910";
+            vm.LookupArticle(null, true);
+            Assert.Equal(12, vm.Quantity);
+            Assert.Equal(2, vm.ArticlePackageTypeSelected.ID);
+
+            // The glue tubes need a best-before date; without one nothing is booked.
+            vm = new VMStockCorrectionAddArticle { ColloDest = new Collo { ID = 9003, DisplayNumber = "340123450000000031" } };
+            vm.ColloArticle.Article.Number = "A-300";
+            vm.LookupArticle(3, true);
+            vm.AccountingRecordSubTypeSelected = vm.AccountingRecordSubTypeList.First();
+            vm.ArticleStockMovement();
+            Assert.Equal(Warehouse.Error_AllRequirementsHaveToBeFilled, vm.StatusText);
+            Assert.DoesNotContain(Collo(data, "340123450000000031").ColloArticleList, ca => ca.Article.ID == 3);
+        }
+
+        [Fact]
+        public void InventoryHistoryAsksForARecordWhenTheSelectionIsCleared()
+        {
+            var vm = new VMInventoryLocation();
+            vm.Init(data.WarehouseTransports.Single(t => t.Item.ID == 6001).Item, "", null);
+            vm.Location.Name = "A-01-01";
+            vm.LookupLocation();
+            vm.Collo.DisplayNumber = "340123450000000017";
+            vm.LookupCollo();
+            vm.ColloArticle.Article.Number = "4001234567890";
+            vm.LookupArticle(null, true);
+            vm.GetOriginalStock();
+            vm.Quantity = 20;
+            Assert.True(vm.InventoryLocationScan());
+
+            var history = new VMInventoryHistory(1, 6001);
+            // The grid hands back no selection.
+            history.SelectedItem = null;
+            history.RemoveInventoryRecord();
+            Assert.Equal(SystemMessage.Message_SelectInventoryRecord, history.StatusText);
+        }
     }
 }
