@@ -349,6 +349,41 @@ namespace Mobile.Tests.Warehousing
         }
 
         [Fact]
+        public void OrderPackingListsNoRowWithoutTheVariantCodeItsArticleNeedsOnPacking()
+        {
+            var carton = data.Articles.Single(a => a.Number == "4001234567906");
+            carton.VariantCode1RequiredOnPacking = carton.VariantCode1RequiredOnPackingSpecified = true;
+            var vm = new VMGoodsIssueOrderPacking { OrderID = 602, OrderNumber = "ORD-1002", LocationName = "A-01-02", Context = ContextType.OrderID, ContextValue = "602" };
+            vm.LookupNextOrderArticleInfo(null);
+            vm.ColloArticle.Article.Number = "4001234567906";
+            vm.LookupArticle(2, true);
+            vm.Quantity = 2;
+
+            // As the form's Enter on the quantity: the row is listed only once the code is given.
+            Assert.False(vm.CheckRequirements());
+            vm.ColloArticle.VariantCode1 = "RED";
+            Assert.True(vm.CheckRequirements());
+        }
+
+        [Fact]
+        public void PackingOverviewRemovesTheSelectedOfTwoRowsOfOneArticle()
+        {
+            var carton = new Article { ID = 502, Number = "4001234567906", Name = "Carton 60x40" };
+            var first = new ColloArticle { Article = carton, Quantity = 2, Charge = "A" };
+            var second = new ColloArticle { Article = carton, Quantity = 1, Charge = "B" };
+            var list = new[] { first, second }.ToList();
+            using (var form = new FormGoodsIssueOrderPackingOverview(list))
+            {
+                form.Show();
+                var grid = (global::Core.Controls.DataGridExtended)form.Controls.Find("gridColloArticle", true).Single();
+                grid.CurrentRowIndex = 1;
+                // As the form does once the removal is confirmed.
+                form.ViewModel.RemoveColloArticle();
+            }
+            Assert.Same(first, list.Single());
+        }
+
+        [Fact]
         public void AlternativePackingAddsTheLastArticleOnTheNextScanAndPacksIntoTheScannedCollo()
         {
             var vm = new VMGoodsIssueOrderPackingAlternative { OrderID = 602, OrderNumber = "ORD-1002", LocationName = "A-01-02", Context = ContextType.OrderID, ContextValue = "602" };
