@@ -245,6 +245,17 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal("Completed", State(115));
             Assert.Empty(Collo(9114).ColloArticleList);
         }
+
+        [Fact]
+        public void AddToStockArticleTestTakesAChargeScannedWhileNoTransportIsLoaded()
+        {
+            var vm = Watch(new VMWarehouseTransportAddToStockArticleTest());
+            vm.Init(null, "", "L", Assign(WarehouseTransportType.AddToStockArticle, ""));
+            Assert.Null(vm.NextWarehouseTransport);
+
+            vm.ScannerManagerDataReceived(null, new global::Core.Base.ScannerDataReceivedEventArgs(global::Core.Base.BarcodeType.EAN128, "]C110LOT42", null));
+            Assert.Equal("LOT42", vm.ColloArticle.Charge);
+        }
    
         [Fact]
         public void RemoveFromStockArticleTestStepsThroughOneInputPerTransport()

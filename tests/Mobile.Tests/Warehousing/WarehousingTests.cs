@@ -719,5 +719,25 @@ namespace Mobile.Tests.Warehousing
             history.RemoveInventoryRecord();
             Assert.Equal(SystemMessage.Message_SelectInventoryRecord, history.StatusText);
         }
+
+        [Fact]
+        public void OfflineInventoryFinishingALocationWithNoCountQueuesItsZeroPosition()
+        {
+            if (Directory.Exists(OfflineManager.workingPath))
+                Directory.Delete(OfflineManager.workingPath, true);
+            var assignment = new VMOfflineInventoryAssignment(WarehouseTransportType.OfflineInventory) { ScanValue = "INV-3001" };
+            assignment.DecodeInput();
+            // The input types come with the data cache (the stand-in sends none).
+            DataCacheManager.Current.InventoryInputTypeList = new System.Collections.Generic.List<InventoryInputType> { new InventoryInputType { ID = "CNT", Name = "Counted" } };
+            var vm = new VMOfflineInventoryScan();
+            vm.Init(assignment.OfflineInventory);
+            vm.ModalForm += (s, e) => e.Result = DialogResult.Yes;
+
+            // An article number typed but not looked up when the location is declared done (both questions answered yes).
+            vm.ArticleNumber = "4001234567890";
+            Assert.True(vm.WarehouseTransportCompleted());
+            Assert.Single(Directory.GetFiles(OfflineManager.workingPath, "*-Zero.rw"));
+            Assert.Equal(2, OfflineManager.GetFileCount());
+        }
     }
 }
