@@ -132,11 +132,11 @@ namespace MobileService
         }
 
         /// <summary>
-        /// The filter's parameters by name; @ClientID is the session's client when not given.
+        /// The filter's parameters by name, matched regardless of case as in Entity SQL; @ClientID is the session's client when not given.
         /// </summary>
         static Dictionary<string, object> Parameters(Session session, List<FilterParameter> filterParams)
         {
-            var parameters = (filterParams ?? new List<FilterParameter>()).ToDictionary(p => p.Name, p => (object)p.Value);
+            var parameters = (filterParams ?? new List<FilterParameter>()).ToDictionary(p => p.Name, p => (object)p.Value, StringComparer.OrdinalIgnoreCase);
             if (!parameters.ContainsKey("ClientID") && session.Client != null)
                 parameters["ClientID"] = session.Client.ID;
             return parameters;
