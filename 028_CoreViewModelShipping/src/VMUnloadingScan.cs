@@ -730,6 +730,14 @@ namespace Core.ViewModel.Shipping
 
         #region Methods
         /// <summary>
+        /// True when the carrier ID appears as a whole number in the configured carrier ID list.
+        /// </summary>
+        private bool IsCarrierListed(int? carrierID)
+        {
+            return Regex.IsMatch(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation), @"(?<!\d)" + Regex.Escape(carrierID.ToString()) + @"(?!\d)");
+        }
+
+        /// <summary>
         /// Checks whether the collo has to be served by one of the configured carriers
         /// and still lacks a warehouse location.
         /// </summary>
@@ -740,7 +748,7 @@ namespace Core.ViewModel.Shipping
             {
                 if(Collo.DeliveryCarrierID != null)
                     if(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation) != null)
-                        if(Regex.IsMatch(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation), @"(?<!\d)" + Regex.Escape(Collo.DeliveryCarrierID.ToString()) + @"(?!\d)"))
+                        if(IsCarrierListed(Collo.DeliveryCarrierID))
                             return string.IsNullOrEmpty(Collo.WarehouseLocationName);
             }
             return false;
@@ -1025,7 +1033,7 @@ namespace Core.ViewModel.Shipping
                     {
                         // The carrier ID must appear as a whole number in the configured ID list.
                         if (Collo.DeliveryCarrierID != null &&
-                            Regex.IsMatch(Configuration.GetClientConfig(ClientConfigNames.Shipping_Unloading_Scan_AllowedCarrierIDsForSetWarehouseLocation), @"(?<!\d)" + Regex.Escape(Collo.DeliveryCarrierID.ToString()) + @"(?!\d)") && 
+                            IsCarrierListed(Collo.DeliveryCarrierID) && 
                             string.IsNullOrEmpty(Collo.WarehouseLocationName))
                         {
                             SoundManager.PlayError();

@@ -115,17 +115,25 @@ namespace Mobile.Tests.Gui
             Assert.Contains(vm.ArticleInventoryList, line => line.ColloArticleQuantity == 24);
         }
 
-        [Fact]
-        public void ArticleLabelGoesToTheChosenPrinter()
+        /// <summary>
+        /// Logged in as demo, with a label printer stand-in as the local printer of the data
+        /// cache, as the printer screen chooses it.
+        /// </summary>
+        static LabelPrinter.LabelPrinter LocalLabelPrinter()
         {
             Login("demo", "demo");
             DataCacheManager.Prepare();
-            using (var printer = new LabelPrinter.LabelPrinter(0))
-            {
-                // As the printer screen chooses it: the local printer of the data cache.
-                PrinterManager.CurrentLocalPrinter = DataCacheManager.Current.PrinterList.Single(p => !p.IsMobile);
-                PrinterManager.CurrentLocalPrinter.Port = printer.Port;
+            var printer = new LabelPrinter.LabelPrinter(0);
+            PrinterManager.CurrentLocalPrinter = DataCacheManager.Current.PrinterList.Single(p => !p.IsMobile);
+            PrinterManager.CurrentLocalPrinter.Port = printer.Port;
+            return printer;
+        }
 
+        [Fact]
+        public void ArticleLabelGoesToTheChosenPrinter()
+        {
+            using (var printer = LocalLabelPrinter())
+            {
                 var vm = new VMArticleInfo { ArticleSearchString = "FILM500" };
                 vm.LookupArticle(null);
                 vm.NumberOfLabels = 1;
@@ -140,13 +148,8 @@ namespace Mobile.Tests.Gui
         [Fact]
         public void InventoryPrintsEachItemLineOfTheColloOnce()
         {
-            Login("demo", "demo");
-            DataCacheManager.Prepare();
-            using (var printer = new LabelPrinter.LabelPrinter(0))
+            using (var printer = LocalLabelPrinter())
             {
-                PrinterManager.CurrentLocalPrinter = DataCacheManager.Current.PrinterList.Single(p => !p.IsMobile);
-                PrinterManager.CurrentLocalPrinter.Port = printer.Port;
-
                 // As the inventory screen's item-label print does for a collo of two item lines.
                 var vm = new VMColloInfo { ColloSearchString = "340123450000000108" };
                 vm.LookupCollo();
