@@ -1,4 +1,4 @@
-// Stands in for the exception classes of the networking library in 015_nsoftware
+// Stands in for the exception classes of the networking library in nsoftware/
 // (BribeNexException and its per-component subclasses), which stays out of the build.
 using System;
 

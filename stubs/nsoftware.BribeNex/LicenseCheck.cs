@@ -1,4 +1,4 @@
-// Stands in for the runtime-licence check of the networking library in 015_nsoftware, shared by
+// Stands in for the runtime-licence check of the networking library in nsoftware/, shared by
 // every component of this stand-in. The library's check is not part of the repository; this one
 // holds no licence data, so no key passes it: a missing key and any given key are both refused.
 using System;
