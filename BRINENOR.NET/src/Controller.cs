@@ -326,23 +326,19 @@ namespace BRINENOR.NET
                             }
                             break;
                         case DialogType.Prompt:
-                            var input = (InputControl)parent.createForm(typeof(InputControl));
-                            form = input;
+                            form = (InputControl)parent.createForm(typeof(InputControl));
                             break;
                         case DialogType.FTP:
-                            var ftp = (FTPControl) parent.createForm(typeof(FTPControl));
-                            form = ftp;
+                            form = (FTPControl) parent.createForm(typeof(FTPControl));
                             break;
                         case DialogType.Photo:
                             if (DeviceFactory.devtype == eDeviceType.Symbol && DeviceFactory.gPlatformName != "Lynx")
                             {
-                                var photo = (MicrosoftPhotoControl)parent.createForm(typeof(MicrosoftPhotoControl));
-                                form = photo;
+                                form = (MicrosoftPhotoControl)parent.createForm(typeof(MicrosoftPhotoControl));
                             }
                             else
                             {
-                                var photo = (PhotoControl)parent.createForm(typeof(PhotoControl));
-                                form = photo;
+                                form = (PhotoControl)parent.createForm(typeof(PhotoControl));
                             }
                             break;
                         case DialogType.PromptJN:
@@ -358,8 +354,7 @@ namespace BRINENOR.NET
                             }
                             break;
                         case DialogType.Error:
-                            var err = (ErrorControl)parent.createForm(typeof(ErrorControl));
-                            form = err;
+                            form = (ErrorControl)parent.createForm(typeof(ErrorControl));
                             break;
                     }
                     // form may be null here if createForm returns null; the later null check logs
