@@ -417,18 +417,18 @@ namespace BRINENOR.NET.UI
         {
             //Restart App after 20 sec
             startTime = DateTime.Now.AddSeconds(20);
-            long i64LocalFileTime = startTime.ToFileTime();
-            long i64FileTime = 0;
+            long utcFileTime = startTime.ToFileTime();
+            long localFileTime = 0;
 
-            // The conversion pairs a local time with a UTC file time, as the system time scheduler
-            // expects; the variable names give the two values the other way round.
-            NativeMethods.FileTimeToLocalFileTime(ref i64LocalFileTime, ref i64FileTime);
+            // ToFileTime gives a UTC file time, which is converted to the local file time that the
+            // system time scheduler expects.
+            NativeMethods.FileTimeToLocalFileTime(ref utcFileTime, ref localFileTime);
             if (systemStartTime == null)
             {
                 systemStartTime = new SystemTime();
             }
             NativeMethods.FileTimeToSystemTime(
-                    ref i64FileTime,
+                    ref localFileTime,
                     systemStartTime
                     );
 
