@@ -54,7 +54,7 @@ namespace BRINENOR.NET.UI
             ScanLog.Init("BRINENOR.NET");
             try
             {
-                var log4netConfig = XmlConfigurator.Configure();
+                XmlConfigurator.Configure();
                 GlobalContext.Properties["pid"] = Process.GetCurrentProcess().Id;
                 GlobalContext.Properties["Control"] = "ProgrammStart";
 
@@ -302,11 +302,9 @@ namespace BRINENOR.NET.UI
 
         private void CloseForm()
         {
-            Form _this = this;
-
-            if (_this.InvokeRequired)
+            if (this.InvokeRequired)
             {
-                _this.Invoke(new DefaultFormCallback(this.CloseForm));
+                this.Invoke(new DefaultFormCallback(this.CloseForm));
             }
             else
             {
@@ -552,8 +550,7 @@ namespace BRINENOR.NET.UI
                 // Always uses the first public constructor and passes no arguments, so the form
                 // type needs a public constructor without parameters.
                 ConstructorInfo ci = t.GetConstructors()[0];
-                Object f = ci.Invoke(null);
-                return (Form)f;
+                return (Form)ci.Invoke(null);
             }
         }
         #endregion
