@@ -117,7 +117,7 @@ namespace BRINENOR.NET.Network
             {
                 try
                 {
-                    bool tr = false;
+                    bool connected = false;
                     IPAddress host = null;
                     try
                     {
@@ -131,17 +131,17 @@ namespace BRINENOR.NET.Network
                         {
                             host = Dns.GetHostEntry(target).AddressList.FirstOrDefault();
                         }
-                        catch (Exception) { tr = false; }
+                        catch (Exception) { connected = false; }
                     }
                     // An unresolved name, or a DNS lookup with no addresses, ends here with false.
                     if (host == null) return false;
                     
-                    if (tr) return tr;
-                    IPEndPoint ipep = new IPEndPoint( host, Common.Setting.LIPort );
+                    if (connected) return connected;
+                    IPEndPoint endPoint = new IPEndPoint( host, Common.Setting.LIPort );
                     try
                     {
                         ScanLog.info(string.Format("Test Port {0}", Common.Setting.LIPort));
-                        s.Connect(ipep);
+                        s.Connect(endPoint);
                     }
                     catch (Exception e)
                     {
@@ -152,10 +152,10 @@ namespace BRINENOR.NET.Network
                     }
                     if (s.Connected)
                     {
-                        tr = true;
+                        connected = true;
                     }
                     s.Close();
-                    return tr;
+                    return connected;
                 }
                 catch (Exception e)
                 {
@@ -187,8 +187,8 @@ namespace BRINENOR.NET.Network
             {
                 networkStream = null;
                 IPAddress host = IPAddress.Parse(ip);
-                IPEndPoint hostep = new IPEndPoint(host, port);
-                base.Connect(hostep);
+                IPEndPoint endPoint = new IPEndPoint(host, port);
+                base.Connect(endPoint);
                 return true;
             }
             catch (Exception ex)
@@ -329,15 +329,15 @@ namespace BRINENOR.NET.Network
                 {
                     m_pfnCallBack = new AsyncCallback(OnDataReceived);
                 }
-                SocketPacket theSocPkt = new SocketPacket();
-                theSocPkt.thisSocket = this;
+                SocketPacket packet = new SocketPacket();
+                packet.thisSocket = this;
 
                 // Start listening to the data asynchronously
-                m_result = this.BeginReceive(theSocPkt.dataBuffer,
-                    0, theSocPkt.dataBuffer.Length,
+                m_result = this.BeginReceive(packet.dataBuffer,
+                    0, packet.dataBuffer.Length,
                     SocketFlags.None,
                     m_pfnCallBack,
-                    theSocPkt);
+                    packet);
             }
             catch (SocketException se)
             {
@@ -445,28 +445,28 @@ namespace BRINENOR.NET.Network
                 // Complete the BeginReceive() asynchronous call by EndReceive() method
                 // which will return the number of characters written to the stream
                 // by the remote sever
-                SocketPacket theSockId = (SocketPacket)asyn.AsyncState;
-                int iRx = theSockId.thisSocket.EndReceive(asyn);
+                SocketPacket packet = (SocketPacket)asyn.AsyncState;
+                int bytesRead = packet.thisSocket.EndReceive(asyn);
 
-                if (iRx > 0)
+                if (bytesRead > 0)
                 {
-                    // One char more than bytes received. Single-byte decoding fills at most iRx
-                    // chars.
-                    char[] chars = new char[iRx + 1];
+                    // One char more than bytes received. Single-byte decoding fills at most
+                    // bytesRead chars.
+                    char[] chars = new char[bytesRead + 1];
 
-                    System.Text.Decoder d;
+                    System.Text.Decoder decoder;
                     int charLen;
                     if (Common.Setting.Unicode)
                     {
                         // A new decoder is made for each chunk, so a multi-byte UTF-8 character
                         // split across two chunks is not joined.
-                        d = System.Text.Encoding.GetEncoding("utf-8").GetDecoder();
-                        charLen = d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
+                        decoder = System.Text.Encoding.GetEncoding("utf-8").GetDecoder();
+                        charLen = decoder.GetChars(packet.dataBuffer, 0, bytesRead, chars, 0);
                     }
                     else
                     {
-                        d = System.Text.Encoding.GetEncoding(Common.Setting.Encoding).GetDecoder();
-                        charLen = d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
+                        decoder = System.Text.Encoding.GetEncoding(Common.Setting.Encoding).GetDecoder();
+                        charLen = decoder.GetChars(packet.dataBuffer, 0, bytesRead, chars, 0);
                     }
 
                     // The whole array is turned into a string, including unused slots past
@@ -506,7 +506,7 @@ namespace BRINENOR.NET.Network
                         ScanLog.err("hier sollte er nicht hin kommen");
                     }
                 }
-                if (iRx == 0)
+                if (bytesRead == 0)
                 {
                     // No bytes: the backend has closed the connection.
                     this.closeSocket();
