@@ -446,7 +446,7 @@ namespace BRINENOR.NET.UI
         {//Autoupload durch Texteingabe bei Enter
             // Enter with input that parses as an integer is treated as a typed key. Empty input is
             // ignored; anything else, including too-large numbers, falls through to barcode matching.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 e.Handled = true;
                 try

@@ -255,7 +255,7 @@ namespace BRINENOR.NET.UI
 
 		private void txtInput_KeyDown(object sender, KeyEventArgs e)
 		{
-			if ( e.KeyValue == 13 )
+			if ( e.KeyCode == Keys.Enter )
 			{
 				e.Handled = true;
 				btnOk_Click(null, null);

@@ -413,7 +413,7 @@ namespace BRINENOR.NET.UI
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 btnOk_Click(null, null);
                 e.Handled = true;

@@ -698,7 +698,7 @@ namespace BRINENOR.NET.UI
         void ErrorControl_KeyUp(object sender, KeyEventArgs e)
         {
             // Key value 13 is Enter.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 this.Close();
                 e.Handled = true;
