@@ -138,12 +138,10 @@ namespace BRINENOR.NET.UI
                         // KEY=VALUE pairs, e.g. "TRENNER=|&SCANCOL=2". Unknown keys are ignored.
                         property = _toBeSeparated.Remove(0,_toBeSeparated.IndexOf(":")+1);
                         //Setzen des Scancols, wenn ein Wert angegeben wird und normale Einschränkung
-                        string[] tmp = property.Split('&');
-                        foreach (string item in tmp)
+                        foreach (string item in property.Split('&'))
                         {
 
-                            string S_item = item;
-                            string[] keyValue = S_item.Split('=');
+                            string[] keyValue = item.Split('=');
                             switch (keyValue[0])
                             {
                                 case "TRENNER":
@@ -388,8 +386,7 @@ namespace BRINENOR.NET.UI
             {
                 // While the soft keyboard is shown, the panel is limited to the desktop area the
                 // keyboard leaves visible.
-                Rectangle rect = inputPanel1.VisibleDesktop;
-                panel1.Height = rect.Height;
+                panel1.Height = inputPanel1.VisibleDesktop.Height;
             }
         }
 

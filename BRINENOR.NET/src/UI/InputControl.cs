@@ -405,8 +405,7 @@ namespace BRINENOR.NET.UI
             {
                 // While the soft keyboard is shown, the panel shrinks to the visible desktop
                 // height, which keeps the bottom-anchored input and keys above the keyboard.
-                var visibleClientHeight = inputPanel1.VisibleDesktop.Height;
-                panel1.Height = visibleClientHeight;
+                panel1.Height = inputPanel1.VisibleDesktop.Height;
             }
 
         }
