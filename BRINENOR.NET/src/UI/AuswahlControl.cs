@@ -67,8 +67,8 @@ namespace BRINENOR.NET.UI
             }
             TabOriginalHeight = Height;
             //muss vor dem jetztigen phys. Setzen der Fonts sein, da auswendung des Scalierungsfaktors
-            htmlLabel1.Font = new System.Drawing.Font(Common.Setting.Font, (float)Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
-            dataGridView1.Font = new System.Drawing.Font(Common.Setting.Font, (float)Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
+            htmlLabel1.Font = new System.Drawing.Font(Common.Setting.Font, Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
+            dataGridView1.Font = new System.Drawing.Font(Common.Setting.Font, Common.Setting.Fontsize, System.Drawing.FontStyle.Regular);
             //Konstruktor für Delegat
             dataGridView1.ControlClick += new TouchListView.EventHandler(dataGridView1_Click);
 
@@ -127,7 +127,7 @@ namespace BRINENOR.NET.UI
                         // Everything after the first '=' must parse as an integer, e.g.
                         // "fontsize=12" gives 12. Any other text there throws and is caught below.
                         fontsize = int.Parse(_toBeSeparated.Substring(_toBeSeparated.IndexOf('=') + 1));
-                        dataGridView1.Font =new System.Drawing.Font(Common.Setting.Font, (float)fontsize , System.Drawing.FontStyle.Regular);
+                        dataGridView1.Font =new System.Drawing.Font(Common.Setting.Font, fontsize, System.Drawing.FontStyle.Regular);
                     }
 
                     //Propertywert steht nur in plainParameter
@@ -214,14 +214,14 @@ namespace BRINENOR.NET.UI
                         string[] values = str.Split(new char[] { _trenner });
                         if (values.Length > 1)
                         {
-                            kv.Zusatz1 = (string)values.GetValue(1);
+                            kv.Zusatz1 = values[1];
                             if (values.Length > 2)
                             {
-                                kv.Zusatz2 = (string)values.GetValue(2);
+                                kv.Zusatz2 = values[2];
                             }
                             if (values.Length > 3)
                             {
-                                kv.Zusatz3 = (string)values.GetValue(3);
+                                kv.Zusatz3 = values[3];
                             }
                         }
                         // Text before the first separator is the displayed value. Up to three
