@@ -147,7 +147,7 @@ namespace Base.Windows.Forms
 					    }
 					    else
 					    {
-						    textRect = new Rectangle(0, (int)(this.Height - nHeight), this.Width, nHeight);
+						    textRect = new Rectangle(0, this.Height - nHeight, this.Width, nHeight);
 						    format.Alignment = StringAlignment.Center;
 					    }
 					    gp.DrawString(Text, Font, textbrush, textRect, format);

@@ -163,9 +163,9 @@ namespace Base.Windows.Forms
               // Vertical input is in stored order (Height - y, x), so X comes from the second
               // value and Y from Height minus the first.
               if (VerticalLayout)
-                p = new Point((int)int.Parse(xy[1]), this.Height - int.Parse(xy[0]));
+                p = new Point(int.Parse(xy[1]), this.Height - int.Parse(xy[0]));
               else
-                p = new Point((int)int.Parse(xy[0]), int.Parse(xy[1]));
+                p = new Point(int.Parse(xy[0]), int.Parse(xy[1]));
               points.Add(p);
             }
             lines.Add(points.ToArray());
