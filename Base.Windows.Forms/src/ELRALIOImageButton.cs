@@ -44,7 +44,7 @@ namespace Base.Windows.Forms
             {
 			    bool bText = (this.Text.Length > 0);
 				int nHeight = this.Height;
-			    int nWeidth = this.Width;
+			    int nWidth = this.Width;
 			
                 // The offscreen bitmap is made at the current client size and made again when that
                 // size changes. All drawing goes to it, then it is copied to the screen in one step.
@@ -88,20 +88,20 @@ namespace Base.Windows.Forms
 				    if (bText)
 				    {
 					    SizeF sizet = gp.MeasureString(Text, this.Font);
-					    nHeight = (int)sizet.Height; nWeidth = (int)sizet.Width;
+					    nHeight = (int)sizet.Height; nWidth = (int)sizet.Width;
 					    if (ImagePosLeft)
 					    {
 						    // The caption may take only the width left beside the image. When it
 						    // is too wide, the height is doubled to give two lines. For example,
 						    // Width 100, image 32 and text 80 gives text 68 and imgLeft
 						    // (100-32-68)/2 = 0.
-						    if (nWeidth > (this.Width - image.Width))
+						    if (nWidth > (this.Width - image.Width))
 						    {
-							    nWeidth = this.Width - image.Width;
+							    nWidth = this.Width - image.Width;
 							    nHeight = nHeight * 2;
 						    }
 						
-						    imgLeft = (this.Width - image.Width - nWeidth) / 2 ;
+						    imgLeft = (this.Width - image.Width - nWidth) / 2 ;
 						    if (imgLeft < 0) imgLeft = 0;
 					    }
 					    else
@@ -112,9 +112,9 @@ namespace Base.Windows.Forms
 						    {
 							    nHeight = this.Height - image.Height;
 						    }
-						    if (nWeidth > this.Width)
+						    if (nWidth > this.Width)
 						    {
-							    nWeidth = this.Width;
+							    nWidth = this.Width;
 							    nHeight = nHeight*2;
 						    }						    						
 						    imgTop = (this.Height - image.Height - nHeight) / 2;					    
@@ -143,7 +143,7 @@ namespace Base.Windows.Forms
 					
 					    if (ImagePosLeft)
 					    {					    
-						    textRect = new Rectangle(imgLeft + image.Width + 10, this.Height / 2 - nHeight / 2, nWeidth, nHeight);
+						    textRect = new Rectangle(imgLeft + image.Width + 10, this.Height / 2 - nHeight / 2, nWidth, nHeight);
 					    }
 					    else
 					    {

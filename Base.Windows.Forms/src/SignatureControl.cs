@@ -420,12 +420,12 @@ namespace Base.Windows.Forms
 
               Pen p = new Pen(Color.Red, 5);
               // The red cross sits 3 pixels inside each edge of the clear box.
-              int x1 = this.ClearButtonRectangle.Left + 3, 
+              int left = this.ClearButtonRectangle.Left + 3, 
                   top = this.ClearButtonRectangle.Top + 3, 
                   right = this.ClearButtonRectangle.Right - 3, 
                   bottom = this.ClearButtonRectangle.Bottom - 3;
-              _graphics.DrawLine(p,x1,top, right, bottom);
-              _graphics.DrawLine(p, right, top, x1, bottom);
+              _graphics.DrawLine(p,left,top, right, bottom);
+              _graphics.DrawLine(p, right, top, left, bottom);
           }
       }
 
