@@ -419,7 +419,7 @@ namespace Base.Common
 			int nRC = RegSetValueEx(hKey,
 									sValueName,
 									0,
-									(int)(int)RegTypes.REG_DWORD,
+									(int)RegTypes.REG_DWORD,
 									ptrValueData,
 									(int)nValueLength);
 			if(nRC!= 0) {
@@ -447,7 +447,7 @@ namespace Base.Common
 			MarshalStringTo(ptrValueData, 0, sData, sData.Length + 1);
 
 			// Save the value
-			int nRC = RegSetValueEx(iphKey, sValueName, nReserved, (int)nType,
+			int nRC = RegSetValueEx(iphKey, sValueName, nReserved, nType,
 									ptrValueData, nDataSize);
 
 			Marshal.FreeHGlobal(ptrValueData);
@@ -469,7 +469,7 @@ namespace Base.Common
 			int nRC = RegSetValueEx(hKey,
 									sValueName,
 									0,
-									(int)(int)RegTypes.REG_SZ,
+									(int)RegTypes.REG_SZ,
 									ptrValueData,
 									(int)nValueLength);
 			if(nRC!= 0) {
@@ -533,7 +533,7 @@ namespace Base.Common
 			int i;
 			for(i=0; i<clsEvents.Length; i++) {
 				// ToInt32 assumes 32-bit handles, as on Windows CE.
-				Marshal.WriteInt32(ptrEvents, i*4, ((IntPtr)clsEvents[i].Handle).ToInt32());
+				Marshal.WriteInt32(ptrEvents, i*4, clsEvents[i].Handle.ToInt32());
 			} // for
 
 			int nRes = WaitForMultipleObjects(clsEvents.Length, ptrEvents, Convert.ToInt32(bWaitAll), nTimeout);
