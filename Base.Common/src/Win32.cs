@@ -295,8 +295,7 @@ namespace Base.Common
 
 		public static int W32GetLastErrorCode()
 		{
-			uint err = GetLastError();
-			return (int)err;
+			return (int)GetLastError();
 		}
 
 		public static int W32RegCloseKey(IntPtr iphKey) {
@@ -324,8 +323,7 @@ namespace Base.Common
 				  out IntPtr ipNewHKey,
 				  ref int nDisposition)
 		{
-			int ret = RegCreateKeyEx(hKey, sSubKey, nReserved, sClass, nOptions, nsamDesired, sSecurityAttributes, out ipNewHKey, ref nDisposition);
-			return ret;
+			return RegCreateKeyEx(hKey, sSubKey, nReserved, sClass, nOptions, nsamDesired, sSecurityAttributes, out ipNewHKey, ref nDisposition);
 		}
 
 		// Description: This function opens the specified registry key.
@@ -542,9 +540,7 @@ namespace Base.Common
 		}
 
 		public static int W32WaitForSingleObject(W32Event clsEvent, int nTimeout) {
-			int nRes = WaitForSingleObject(clsEvent.Handle, nTimeout);
-
-			return nRes;
+			return WaitForSingleObject(clsEvent.Handle, nTimeout);
 		}
 
 		public static int UnmarshalDwordFrom(IntPtr pPtr, int nOffset, ref uint uValue) {
