@@ -235,8 +235,7 @@ namespace BRINENOR.NET.UI
                 // PathApplication\Export\a.jpg.
                 if (!Directory.Exists(path)) Directory.CreateDirectory(path);
 
-                string filename = Path.Combine(path, _filename);
-                return filename;
+                return Path.Combine(path, _filename);
             }
         }
 

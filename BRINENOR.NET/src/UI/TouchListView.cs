@@ -303,8 +303,7 @@ namespace BRINENOR.NET.UI
         throw new ArgumentNullException();
       }
       // SingleOrDefault throws if two entries share the Key.
-      AuswahlControl.ParaItem result = this._list.SingleOrDefault(l => l.Key == Key);
-      return result;
+      return this._list.SingleOrDefault(l => l.Key == Key);
     }
     public List<AuswahlControl.ParaItem> GetItems()
     {
