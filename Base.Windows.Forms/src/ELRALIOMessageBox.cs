@@ -30,8 +30,7 @@ namespace Base.Windows.Forms
                     txt = text;
                 }
             }
-            DialogResult result = MessageBox.Show(txt, caption, buttons, icon, defaultButton);
-            return result;
+            return MessageBox.Show(txt, caption, buttons, icon, defaultButton);
         }
 
         public static DialogResult ShowModal(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, ELRALIOControl control, params Object[] args)
