@@ -154,8 +154,7 @@ namespace Base.DeviceManager.Motorola.MC91
                 {
                     // Any failure reading the SIM number is logged and reported as an empty string
                     // rather than thrown.
-                    string ret = GSMLib.SIMPhoneNumber().Address;
-                    return ret;
+                    return GSMLib.SIMPhoneNumber().Address;
                 }
                 catch (Exception ex)
                 {
