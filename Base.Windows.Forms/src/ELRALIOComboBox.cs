@@ -213,19 +213,19 @@ namespace Base.Windows.Forms
                                     {
                                         if (item.Element("de") == null)
                                         {
-                                            var ddde = item.Element("Value");
-                                            if (ddde != null) value = ddde.Value;
+                                            var valueElement = item.Element("Value");
+                                            if (valueElement != null) value = valueElement.Value;
                                         }
                                         else
                                         {
-                                            var dde = item.Element("de");
-                                            if (dde != null) value = dde.Value;
+                                            var germanElement = item.Element("de");
+                                            if (germanElement != null) value = germanElement.Value;
                                         }
                                     }
                                     else
                                     {
-                                        var dde = item.Element(sprache);
-                                        if (dde != null) value = dde.Value;
+                                        var languageElement = item.Element(sprache);
+                                        if (languageElement != null) value = languageElement.Value;
                                     }
 
 
@@ -374,19 +374,19 @@ namespace Base.Windows.Forms
                                     {
                                         if (item.Element("de") == null)
                                         {
-                                            var ddde = item.Element("Value");
-                                            if (ddde != null) value = ddde.Value;
+                                            var valueElement = item.Element("Value");
+                                            if (valueElement != null) value = valueElement.Value;
                                         }
                                         else
                                         {
-                                            var dde = item.Element("de");
-                                            if (dde != null) value = dde.Value;
+                                            var germanElement = item.Element("de");
+                                            if (germanElement != null) value = germanElement.Value;
                                         }
                                     }
                                     else
                                     {
-                                        var dde = item.Element(sprache);
-                                        if (dde != null) value = dde.Value;
+                                        var languageElement = item.Element(sprache);
+                                        if (languageElement != null) value = languageElement.Value;
                                     }
 
 
