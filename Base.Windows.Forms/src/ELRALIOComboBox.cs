@@ -229,7 +229,7 @@ namespace Base.Windows.Forms
                                     }
 
 
-                                    ELRALIOComboBoxItem scb;
+                                    ELRALIOComboBoxItem comboItem;
 
                                     // "Value" shows only the text, "Key" only the key, and any
                                     // other format (including the default "KeyValue") shows key
@@ -238,13 +238,13 @@ namespace Base.Windows.Forms
                                     switch (textFormat)
                                     {
                                         case "Value":
-                                            scb = new ELRALIOComboBoxItem(key, value);
+                                            comboItem = new ELRALIOComboBoxItem(key, value);
                                             break;
                                         case "Key":
-                                            scb = new ELRALIOComboBoxItem(key, key);
+                                            comboItem = new ELRALIOComboBoxItem(key, key);
                                             break;
                                         default:
-                                            scb = new ELRALIOComboBoxItem(key, key + value);
+                                            comboItem = new ELRALIOComboBoxItem(key, key + value);
                                             break;
                                     }
 
@@ -254,69 +254,69 @@ namespace Base.Windows.Forms
                                         // int.Parse and bool.Parse throw on malformed values; the
                                         // catch below then drops the whole item, not just the
                                         // attribute.
-                                        if (att != null) scb.Level = int.Parse(att.Value);
+                                        if (att != null) comboItem.Level = int.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("FotoRequired") != null)
                                     {
                                         var att = item.Attribute("FotoRequired");
-                                        if (att != null) scb.FotoRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.FotoRequired = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("CommentRequired") != null)
                                     {
                                         var att = item.Attribute("CommentRequired");
-                                        if (att != null) scb.CommentRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.CommentRequired = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("SignatureRequired") != null)
                                     {
                                         var att = item.Attribute("SignatureRequired");
-                                        if (att != null) scb.SignatureRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.SignatureRequired = bool.Parse(att.Value);
                                     }
 
 
                                     if (item.Attribute("MoreLessRequired") != null)
                                     {
                                         var att = item.Attribute("MoreLessRequired");
-                                        if (att != null) scb.MoreLessRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.MoreLessRequired = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("Damaged") != null)
                                     {
                                         var att = item.Attribute("Damaged");
-                                        if (att != null) scb.Damaged = bool.Parse(att.Value);
+                                        if (att != null) comboItem.Damaged = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("NoDelivery") != null)
                                     {
                                         var att = item.Attribute("NoDelivery");
-                                        if (att != null) scb.NoDelivery = bool.Parse(att.Value);
+                                        if (att != null) comboItem.NoDelivery = bool.Parse(att.Value);
                                     }
 
 
                                     if (item.Attribute("Filter") != null)
                                     {
                                         var att = item.Attribute("Filter");
-                                        if (att != null) scb.Filter = att.Value;
+                                        if (att != null) comboItem.Filter = att.Value;
                                     }
 
 
                                     if (item.Attribute("TextSearch") != null)
                                     {
                                         var att = item.Attribute("TextSearch");
-                                        if (att != null) scb.TextSearch = att.Value;
+                                        if (att != null) comboItem.TextSearch = att.Value;
                                     }
 
                                     if (item.Attribute("Default") != null)
                                     {
                                         var att = item.Attribute("Default");
-                                        if (att != null) scb.Default = bool.Parse(att.Value);
+                                        if (att != null) comboItem.Default = bool.Parse(att.Value);
                                     }
 
                                     // Items without a Key element are skipped silently, and
                                     // duplicate keys are all kept in file order.
-                                    dataList.Add(new KeyValuePair<string, ELRALIOComboBoxItem>(key, scb));
+                                    dataList.Add(new KeyValuePair<string, ELRALIOComboBoxItem>(key, comboItem));
                                 }
                             }
                             catch (Exception e)
@@ -390,85 +390,85 @@ namespace Base.Windows.Forms
                                     }
 
 
-                                    ELRALIOComboBoxItem scb;
+                                    ELRALIOComboBoxItem comboItem;
 
                                     switch (textFormat)
                                     {
                                         case "Value":
-                                            scb = new ELRALIOComboBoxItem(key, value);
+                                            comboItem = new ELRALIOComboBoxItem(key, value);
                                             break;
                                         case "Key":
-                                            scb = new ELRALIOComboBoxItem(key, key);
+                                            comboItem = new ELRALIOComboBoxItem(key, key);
                                             break;
                                         default:
-                                            scb = new ELRALIOComboBoxItem(key, key + value);
+                                            comboItem = new ELRALIOComboBoxItem(key, key + value);
                                             break;
                                     }
 
                                     if (item.Attribute("level") != null)
                                     {
                                         var att = item.Attribute("level");
-                                        if (att != null) scb.Level = int.Parse(att.Value);
+                                        if (att != null) comboItem.Level = int.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("FotoRequired") != null)
                                     {
                                         var att = item.Attribute("FotoRequired");
-                                        if (att != null) scb.FotoRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.FotoRequired = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("CommentRequired") != null)
                                     {
                                         var att = item.Attribute("CommentRequired");
-                                        if (att != null) scb.CommentRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.CommentRequired = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("SignatureRequired") != null)
                                     {
                                         var att = item.Attribute("SignatureRequired");
-                                        if (att != null) scb.SignatureRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.SignatureRequired = bool.Parse(att.Value);
                                     }
 
 
                                     if (item.Attribute("MoreLessRequired") != null)
                                     {
                                         var att = item.Attribute("MoreLessRequired");
-                                        if (att != null) scb.MoreLessRequired = bool.Parse(att.Value);
+                                        if (att != null) comboItem.MoreLessRequired = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("Damaged") != null)
                                     {
                                         var att = item.Attribute("Damaged");
-                                        if (att != null) scb.Damaged = bool.Parse(att.Value);
+                                        if (att != null) comboItem.Damaged = bool.Parse(att.Value);
                                     }
 
                                     if (item.Attribute("NoDelivery") != null)
                                     {
                                         var att = item.Attribute("NoDelivery");
-                                        if (att != null) scb.NoDelivery = bool.Parse(att.Value);
+                                        if (att != null) comboItem.NoDelivery = bool.Parse(att.Value);
                                     }
 
 
                                     if (item.Attribute("Filter") != null)
                                     {
                                         var att = item.Attribute("Filter");
-                                        if (att != null) scb.Filter = att.Value;
+                                        if (att != null) comboItem.Filter = att.Value;
                                     }
 
 
                                     if (item.Attribute("TextSearch") != null)
                                     {
                                         var att = item.Attribute("TextSearch");
-                                        if (att != null) scb.TextSearch = att.Value;
+                                        if (att != null) comboItem.TextSearch = att.Value;
                                     }
 
                                     if (item.Attribute("Default") != null)
                                     {
                                         var att = item.Attribute("Default");
-                                        if (att != null) scb.Default = bool.Parse(att.Value);
+                                        if (att != null) comboItem.Default = bool.Parse(att.Value);
                                     }
 
-                                    dataList.Add(new KeyValuePair<string, ELRALIOComboBoxItem>(key, scb));
+                                    dataList.Add(new KeyValuePair<string, ELRALIOComboBoxItem>(key, comboItem));
                                 }
                             }
                             catch (Exception e)
