@@ -632,9 +632,7 @@ namespace Base.Windows.Forms
         /// </summary>
         public string GetKeyFromItem(string item)
         {
-            var myList = new List<KeyValuePair<string, ELRALIOComboBoxItem>>();
-            myList = _Items[Name];
-            return myList
+            return _Items[Name]
                 .Where(kvp => kvp.Value.Value == item)
                 .Select(kvp => kvp.Key)
                 .FirstOrDefault();
