@@ -191,8 +191,7 @@ namespace Base.Windows.Forms
             {
                 return;
             }
-            SortedList<String, ListViewItem> SortedListItems = new SortedList<String, ListViewItem>();
-            SortedListItems = GetAscSortedList(ColumnId);
+            SortedList<String, ListViewItem> SortedListItems = GetAscSortedList(ColumnId);
             if (SortedListItems == null)
             {
                 return;
