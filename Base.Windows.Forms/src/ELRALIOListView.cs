@@ -132,15 +132,15 @@ namespace Base.Windows.Forms
             {
                 return;
             }
-            List<ListViewItem> Items = new List<ListViewItem>();
+            List<ListViewItem> itemsCopy = new List<ListViewItem>();
             foreach (ListViewItem item in this.Items)
             {
-                Items.Add(item);
+                itemsCopy.Add(item);
             }
             this.Items.Clear();
             // SubItems hold no ordering of their own, so OrderByDescending here throws unless a
             // comparer is given.
-            foreach (ListViewItem item in Items.OrderByDescending(n => n.SubItems[ColumnId]))
+            foreach (ListViewItem item in itemsCopy.OrderByDescending(n => n.SubItems[ColumnId]))
             {
                 this.Items.Add(item);
             }
