@@ -14,33 +14,33 @@ namespace Base.Windows.Forms
         {
             if (ctrl is IMultilanguage)
             {
-                IMultilanguage l = ctrl as IMultilanguage;
+                IMultilanguage localizable = ctrl as IMultilanguage;
 
                 // TextId 0 or below, or an id not in Localizer.Texte, leaves the current text
                 // unchanged.
-                if (l.TextId > 0 && Localizer.Texte.ContainsKey(l.TextId))
+                if (localizable.TextId > 0 && Localizer.Texte.ContainsKey(localizable.TextId))
                 {
-                    if (l is ELRALIOButton)
+                    if (localizable is ELRALIOButton)
                     {
-                        var b = (ELRALIOButton)l;
+                        var button = (ELRALIOButton)localizable;
                         // The hotkey label is added after the translated text, so the key stays
                         // visible in every language.
-                        if (b.Hotkey != System.Windows.Forms.Keys.None)
+                        if (button.Hotkey != System.Windows.Forms.Keys.None)
                         {
-                            l.Text = string.Format("{0} {1}", Localizer.getText(l.TextId), b.HotkeyToString());
+                            localizable.Text = string.Format("{0} {1}", Localizer.getText(localizable.TextId), button.HotkeyToString());
                             // Translation finished
-                            b.OnTranslateControl();
+                            button.OnTranslateControl();
                         }
                         else
                         {
-                            l.Text = Localizer.getText(l.TextId);
+                            localizable.Text = Localizer.getText(localizable.TextId);
                             // Translation finished
-                            b.OnTranslateControl();
+                            button.OnTranslateControl();
                         }
                     }
                     else
                     {
-                        l.Text = Localizer.getText(l.TextId);
+                        localizable.Text = Localizer.getText(localizable.TextId);
                     }
                 }
                 // Column headers are translated only when the list view itself is IMultilanguage.
@@ -51,10 +51,10 @@ namespace Base.Windows.Forms
                     {
                         if (item is ELRALIOColumnHeader)
                         {
-                            ELRALIOColumnHeader si = (ELRALIOColumnHeader)item;
-                            if (si.TextId > 0 && Localizer.Texte.ContainsKey(si.TextId))
+                            ELRALIOColumnHeader header = (ELRALIOColumnHeader)item;
+                            if (header.TextId > 0 && Localizer.Texte.ContainsKey(header.TextId))
                             {
-                                item.Text = Localizer.getText(si.TextId);
+                                item.Text = Localizer.getText(header.TextId);
                             }
                         }
                     }
@@ -67,15 +67,15 @@ namespace Base.Windows.Forms
             }
             else if (ctrl is TabControl)
             {
-                foreach (TabPage tb in ((TabControl)ctrl).TabPages)
+                foreach (TabPage tabPage in ((TabControl)ctrl).TabPages)
                 {
                     try
                     {
                         // Tab pages hold their text id in their text, e.g. "###42" becomes text
                         // 42; a non-numeric rest throws and is only logged.
-                        if (tb.Text.StartsWith("###"))
+                        if (tabPage.Text.StartsWith("###"))
                         {
-                            tb.Text = Localizer.getText(int.Parse(tb.Text.Replace("###", "")));
+                            tabPage.Text = Localizer.getText(int.Parse(tabPage.Text.Replace("###", "")));
                         }
                     }
                     catch (Exception)
