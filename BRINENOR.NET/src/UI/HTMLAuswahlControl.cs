@@ -199,8 +199,7 @@ namespace BRINENOR.NET.UI
 			else
 			{
 
-				Rectangle rect = inputPanel1.VisibleDesktop;
-				this.panel1.Height = rect.Height;
+				this.panel1.Height = inputPanel1.VisibleDesktop.Height;
 			}
 		}
 
