@@ -77,18 +77,18 @@ namespace BRINENOR.NET.UI
             this.EnableControls = true;
 
             this.Text = "BRINENOR.NET";
-            string s = "";
+            string text = "";
             // The test is on the text built so far, not on the line. An empty line at the start
             // adds no CRLF, while later empty lines still add one.
-            foreach (string ss in paras)
+            foreach (string line in paras)
             {
-                if (s.Length == 0)
+                if (text.Length == 0)
                 {
-                    s = System.Text.RegularExpressions.Regex.Replace(ss, @"[ \f\t\v]+", " ").Trim();
+                    text = System.Text.RegularExpressions.Regex.Replace(line, @"[ \f\t\v]+", " ").Trim();
                 }
                 else
                 {
-                    s = s + "\r\n" + System.Text.RegularExpressions.Regex.Replace(ss, @"[ \f\t\v]+", " ").Trim();
+                    text = text + "\r\n" + System.Text.RegularExpressions.Regex.Replace(line, @"[ \f\t\v]+", " ").Trim();
                 }
             }
 
@@ -97,7 +97,7 @@ namespace BRINENOR.NET.UI
             //
 
             Uri appPath = new Uri(LI.Program.AppPath);
-            s = s.Replace("file://", appPath + "//");
+            text = text.Replace("file://", appPath + "//");
 
 
             string style = string.Empty;
@@ -113,7 +113,7 @@ namespace BRINENOR.NET.UI
             }
 
 
-            this.webBrowser1.DocumentText = Common.CreateHTMLPage(this.Text, s);
+            this.webBrowser1.DocumentText = Common.CreateHTMLPage(this.Text, text);
         }
 
         #endregion

@@ -60,19 +60,19 @@ namespace BRINENOR.NET.UI
             this.EnableControls = true;
 
             this.Text = "BRINENOR.NET";
-            string s = "";
-            foreach (string ss in paras)
+            string text = "";
+            foreach (string line in paras)
             {
-                if (s.Length == 0)
+                if (text.Length == 0)
                 {
-                    s = System.Text.RegularExpressions.Regex.Replace(ss, @"[ \f\t\v]+", " ").Trim();
+                    text = System.Text.RegularExpressions.Regex.Replace(line, @"[ \f\t\v]+", " ").Trim();
                 }
                 else
                 {
-                    s = s + "\r\n" + System.Text.RegularExpressions.Regex.Replace(ss, @"[ \f\t\v]+", " ").Trim();
+                    text = text + "\r\n" + System.Text.RegularExpressions.Regex.Replace(line, @"[ \f\t\v]+", " ").Trim();
                 }
             }
-            this.label1.Text = s;
+            this.label1.Text = text;
         }
 
         /// <summary>
