@@ -80,8 +80,8 @@ namespace BRINENOR.NET.UI
                 _filename = NewFilename;
 
 
-                DialogResult dlg = Base.DeviceManager.DeviceFactory.Create().Photo.TakePictureAsFile(_filename);
-                if (DialogResult.OK == dlg)
+                DialogResult result = Base.DeviceManager.DeviceFactory.Create().Photo.TakePictureAsFile(_filename);
+                if (DialogResult.OK == result)
                 {
                     // Convert it to a Bitmap Picture
                     bmp = new Bitmap(picFoto.Image);
@@ -93,7 +93,7 @@ namespace BRINENOR.NET.UI
                     picFoto.Refresh();
                     Application.DoEvents();
                 }
-                else  if (DialogResult.Abort == dlg)
+                else  if (DialogResult.Abort == result)
                 {
 
                     // Each Abort starts a new capture by recursion.
