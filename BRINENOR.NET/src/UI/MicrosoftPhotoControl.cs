@@ -135,8 +135,7 @@ namespace BRINENOR.NET.UI
                 paras[0] = paras[0].Replace("/*HIDDEN*/", "");
             }
 
-            string[] paraA = paras[0].Split(';');
-            foreach (string para in paraA)
+            foreach (string para in paras[0].Split(';'))
             {
                 if (para.IndexOf("=") >= 0)
                 {
