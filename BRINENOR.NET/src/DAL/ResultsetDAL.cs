@@ -7,27 +7,27 @@ namespace BRINENOR.NET.DAL
     class ResultsetDAL
     {
         public static Resultset getResultset(string data) {
-            Resultset drRS = new Resultset();
+            Resultset resultset = new Resultset();
             try
             {
                 // This splits on CR and LF separately; the empty entries between them match no
                 // prefix.
-                string[] a = data.Split("\r\n".ToCharArray());
-                for (int i = 0; i < a.Length; i++)
+                string[] lines = data.Split("\r\n".ToCharArray());
+                for (int i = 0; i < lines.Length; i++)
                 {
-                    string xd = a[i];
-                    if (xd.StartsWith("OMODUL1"))
+                    string line = lines[i];
+                    if (line.StartsWith("OMODUL1"))
                     {
-                        drRS.Modul = getValue(xd);
+                        resultset.Modul = getValue(line);
                     }
-                    else if (xd.StartsWith("OTEXT"))
+                    else if (line.StartsWith("OTEXT"))
                     {
-                        drRS.Text = getValue(xd);
-                        if (drRS.Text.Equals("ERROR")) drRS.IsError = true;
+                        resultset.Text = getValue(line);
+                        if (resultset.Text.Equals("ERROR")) resultset.IsError = true;
                     }
-                    else if (xd.StartsWith("ORETVAL"))
+                    else if (line.StartsWith("ORETVAL"))
                     {
-                        drRS.Returnvalue = getValue(xd);
+                        resultset.Returnvalue = getValue(line);
                     }
                 }
             }
@@ -37,15 +37,15 @@ namespace BRINENOR.NET.DAL
                 // far are returned.
                 Common.Trace("Fehler beim erstellen des Resultset: " + ex.Message + " - " + data);
             }
-            return drRS;
+            return resultset;
         }
 
         private static string getValue(string line) {
             // This takes the text between the first and second '=' and drops its first and last
             // character, e.g. OTEXT="ERROR" gives ERROR.
-            string s = line.Split("=".ToCharArray())[1];
-            s = s.Substring(1, s.Length - 2);
-            return s;
+            string value = line.Split("=".ToCharArray())[1];
+            value = value.Substring(1, value.Length - 2);
+            return value;
         }
     }
 }
