@@ -473,8 +473,8 @@ namespace Lorvalix.GSM
             PhoneAddress address;
             // Buffer of 516 bytes holds the native address record: a 4-byte address type followed
             // by the UTF-16 number text.
-            byte[] b = new byte[516];
-            fixed (byte* p = b)
+            byte[] buffer = new byte[516];
+            fixed (byte* p = buffer)
             {
                 // SmsGetPhoneNumber signals success with a zero return, so a null pointer here is
                 // the success path and any other value throws below.
