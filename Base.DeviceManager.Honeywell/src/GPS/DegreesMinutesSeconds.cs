@@ -38,9 +38,9 @@ namespace Base.DeviceManager.Honeywell.GPS
             this.degrees = (uint)System.Math.Abs(decimalDegrees);
             // Example: 48.5125 gives 48 degrees, 0.5125 * 60 = 30.75, so 30 minutes and 0.75 * 60
             // = 45 seconds.
-            double notUsed = (System.Math.Abs(decimalDegrees) - System.Math.Abs(this.degrees)) * 60;
-            this.minutes = (uint)notUsed;
-            this.seconds = (notUsed - this.minutes) * 60;
+            double decimalMinutes = (System.Math.Abs(decimalDegrees) - System.Math.Abs(this.degrees)) * 60;
+            this.minutes = (uint)decimalMinutes;
+            this.seconds = (decimalMinutes - this.minutes) * 60;
         }
 
         public DegreesMinutesSeconds(bool isPositive, uint degrees, uint minutes, double seconds)
