@@ -329,15 +329,15 @@ namespace Base.Net
         public bool RemotePathExists(string name)
         {
             RemoteFile = "";
-            var panelist = GetFiles("");
-            return panelist.Count(x => x.IsDirectory && x.Name == name) > 0;
+            var files = GetFiles("");
+            return files.Count(x => x.IsDirectory && x.Name == name) > 0;
         }
 
         public bool FileExists(string name)
         {
             RemoteFile = name;
-            var panelist = GetFiles("");
-            return panelist.Count(x => x.IsDirectory == false && x.Name == name) > 0;
+            var files = GetFiles("");
+            return files.Count(x => x.IsDirectory == false && x.Name == name) > 0;
         }
 
         #endregion
