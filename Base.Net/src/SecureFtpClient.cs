@@ -186,10 +186,7 @@ namespace Base.Net
             }
             IEnumerable<FileInfo> syncfiles = _sftp.SynchronizeDirectories("",RemotePath,filter);
 
-            var rc = FtpClientFileInfo.Create(syncfiles);
-            
-            
-            return rc;
+            return FtpClientFileInfo.Create(syncfiles);
         }
 
         public List<FtpClientFileInfo> GetFiles(string path, Regex mask)
