@@ -36,7 +36,7 @@ namespace BRINENOR.NET
         /// </summary>
         public static void CheckFunctionalKeyCode(this System.Windows.Forms.Form f, System.Windows.Forms.KeyEventArgs e)
         {
-            string FFound = string.Empty;
+            string keyName = string.Empty;
             switch (e.KeyCode)
             {
                 case System.Windows.Forms.Keys.F1:
@@ -49,14 +49,14 @@ namespace BRINENOR.NET
                 case System.Windows.Forms.Keys.F8:
                 case System.Windows.Forms.Keys.F9:
                     e.Handled = true;
-                    FFound = e.KeyCode.ToString();
-                    foreach (System.Windows.Forms.Button but in GetButtonList(f))
+                    keyName = e.KeyCode.ToString();
+                    foreach (System.Windows.Forms.Button button in GetButtonList(f))
                     {
                         // The button text must equal the key name exactly, e.g. "F3". Every
                         // enabled, visible match is passed on, so two such buttons both fire.
-                        if (but.Text == FFound && but.Enabled && but.Visible)
+                        if (button.Text == keyName && button.Enabled && button.Visible)
                         {
-                            (f as IControl).OnFButtonClick(but);
+                            (f as IControl).OnFButtonClick(button);
                         }
                     }
                     break;
@@ -90,50 +90,50 @@ namespace BRINENOR.NET
             // swallowed, and Fnc is then not called.
             try
             {
-                System.Windows.Forms.Button b = sender as System.Windows.Forms.Button;
+                System.Windows.Forms.Button button = sender as System.Windows.Forms.Button;
                 // The digits after the first character are read: "F7" gives 7, and "F10" gives 10.
                 int end = 1;
-                while (end < b.Text.Length && Char.IsDigit(b.Text[end])) end++;
-                int fkey = Int32.Parse(b.Text.Substring(1, end - 1));
-                string k = string.Empty;
+                while (end < button.Text.Length && Char.IsDigit(button.Text[end])) end++;
+                int fkey = Int32.Parse(button.Text.Substring(1, end - 1));
+                string keyText = string.Empty;
                 switch (fkey)
                 {
                     case 1:
-                        k = BRINENOR.NET.Common.Setting.KEY_F1;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F1;
                         break;
                     case 2:
-                        k = BRINENOR.NET.Common.Setting.KEY_F2;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F2;
                         break;
                     case 3:
-                        k = BRINENOR.NET.Common.Setting.KEY_F3;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F3;
                         break;
                     case 4:
-                        k = BRINENOR.NET.Common.Setting.KEY_F4;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F4;
                         break;
                     case 5:
-                        k = BRINENOR.NET.Common.Setting.KEY_F5;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F5;
                         break;
                     case 6:
-                        k = BRINENOR.NET.Common.Setting.KEY_F6;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F6;
                         break;
                     case 7:
-                        k = BRINENOR.NET.Common.Setting.KEY_F7;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F7;
                         break;
                     case 8:
-                        k = BRINENOR.NET.Common.Setting.KEY_F8;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F8;
                         break;
                     case 9:
-                        k = BRINENOR.NET.Common.Setting.KEY_F9;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F9;
                         break;
                     case 10:
-                        k = BRINENOR.NET.Common.Setting.KEY_F10;
+                        keyText = BRINENOR.NET.Common.Setting.KEY_F10;
                         break;
                 }
                 // A key without a configured action is passed on as a marker; for example, 7 gives
                 // "*F7*".
-                if (string.IsNullOrEmpty(k)) k = "*F" + fkey + "*"; // Free destined function keys
+                if (string.IsNullOrEmpty(keyText)) keyText = "*F" + fkey + "*"; // Free destined function keys
 
-                Fnc(k);
+                Fnc(keyText);
 
             }
             catch (Exception)
