@@ -110,10 +110,10 @@ namespace BRINENOR.NET
             string IP_GPRS = "";
             string IP_WLAN = "";
             string serialnumber = "";
-            string zuf88a = "";
+            string IP_LOCAL = "";
             // This value is overwritten with the Y flag further down, before connectString reads
             // it, so the N value is never sent.
-            string ip = @"\fZZISMOBILE\fN";
+            string mobileFlag = @"\fZZISMOBILE\fN";
             string version = "";
 
             if (!String.IsNullOrEmpty(Common.Setting.LIUSRID))
@@ -150,7 +150,7 @@ namespace BRINENOR.NET
                     serialnumber = @"\fZUFELD83A\f" + DeviceFactory.Create().Gsm.SerialNumber;
                 }
             }
-            ip = @"\fZZISMOBILE\fY";
+            mobileFlag = @"\fZZISMOBILE\fY";
             // Takes the first local address that is not IPv4 loopback. When there is none,
             // ZUFELD84A is omitted.
             var host = System.Net.Dns.GetHostEntry(System.Net.Dns.GetHostName());
@@ -164,7 +164,7 @@ namespace BRINENOR.NET
             }
             if (!String.IsNullOrEmpty(ipaddr))
             {
-                zuf88a = @"\fZUFELD84A\f" + ipaddr;
+                IP_LOCAL = @"\fZUFELD84A\f" + ipaddr;
             }
 
             if (!String.IsNullOrEmpty(Common.Version))
@@ -176,7 +176,7 @@ namespace BRINENOR.NET
             // order and the count of the commas. The first quoted argument carries fields
             // separated by \f as key\fvalue pairs.
             String connectString = "[AUFTRAG(" +
-                                   "\"BIB" + @"\fALLG\fMODUL\f" + Common.Setting.LIModul + @"\fSPRACHE\f" + Common.Setting.LISprache + @"\fFA_ID\f" + Common.Setting.LIFA_ID + agid + usrid + terminal + IMEI + IP_GPRS + IP_WLAN + zuf88a + serialnumber + ip + version + "\"," +
+                                   "\"BIB" + @"\fALLG\fMODUL\f" + Common.Setting.LIModul + @"\fSPRACHE\f" + Common.Setting.LISprache + @"\fFA_ID\f" + Common.Setting.LIFA_ID + agid + usrid + terminal + IMEI + IP_GPRS + IP_WLAN + IP_LOCAL + serialnumber + mobileFlag + version + "\"," +
                                    Common.Setting.LIDB + "," +
                                    Common.Setting.LIDBUser + "," +
                                    Common.Setting.LIDBPassword + "," +
@@ -193,20 +193,20 @@ namespace BRINENOR.NET
             // Keeps the device awake for the whole session. _ElralioLi_Finished turns this off
             // again.
             DeviceFactory.Create().EnablePreventDeviceSleep(DeviceFactory.devtype);
-            System.Net.IPAddress ip_ = null;
+            System.Net.IPAddress serverAddress = null;
 
             // LIServer can be a literal IP or a host name. A host name is resolved to its first
             // address, and when that fails the raw setting is passed through.
             try
             {
-                ip_ = System.Net.IPAddress.Parse(Common.Setting.LIServer);
+                serverAddress = System.Net.IPAddress.Parse(Common.Setting.LIServer);
             }
             catch (Exception)
             {
-                ip_ = System.Net.Dns.GetHostEntry(Common.Setting.LIServer).AddressList.FirstOrDefault();
+                serverAddress = System.Net.Dns.GetHostEntry(Common.Setting.LIServer).AddressList.FirstOrDefault();
             }
 
-            _ElralioLi.Connect(ip_ != null ? ip_.ToString() : Common.Setting.LIServer, connectString);
+            _ElralioLi.Connect(serverAddress != null ? serverAddress.ToString() : Common.Setting.LIServer, connectString);
         }
 
         #region ui thread
