@@ -488,12 +488,12 @@ namespace BRINENOR.NET.UI
 
 
             // "#######" is the second search term whenever no hyphen is inserted below.
-            string scancode2 = "#######";
+            string hyphenatedCode = "#######";
             if (!String.IsNullOrEmpty(scanCode) && scanCode.Contains('-') == false)
             {
                 // A hyphen goes before the last character, e.g. "12345" becomes "1234-5", for
                 // entries stored with a check digit after a hyphen.
-                scancode2 = scanCode.Insert(scanCode.Length - 1, "-");
+                hyphenatedCode = scanCode.Insert(scanCode.Length - 1, "-");
                 Base.Logging.ScanLog.err("1");
             }
 
@@ -507,7 +507,7 @@ namespace BRINENOR.NET.UI
             }
             else
             {
-                res = dataGridView1.GetItems().FirstOrDefault(item => item.ToString().Contains(scancode2));
+                res = dataGridView1.GetItems().FirstOrDefault(item => item.ToString().Contains(hyphenatedCode));
                 if (res != null)
                 {
                     txtInput.Text = res.Key;
