@@ -117,26 +117,26 @@ namespace BRINENOR.NET.UI
 
                 if (paras[1].IndexOf("/*HIDDEN*/") > -1)//splitted message
                 {
-                    string _toBeSeparated = paras[1].Substring(paras[1].IndexOf("/*HIDDEN*/"));
+                    string hiddenText = paras[1].Substring(paras[1].IndexOf("/*HIDDEN*/"));
                     // Drops the 10 characters of the marker itself, leaving only the settings
                     // text.
-                    _toBeSeparated = _toBeSeparated.Remove(0, 10);
-                    if (_toBeSeparated.IndexOf("fontsize") > -1)
+                    hiddenText = hiddenText.Remove(0, 10);
+                    if (hiddenText.IndexOf("fontsize") > -1)
                     {
                         int fontsize;
                         // Everything after the first '=' must parse as an integer, e.g.
                         // "fontsize=12" gives 12. Any other text there throws and is caught below.
-                        fontsize = int.Parse(_toBeSeparated.Substring(_toBeSeparated.IndexOf('=') + 1));
+                        fontsize = int.Parse(hiddenText.Substring(hiddenText.IndexOf('=') + 1));
                         dataGridView1.Font =new System.Drawing.Font(Common.Setting.Font, fontsize, System.Drawing.FontStyle.Regular);
                     }
 
                     //Propertywert steht nur in plainParameter
-                    else if (_toBeSeparated.Trim().ToUpper().Contains("PROPERTY"))
+                    else if (hiddenText.Trim().ToUpper().Contains("PROPERTY"))
                     {
-                        string property = _toBeSeparated.Substring(_toBeSeparated.IndexOf("PROPERTY"),_toBeSeparated.IndexOf(":"));
+                        string property = hiddenText.Substring(hiddenText.IndexOf("PROPERTY"),hiddenText.IndexOf(":"));
                         // Only the part after the first ':' is kept. It holds '&'-separated
                         // KEY=VALUE pairs, e.g. "TRENNER=|&SCANCOL=2". Unknown keys are ignored.
-                        property = _toBeSeparated.Remove(0,_toBeSeparated.IndexOf(":")+1);
+                        property = hiddenText.Remove(0,hiddenText.IndexOf(":")+1);
                         //Setzen des Scancols, wenn ein Wert angegeben wird und normale Einschränkung
                         foreach (string item in property.Split('&'))
                         {
