@@ -1,5 +1,5 @@
 // Stands in for the decoding part of the Honeywell SDK (HandHeldProducts.Embedded.Decoding): the
-// imager that HoneywellScanner (012) triggers and reads decoded codes from. This machine has no
+// imager that HoneywellScanner (Base.DeviceManager.Honeywell) triggers and reads decoded codes from. This machine has no
 // Honeywell imager, so a triggered scan decodes nothing and Decoded never fires.
 using System;
 

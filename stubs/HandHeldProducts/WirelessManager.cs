@@ -1,5 +1,5 @@
 // Stands in for WirelessManager of the Honeywell SDK (HandHeldProducts.Embedded.Utility), with
-// what HoneywellWlanNetzworkAdapter (012) uses: the state of the WLAN radio, here the wlan rfkill
+// what HoneywellWlanNetzworkAdapter (Base.DeviceManager.Honeywell) uses: the state of the WLAN radio, here the wlan rfkill
 // switch of this machine (/sys/class/rfkill). A machine without one has its WLAN radio off.
 using System.IO;
 using System.Linq;

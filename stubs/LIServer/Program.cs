@@ -1,4 +1,4 @@
-// Stands in for the LI back end that drives the BRINENOR.NET terminal (003): a TCP server on
+// Stands in for the LI back end that drives the BRINENOR.NET terminal: a TCP server on
 // 127.0.0.1 that takes the terminal's login record, then sends the dialogs of a script file in
 // turn, in the wire form ELRALIOLi reads, and logs what the terminal answers.
 // Usage: LIServer.exe [port [script]]; defaults 3603 and script.txt beside the program.

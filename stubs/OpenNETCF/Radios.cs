@@ -1,5 +1,5 @@
 // Stands in for the radio control of OpenNETCF.WindowsMobile (Radios, RadioType, RadioState),
-// with only what Lorvalix.GSM's GSMLib (009) uses. The radios are this machine's rfkill switches
+// with only what Lorvalix.GSM's GSMLib uses. The radios are this machine's rfkill switches
 // (/sys/class/rfkill): their type names the radio, their soft and hard block its state.
 using System.Collections.Generic;
 using System.IO;

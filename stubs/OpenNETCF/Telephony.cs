@@ -1,5 +1,5 @@
 // Stands in for OpenNETCF.Telephony, the TAPI wrapper of the OpenNETCF Smart Device Framework that
-// Lorvalix.GSM's GSMLib (009) uses, with only the types and members GSMLib uses. TAPI's cellular
+// Lorvalix.GSM's GSMLib uses, with only the types and members GSMLib uses. TAPI's cellular
 // service provider is not on this machine: a line opens, but the line device answers no query
 // (lineGetGeneralInfo), no call comes in, and a call cannot be placed.
 using System;

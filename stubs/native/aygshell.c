@@ -1,6 +1,6 @@
 /*
  * Stands in for aygshell.dll, the Windows Mobile shell library, with SHFullScreen, which
- * BRINENOR.NET (003) calls on Windows CE to hide the taskbar, the SIP button and the start icon
+ * BRINENOR.NET calls on Windows CE to hide the taskbar, the SIP button and the start icon
  * over a dialog; built as libaygshell.so. The X display here has none of these shell parts, so
  * there is nothing to hide or show and the call succeeds.
  */

@@ -110,7 +110,7 @@ void SystemIdleTimerReset(void)
 {
 }
 
-/* ---- Core.Base (021): device id, processor, memory, power, message queue, input, volume ---- */
+/* ---- Core.Base: device id, processor, memory, power, message queue, input, volume ---- */
 
 #define IOCTL_HAL_GET_DEVICEID 0x01010054
 
@@ -487,7 +487,7 @@ BOOL CloseMsgQueue(void *handle)
     return TRUE;
 }
 
-/* ---- Calls of the device plug-ins (012 Honeywell, 019 SoundDevice) ---- */
+/* ---- Calls of the device plug-ins (Base.DeviceManager.Honeywell, Base.DeviceManager's SoundDevice) ---- */
 
 typedef void *HANDLE;
 

@@ -1,6 +1,6 @@
 /*
  * Stands in for gpsapi.dll, the GPS Intermediate Driver of Windows Mobile, with the calls of
- * HoneywellGPS (012), built as libgpsapi.so. This machine has no GPS receiver: a device opens,
+ * HoneywellGPS (Base.DeviceManager.Honeywell), built as libgpsapi.so. This machine has no GPS receiver: a device opens,
  * but its positions carry no valid field and no fix.
  */
 #include <stdint.h>

@@ -1,5 +1,5 @@
 /*
- * Stands in for sms.dll of Windows Mobile, with SmsGetPhoneNumber, which GSMLib (009) calls to
+ * Stands in for sms.dll of Windows Mobile, with SmsGetPhoneNumber, which Lorvalix.GSM's GSMLib calls to
  * read the SIM's own number; built as libsms.so. This machine has no SIM, so there is no number
  * to read and the call fails with E_FAIL.
  */
