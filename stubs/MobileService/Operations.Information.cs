@@ -136,7 +136,7 @@ namespace MobileService
         /// </summary>
         static Dictionary<string, object> Parameters(Session session, List<FilterParameter> filterParams)
         {
-            var parameters = (filterParams ?? new List<FilterParameter>()).ToDictionary(p => p.Name, p => (object)p.Value, StringComparer.OrdinalIgnoreCase);
+            var parameters = (filterParams ?? new List<FilterParameter>()).ToDictionary(p => p.Name, p => p.Value, StringComparer.OrdinalIgnoreCase);
             if (!parameters.ContainsKey("ClientID") && session.Client != null)
                 parameters["ClientID"] = session.Client.ID;
             return parameters;
