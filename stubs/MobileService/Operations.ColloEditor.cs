@@ -43,7 +43,7 @@ namespace MobileService
             GetSession(sessionID);
             if (!data.Printers.Any(p => p.ID == printerID))
                 throw new ServiceFault("Printer " + printerID + " not found.");
-            return (colloIDList ?? new List<int>()).Select(id => data.FindCollo(id) ?? (Collo)null).Select(c =>
+            return (colloIDList ?? new List<int>()).Select(id => data.FindCollo(id)).Select(c =>
             {
                 if (c == null)
                     throw new ServiceFault("Collo not found.");
