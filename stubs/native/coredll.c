@@ -329,7 +329,7 @@ typedef struct { void *hwnd; int32_t message; intptr_t wParam, lParam; int32_t t
 BOOL PeekMessage(MSG *msg, void *hwnd, unsigned min, unsigned max, unsigned remove) { return FALSE; }
 BOOL GetMessageW(MSG *msg, void *hwnd, unsigned min, unsigned max) { return FALSE; }
 BOOL TranslateMessage(MSG *msg) { return FALSE; }
-BOOL DispatchMessage(MSG *msg) { return 0; }
+BOOL DispatchMessage(MSG *msg) { return FALSE; }
 
 /* The soft input panel: this machine has a keyboard and no input panel to show. */
 BOOL SipShowIM(int flag)
