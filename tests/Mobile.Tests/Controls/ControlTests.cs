@@ -219,17 +219,17 @@ namespace Mobile.Tests.Controls
             holder.Items.Add(new Item { Name = "Anton" });
             first.FindForm().Close();
 
-            var grid2 = showGrid();
+            var second = showGrid();
             holder.Items.Clear();
             holder.Items.Add(new Item { Name = "Berta" });
             holder.Items.Add(new Item { Name = "Caesar" });
-            grid2.CurrentRowIndex = 1;
-            Assert.Same(holder.Items[1], grid2.SelectedItem);
+            second.CurrentRowIndex = 1;
+            Assert.Same(holder.Items[1], second.SelectedItem);
 
             holder.Items = new BindingList<Item>();
             holder.Items.Add(new Item { Name = "Dora" });
-            Assert.Equal(1, grid2.Count);
-            grid2.FindForm().Close();
+            Assert.Equal(1, second.Count);
+            second.FindForm().Close();
         }
 
         /// <summary>
