@@ -55,7 +55,7 @@ namespace MobileService
         public List<AvisoPosColloAnnounced> ColloAnnouncements { get; set; } = new List<AvisoPosColloAnnounced>();
 
         /// <summary>
-        /// Statuses booked on avisos (the aviso's ID in AvisoStatus.ID's place is kept in AvisoID).
+        /// Statuses booked on avisos, each under the ID of its aviso (the pair's Key).
         /// </summary>
         public List<KeyValuePair<int, AvisoStatus>> AvisoStatuses { get; set; } = new List<KeyValuePair<int, AvisoStatus>>();
 
