@@ -1,6 +1,6 @@
 // Stands in for the Netdial component of the networking library in nsoftware/ (namespace
 // nsoftware.BribeNex), which stays out of the build: the RAS/GPRS dialer that Lorvalix.GSM's
-// GSMLib (009) uses, with only the members, delegates and event args GSMLib uses. Like the
+// GSMLib uses, with only the members, delegates and event args GSMLib uses. Like the
 // library's methods, each operation checks the runtime licence first (LicenseCheck); no key passes
 // that check, so no dial, hang-up or listing is ever made and no event is raised.
 using System;
