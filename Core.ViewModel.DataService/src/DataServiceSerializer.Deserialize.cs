@@ -44,7 +44,7 @@ namespace Core.ViewModel.DataService {
         case 29: return Read((ColloScan)value, source);
         // Key 30 goes through a helper rather than a direct cast, because unboxing null to a value
         // type would throw before Read ran.
-        case 30: return _30(value, source);
+        case 30: return ReadColloScanMode(value, source);
         case 31: return Read((ColloStatus)value, source);
         case 32: return Read((Country)value, source);
         case 33: return Read((DataCache)value, source);
@@ -125,7 +125,7 @@ namespace Core.ViewModel.DataService {
         case 108: return Read((UsersInRole)value, source);
         case 109: return Read((WarehouseTransport)value, source);
         // Key 110 uses the same null-tolerant helper pattern as key 30.
-        case 110: return _110(value, source);
+        case 110: return ReadXColloScanMode(value, source);
         case 111: return Read((Zone)value, source);
         // An unknown key yields null rather than an exception, so callers must treat null as "no
         // reader for this key".
@@ -137,15 +137,15 @@ namespace Core.ViewModel.DataService {
     /// default(ColloScanMode). With a boxed input the read starts from that value. The result is
     /// boxed back to object either way.
     /// </summary>
-    internal static object _30(object obj, ProtoBuf.ProtoReader source) {
+    internal static object ReadColloScanMode(object obj, ProtoBuf.ProtoReader source) {
         // The (object) cast makes both branches of the conditional the same type. Without it the
         // branches would not share a common type to return.
         return obj == null ? Read(default(ColloScanMode), source) : (object) Read((ColloScanMode)obj, source);
     }
     /// <summary>
-    /// Reads an XColloScanMode for key 110, using the same null-to-default handling as _30.
+    /// Reads an XColloScanMode for key 110, using the same null-to-default handling as ReadColloScanMode.
     /// </summary>
-    internal static object _110(object obj, ProtoBuf.ProtoReader source) {
+    internal static object ReadXColloScanMode(object obj, ProtoBuf.ProtoReader source) {
         return obj == null ? Read(default(XColloScanMode), source) : (object) Read((XColloScanMode  )obj, source);
     }
   }
