@@ -124,86 +124,86 @@ namespace Core.ViewModel.DataService {
         /// The fields are written in ascending field number order. Each optional value is either
         /// guarded by its Specified flag or skipped when it is a null string.
         /// </summary>
-        private static void Write(global::Core.ViewModel.DataService.AccountingRecordSubType a, global::ProtoBuf.ProtoWriter b) {
+        private static void Write(global::Core.ViewModel.DataService.AccountingRecordSubType instance, global::ProtoBuf.ProtoWriter dest) {
             // Only the exact type is accepted: a derived instance throws here, because this method
             // writes no fields that a subclass could add. Any new subclass needs its own field
             // layout in this model.
-            if ((object)a.GetType() != (object)typeof(global::Core.ViewModel.DataService.AccountingRecordSubType))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.AccountingRecordSubType), a.GetType());
+            if ((object)instance.GetType() != (object)typeof(global::Core.ViewModel.DataService.AccountingRecordSubType))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.AccountingRecordSubType), instance.GetType());
             {
-                string value = a.Description;
+                string value = instance.Description;
                 // Only null is left out. An empty Description is still written as a tag and a zero
                 // length byte.
                 if (!ReferenceEquals(value, null)) {
                     // Field numbers are the wire contract and must match the case numbers in the
                     // Read method below. Renumbering breaks any data already stored or exchanged.
                     // Field 1 with wire type String gives the tag byte (1<<3)|2 = 10.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value, dest);
                 }
                 // Specified flags decide presence, not the value. Export set to true is omitted if
                 // ExportSpecified is false, and false is written when the flag is true.
-                if (a.ExportSpecified) {
-                    bool value2 = a.Export;
+                if (instance.ExportSpecified) {
+                    bool value2 = instance.Export;
                     // A bool is a one-byte varint: 0 or 1.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteBoolean(value2, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteBoolean(value2, dest);
                 }
-                if (a.IDSpecified) {
-                    int value3 = a.ID;
+                if (instance.IDSpecified) {
+                    int value3 = instance.ID;
                     // Int32 goes as a plain varint, not zigzag. ID 5 costs one byte after the tag
                     // (3<<3)|0 = 24, but -1 costs ten bytes.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(value3, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(value3, dest);
                 }
-                if (a.IsEnabledSpecified) {
-                    bool value4 = a.IsEnabled;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteBoolean(value4, b);
+                if (instance.IsEnabledSpecified) {
+                    bool value4 = instance.IsEnabled;
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteBoolean(value4, dest);
                 }
                 // Name follows the Description rule: null is left out, empty is written.
-                string value5 = a.Name;
+                string value5 = instance.Name;
                 if (!ReferenceEquals(value5, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value5, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value5, dest);
                 }
-                string value6 = a.ThirdPartyID;
+                string value6 = instance.ThirdPartyID;
                 if (!ReferenceEquals(value6, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value6, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value6, dest);
                 }
                 // TypeID is only sent when TypeIDSpecified is true. This keeps an unset TypeID
                 // distinct from 0.
-                if (a.TypeIDSpecified) {
-                    int value7 = a.TypeID;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(value7, b);
+                if (instance.TypeIDSpecified) {
+                    int value7 = instance.TypeID;
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(value7, dest);
                 }
             }
         }
         
         /// <summary>
-        /// When a is not null, the stream is merged into that instance: fields absent from the
-        /// stream keep their current values and are not reset. When a is null, an instance is
+        /// When instance is not null, the stream is merged into that instance: fields absent from the
+        /// stream keep their current values and are not reset. When instance is null, one is
         /// created on the first field header, so a caller must always use the returned object.
         /// </summary>
-        private static global::Core.ViewModel.DataService.AccountingRecordSubType Read(global::Core.ViewModel.DataService.AccountingRecordSubType a, global::ProtoBuf.ProtoReader b) {
+        private static global::Core.ViewModel.DataService.AccountingRecordSubType Read(global::Core.ViewModel.DataService.AccountingRecordSubType instance, global::ProtoBuf.ProtoReader source) {
             int field;
             // ReadFieldHeader returns 0 at the end of this message's data, which ends the loop.
             // Repeated field numbers are read in turn, so the last occurrence wins.
-            while ((field = b.ReadFieldHeader()) > 0)
+            while ((field = source.ReadFieldHeader()) > 0)
             switch (field) {
                 case 1:
                     {
                         // The instance is created and passed to NoteObject before any field is
                         // assigned, so the reader has this object registered before its fields are
                         // filled. Every case repeats this because any field may come first.
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.AccountingRecordSubType s_Description = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.AccountingRecordSubType s_Description = instance;
+                        string value = source.ReadString();
                         // A null from ReadString never clears an existing Description. An empty
                         // string is stored as given.
                         if ((object)value != null) {
@@ -213,47 +213,47 @@ namespace Core.ViewModel.DataService {
                     }
                 case 2:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        a.Export = b.ReadBoolean();
+                        instance.Export = source.ReadBoolean();
                         // The flag is set on every read, so Export stays written on the next Write
                         // even when its value is false. Without this flag the round trip would
                         // drop the field.
-                        a.ExportSpecified = true;
+                        instance.ExportSpecified = true;
                         break;
                     }
                 case 3:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         // Varint decode: ID 300 arrives as the two bytes 0xAC 0x02. A negative ID
                         // takes ten bytes on the wire.
-                        a.ID = b.ReadInt32();
-                        a.IDSpecified = true;
+                        instance.ID = source.ReadInt32();
+                        instance.IDSpecified = true;
                         break;
                     }
                 case 4:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        a.IsEnabled = b.ReadBoolean();
-                        a.IsEnabledSpecified = true;
+                        instance.IsEnabled = source.ReadBoolean();
+                        instance.IsEnabledSpecified = true;
                         break;
                     }
                 case 5:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.AccountingRecordSubType s_Name = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.AccountingRecordSubType s_Name = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Name.Name = value;
                         }
@@ -261,12 +261,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 6:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.AccountingRecordSubType s_ThirdPartyID = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.AccountingRecordSubType s_ThirdPartyID = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_ThirdPartyID.ThirdPartyID = value;
                         }
@@ -274,14 +274,14 @@ namespace Core.ViewModel.DataService {
                     }
                 case 7:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         // Reading TypeID also sets its flag, so a value of 0 read here is written
                         // out again.
-                        a.TypeID = b.ReadInt32();
-                        a.TypeIDSpecified = true;
+                        instance.TypeID = source.ReadInt32();
+                        instance.TypeIDSpecified = true;
                         break;
                     }
                 // Unknown field numbers are skipped rather than rejected. This lets data written
@@ -289,139 +289,139 @@ namespace Core.ViewModel.DataService {
                 // written again.
                 default:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        b.SkipField();
+                        source.SkipField();
                         break;
                     }
             }
             // An empty message has no field headers at all. This step still yields a fresh default
             // instance, so Read never returns null.
-            if ((object)a == null) {
-                a = new global::Core.ViewModel.DataService.AccountingRecordSubType();
-                global::ProtoBuf.ProtoReader.NoteObject(a, b);
+            if ((object)instance == null) {
+                instance = new global::Core.ViewModel.DataService.AccountingRecordSubType();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
-            return a;
+            return instance;
         }
         
-        private static void Write(global::Core.ViewModel.DataService.Address a, global::ProtoBuf.ProtoWriter b) {
+        private static void Write(global::Core.ViewModel.DataService.Address instance, global::ProtoBuf.ProtoWriter dest) {
             // Only the exact Address type may be written. A subclass would be detected here and
             // rejected rather than being written without its own fields.
-            if ((object)a.GetType() != (object)typeof(global::Core.ViewModel.DataService.Address))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Address), a.GetType());
+            if ((object)instance.GetType() != (object)typeof(global::Core.ViewModel.DataService.Address))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Address), instance.GetType());
             {
-                string value = a.AddressLine1;
+                string value = instance.AddressLine1;
                 // Null strings are omitted; empty strings are written. The same rule holds for
                 // every string field of Address.
                 if (!ReferenceEquals(value, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value, dest);
                 }
-                string value2 = a.AddressLine2;
+                string value2 = instance.AddressLine2;
                 if (!ReferenceEquals(value2, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value2, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value2, dest);
                 }
-                string value3 = a.City;
+                string value3 = instance.City;
                 if (!ReferenceEquals(value3, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value3, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value3, dest);
                 }
-                string value4 = a.CountryID;
+                string value4 = instance.CountryID;
                 if (!ReferenceEquals(value4, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value4, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value4, dest);
                 }
-                string value5 = a.Email;
+                string value5 = instance.Email;
                 if (!ReferenceEquals(value5, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value5, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value5, dest);
                 }
-                string value6 = a.GLN;
+                string value6 = instance.GLN;
                 if (!ReferenceEquals(value6, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value6, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value6, dest);
                 }
-                string value7 = a.Homepage;
+                string value7 = instance.Homepage;
                 if (!ReferenceEquals(value7, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value7, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value7, dest);
                 }
-                string value8 = a.HouseNumber;
+                string value8 = instance.HouseNumber;
                 if (!ReferenceEquals(value8, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value8, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value8, dest);
                 }
                 // ID is guarded by its Specified flag, so 0 and an unset ID can be told apart on
                 // the wire.
-                if (a.IDSpecified) {
-                    int value9 = a.ID;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(value9, b);
+                if (instance.IDSpecified) {
+                    int value9 = instance.ID;
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(value9, dest);
                 }
                 // Latitude is written only when LatitudeSpecified is true and the nullable value
                 // is non-null. A flag left true with a null value writes nothing.
-                if (a.LatitudeSpecified) {
-                    double? value10 = a.Latitude;
+                if (instance.LatitudeSpecified) {
+                    double? value10 = instance.Latitude;
                     if (value10 != null) {
                         double value11 = value10.GetValueOrDefault();
                         {
                             // Fixed64 always takes 8 bytes of IEEE 754 double, whatever the value.
                             // With the tag (10<<3)|1 = 81, field 10 takes nine bytes.
-                            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Fixed64, b);
-                            global::ProtoBuf.ProtoWriter.WriteDouble(value11, b);
+                            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Fixed64, dest);
+                            global::ProtoBuf.ProtoWriter.WriteDouble(value11, dest);
                         }
                     }
                 }
                 // The same two-step check applies to Longitude as to Latitude: flag first, then
                 // null.
-                if (a.LongitudeSpecified) {
-                    double? value12 = a.Longitude;
+                if (instance.LongitudeSpecified) {
+                    double? value12 = instance.Longitude;
                     if (value12 != null) {
                         double value13 = value12.GetValueOrDefault();
                         {
-                            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Fixed64, b);
-                            global::ProtoBuf.ProtoWriter.WriteDouble(value13, b);
+                            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Fixed64, dest);
+                            global::ProtoBuf.ProtoWriter.WriteDouble(value13, dest);
                         }
                     }
                 }
-                string value14 = a.Name1;
+                string value14 = instance.Name1;
                 if (!ReferenceEquals(value14, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value14, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value14, dest);
                 }
-                string value15 = a.Name2;
+                string value15 = instance.Name2;
                 if (!ReferenceEquals(value15, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value15, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value15, dest);
                 }
-                string value16 = a.PostalCode;
+                string value16 = instance.PostalCode;
                 if (!ReferenceEquals(value16, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value16, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value16, dest);
                 }
-                string value17 = a.Tel1;
+                string value17 = instance.Tel1;
                 if (!ReferenceEquals(value17, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value17, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value17, dest);
                 }
-                string value18 = a.Tel2;
+                string value18 = instance.Tel2;
                 if (!ReferenceEquals(value18, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value18, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value18, dest);
                 }
                 // Tolerance follows the same flag and null rule as the coordinates.
-                if (a.ToleranceSpecified) {
-                    double? value19 = a.Tolerance;
+                if (instance.ToleranceSpecified) {
+                    double? value19 = instance.Tolerance;
                     if (value19 != null) {
                         double value20 = value19.GetValueOrDefault();
                         {
                             // Field 17 needs a two-byte tag, since (17<<3)|1 = 137 is above 127.
                             // This field therefore costs ten bytes in all.
-                            global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Fixed64, b);
-                            global::ProtoBuf.ProtoWriter.WriteDouble(value20, b);
+                            global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Fixed64, dest);
+                            global::ProtoBuf.ProtoWriter.WriteDouble(value20, dest);
                         }
                     }
                 }
@@ -432,18 +432,18 @@ namespace Core.ViewModel.DataService {
         /// This works like the other Read methods: it merges into a given instance or creates one
         /// lazily. Unknown fields are skipped, and it never returns null.
         /// </summary>
-        private static global::Core.ViewModel.DataService.Address Read(global::Core.ViewModel.DataService.Address a, global::ProtoBuf.ProtoReader b) {
+        private static global::Core.ViewModel.DataService.Address Read(global::Core.ViewModel.DataService.Address instance, global::ProtoBuf.ProtoReader source) {
             int field;
-            while ((field = b.ReadFieldHeader()) > 0)
+            while ((field = source.ReadFieldHeader()) > 0)
             switch (field) {
                 case 1:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_AddressLine1 = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_AddressLine1 = instance;
+                        string value = source.ReadString();
                         // A null result leaves an AddressLine1 set earlier on a merged instance
                         // untouched.
                         if ((object)value != null) {
@@ -453,12 +453,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 2:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_AddressLine2 = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_AddressLine2 = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_AddressLine2.AddressLine2 = value;
                         }
@@ -466,12 +466,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 3:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_City = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_City = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_City.City = value;
                         }
@@ -479,12 +479,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 4:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_CountryID = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_CountryID = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_CountryID.CountryID = value;
                         }
@@ -492,12 +492,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 5:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_Email = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_Email = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Email.Email = value;
                         }
@@ -505,12 +505,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 6:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_GLN = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_GLN = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_GLN.GLN = value;
                         }
@@ -518,12 +518,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 7:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_Homepage = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_Homepage = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Homepage.Homepage = value;
                         }
@@ -531,12 +531,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 8:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_HouseNumber = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_HouseNumber = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_HouseNumber.HouseNumber = value;
                         }
@@ -544,46 +544,46 @@ namespace Core.ViewModel.DataService {
                     }
                 case 9:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         // Setting IDSpecified makes an ID of 0 read from the stream survive the
                         // round trip.
-                        a.ID = b.ReadInt32();
-                        a.IDSpecified = true;
+                        instance.ID = source.ReadInt32();
+                        instance.IDSpecified = true;
                         break;
                     }
                 case 10:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         // A double from the stream is stored in the nullable property and marked
                         // as specified. Writing the object again sends it back as field 10.
-                        a.Latitude = b.ReadDouble();
-                        a.LatitudeSpecified = true;
+                        instance.Latitude = source.ReadDouble();
+                        instance.LatitudeSpecified = true;
                         break;
                     }
                 case 11:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        a.Longitude = b.ReadDouble();
-                        a.LongitudeSpecified = true;
+                        instance.Longitude = source.ReadDouble();
+                        instance.LongitudeSpecified = true;
                         break;
                     }
                 case 12:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_Name1 = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_Name1 = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Name1.Name1 = value;
                         }
@@ -591,12 +591,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 13:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_Name2 = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_Name2 = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Name2.Name2 = value;
                         }
@@ -604,12 +604,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 14:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_PostalCode = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_PostalCode = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_PostalCode.PostalCode = value;
                         }
@@ -617,12 +617,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 15:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_Tel1 = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_Tel1 = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Tel1.Tel1 = value;
                         }
@@ -630,12 +630,12 @@ namespace Core.ViewModel.DataService {
                     }
                 case 16:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.Address s_Tel2 = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.Address s_Tel2 = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Tel2.Tel2 = value;
                         }
@@ -643,73 +643,73 @@ namespace Core.ViewModel.DataService {
                     }
                 case 17:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         // Setting ToleranceSpecified keeps the value alive for the next Write,
                         // including a value of 0.
-                        a.Tolerance = b.ReadDouble();
-                        a.ToleranceSpecified = true;
+                        instance.Tolerance = source.ReadDouble();
+                        instance.ToleranceSpecified = true;
                         break;
                     }
                 // Skipping unknown fields keeps Address readable when the other side sends fields
                 // beyond 17.
                 default:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.Address();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.Address();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        b.SkipField();
+                        source.SkipField();
                         break;
                     }
             }
             // An empty Address message still produces an instance. It is registered with the
             // reader like the ones created in the cases.
-            if ((object)a == null) {
-                a = new global::Core.ViewModel.DataService.Address();
-                global::ProtoBuf.ProtoReader.NoteObject(a, b);
+            if ((object)instance == null) {
+                instance = new global::Core.ViewModel.DataService.Address();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
-            return a;
+            return instance;
         }
         
-        private static void Write(global::Core.ViewModel.DataService.AlternativeIdentification a, global::ProtoBuf.ProtoWriter b) {
+        private static void Write(global::Core.ViewModel.DataService.AlternativeIdentification instance, global::ProtoBuf.ProtoWriter dest) {
             // Only the exact AlternativeIdentification type may be written. A subclass throws,
             // because no subtype fields are defined in this layout.
-            if ((object)a.GetType() != (object)typeof(global::Core.ViewModel.DataService.AlternativeIdentification))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.AlternativeIdentification), a.GetType());
+            if ((object)instance.GetType() != (object)typeof(global::Core.ViewModel.DataService.AlternativeIdentification))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.AlternativeIdentification), instance.GetType());
             {
                 // Every value-type field here is guarded by its Specified flag. Only Reference
                 // relies on being non-null.
-                if (a.ActiveSpecified) {
-                    bool value = a.Active;
+                if (instance.ActiveSpecified) {
+                    bool value = instance.Active;
                     // The tag for field 1 as a varint is (1<<3)|0 = 8, followed by one byte for
                     // the bool.
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteBoolean(value, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteBoolean(value, dest);
                 }
-                if (a.ClientIDSpecified) {
-                    int value2 = a.ClientID;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(value2, b);
+                if (instance.ClientIDSpecified) {
+                    int value2 = instance.ClientID;
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
                 }
-                if (a.IDSpecified) {
-                    int value3 = a.ID;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(value3, b);
+                if (instance.IDSpecified) {
+                    int value3 = instance.ID;
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(value3, dest);
                 }
-                if (a.OrgUnitIDSpecified) {
-                    int value4 = a.OrgUnitID;
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(value4, b);
+                if (instance.OrgUnitIDSpecified) {
+                    int value4 = instance.OrgUnitID;
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(value4, dest);
                 }
                 // A null Reference is omitted and an empty one is written. A reader therefore
                 // cannot tell a missing Reference from one it already held.
-                string value5 = a.Reference;
+                string value5 = instance.Reference;
                 if (!ReferenceEquals(value5, null)) {
-                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, b);
-                    global::ProtoBuf.ProtoWriter.WriteString(value5, b);
+                    global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
+                    global::ProtoBuf.ProtoWriter.WriteString(value5, dest);
                 }
             }
         }
@@ -718,62 +718,62 @@ namespace Core.ViewModel.DataService {
         /// This merges into a given AlternativeIdentification or creates one lazily. Fields not in
         /// the stream keep their prior values.
         /// </summary>
-        private static global::Core.ViewModel.DataService.AlternativeIdentification Read(global::Core.ViewModel.DataService.AlternativeIdentification a, global::ProtoBuf.ProtoReader b) {
+        private static global::Core.ViewModel.DataService.AlternativeIdentification Read(global::Core.ViewModel.DataService.AlternativeIdentification instance, global::ProtoBuf.ProtoReader source) {
             int field;
-            while ((field = b.ReadFieldHeader()) > 0)
+            while ((field = source.ReadFieldHeader()) > 0)
             switch (field) {
                 case 1:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AlternativeIdentification();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AlternativeIdentification();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        a.Active = b.ReadBoolean();
+                        instance.Active = source.ReadBoolean();
                         // ActiveSpecified is set so that an Active of false survives the next
                         // Write.
-                        a.ActiveSpecified = true;
+                        instance.ActiveSpecified = true;
                         break;
                     }
                 case 2:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AlternativeIdentification();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AlternativeIdentification();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
                         // ClientID and its flag are set together. The flag is what makes the value
                         // appear on the next Write.
-                        a.ClientID = b.ReadInt32();
-                        a.ClientIDSpecified = true;
+                        instance.ClientID = source.ReadInt32();
+                        instance.ClientIDSpecified = true;
                         break;
                     }
                 case 3:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AlternativeIdentification();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AlternativeIdentification();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        a.ID = b.ReadInt32();
-                        a.IDSpecified = true;
+                        instance.ID = source.ReadInt32();
+                        instance.IDSpecified = true;
                         break;
                     }
                 case 4:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AlternativeIdentification();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AlternativeIdentification();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        a.OrgUnitID = b.ReadInt32();
-                        a.OrgUnitIDSpecified = true;
+                        instance.OrgUnitID = source.ReadInt32();
+                        instance.OrgUnitIDSpecified = true;
                         break;
                     }
                 case 5:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AlternativeIdentification();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AlternativeIdentification();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        global::Core.ViewModel.DataService.AlternativeIdentification s_Reference = a;
-                        string value = b.ReadString();
+                        global::Core.ViewModel.DataService.AlternativeIdentification s_Reference = instance;
+                        string value = source.ReadString();
                         if ((object)value != null) {
                             s_Reference.Reference = value;
                         }
@@ -783,20 +783,20 @@ namespace Core.ViewModel.DataService {
                 // message yields an instance.
                 default:
                     {
-                        if ((object)a == null) {
-                            a = new global::Core.ViewModel.DataService.AlternativeIdentification();
-                            global::ProtoBuf.ProtoReader.NoteObject(a, b);
+                        if ((object)instance == null) {
+                            instance = new global::Core.ViewModel.DataService.AlternativeIdentification();
+                            global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                         }
-                        b.SkipField();
+                        source.SkipField();
                         break;
                     }
             }
             // An empty message gives a default instance, never null.
-            if ((object)a == null) {
-                a = new global::Core.ViewModel.DataService.AlternativeIdentification();
-                global::ProtoBuf.ProtoReader.NoteObject(a, b);
+            if ((object)instance == null) {
+                instance = new global::Core.ViewModel.DataService.AlternativeIdentification();
+                global::ProtoBuf.ProtoReader.NoteObject(instance, source);
             }
-            return a;
+            return instance;
         }
     }
 }
