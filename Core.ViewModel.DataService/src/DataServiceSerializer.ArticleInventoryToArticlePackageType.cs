@@ -5,11 +5,11 @@ namespace Core.ViewModel.DataService {
     public sealed partial class DataServiceSerializer : global::ProtoBuf.Meta.TypeModel {
 
         /// <summary>
-        /// Reads an ArticleInventory, merging into x when one is passed in and creating a new
+        /// Reads an ArticleInventory, merging into instance when one is passed in and creating a new
         /// instance otherwise. The field numbers below are the wire contract: renumbering a case
         /// breaks data that has already been written.
         /// </summary>
-        private static global::Core.ViewModel.DataService.ArticleInventory Read(global::Core.ViewModel.DataService.ArticleInventory x, global::ProtoBuf.ProtoReader source) {
+        private static global::Core.ViewModel.DataService.ArticleInventory Read(global::Core.ViewModel.DataService.ArticleInventory instance, global::ProtoBuf.ProtoReader source) {
             int num;
             // ReadFieldHeader returns 0 at the end of this message, so the loop stops there.
             // Fields may arrive in any order and a repeated field overwrites the earlier value.
@@ -20,33 +20,33 @@ namespace Core.ViewModel.DataService {
                             // registered with the reader through NoteObject before any value is
                             // assigned. This registration is what reference tracking in the reader
                             // relies on.
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventory(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventory(), source);
                             // A null string leaves the existing value in place. When merging into
                             // an existing object, an absent or null string therefore keeps what
                             // was there before.
-                            string uniqueStringsA = source.ReadString(); if (uniqueStringsA != null) x.ArticleUnitID = uniqueStringsA;
+                            string uniqueStringsA = source.ReadString(); if (uniqueStringsA != null) instance.ArticleUnitID = uniqueStringsA;
 
                             break;
                         }
                     case 2: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventory(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventory(), source);
                             // Setting QuantitySpecified records that the field was present. A
                             // quantity of 0 read here is still marked as specified, which keeps it
                             // distinct from a quantity that was never sent.
-                            x.Quantity = (decimal)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.QuantitySpecified = (true);
+                            instance.Quantity = (decimal)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.QuantitySpecified = (true);
 
                             break;
                         }
                     case 3: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventory(), source);
-                            string uniqueStringsB = source.ReadString(); if (uniqueStringsB != null) x.WarehouseLocationName = uniqueStringsB;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventory(), source);
+                            string uniqueStringsB = source.ReadString(); if (uniqueStringsB != null) instance.WarehouseLocationName = uniqueStringsB;
 
                             break;
                         }
                     // Unknown field numbers are skipped, not rejected. This lets newer senders add
                     // fields without breaking this reader.
                     default: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventory(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventory(), source);
                             source.SkipField();
                         }
                         break;
@@ -54,20 +54,20 @@ namespace Core.ViewModel.DataService {
             }
             // An empty message never enters the switch, so this line still returns a fresh
             // instance instead of null.
-            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventory(), source);
-            return x;
+            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventory(), source);
+            return instance;
         }
 
         /// <summary>
         /// Writes an ArticleInventoryDetails. Each optional field is emitted only when it is set,
         /// so an unset field costs no bytes on the wire.
         /// </summary>
-        private static void Write(global::Core.ViewModel.DataService.ArticleInventoryDetails x, global::ProtoBuf.ProtoWriter dest) {
+        private static void Write(global::Core.ViewModel.DataService.ArticleInventoryDetails instance, global::ProtoBuf.ProtoWriter dest) {
             // Only the exact type is accepted. A subclass instance throws instead of silently
             // losing the fields this method does not know.
-            if (x.GetType() != typeof(global::Core.ViewModel.DataService.ArticleInventoryDetails)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.ArticleInventoryDetails), x.GetType());
+            if (instance.GetType() != typeof(global::Core.ViewModel.DataService.ArticleInventoryDetails)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.ArticleInventoryDetails), instance.GetType());
             {
-                string val = x.ArticleUnitID;
+                string val = instance.ArticleUnitID;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
@@ -75,9 +75,9 @@ namespace Core.ViewModel.DataService {
                 // Both the Specified flag and a non-null value are needed. A Specified flag of
                 // true with a null date writes nothing, and the reader then leaves
                 // ColloArticleFIFODateSpecified false.
-                if (x.ColloArticleFIFODateSpecified) {
+                if (instance.ColloArticleFIFODateSpecified) {
                     {
-                        global::System.DateTime? val2 = x.ColloArticleFIFODate;
+                        global::System.DateTime? val2 = instance.ColloArticleFIFODate;
                         if (val2 != null) {
                             global::System.DateTime val3 = val2.GetValueOrDefault();
                             // The DateTime is written through BclHelpers as a length-delimited
@@ -89,22 +89,22 @@ namespace Core.ViewModel.DataService {
                 }
                 // The quantity is written whenever the flag is set, even when it is 0. A zero
                 // therefore round-trips as an explicit value.
-                if (x.ColloArticleQuantitySpecified) {
+                if (instance.ColloArticleQuantitySpecified) {
                     // A decimal is a length-delimited BclHelpers sub-message, hence
                     // WireType.String. ReadDecimal on the other side expects exactly this
                     // encoding.
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-                    global::ProtoBuf.BclHelpers.WriteDecimal((decimal)x.ColloArticleQuantity, dest);
+                    global::ProtoBuf.BclHelpers.WriteDecimal((decimal)instance.ColloArticleQuantity, dest);
                 }
                 {
-                    string val2 = x.ColloDisplayNumber;
+                    string val2 = instance.ColloDisplayNumber;
                     if (val2 != null) {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.ProtoWriter.WriteString(val2, dest);
                     }
                 }
                 {
-                    string val2 = x.LocationName;
+                    string val2 = instance.LocationName;
                     if (val2 != null) {
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
                         global::ProtoBuf.ProtoWriter.WriteString(val2, dest);
@@ -117,46 +117,46 @@ namespace Core.ViewModel.DataService {
         /// Mirror of the Write above: each case must use the same field number and encoding as the
         /// matching WriteFieldHeader there.
         /// </summary>
-        private static global::Core.ViewModel.DataService.ArticleInventoryDetails Read(global::Core.ViewModel.DataService.ArticleInventoryDetails x, global::ProtoBuf.ProtoReader source) {
+        private static global::Core.ViewModel.DataService.ArticleInventoryDetails Read(global::Core.ViewModel.DataService.ArticleInventoryDetails instance, global::ProtoBuf.ProtoReader source) {
             int num;
             while ((num = source.ReadFieldHeader()) > 0) {
                 switch (num) {
                     case 1: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
-                            string uniqueStringsC = source.ReadString(); if (uniqueStringsC != null) x.ArticleUnitID = uniqueStringsC;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
+                            string uniqueStringsC = source.ReadString(); if (uniqueStringsC != null) instance.ArticleUnitID = uniqueStringsC;
 
                             break;
                         }
                     case 2: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
                             // The reader sets ColloArticleFIFODateSpecified itself, so a
                             // round-tripped object keeps the flag that gates the Write.
-                            x.ColloArticleFIFODate = (global::System.DateTime?)(global::ProtoBuf.BclHelpers.ReadDateTime(source)); x.ColloArticleFIFODateSpecified = (true);
+                            instance.ColloArticleFIFODate = (global::System.DateTime?)(global::ProtoBuf.BclHelpers.ReadDateTime(source)); instance.ColloArticleFIFODateSpecified = (true);
 
                             break;
                         }
                     case 3: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
-                            x.ColloArticleQuantity = (decimal)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.ColloArticleQuantitySpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
+                            instance.ColloArticleQuantity = (decimal)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.ColloArticleQuantitySpecified = (true);
 
                             break;
                         }
                     case 4: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
-                            string uniqueStringsD = source.ReadString(); if (uniqueStringsD != null) x.ColloDisplayNumber = uniqueStringsD;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
+                            string uniqueStringsD = source.ReadString(); if (uniqueStringsD != null) instance.ColloDisplayNumber = uniqueStringsD;
 
                             break;
                         }
                     case 5: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
-                            string uniqueStringsE = source.ReadString(); if (uniqueStringsE != null) x.LocationName = uniqueStringsE;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
+                            string uniqueStringsE = source.ReadString(); if (uniqueStringsE != null) instance.LocationName = uniqueStringsE;
 
                             break;
                         }
                     // Unknown fields from newer writers are skipped so that older clients can
                     // still read the record.
                     default: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
                             source.SkipField();
                         }
                         break;
@@ -164,34 +164,34 @@ namespace Core.ViewModel.DataService {
             }
             // An empty payload still yields an instance with all Specified flags false and all
             // strings at their defaults.
-            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
-            return x;
+            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryDetails(), source);
+            return instance;
         }
 
         /// <summary>
         /// Writes an ArticleInventoryInfo. Value-type fields are gated by their Specified flag, and
         /// strings are gated by being non-null.
         /// </summary>
-        private static void Write(global::Core.ViewModel.DataService.ArticleInventoryInfo x, global::ProtoBuf.ProtoWriter dest) {
-            if (x.GetType() != typeof(global::Core.ViewModel.DataService.ArticleInventoryInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.ArticleInventoryInfo), x.GetType());
+        private static void Write(global::Core.ViewModel.DataService.ArticleInventoryInfo instance, global::ProtoBuf.ProtoWriter dest) {
+            if (instance.GetType() != typeof(global::Core.ViewModel.DataService.ArticleInventoryInfo)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.ArticleInventoryInfo), instance.GetType());
             // ArticleID is a plain int. Without the flag, an ID of 0 could not be told apart from
             // a missing ID, so the flag alone decides whether it is sent.
-            if (x.ArticleIDSpecified) {
-                int val = x.ArticleID;
+            if (instance.ArticleIDSpecified) {
+                int val = instance.ArticleID;
                 // Int32 is a varint. Small non-negative IDs take 1 to 5 bytes, while a negative
                 // value always takes 10 bytes.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
-                string val = x.ArticleName;
+                string val = instance.ArticleName;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
                 }
             }
             {
-                string val = x.ArticleNumber;
+                string val = instance.ArticleNumber;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
@@ -199,56 +199,56 @@ namespace Core.ViewModel.DataService {
             }
             // Each of the required-field booleans carries its own Specified flag. False is
             // therefore written as an explicit 0 when specified, and is omitted entirely when not.
-            if (x.BestBeforeDateRequiredSpecified) {
-                bool val = x.BestBeforeDateRequired;
+            if (instance.BestBeforeDateRequiredSpecified) {
+                bool val = instance.BestBeforeDateRequired;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
-            if (x.ChargeRequiredSpecified) {
-                bool val = x.ChargeRequired;
+            if (instance.ChargeRequiredSpecified) {
+                bool val = instance.ChargeRequired;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             {
-                string val = x.EANCode;
+                string val = instance.EANCode;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
                 }
             }
-            if (x.ExpirationDateRequiredSpecified) {
-                bool val = x.ExpirationDateRequired;
+            if (instance.ExpirationDateRequiredSpecified) {
+                bool val = instance.ExpirationDateRequired;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             {
-                string val = x.OwnerName;
+                string val = instance.OwnerName;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
                 }
             }
-            if (x.SerialNumberRequiredSpecified) {
-                bool val = x.SerialNumberRequired;
+            if (instance.SerialNumberRequiredSpecified) {
+                bool val = instance.SerialNumberRequired;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
             {
-                string val = x.SupplierName;
+                string val = instance.SupplierName;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
                 }
             }
             {
-                string val = x.SupplierNumber;
+                string val = instance.SupplierNumber;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
                 }
             }
             {
-                string val = x.SystemUnitID;
+                string val = instance.SystemUnitID;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
@@ -256,9 +256,9 @@ namespace Core.ViewModel.DataService {
             }
             // SystemUnitLength is nullable and also has a flag. It is written only when the flag
             // is true and the value is non-null.
-            if (x.SystemUnitLengthSpecified) {
+            if (instance.SystemUnitLengthSpecified) {
                 {
-                    int? val2 = x.SystemUnitLength;
+                    int? val2 = instance.SystemUnitLength;
                     if (val2 != null) {
                         int val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
@@ -268,9 +268,9 @@ namespace Core.ViewModel.DataService {
             }
             // The weight keeps its full decimal scale through BclHelpers. For example, 1.50 is
             // read back as 1.50, not 1.5.
-            if (x.SystemUnitWeightSpecified) {
+            if (instance.SystemUnitWeightSpecified) {
                 {
-                    decimal? val2 = x.SystemUnitWeight;
+                    decimal? val2 = instance.SystemUnitWeight;
                     if (val2 != null) {
                         decimal val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
@@ -278,23 +278,23 @@ namespace Core.ViewModel.DataService {
                     }
                 }
             }
-            if (x.VariantCode1RequiredSpecified) {
-                bool val = x.VariantCode1Required;
+            if (instance.VariantCode1RequiredSpecified) {
+                bool val = instance.VariantCode1Required;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
-            if (x.VariantCode2RequiredSpecified) {
-                bool val = x.VariantCode2Required;
+            if (instance.VariantCode2RequiredSpecified) {
+                bool val = instance.VariantCode2Required;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
-            if (x.VariantCode3RequiredSpecified) {
-                bool val = x.VariantCode3Required;
+            if (instance.VariantCode3RequiredSpecified) {
+                bool val = instance.VariantCode3Required;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
-            if (x.VariantCode4RequiredSpecified) {
-                bool val = x.VariantCode4Required;
+            if (instance.VariantCode4RequiredSpecified) {
+                bool val = instance.VariantCode4Required;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
@@ -304,150 +304,150 @@ namespace Core.ViewModel.DataService {
         /// Field numbers 1 to 18 here must stay in step with the Write above. Removing a field
         /// means retiring its number, never reusing it.
         /// </summary>
-        private static global::Core.ViewModel.DataService.ArticleInventoryInfo Read(global::Core.ViewModel.DataService.ArticleInventoryInfo x, global::ProtoBuf.ProtoReader source) {
+        private static global::Core.ViewModel.DataService.ArticleInventoryInfo Read(global::Core.ViewModel.DataService.ArticleInventoryInfo instance, global::ProtoBuf.ProtoReader source) {
             int num;
             while ((num = source.ReadFieldHeader()) > 0) {
                 switch (num) {
                     case 1: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
                             // The reader sets ArticleIDSpecified so that the ID is written again
                             // on the next save, even when it is 0.
-                            x.ArticleID = (int)(source.ReadInt32()); x.ArticleIDSpecified = (true);
+                            instance.ArticleID = (int)(source.ReadInt32()); instance.ArticleIDSpecified = (true);
 
                             break;
                         }
                     case 2: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            string uniqueStringsF = source.ReadString(); if (uniqueStringsF != null) x.ArticleName = uniqueStringsF;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            string uniqueStringsF = source.ReadString(); if (uniqueStringsF != null) instance.ArticleName = uniqueStringsF;
 
                             break;
                         }
                     case 3: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            string uniqueStringsG = source.ReadString(); if (uniqueStringsG != null) x.ArticleNumber = uniqueStringsG;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            string uniqueStringsG = source.ReadString(); if (uniqueStringsG != null) instance.ArticleNumber = uniqueStringsG;
 
                             break;
                         }
                     case 4: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
                             // A boolean arrives as a varint, and any non-zero value reads as true.
-                            x.BestBeforeDateRequired = (bool)(source.ReadBoolean()); x.BestBeforeDateRequiredSpecified = (true);
+                            instance.BestBeforeDateRequired = (bool)(source.ReadBoolean()); instance.BestBeforeDateRequiredSpecified = (true);
 
                             break;
                         }
                     case 5: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.ChargeRequired = (bool)(source.ReadBoolean()); x.ChargeRequiredSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.ChargeRequired = (bool)(source.ReadBoolean()); instance.ChargeRequiredSpecified = (true);
 
                             break;
                         }
                     case 6: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            string uniqueStringsH = source.ReadString(); if (uniqueStringsH != null) x.EANCode = uniqueStringsH;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            string uniqueStringsH = source.ReadString(); if (uniqueStringsH != null) instance.EANCode = uniqueStringsH;
 
                             break;
                         }
                     case 7: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.ExpirationDateRequired = (bool)(source.ReadBoolean()); x.ExpirationDateRequiredSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.ExpirationDateRequired = (bool)(source.ReadBoolean()); instance.ExpirationDateRequiredSpecified = (true);
 
                             break;
                         }
                     case 8: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            string uniqueStringsI = source.ReadString(); if (uniqueStringsI != null) x.OwnerName = uniqueStringsI;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            string uniqueStringsI = source.ReadString(); if (uniqueStringsI != null) instance.OwnerName = uniqueStringsI;
 
                             break;
                         }
                     case 9: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.SerialNumberRequired = (bool)(source.ReadBoolean()); x.SerialNumberRequiredSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.SerialNumberRequired = (bool)(source.ReadBoolean()); instance.SerialNumberRequiredSpecified = (true);
 
                             break;
                         }
                     case 10: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            string uniqueStringsJ = source.ReadString(); if (uniqueStringsJ != null) x.SupplierName = uniqueStringsJ;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            string uniqueStringsJ = source.ReadString(); if (uniqueStringsJ != null) instance.SupplierName = uniqueStringsJ;
 
                             break;
                         }
                     case 11: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            string uniqueStringsK = source.ReadString(); if (uniqueStringsK != null) x.SupplierNumber = uniqueStringsK;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            string uniqueStringsK = source.ReadString(); if (uniqueStringsK != null) instance.SupplierNumber = uniqueStringsK;
 
                             break;
                         }
                     case 12: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            string uniqueStringsL = source.ReadString(); if (uniqueStringsL != null) x.SystemUnitID = uniqueStringsL;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            string uniqueStringsL = source.ReadString(); if (uniqueStringsL != null) instance.SystemUnitID = uniqueStringsL;
 
                             break;
                         }
                     case 13: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
                             // The value read is always non-null, so after this case
                             // SystemUnitLength has a value and its flag is true.
-                            x.SystemUnitLength = (int?)(source.ReadInt32()); x.SystemUnitLengthSpecified = (true);
+                            instance.SystemUnitLength = (int?)(source.ReadInt32()); instance.SystemUnitLengthSpecified = (true);
 
                             break;
                         }
                     case 14: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.SystemUnitWeight = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.SystemUnitWeightSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.SystemUnitWeight = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.SystemUnitWeightSpecified = (true);
 
                             break;
                         }
                     case 15: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.VariantCode1Required = (bool)(source.ReadBoolean()); x.VariantCode1RequiredSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.VariantCode1Required = (bool)(source.ReadBoolean()); instance.VariantCode1RequiredSpecified = (true);
 
                             break;
                         }
                     case 16: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.VariantCode2Required = (bool)(source.ReadBoolean()); x.VariantCode2RequiredSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.VariantCode2Required = (bool)(source.ReadBoolean()); instance.VariantCode2RequiredSpecified = (true);
 
                             break;
                         }
                     case 17: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.VariantCode3Required = (bool)(source.ReadBoolean()); x.VariantCode3RequiredSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.VariantCode3Required = (bool)(source.ReadBoolean()); instance.VariantCode3RequiredSpecified = (true);
 
                             break;
                         }
                     case 18: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-                            x.VariantCode4Required = (bool)(source.ReadBoolean()); x.VariantCode4RequiredSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            instance.VariantCode4Required = (bool)(source.ReadBoolean()); instance.VariantCode4RequiredSpecified = (true);
 
                             break;
                         }
                     // Skipping unknown fields keeps this reader tolerant of additions on the
                     // sending side.
                     default: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
                             source.SkipField();
                         }
                         break;
                 }
             }
             // This guarantees a non-null result even for a zero-length message.
-            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
-            return x;
+            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticleInventoryInfo(), source);
+            return instance;
         }
 
         /// <summary>
         /// Writes an ArticlePackageType. It has the same gating rules: a flag for value types, flag
         /// plus non-null for nullable types, and non-null for strings.
         /// </summary>
-        private static void Write(global::Core.ViewModel.DataService.ArticlePackageType x, global::ProtoBuf.ProtoWriter dest) {
-            if (x.GetType() != typeof(global::Core.ViewModel.DataService.ArticlePackageType)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.ArticlePackageType), x.GetType());
-            if (x.ArticleIDSpecified) {
-                int val = x.ArticleID;
+        private static void Write(global::Core.ViewModel.DataService.ArticlePackageType instance, global::ProtoBuf.ProtoWriter dest) {
+            if (instance.GetType() != typeof(global::Core.ViewModel.DataService.ArticlePackageType)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.ArticlePackageType), instance.GetType());
+            if (instance.ArticleIDSpecified) {
+                int val = instance.ArticleID;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             {
-                string val = x.Barcode;
+                string val = instance.Barcode;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
@@ -455,9 +455,9 @@ namespace Core.ViewModel.DataService {
             }
             // Weights, tare and volume are decimals sent as length-delimited sub-messages. A
             // nullable value with its flag set but no value is skipped.
-            if (x.GrossWeightSpecified) {
+            if (instance.GrossWeightSpecified) {
                 {
-                    decimal? val2 = x.GrossWeight;
+                    decimal? val2 = instance.GrossWeight;
                     if (val2 != null) {
                         decimal val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
@@ -467,9 +467,9 @@ namespace Core.ViewModel.DataService {
             }
             // The dimensions (height, length and width) are varint Int32 values. A negative
             // dimension would cost 10 bytes on the wire.
-            if (x.HeightSpecified) {
+            if (instance.HeightSpecified) {
                 {
-                    int? val2 = x.Height;
+                    int? val2 = instance.Height;
                     if (val2 != null) {
                         int val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
@@ -479,31 +479,31 @@ namespace Core.ViewModel.DataService {
             }
             // ID uses field 5 and ArticleID uses field 1. Mixing the two numbers would swap the
             // values silently, because both are Int32 varints.
-            if (x.IDSpecified) {
-                int val = x.ID;
+            if (instance.IDSpecified) {
+                int val = instance.ID;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteInt32(val, dest);
             }
             // The three usage flags are independent. Each one is sent only when its own Specified
             // flag is set, so "not set" is kept distinct from false.
-            if (x.IsUsedForCompleteColloPickingSpecified) {
-                bool val = x.IsUsedForCompleteColloPicking;
+            if (instance.IsUsedForCompleteColloPickingSpecified) {
+                bool val = instance.IsUsedForCompleteColloPicking;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
-            if (x.IsUsedForGoodsReceiptSpecified) {
-                bool val = x.IsUsedForGoodsReceipt;
+            if (instance.IsUsedForGoodsReceiptSpecified) {
+                bool val = instance.IsUsedForGoodsReceipt;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
-            if (x.IsUsedForPickingSpecified) {
-                bool val = x.IsUsedForPicking;
+            if (instance.IsUsedForPickingSpecified) {
+                bool val = instance.IsUsedForPicking;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, dest);
                 global::ProtoBuf.ProtoWriter.WriteBoolean(val, dest);
             }
-            if (x.LengthSpecified) {
+            if (instance.LengthSpecified) {
                 {
-                    int? val2 = x.Length;
+                    int? val2 = instance.Length;
                     if (val2 != null) {
                         int val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
@@ -511,9 +511,9 @@ namespace Core.ViewModel.DataService {
                     }
                 }
             }
-            if (x.NetWeightSpecified) {
+            if (instance.NetWeightSpecified) {
                 {
-                    decimal? val2 = x.NetWeight;
+                    decimal? val2 = instance.NetWeight;
                     if (val2 != null) {
                         decimal val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
@@ -522,7 +522,7 @@ namespace Core.ViewModel.DataService {
                 }
             }
             {
-                string val = x.PackageTypeID;
+                string val = instance.PackageTypeID;
                 if (val != null) {
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
                     global::ProtoBuf.ProtoWriter.WriteString(val, dest);
@@ -530,13 +530,13 @@ namespace Core.ViewModel.DataService {
             }
             // SystemUnitQuantity is a non-nullable decimal, so only the flag gates it, and a 0 is
             // written when specified.
-            if ((bool)(x.SystemUnitQuantitySpecified)) {
+            if ((bool)(instance.SystemUnitQuantitySpecified)) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.String, dest);
-                global::ProtoBuf.BclHelpers.WriteDecimal((decimal)x.SystemUnitQuantity, dest);
+                global::ProtoBuf.BclHelpers.WriteDecimal((decimal)instance.SystemUnitQuantity, dest);
             }
-            if (x.TareSpecified) {
+            if (instance.TareSpecified) {
                 {
-                    decimal? val2 = x.Tare;
+                    decimal? val2 = instance.Tare;
                     if (val2 != null) {
                         decimal val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
@@ -544,9 +544,9 @@ namespace Core.ViewModel.DataService {
                     }
                 }
             }
-            if (x.VolumeSpecified) {
+            if (instance.VolumeSpecified) {
                 {
-                    decimal? val2 = x.Volume;
+                    decimal? val2 = instance.Volume;
                     if (val2 != null) {
                         decimal val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
@@ -554,9 +554,9 @@ namespace Core.ViewModel.DataService {
                     }
                 }
             }
-            if (x.WidthSpecified) {
+            if (instance.WidthSpecified) {
                 {
-                    int? val2 = x.Width;
+                    int? val2 = instance.Width;
                     if (val2 != null) {
                         int val3 = val2.GetValueOrDefault();
                         global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
@@ -570,117 +570,117 @@ namespace Core.ViewModel.DataService {
         /// Mirror of the ArticlePackageType Write. The numbers and encodings must match case by
         /// case.
         /// </summary>
-        private static global::Core.ViewModel.DataService.ArticlePackageType Read(global::Core.ViewModel.DataService.ArticlePackageType x, global::ProtoBuf.ProtoReader source) {
+        private static global::Core.ViewModel.DataService.ArticlePackageType Read(global::Core.ViewModel.DataService.ArticlePackageType instance, global::ProtoBuf.ProtoReader source) {
             int num;
             while ((num = source.ReadFieldHeader()) > 0) {
                 switch (num) {
                     case 1: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.ArticleID = (int)(source.ReadInt32()); x.ArticleIDSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.ArticleID = (int)(source.ReadInt32()); instance.ArticleIDSpecified = (true);
 
                             break;
                         }
                     case 2: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            string uniqueStringsM = source.ReadString(); if (uniqueStringsM != null) x.Barcode = uniqueStringsM;
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            string uniqueStringsM = source.ReadString(); if (uniqueStringsM != null) instance.Barcode = uniqueStringsM;
 
                             break;
                         }
                     case 3: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
                             // ReadDecimal fills a nullable, which is therefore always non-null
                             // after this case, and GrossWeightSpecified is set with it.
-                            x.GrossWeight = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.GrossWeightSpecified = (true);
+                            instance.GrossWeight = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.GrossWeightSpecified = (true);
 
                             break;
                         }
                     case 4: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.Height = (int?)(source.ReadInt32()); x.HeightSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.Height = (int?)(source.ReadInt32()); instance.HeightSpecified = (true);
 
                             break;
                         }
                     case 5: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.ID = (int)(source.ReadInt32()); x.IDSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.ID = (int)(source.ReadInt32()); instance.IDSpecified = (true);
 
                             break;
                         }
                     case 6: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.IsUsedForCompleteColloPicking = (bool)(source.ReadBoolean()); x.IsUsedForCompleteColloPickingSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.IsUsedForCompleteColloPicking = (bool)(source.ReadBoolean()); instance.IsUsedForCompleteColloPickingSpecified = (true);
 
                             break;
                         }
                     case 7: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.IsUsedForGoodsReceipt = (bool)(source.ReadBoolean()); x.IsUsedForGoodsReceiptSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.IsUsedForGoodsReceipt = (bool)(source.ReadBoolean()); instance.IsUsedForGoodsReceiptSpecified = (true);
 
                             break;
                         }
                     case 8: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.IsUsedForPicking = (bool)(source.ReadBoolean()); x.IsUsedForPickingSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.IsUsedForPicking = (bool)(source.ReadBoolean()); instance.IsUsedForPickingSpecified = (true);
 
                             break;
                         }
                     case 9: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.Length = (int?)(source.ReadInt32()); x.LengthSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.Length = (int?)(source.ReadInt32()); instance.LengthSpecified = (true);
 
                             break;
                         }
                     case 10: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.NetWeight = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.NetWeightSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.NetWeight = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.NetWeightSpecified = (true);
 
                             break;
                         }
                     case 11: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
                             // A null PackageTypeID leaves any value already present on a merged
                             // instance unchanged.
-                            string uniqueStringsN = source.ReadString(); if (uniqueStringsN != null) x.PackageTypeID = uniqueStringsN;
+                            string uniqueStringsN = source.ReadString(); if (uniqueStringsN != null) instance.PackageTypeID = uniqueStringsN;
 
                             break;
                         }
                     case 12: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
                             // Unlike the nullable decimals, this assigns a plain decimal. The flag
                             // is what marks its presence.
-                            x.SystemUnitQuantity = (decimal)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.SystemUnitQuantitySpecified = (true);
+                            instance.SystemUnitQuantity = (decimal)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.SystemUnitQuantitySpecified = (true);
 
                             break;
                         }
                     case 13: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.Tare = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.TareSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.Tare = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.TareSpecified = (true);
 
                             break;
                         }
                     case 14: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.Volume = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); x.VolumeSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.Volume = (decimal?)(global::ProtoBuf.BclHelpers.ReadDecimal(source)); instance.VolumeSpecified = (true);
 
                             break;
                         }
                     case 15: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-                            x.Width = (int?)(source.ReadInt32()); x.WidthSpecified = (true);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            instance.Width = (int?)(source.ReadInt32()); instance.WidthSpecified = (true);
 
                             break;
                         }
                     // Unknown fields are skipped so that records carrying extra fields still load.
                     default: {
-                            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+                            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
                             source.SkipField();
                         }
                         break;
                 }
             }
             // An empty message still produces an instance, with every Specified flag false.
-            if (x == null) global::ProtoBuf.ProtoReader.NoteObject(x = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
-            return x;
+            if (instance == null) global::ProtoBuf.ProtoReader.NoteObject(instance = new global::Core.ViewModel.DataService.ArticlePackageType(), source);
+            return instance;
         }
     }
 }

@@ -242,15 +242,15 @@ namespace Core.ViewModel.DataService
             if(instance == null) { instance = new Core.ViewModel.DataService.GoodsReceiptTransaction(); ProtoReader.NoteObject(instance, source); }
             return instance;
         }
-        private static void Write(InventoryInputType ____Item, ProtoBuf.ProtoWriter dest)
+        private static void Write(InventoryInputType instance, ProtoBuf.ProtoWriter dest)
         {
-            if (____Item.GetType() != typeof(Core.ViewModel.DataService.InventoryInputType)) TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.InventoryInputType), ____Item.GetType());
+            if (instance.GetType() != typeof(Core.ViewModel.DataService.InventoryInputType)) TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.InventoryInputType), instance.GetType());
             do {
-                var tmp = ____Item.ID;
+                var tmp = instance.ID;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
             do {
-                var tmp = ____Item.Name;
+                var tmp = instance.Name;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
         }
@@ -278,63 +278,63 @@ namespace Core.ViewModel.DataService
             if(instance == null) { instance = new Core.ViewModel.DataService.InventoryInputType(); ProtoReader.NoteObject(instance, source); }
             return instance;
         }
-        private static void Write(InventoryOriginalStock ____Item, ProtoBuf.ProtoWriter dest)
+        private static void Write(InventoryOriginalStock instance, ProtoBuf.ProtoWriter dest)
         {
-            if (____Item.GetType() != typeof(Core.ViewModel.DataService.InventoryOriginalStock)) TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.InventoryOriginalStock), ____Item.GetType());
+            if (instance.GetType() != typeof(Core.ViewModel.DataService.InventoryOriginalStock)) TypeModel.ThrowUnexpectedSubtype(typeof(Core.ViewModel.DataService.InventoryOriginalStock), instance.GetType());
             do {
-                var tmp = ____Item.ArticleNumber;
+                var tmp = instance.ArticleNumber;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
-            if (____Item.BestBeforeDateSpecified)
+            if (instance.BestBeforeDateSpecified)
             {
-                var tmp = ____Item.BestBeforeDate;
+                var tmp = instance.BestBeforeDate;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest); ProtoBuf.BclHelpers.WriteDateTime(tmp.GetValueOrDefault(), dest); }
             }
             do {
-                var tmp = ____Item.Charge;
+                var tmp = instance.Charge;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
             do {
-                var tmp = ____Item.ColloDisplayNumber;
+                var tmp = instance.ColloDisplayNumber;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
-            if (____Item.ExpirationDateSpecified)
+            if (instance.ExpirationDateSpecified)
             {
-                var tmp = ____Item.ExpirationDate;
+                var tmp = instance.ExpirationDate;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.String, dest); ProtoBuf.BclHelpers.WriteDateTime(tmp.GetValueOrDefault(), dest); }
             }
             do {
-                var tmp = ____Item.LocationName;
+                var tmp = instance.LocationName;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
-            if (____Item.QuantitySpecified)
+            if (instance.QuantitySpecified)
             {
-                var tmp = ____Item.Quantity;
+                var tmp = instance.Quantity;
                 ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, dest); ProtoBuf.BclHelpers.WriteDecimal(tmp, dest);
             }
-            if (____Item.QuantityProcessedSpecified)
+            if (instance.QuantityProcessedSpecified)
             {
-                var tmp = ____Item.QuantityProcessed;
+                var tmp = instance.QuantityProcessed;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.String, dest); ProtoBuf.BclHelpers.WriteDecimal(tmp.GetValueOrDefault(), dest); }
             }
             do {
-                var tmp = ____Item.SerialNumber;
+                var tmp = instance.SerialNumber;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
             do {
-                var tmp = ____Item.VariantCode1;
+                var tmp = instance.VariantCode1;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
             do {
-                var tmp = ____Item.VariantCode2;
+                var tmp = instance.VariantCode2;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
             do {
-                var tmp = ____Item.VariantCode3;
+                var tmp = instance.VariantCode3;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
             do {
-                var tmp = ____Item.VariantCode4;
+                var tmp = instance.VariantCode4;
                 if(tmp != null) { ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, dest); ProtoWriter.WriteString(tmp, dest); }
             } while(false);
         }

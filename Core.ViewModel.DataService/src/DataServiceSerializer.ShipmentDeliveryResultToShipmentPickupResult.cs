@@ -97,10 +97,10 @@ namespace Core.ViewModel.DataService
             }
         }
         /// <summary>
-        /// Fills cns when one is passed; otherwise it creates a new instance. Reading sets each
+        /// Fills obj when one is passed; otherwise it creates a new instance. Reading sets each
         /// matching Specified flag to true, so a field round-trips as set only if it was written.
         /// </summary>
-        private static Core.ViewModel.DataService.ShipmentDeliveryResult Read(global::Core.ViewModel.DataService.ShipmentDeliveryResult cns, global::ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.ShipmentDeliveryResult Read(global::Core.ViewModel.DataService.ShipmentDeliveryResult obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             // ReadFieldHeader returns zero at the end of the current message or sub-item, which
@@ -114,12 +114,12 @@ namespace Core.ViewModel.DataService
                             // The instance is created lazily on the first field and registered
                             // with NoteObject before its members are read. This keeps the reader's
                             // object tracking consistent for nested items.
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            global::System.ComponentModel.BindingList<global::Core.ViewModel.DataService.Collo> colloList = cns.ColloList;
+                            global::System.ComponentModel.BindingList<global::Core.ViewModel.DataService.Collo> colloList = obj.ColloList;
                             global::System.ComponentModel.BindingList<global::Core.ViewModel.DataService.Collo> originalColloList = colloList;
                             if (colloList == null) colloList = new global::System.ComponentModel.BindingList<global::Core.ViewModel.DataService.Collo>();
                             // The field number is captured so TryReadFieldHeader keeps consuming
@@ -143,17 +143,17 @@ namespace Core.ViewModel.DataService
                             // keeps any handlers bound to that BindingList.
                             global::System.ComponentModel.BindingList<global::Core.ViewModel.DataService.Collo> newColloList = object.ReferenceEquals(originalColloList, colloList) ? null : colloList;
                             if (newColloList != null)
-                                cns.ColloList = newColloList;
+                                obj.ColloList = newColloList;
                             continue;
                         }
                     case 2:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ColloStatus> colloStatusList = cns.ColloStatusList;
+                            global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ColloStatus> colloStatusList = obj.ColloStatusList;
                             global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ColloStatus> originalColloStatusList = colloStatusList;
                             if (colloStatusList == null) colloStatusList = new global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ColloStatus>();
                             int fieldNumber = reader.FieldNumber;
@@ -167,53 +167,53 @@ namespace Core.ViewModel.DataService
                             } while (reader.TryReadFieldHeader(fieldNumber));
                             global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ColloStatus> newColloStatusList = object.ReferenceEquals(originalColloStatusList, colloStatusList) ? null : colloStatusList;
                             if (newColloStatusList != null)
-                                cns.ColloStatusList = newColloStatusList;
+                                obj.ColloStatusList = newColloStatusList;
                             continue;
                         }
                     case 3:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             // Reading assigns the int directly into the nullable property. The
                             // value can therefore never come back as null from the wire, only as
                             // absent with its flag unchanged.
-                            cns.NumberOfColliDelivered = reader.ReadInt32();
-                            cns.NumberOfColliDeliveredSpecified = true;
+                            obj.NumberOfColliDelivered = reader.ReadInt32();
+                            obj.NumberOfColliDeliveredSpecified = true;
                             continue;
                         }
                     case 4:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.ReferenceID = reader.ReadInt32();
-                            cns.ReferenceIDSpecified = true;
+                            obj.ReferenceID = reader.ReadInt32();
+                            obj.ReferenceIDSpecified = true;
                             continue;
                         }
                     case 5:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.ShipmentID = reader.ReadInt32();
-                            cns.ShipmentIDSpecified = true;
+                            obj.ShipmentID = reader.ReadInt32();
+                            obj.ShipmentIDSpecified = true;
                             continue;
                         }
                     case 6:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ShipmentStatus> shipmentStatusList = cns.ShipmentStatusList;
+                            global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ShipmentStatus> shipmentStatusList = obj.ShipmentStatusList;
                             global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ShipmentStatus> originalShipmentStatusList = shipmentStatusList;
                             if (shipmentStatusList == null) shipmentStatusList = new global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ShipmentStatus>();
                             int fieldNumber = reader.FieldNumber;
@@ -227,17 +227,17 @@ namespace Core.ViewModel.DataService
                             } while (reader.TryReadFieldHeader(fieldNumber));
                             global::System.Collections.Generic.List<global::Core.ViewModel.DataService.ShipmentStatus> newShipmentStatusList = object.ReferenceEquals(originalShipmentStatusList, shipmentStatusList) ? null : shipmentStatusList;
                             if (newShipmentStatusList != null)
-                                cns.ShipmentStatusList = newShipmentStatusList;
+                                obj.ShipmentStatusList = newShipmentStatusList;
                             continue;
                         }
                     case 7:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            global::System.Collections.Generic.List<global::Core.ViewModel.DataService.TransportShipmentPackageTypeTraded> packageTypeTradedList = cns.TransportShipmentPackageTypeTradedList;
+                            global::System.Collections.Generic.List<global::Core.ViewModel.DataService.TransportShipmentPackageTypeTraded> packageTypeTradedList = obj.TransportShipmentPackageTypeTradedList;
                             global::System.Collections.Generic.List<global::Core.ViewModel.DataService.TransportShipmentPackageTypeTraded> originalPackageTypeTradedList = packageTypeTradedList;
                             if (packageTypeTradedList == null) packageTypeTradedList = new global::System.Collections.Generic.List<global::Core.ViewModel.DataService.TransportShipmentPackageTypeTraded>();
                             int fieldNumber = reader.FieldNumber;
@@ -251,29 +251,29 @@ namespace Core.ViewModel.DataService
                             } while (reader.TryReadFieldHeader(fieldNumber));
                             global::System.Collections.Generic.List<global::Core.ViewModel.DataService.TransportShipmentPackageTypeTraded> newPackageTypeTradedList = object.ReferenceEquals(originalPackageTypeTradedList, packageTypeTradedList) ? null : packageTypeTradedList;
                             if (newPackageTypeTradedList != null)
-                                cns.TransportShipmentPackageTypeTradedList = newPackageTypeTradedList;
+                                obj.TransportShipmentPackageTypeTradedList = newPackageTypeTradedList;
                             continue;
                         }
                     // Unknown field numbers are skipped rather than rejected, so data written with
                     // extra fields still loads. The instance is still created, so an input made
                     // only of unknown fields yields an empty object, not null.
                     default:
-                        if (cns == null)
+                        if (obj == null)
                         {
-                            cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                            global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                            obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                            global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         continue;
                 }
             // An empty message with no fields at all still returns a new, empty instance, so
-            // callers never receive null from this method when cns was null.
-            if (cns == null)
+            // callers never receive null from this method when obj was null.
+            if (obj == null)
             {
-                cns = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
-                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                obj = new global::Core.ViewModel.DataService.ShipmentDeliveryResult();
+                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
             }
-            return cns;
+            return obj;
         }
         /// <summary>
         /// Writes an order line as fields 1 to 17. Numeric fields are guarded by their Specified
@@ -436,7 +436,7 @@ namespace Core.ViewModel.DataService
         /// Each scalar case sets its Specified flag after assigning the value. Without the flag, a
         /// later Write would drop the value again.
         /// </summary>
-        private static Core.ViewModel.DataService.ShipmentOrderPos Read(global::Core.ViewModel.DataService.ShipmentOrderPos cns, global::ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.ShipmentOrderPos Read(global::Core.ViewModel.DataService.ShipmentOrderPos obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             while ((num = reader.ReadFieldHeader()) > 0)
@@ -444,227 +444,227 @@ namespace Core.ViewModel.DataService
                 {
                     case 1:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.ColloHeight = reader.ReadInt32();
-                            cns.ColloHeightSpecified = true;
+                            obj.ColloHeight = reader.ReadInt32();
+                            obj.ColloHeightSpecified = true;
                             continue;
                         }
                     case 2:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.ColloLenght = reader.ReadInt32();
-                            cns.ColloLenghtSpecified = true;
+                            obj.ColloLenght = reader.ReadInt32();
+                            obj.ColloLenghtSpecified = true;
                             continue;
                         }
                     case 3:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.ColloWidth = reader.ReadInt32();
-                            cns.ColloWidthSpecified = true;
+                            obj.ColloWidth = reader.ReadInt32();
+                            obj.ColloWidthSpecified = true;
                             continue;
                         }
                     case 4:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             string description = reader.ReadString();
                             // The existing value is overwritten only when the reader returns a
                             // non-null string. An absent field leaves the current property
                             // untouched.
                             if (description != null)
-                                cns.Description = description;
+                                obj.Description = description;
                             continue;
                         }
                     case 5:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.GenerateColliAutomatic = reader.ReadBoolean();
-                            cns.GenerateColliAutomaticSpecified = true;
+                            obj.GenerateColliAutomatic = reader.ReadBoolean();
+                            obj.GenerateColliAutomaticSpecified = true;
                             continue;
                         }
                     case 6:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             string operation = reader.ReadString();
                             if (operation != null)
-                                cns.Operation = operation;
+                                obj.Operation = operation;
                             continue;
                         }
                     case 7:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             // The nested read starts from the existing OrderPos, so fields
                             // arriving in this message merge into that object instead of replacing
                             // it. Repeated field-7 entries therefore accumulate into the same
                             // instance.
-                            global::Core.ViewModel.DataService.OrderPos existingOrderPos = cns.OrderPos;
+                            global::Core.ViewModel.DataService.OrderPos existingOrderPos = obj.OrderPos;
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             global::Core.ViewModel.DataService.OrderPos orderPos = Read(existingOrderPos, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             // The result is assigned back so that a new object created by Read is
                             // kept when the property was null.
                             if (orderPos != null)
-                                cns.OrderPos = orderPos;
+                                obj.OrderPos = orderPos;
                             continue;
                         }
                     case 8:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            global::Core.ViewModel.DataService.PackageType existingPackageType = cns.PackageType;
+                            global::Core.ViewModel.DataService.PackageType existingPackageType = obj.PackageType;
                             global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                             global::Core.ViewModel.DataService.PackageType packageType = Read(existingPackageType, reader);
                             global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                             if (packageType != null)
-                                cns.PackageType = packageType;
+                                obj.PackageType = packageType;
                             continue;
                         }
                     case 9:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.QtyTransportPackageType = reader.ReadInt32();
-                            cns.QtyTransportPackageTypeSpecified = true;
+                            obj.QtyTransportPackageType = reader.ReadInt32();
+                            obj.QtyTransportPackageTypeSpecified = true;
                             continue;
                         }
                     case 10:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.QuantityPacked = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
-                            cns.QuantityPackedSpecified = true;
+                            obj.QuantityPacked = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
+                            obj.QuantityPackedSpecified = true;
                             continue;
                         }
                     case 11:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.QuantityPicked = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
-                            cns.QuantityPickedSpecified = true;
+                            obj.QuantityPicked = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
+                            obj.QuantityPickedSpecified = true;
                             continue;
                         }
                     case 12:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.QuantityToPick = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
-                            cns.QuantityToPickSpecified = true;
+                            obj.QuantityToPick = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
+                            obj.QuantityToPickSpecified = true;
                             continue;
                         }
                     case 13:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.ShipmentID = reader.ReadInt32();
-                            cns.ShipmentIDSpecified = true;
+                            obj.ShipmentID = reader.ReadInt32();
+                            obj.ShipmentIDSpecified = true;
                             continue;
                         }
                     case 14:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             string sign = reader.ReadString();
                             if (sign != null)
-                                cns.Sign = sign;
+                                obj.Sign = sign;
                             continue;
                         }
                     case 15:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             string transportPackageTypeId = reader.ReadString();
                             if (transportPackageTypeId != null)
-                                cns.TransportPackageTypeID = transportPackageTypeId;
+                                obj.TransportPackageTypeID = transportPackageTypeId;
                             continue;
                         }
                     case 16:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.Volume = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
-                            cns.VolumeSpecified = true;
+                            obj.Volume = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
+                            obj.VolumeSpecified = true;
                             continue;
                         }
                     case 17:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.Weight = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
-                            cns.WeightSpecified = true;
+                            obj.Weight = global::ProtoBuf.BclHelpers.ReadDecimal(reader);
+                            obj.WeightSpecified = true;
                             continue;
                         }
                     default:
-                        if (cns == null)
+                        if (obj == null)
                         {
-                            cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                            global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                            obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                            global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         continue;
                 }
-            if (cns == null)
+            if (obj == null)
             {
-                cns = new global::Core.ViewModel.DataService.ShipmentOrderPos();
-                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                obj = new global::Core.ViewModel.DataService.ShipmentOrderPos();
+                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
             }
-            return cns;
+            return obj;
         }
         /// <summary>
         /// Writes a package count as fields 1 to 4. Quantity and ShipmentID are plain ints that are
@@ -699,10 +699,10 @@ namespace Core.ViewModel.DataService
             }
         }
         /// <summary>
-        /// Reads a package count into cns, or into a new instance when cns is null. Missing fields
+        /// Reads a package count into obj, or into a new instance when obj is null. Missing fields
         /// keep their current values, and any scalar read sets its flag to true.
         /// </summary>
-        private static Core.ViewModel.DataService.ShipmentPackageType Read(global::Core.ViewModel.DataService.ShipmentPackageType cns, global::ProtoBuf.ProtoReader reader)
+        private static Core.ViewModel.DataService.ShipmentPackageType Read(global::Core.ViewModel.DataService.ShipmentPackageType obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             while ((num = reader.ReadFieldHeader()) > 0)
@@ -710,65 +710,65 @@ namespace Core.ViewModel.DataService
                 {
                     case 1:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentPackageType();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentPackageType();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             string packageTypeId = reader.ReadString();
                             if (packageTypeId != null)
-                                cns.PackageTypeID = packageTypeId;
+                                obj.PackageTypeID = packageTypeId;
                             continue;
                         }
                     case 2:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentPackageType();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentPackageType();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
                             string packageTypeName = reader.ReadString();
                             if (packageTypeName != null)
-                                cns.PackageTypeName = packageTypeName;
+                                obj.PackageTypeName = packageTypeName;
                             continue;
                         }
                     case 3:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentPackageType();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentPackageType();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.Quantity = reader.ReadInt32();
-                            cns.QuantitySpecified = true;
+                            obj.Quantity = reader.ReadInt32();
+                            obj.QuantitySpecified = true;
                             continue;
                         }
                     case 4:
                         {
-                            if (cns == null)
+                            if (obj == null)
                             {
-                                cns = new global::Core.ViewModel.DataService.ShipmentPackageType();
-                                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                                obj = new global::Core.ViewModel.DataService.ShipmentPackageType();
+                                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                             }
-                            cns.ShipmentID = reader.ReadInt32();
-                            cns.ShipmentIDSpecified = true;
+                            obj.ShipmentID = reader.ReadInt32();
+                            obj.ShipmentIDSpecified = true;
                             continue;
                         }
                     default:
-                        if (cns == null)
+                        if (obj == null)
                         {
-                            cns = new global::Core.ViewModel.DataService.ShipmentPackageType();
-                            global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                            obj = new global::Core.ViewModel.DataService.ShipmentPackageType();
+                            global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         continue;
                 }
-            if (cns == null)
+            if (obj == null)
             {
-                cns = new global::Core.ViewModel.DataService.ShipmentPackageType();
-                global::ProtoBuf.ProtoReader.NoteObject(cns, reader);
+                obj = new global::Core.ViewModel.DataService.ShipmentPackageType();
+                global::ProtoBuf.ProtoReader.NoteObject(obj, reader);
             }
-            return cns;
+            return obj;
         }
         /// <summary>
         /// Writes a pickup result. Its field numbers differ from those of the delivery result, for

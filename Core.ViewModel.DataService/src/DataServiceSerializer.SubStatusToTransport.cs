@@ -138,12 +138,12 @@ namespace Core.ViewModel.DataService
         }
 
         /// <summary>
-        /// Reads a SubStatus from the current message or sub-message. When _value is null, the
+        /// Reads a SubStatus from the current message or sub-message. When value is null, the
         /// object is created lazily on the first field, and it is also created after the loop, so
         /// an empty message still yields a non-null SubStatus. Each field read sets its matching
         /// Specified flag, which lets a later Write emit the field again.
         /// </summary>
-        private static SubStatus Read(SubStatus _value, ProtoReader source)
+        private static SubStatus Read(SubStatus value, ProtoReader source)
         {
             int fieldNumber;
             while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -155,108 +155,108 @@ namespace Core.ViewModel.DataService
                         // is filled in, so reference tracking can resolve it. The same
                         // create-and-note step is repeated in every case because any field may
                         // arrive first.
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr = source.ReadString();
                         // A null string never overwrites an existing value. Strings only replace
                         // what is present, so reading into a populated object merges with it.
-                        if (tmpStr != default(string)) _value.Description = tmpStr;
+                        if (tmpStr != default(string)) value.Description = tmpStr;
                         continue;
                     case 2:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.DescriptionRequirement = source.ReadBoolean();
-                        _value.DescriptionRequirementSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.DescriptionRequirement = source.ReadBoolean();
+                        value.DescriptionRequirementSpecified = true;
                         continue;
                     case 3:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.DigitalSignatureRequirement = source.ReadBoolean();
-                        _value.DigitalSignatureRequirementSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.DigitalSignatureRequirement = source.ReadBoolean();
+                        value.DigitalSignatureRequirementSpecified = true;
                         continue;
                     case 4:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.ID = source.ReadInt32();
-                        _value.IDSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.ID = source.ReadInt32();
+                        value.IDSpecified = true;
                         continue;
                     case 5:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.IsDamagedDeliveryPossible = source.ReadBoolean();
-                        _value.IsDamagedDeliveryPossibleSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.IsDamagedDeliveryPossible = source.ReadBoolean();
+                        value.IsDamagedDeliveryPossibleSpecified = true;
                         continue;
                     case 6:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.IsPartialDeliveryPossible = source.ReadBoolean();
-                        _value.IsPartialDeliveryPossibleSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.IsPartialDeliveryPossible = source.ReadBoolean();
+                        value.IsPartialDeliveryPossibleSpecified = true;
                         continue;
                     case 7:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.IsReceiverRequired = source.ReadBoolean();
-                        _value.IsReceiverRequiredSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.IsReceiverRequired = source.ReadBoolean();
+                        value.IsReceiverRequiredSpecified = true;
                         continue;
                     case 8:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr1 = source.ReadString();
-                        if (tmpStr1 != default(string)) _value.MatchCode = tmpStr1;
+                        if (tmpStr1 != default(string)) value.MatchCode = tmpStr1;
                         continue;
                     case 9:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr2 = source.ReadString();
-                        if (tmpStr2 != default(string)) _value.Name = tmpStr2;
+                        if (tmpStr2 != default(string)) value.Name = tmpStr2;
                         continue;
                     case 10:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
 
                         // The existing parent is passed in as the seed, so fields of a nested
                         // Status merge into the current object instead of replacing it.
-                        Status oldValparentStatus = _value.ParentStatus;
+                        Status oldValparentStatus = value.ParentStatus;
                         SubItemToken subItemToken = ProtoReader.StartSubItem(source);
                         Status valueparentStatus = Read(oldValparentStatus, source);
                         ProtoReader.EndSubItem(subItemToken, source);
                         // The parent is only assigned when the nested read produced an object. A
                         // null result leaves the previous reference untouched.
-                        if (valueparentStatus != default(Status)) _value.ParentStatus = valueparentStatus;
+                        if (valueparentStatus != default(Status)) value.ParentStatus = valueparentStatus;
 
                         continue;
                     case 11:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.PhotoRequirement = source.ReadBoolean();
-                        _value.PhotoRequirementSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.PhotoRequirement = source.ReadBoolean();
+                        value.PhotoRequirementSpecified = true;
                         continue;
                     case 12:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.PhysicalSignatureRequirement = source.ReadBoolean();
-                        _value.PhysicalSignatureRequirementSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.PhysicalSignatureRequirement = source.ReadBoolean();
+                        value.PhysicalSignatureRequirementSpecified = true;
                         continue;
                     case 13:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.ReceiverCleartextRequirement = source.ReadBoolean();
-                        _value.ReceiverCleartextRequirementSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.ReceiverCleartextRequirement = source.ReadBoolean();
+                        value.ReceiverCleartextRequirementSpecified = true;
                         continue;
                     case 14:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.SortOrder = source.ReadInt32();
-                        _value.SortOrderSpecified = true;
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.SortOrder = source.ReadInt32();
+                        value.SortOrderSpecified = true;
                         continue;
                     case 15:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr3 = source.ReadString();
-                        if (tmpStr3 != default(string)) _value.ThirdPartyID = tmpStr3;
+                        if (tmpStr3 != default(string)) value.ThirdPartyID = tmpStr3;
                         continue;
                     case 16:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr4 = source.ReadString();
-                        if (tmpStr4 != default(string)) _value.Type = tmpStr4;
+                        if (tmpStr4 != default(string)) value.Type = tmpStr4;
                         continue;
                     // Unknown field numbers are skipped rather than rejected, so data from a newer
                     // schema with extra fields still reads. The object is created first so that a
                     // message made only of unknown fields still returns an instance.
                     default:
-                        if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         source.SkipField();
                         break;
                 }
             }
             // Guarantees a non-null result even for a zero-length message with no fields at all.
-            if (ReferenceEquals(_value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-            return _value;
+            if (ReferenceEquals(value, null)) { SubStatus newVal = new SubStatus(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+            return value;
         }
 
 
@@ -506,7 +506,7 @@ namespace Core.ViewModel.DataService
         /// Scalars overwrite earlier values, nested objects merge into their existing instances,
         /// and repeated fields append to existing lists.
         /// </summary>
-        private static Transport Read(Transport _value, ProtoReader source)
+        private static Transport Read(Transport value, ProtoReader source)
         {
             int fieldNumber;
             while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -514,111 +514,111 @@ namespace Core.ViewModel.DataService
                 switch (fieldNumber)
                 {
                     case 1:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.CarrierID = source.ReadInt32();
-                        _value.CarrierIDSpecified = true;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.CarrierID = source.ReadInt32();
+                        value.CarrierIDSpecified = true;
                         continue;
                     case 2:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr1 = source.ReadString();
-                        if (tmpStr1 != default(string)) _value.CarrierName = tmpStr1;
+                        if (tmpStr1 != default(string)) value.CarrierName = tmpStr1;
                         continue;
                     case 3:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         // The Specified flag is set whenever field 3 is present, so the flag and
                         // the value stay consistent after a read.
-                        _value.DateTimeEndActual = BclHelpers.ReadDateTime(source);
-                        _value.DateTimeEndActualSpecified = true;
+                        value.DateTimeEndActual = BclHelpers.ReadDateTime(source);
+                        value.DateTimeEndActualSpecified = true;
                         continue;
                     case 4:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.DateTimeEndPlaned = BclHelpers.ReadDateTime(source);
-                        _value.DateTimeEndPlanedSpecified = true;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.DateTimeEndPlaned = BclHelpers.ReadDateTime(source);
+                        value.DateTimeEndPlanedSpecified = true;
                         continue;
                     case 5:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.DateTimeStartActual = BclHelpers.ReadDateTime(source);
-                        _value.DateTimeStartActualSpecified = true;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.DateTimeStartActual = BclHelpers.ReadDateTime(source);
+                        value.DateTimeStartActualSpecified = true;
                         continue;
                     case 6:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.DateTimeStartPlaned = BclHelpers.ReadDateTime(source);
-                        _value.DateTimeStartPlanedSpecified = true;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.DateTimeStartPlaned = BclHelpers.ReadDateTime(source);
+                        value.DateTimeStartPlanedSpecified = true;
                         continue;
                     case 7:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         // subItemToken is declared in this case and reused by the later cases
                         // through C# switch-section scoping, so the declaration must stay in the
                         // first case that uses it.
-                        Device oldValdevice = _value.Device;
+                        Device oldValdevice = value.Device;
                         SubItemToken subItemToken = ProtoReader.StartSubItem(source);
                         Device valuedevice = Read(oldValdevice, source);
                         ProtoReader.EndSubItem(subItemToken, source);
-                        if (valuedevice != default(Device)) _value.Device = valuedevice;
+                        if (valuedevice != default(Device)) value.Device = valuedevice;
                         continue;
                     case 8:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.ID = source.ReadInt32();
-                        _value.IDSpecified = true;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.ID = source.ReadInt32();
+                        value.IDSpecified = true;
                         continue;
                     case 9:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr2 = source.ReadString();
-                        if (tmpStr2 != default(string)) _value.LicenceNumber1 = tmpStr2;
+                        if (tmpStr2 != default(string)) value.LicenceNumber1 = tmpStr2;
                         continue;
                     case 10:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr3 = source.ReadString();
-                        if (tmpStr3 != default(string)) _value.LicenceNumber2 = tmpStr3;
+                        if (tmpStr3 != default(string)) value.LicenceNumber2 = tmpStr3;
                         continue;
                     case 11:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         // Mileage is restored as a decimal at full precision, and its Specified
                         // flag is set alongside it.
-                        _value.MileageEnd = BclHelpers.ReadDecimal(source);
-                        _value.MileageEndSpecified = true;
+                        value.MileageEnd = BclHelpers.ReadDecimal(source);
+                        value.MileageEndSpecified = true;
                         continue;
                     case 12:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.MileageStart = BclHelpers.ReadDecimal(source);
-                        _value.MileageStartSpecified = true;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.MileageStart = BclHelpers.ReadDecimal(source);
+                        value.MileageStartSpecified = true;
                         continue;
                     case 13:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr4 = source.ReadString();
-                        if (tmpStr4 != default(string)) _value.Number = tmpStr4;
+                        if (tmpStr4 != default(string)) value.Number = tmpStr4;
                         continue;
                     case 14:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr5 = source.ReadString();
-                        if (tmpStr5 != default(string)) _value.OUEndPointName = tmpStr5;
+                        if (tmpStr5 != default(string)) value.OUEndPointName = tmpStr5;
                         continue;
                     case 15:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr6 = source.ReadString();
-                        if (tmpStr6 != default(string)) _value.RelationName = tmpStr6;
+                        if (tmpStr6 != default(string)) value.RelationName = tmpStr6;
                         continue;
                     case 16:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        ResourcePackageInstance oldValresourcePackageInstance = _value.ResourcePackageInstance;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        ResourcePackageInstance oldValresourcePackageInstance = value.ResourcePackageInstance;
                         subItemToken = ProtoReader.StartSubItem(source);
                         ResourcePackageInstance valueresourcePackageInstance = Read(oldValresourcePackageInstance, source);
                         ProtoReader.EndSubItem(subItemToken, source);
-                        if (valueresourcePackageInstance != default(ResourcePackageInstance)) _value.ResourcePackageInstance = valueresourcePackageInstance;
+                        if (valueresourcePackageInstance != default(ResourcePackageInstance)) value.ResourcePackageInstance = valueresourcePackageInstance;
                         continue;
                     case 17:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr7 = source.ReadString();
-                        if (tmpStr7 != default(string)) _value.SealNumber1 = tmpStr7;
+                        if (tmpStr7 != default(string)) value.SealNumber1 = tmpStr7;
                         continue;
                     case 18:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr8 = source.ReadString();
-                        if (tmpStr8 != default(string)) _value.SealNumber2 = tmpStr8;
+                        if (tmpStr8 != default(string)) value.SealNumber2 = tmpStr8;
                         continue;
                     case 19:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        BindingList<Shipment> oldValshipmentList_lstGet = _value.ShipmentList;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        BindingList<Shipment> oldValshipmentList_lstGet = value.ShipmentList;
                         BindingList<Shipment> oldValshipmentList = oldValshipmentList_lstGet;
                         // A missing list is replaced by a new one, but an existing list is
                         // appended to, never cleared, so reading into a populated transport adds
@@ -647,20 +647,20 @@ namespace Core.ViewModel.DataService
                         // transport. This keeps references to the existing list valid while its
                         // contents grow.
                         BindingList<Shipment> valueShipmentList = (ReferenceEquals(oldValshipmentList, oldValshipmentList_lstGet) ? default(BindingList<Shipment>) : oldValshipmentList_lstGet);
-                        if (valueShipmentList != default(BindingList<Shipment>)) _value.ShipmentList = valueShipmentList;
+                        if (valueShipmentList != default(BindingList<Shipment>)) value.ShipmentList = valueShipmentList;
 
                         continue;
                     case 20:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        TransportStatus oldValtransportStatusCurrent = _value.TransportStatusCurrent;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        TransportStatus oldValtransportStatusCurrent = value.TransportStatusCurrent;
                         subItemToken = ProtoReader.StartSubItem(source);
                         TransportStatus valuetransportStatusCurrent = Read(oldValtransportStatusCurrent, source);
                         ProtoReader.EndSubItem(subItemToken, source);
-                        if (valuetransportStatusCurrent != default(TransportStatus)) _value.TransportStatusCurrent = valuetransportStatusCurrent;
+                        if (valuetransportStatusCurrent != default(TransportStatus)) value.TransportStatusCurrent = valuetransportStatusCurrent;
                         continue;
                     case 21:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        System.Collections.Generic.List<TransportStatus> oldValtransportStatusList_lstGet = _value.TransportStatusList;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        System.Collections.Generic.List<TransportStatus> oldValtransportStatusList_lstGet = value.TransportStatusList;
                         System.Collections.Generic.List<TransportStatus> oldValtransportStatusList = oldValtransportStatusList_lstGet;
                         // Same rule as the shipment list: an existing status list is extended, a
                         // missing one is created and then assigned.
@@ -683,41 +683,41 @@ namespace Core.ViewModel.DataService
                         // Assignment happens only when the list was newly created; an existing
                         // list was already filled in place.
                         System.Collections.Generic.List<TransportStatus> valueTransportStatusList = (ReferenceEquals(oldValtransportStatusList, oldValtransportStatusList_lstGet) ? default(System.Collections.Generic.List<TransportStatus>) : oldValtransportStatusList_lstGet);
-                        if (valueTransportStatusList != default(System.Collections.Generic.List<TransportStatus>)) _value.TransportStatusList = valueTransportStatusList;
+                        if (valueTransportStatusList != default(System.Collections.Generic.List<TransportStatus>)) value.TransportStatusList = valueTransportStatusList;
 
                         continue;
                     case 22:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-                        _value.TransportUnitTypeID = source.ReadInt32();
-                        _value.TransportUnitTypeIDSpecified = true;
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+                        value.TransportUnitTypeID = source.ReadInt32();
+                        value.TransportUnitTypeIDSpecified = true;
                         continue;
                     case 23:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         string tmpStr9 = source.ReadString();
-                        if (tmpStr9 != default(string)) _value.UniqueID = tmpStr9;
+                        if (tmpStr9 != default(string)) value.UniqueID = tmpStr9;
                         continue;
                     case 24:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         // The existing driver object is passed in as the seed, so nested fields
                         // merge into it rather than replacing the reference.
-                        User oldValuserDriver = _value.UserDriver;
+                        User oldValuserDriver = value.UserDriver;
                         subItemToken = ProtoReader.StartSubItem(source);
                         User valueuserDriver = Read(oldValuserDriver, source);
                         ProtoReader.EndSubItem(subItemToken, source);
-                        if (valueuserDriver != default(User)) _value.UserDriver = valueuserDriver;
+                        if (valueuserDriver != default(User)) value.UserDriver = valueuserDriver;
                         continue;
                     // Unknown fields are skipped, which keeps reading tolerant of fields added
                     // later.
                     default:
-                        if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
+                        if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
                         source.SkipField();
                         break;
                 }
             }
             // An empty message still produces a Transport, with all Specified flags false and all
             // references null.
-            if (ReferenceEquals(_value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); _value = newVal; }
-            return _value;
+            if (ReferenceEquals(value, null)) { Transport newVal = new Transport(); ProtoReader.NoteObject(newVal, source); value = newVal; }
+            return value;
         }
     }
 }
