@@ -34,8 +34,7 @@ namespace Core.ViewModel.DataService.Wcf
 			// The operation name string and the parameter names must match the service contract
 			// exactly, since the handler sends them by name. Renaming a C# parameter without
 			// changing the string here breaks the call.
-			var result = Handler.CallService<System.Collections.Generic.List<string>>("ArticleGetWarehouseLabelDataOverAviso", wcfParameterList);
-			return result;
+			return Handler.CallService<System.Collections.Generic.List<string>>("ArticleGetWarehouseLabelDataOverAviso", wcfParameterList);
 		}
 		public System.Collections.Generic.List<string> ColloGetWarehouseLabelData(string sessionID,int printerID,System.Collections.Generic.List<int> colloIDList)
 		{
@@ -45,8 +44,7 @@ namespace Core.ViewModel.DataService.Wcf
 			// The declared type is passed explicitly rather than read from the value, so a null
 			// list still carries its type for serialization.
 			wcfParameterList.Add(new WcfParameter("colloIDList",colloIDList,typeof(System.Collections.Generic.List<int>), WcfParameterDirection.In));
-			var result = Handler.CallService<System.Collections.Generic.List<string>>("ColloGetWarehouseLabelData", wcfParameterList);
-			return result;
+			return Handler.CallService<System.Collections.Generic.List<string>>("ColloGetWarehouseLabelData", wcfParameterList);
 		}
 		public System.Collections.Generic.List<string> ColloGetTransportLabelData(string sessionID,int printerID,System.Collections.Generic.List<int> colloIDList)
 		{
@@ -54,8 +52,7 @@ namespace Core.ViewModel.DataService.Wcf
 			wcfParameterList.Add(new WcfParameter("sessionID",sessionID,typeof(string), WcfParameterDirection.In));
 			wcfParameterList.Add(new WcfParameter("printerID",printerID,typeof(int), WcfParameterDirection.In));
 			wcfParameterList.Add(new WcfParameter("colloIDList",colloIDList,typeof(System.Collections.Generic.List<int>), WcfParameterDirection.In));
-			var result = Handler.CallService<System.Collections.Generic.List<string>>("ColloGetTransportLabelData", wcfParameterList);
-			return result;
+			return Handler.CallService<System.Collections.Generic.List<string>>("ColloGetTransportLabelData", wcfParameterList);
 		}
 		public string PrinterTestLabelData(string sessionID,int printerID)
 		{
@@ -63,8 +60,7 @@ namespace Core.ViewModel.DataService.Wcf
 			wcfParameterList.Add(new WcfParameter("sessionID",sessionID,typeof(string), WcfParameterDirection.In));
 			wcfParameterList.Add(new WcfParameter("printerID",printerID,typeof(int), WcfParameterDirection.In));
 			// Returns a single string rather than a list, unlike the label calls above.
-			var result = Handler.CallService<string>("PrinterTestLabelData", wcfParameterList);
-			return result;
+			return Handler.CallService<string>("PrinterTestLabelData", wcfParameterList);
 		}
 		public string UserGetPasswordSalt(string username)
 		{
@@ -72,8 +68,7 @@ namespace Core.ViewModel.DataService.Wcf
 			// Takes no session ID, because the salt is fetched before sign-in. It is the only call
 			// here that runs without a session.
 			wcfParameterList.Add(new WcfParameter("username",username,typeof(string), WcfParameterDirection.In));
-			var result = Handler.CallService<string>("UserGetPasswordSalt", wcfParameterList);
-			return result;
+			return Handler.CallService<string>("UserGetPasswordSalt", wcfParameterList);
 		}
 	}
 }
