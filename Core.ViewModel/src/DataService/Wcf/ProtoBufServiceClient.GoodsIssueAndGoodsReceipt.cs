@@ -22,16 +22,14 @@ namespace Core.ViewModel.DataService.Wcf
             // even when no value is present.
             _arguments.Add(new WcfParameter("shipmentID", shipmentID, typeof(Nullable<int>), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("statusList", statusList, typeof(string), WcfParameterDirection.In));
-            System.Collections.Generic.List<Collo> _result = Handler.CallService<System.Collections.Generic.List<Collo>>("ColloGetListOverStati", _arguments);
-            return _result;
+            return Handler.CallService<System.Collections.Generic.List<Collo>>("ColloGetListOverStati", _arguments);
         }
         public List<CarrierG> CarrierOpenTransportGetList(string sessionID, string statusList)
         {
             List<WcfParameter> _arguments = new List<WcfParameter>();
             _arguments.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("statusList", statusList, typeof(string), WcfParameterDirection.In));
-            List<CarrierG> _result = Handler.CallService<List<CarrierG>>("CarrierOpenTransportGetList", _arguments);
-            return _result;
+            return Handler.CallService<List<CarrierG>>("CarrierOpenTransportGetList", _arguments);
         }
         public System.Collections.Generic.List<OrderShortInfo> OrderPackingGetList(string sessionID, string warehouseLocationName, string searchString, bool showAllOrders)
         {
@@ -40,8 +38,7 @@ namespace Core.ViewModel.DataService.Wcf
             _arguments.Add(new WcfParameter("warehouseLocationName", warehouseLocationName, typeof(string), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("searchString", searchString, typeof(string), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("showAllOrders", showAllOrders, typeof(bool), WcfParameterDirection.In));
-            System.Collections.Generic.List<OrderShortInfo> _result = Handler.CallService<System.Collections.Generic.List<OrderShortInfo>>("OrderPackingGetList", _arguments);
-            return _result;
+            return Handler.CallService<System.Collections.Generic.List<OrderShortInfo>>("OrderPackingGetList", _arguments);
         }
         /// <summary>
         /// Asks for the next article info of orderID. lastID is passed through as given, and null
@@ -82,8 +79,7 @@ namespace Core.ViewModel.DataService.Wcf
             _arguments.Add(new WcfParameter("colloNumber", colloNumber, typeof(string), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("articleID", articleID, typeof(Nullable<int>), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("articleNumber", articleNumber, typeof(string), WcfParameterDirection.In));
-            System.Collections.Generic.List<OrderArticleInfo> _result = Handler.CallService<System.Collections.Generic.List<OrderArticleInfo>>("GoodsIssueLookupOrder", _arguments);
-            return _result;
+            return Handler.CallService<System.Collections.Generic.List<OrderArticleInfo>>("GoodsIssueLookupOrder", _arguments);
         }
         /// <summary>
         /// Sends a single packing step for orderID. Every nullable argument is passed as is, with
@@ -118,8 +114,7 @@ namespace Core.ViewModel.DataService.Wcf
             _arguments.Add(new WcfParameter("deliveryServiceID", deliveryServiceID, typeof(Nullable<int>), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("deliveryRelationCalcAutomatic", deliveryRelationCalcAutomatic, typeof(Nullable<bool>), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("deliveryRelationLeafID", deliveryRelationLeafID, typeof(Nullable<int>), WcfParameterDirection.In));
-            string _result = Handler.CallService<string>("GoodsIssuePacking", _arguments);
-            return _result;
+            return Handler.CallService<string>("GoodsIssuePacking", _arguments);
         }
         /// <summary>
         /// Packs a whole order in one call. printerID is always sent, because it is a non-nullable
@@ -139,8 +134,7 @@ namespace Core.ViewModel.DataService.Wcf
             _arguments.Add(new WcfParameter("deliveryRelationLeafID", deliveryRelationLeafID, typeof(Nullable<int>), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("colloDest", colloDest, typeof(Collo), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("printerID", printerID, typeof(int), WcfParameterDirection.In));
-            System.Collections.Generic.List<string> _result = Handler.CallService<System.Collections.Generic.List<string>>("GoodsIssuePackingBatch", _arguments);
-            return _result;
+            return Handler.CallService<System.Collections.Generic.List<string>>("GoodsIssuePackingBatch", _arguments);
         }
         /// <summary>
         /// Books goods received against shipmentID and returns the list of strings the service
@@ -206,8 +200,7 @@ namespace Core.ViewModel.DataService.Wcf
             _arguments.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("avisoID", avisoID, typeof(int), WcfParameterDirection.In));
             _arguments.Add(new WcfParameter("colloArticle", colloArticle, typeof(ColloArticle), WcfParameterDirection.In));
-            System.Collections.Generic.List<AvisoPos> _result = Handler.CallService<System.Collections.Generic.List<AvisoPos>>("AvisoPosGetListForArticle", _arguments);
-            return _result;
+            return Handler.CallService<System.Collections.Generic.List<AvisoPos>>("AvisoPosGetListForArticle", _arguments);
         }
         /// <summary>
         /// Works out where a received article should go: destination zone, destination collo, pick

@@ -357,8 +357,7 @@ namespace Core.ViewModel.DataService.Wcf
             Parameters.Add(new WcfParameter("typesToLoad", typesToLoad, typeof(string), WcfParameterDirection.In));
             // The typesToLoad string is passed through unparsed. Its format is whatever the
             // LoadDataCache operation accepts.
-            DataCache retVal = Handler.CallService<DataCache>("LoadDataCache", Parameters);
-            return retVal;
+            return Handler.CallService<DataCache>("LoadDataCache", Parameters);
         }
         #endregion
 
@@ -449,8 +448,7 @@ namespace Core.ViewModel.DataService.Wcf
             // A null previous ID is sent as a typed int? null, which lets the first transport in a
             // chain be booked with the same call.
             Parameters.Add(new WcfParameter("previousWarehouseTransportID", previousWarehouseTransportID, typeof(int?), WcfParameterDirection.In));
-            WarehouseTransport retVal = Handler.CallService<WarehouseTransport>("WarehouseAddToStockPickCollo", Parameters);
-            return retVal;
+            return Handler.CallService<WarehouseTransport>("WarehouseAddToStockPickCollo", Parameters);
         }
 
         /// <summary>
@@ -565,8 +563,7 @@ namespace Core.ViewModel.DataService.Wcf
             // The spelling "substractPickingPlan" is the wire name and must stay as it is to match
             // the service parameter, whatever the C# name.
             Parameters.Add(new WcfParameter("substractPickingPlan", substractPickingPlan, typeof(bool), WcfParameterDirection.In));
-            List<ArticleInventoryDetails> retVal = Handler.CallService<List<ArticleInventoryDetails>>("ArticleGetInventoryDetailsList", Parameters);
-            return retVal;
+            return Handler.CallService<List<ArticleInventoryDetails>>("ArticleGetInventoryDetailsList", Parameters);
         }
 
         /// <summary>

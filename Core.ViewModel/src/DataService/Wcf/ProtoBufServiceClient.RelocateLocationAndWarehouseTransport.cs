@@ -384,8 +384,7 @@ namespace Core.ViewModel.DataService.Wcf
             wcfParameterList.Add(new WcfParameter("sessionID",              sessionID,              typeof(string),             WcfParameterDirection.In));
             wcfParameterList.Add(new WcfParameter("o",                      o,                      typeof(Order),              WcfParameterDirection.In));
 
-            var returnValue = Handler.CallService<int?>("OrderSave", wcfParameterList);
-            return returnValue;
+            return Handler.CallService<int?>("OrderSave", wcfParameterList);
         }
 
         #endregion
@@ -410,8 +409,7 @@ namespace Core.ViewModel.DataService.Wcf
             wcfParameterList.Add(new WcfParameter("isRequired",             isRequired,             typeof(bool),               WcfParameterDirection.In));
             wcfParameterList.Add(new WcfParameter("isInfoLoad",             isInfoLoad,             typeof(bool),               WcfParameterDirection.In));
 
-            var returnValue = Handler.CallService<Location>("LocationRetrieve", wcfParameterList);
-            return returnValue;
+            return Handler.CallService<Location>("LocationRetrieve", wcfParameterList);
         }
 
         #endregion
@@ -438,8 +436,7 @@ namespace Core.ViewModel.DataService.Wcf
             wcfParameterList.Add(new WcfParameter("isInfoLoad",             isInfoLoad,             typeof(bool),               WcfParameterDirection.In));
             wcfParameterList.Add(new WcfParameter("statusID",               statusID,               typeof(string),               WcfParameterDirection.In));
 
-            var returnValue = Handler.CallService<Location>("LocationRetrieveAndSetStatus", wcfParameterList);
-            return returnValue;
+            return Handler.CallService<Location>("LocationRetrieveAndSetStatus", wcfParameterList);
         }
 
         #endregion
@@ -480,8 +477,7 @@ namespace Core.ViewModel.DataService.Wcf
             wcfParameterList.Add(new WcfParameter("sessionID",              sessionID,              typeof(string),             WcfParameterDirection.In));
             wcfParameterList.Add(new WcfParameter("strategyID",             strategyID,             typeof(int?),               WcfParameterDirection.In));
 
-            var returnValue = Handler.CallService<List<FreeLocationInfo>>("GetFreeLocationForArticle", wcfParameterList);
-            return returnValue;
+            return Handler.CallService<List<FreeLocationInfo>>("GetFreeLocationForArticle", wcfParameterList);
         }
 
         #endregion

@@ -157,8 +157,7 @@ namespace Core.ViewModel.DataService.Wcf
 			parameters.Add(new WcfParameter("comment", (object)comment, typeof(string), WcfParameterDirection.In));
 			// The result is unboxed to bool by the handler. A missing or null reply would not
 			// become false through this line.
-			var result = Handler.CallService<bool>("WarehouseSortingScan", parameters);
-			return result;
+			return Handler.CallService<bool>("WarehouseSortingScan", parameters);
 		}
 
 		/// <summary>
@@ -330,8 +329,7 @@ namespace Core.ViewModel.DataService.Wcf
 			var parameters = new List<WcfParameter>();
 			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("name", (object)name, typeof(string), WcfParameterDirection.In));
-			var result = Handler.CallService<List<OrgUnit>>("LookupOrgUnit", parameters);
-			return result;
+			return Handler.CallService<List<OrgUnit>>("LookupOrgUnit", parameters);
 		}
 
 		public List<Picklist> PicklistQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)

@@ -59,8 +59,7 @@ namespace Core.ViewModel.DataService.Wcf
             parameters.Add(new WcfParameter("masterColloNumber", masterColloNumber, typeof(string), WcfParameterDirection.In));
             // The result type is int?, so the call may return null, and callers must handle a
             // missing value.
-            System.Nullable<int> result = Handler.CallService<System.Nullable<int>>("GoodsReceiptColloConsolidate", parameters);
-                                                            return result;
+            return Handler.CallService<System.Nullable<int>>("GoodsReceiptColloConsolidate", parameters);
         }
         /// <summary>
         /// Sends a list of AvisoPosColloAnnounced positions under one avisoID and returns the
@@ -75,8 +74,7 @@ namespace Core.ViewModel.DataService.Wcf
             parameters.Add(new WcfParameter("avisoPosLi", avisoPosLi, typeof(List<AvisoPosColloAnnounced>), WcfParameterDirection.In));
             parameters.Add(new WcfParameter("dmgSubStatus", dmgSubStatus, typeof(int), WcfParameterDirection.In));
             parameters.Add(new WcfParameter("packageTypeID", packageTypeID, typeof(string), WcfParameterDirection.In));
-            int result = Handler.CallService<int>("GoodsReceiptColloAnnounced", parameters);
-            return result;
+            return Handler.CallService<int>("GoodsReceiptColloAnnounced", parameters);
         }
         /// <summary>
         /// Builds the same parameters as WarehouseGoodsReceipt, minus the colloForRelocation

@@ -64,8 +64,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("shipmentID", shipmentID, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloLookup", parameters);
-			return result;
+			return Handler.CallService<Core.ViewModel.DataService.Collo>("ColloLookup", parameters);
 		}
 		
 		
@@ -120,8 +119,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsert", parameters);
-			return result;
+			return Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsert", parameters);
 		}
 		
 		
@@ -133,8 +131,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("shipmentID", shipmentID, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsertWithShipmentID", parameters);
-			return result;
+			return Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsertWithShipmentID", parameters);
 		}
 		
 		
@@ -150,8 +147,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Collo), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsertWithData", parameters);
-			return result;
+			return Handler.CallService<Core.ViewModel.DataService.Collo>("ColloInsertWithData", parameters);
 		}
 		
 		
@@ -163,8 +159,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("collo", collo, typeof(Core.ViewModel.DataService.Collo), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<System.Int32>("ColloSave", parameters);
-			return result;
+			return Handler.CallService<System.Int32>("ColloSave", parameters);
 		}
 		
 		
@@ -197,8 +192,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("numberOfWarehouseLocations", numberOfWarehouseLocations, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<List<Core.ViewModel.DataService.Location>>("ColloFreeWarehouseLocationGetList", parameters);
-			return result;
+			return Handler.CallService<List<Core.ViewModel.DataService.Location>>("ColloFreeWarehouseLocationGetList", parameters);
 		}
 		
 		
@@ -271,8 +265,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("statiToFilter", statiToFilter, typeof(string), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<System.String>("TransportGetCompleteInfo", parameters);
-			return result;
+			return Handler.CallService<System.String>("TransportGetCompleteInfo", parameters);
 		}
 		
 		
@@ -306,8 +299,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("transportnumber", transportnumber, typeof(string), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<System.Boolean>("ColloTransportLoadingScan", parameters);
-			return result;
+			return Handler.CallService<System.Boolean>("ColloTransportLoadingScan", parameters);
 		}
 		
 		
@@ -370,8 +362,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("loadStock", loadStock, typeof(bool), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloRetrieve", parameters);
-			return result;
+			return Handler.CallService<Core.ViewModel.DataService.Collo>("ColloRetrieve", parameters);
 		}
 		
 		
@@ -422,8 +413,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Collo>), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloConsolidateMasterLookup", parameters);
-			return result;
+			return Handler.CallService<Core.ViewModel.DataService.Collo>("ColloConsolidateMasterLookup", parameters);
 		}
 		
 		
@@ -464,8 +454,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("colloList", colloList, typeof(List<Core.ViewModel.DataService.Collo>), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<System.Int32>("ColloConsolidate", parameters);
-			return result;
+			return Handler.CallService<System.Int32>("ColloConsolidate", parameters);
 		}
 		
 		
@@ -558,8 +547,7 @@ namespace Core.ViewModel.DataService.Wcf
 				new WcfParameter("colloID", colloID, typeof(int), WcfParameterDirection.In)
 			};
 			
-			var result = Handler.CallService<Core.ViewModel.DataService.Collo>("ColloLoadDetails", parameters);
-			return result;
+			return Handler.CallService<Core.ViewModel.DataService.Collo>("ColloLoadDetails", parameters);
 		}
 	}
 }
