@@ -2244,12 +2244,12 @@ namespace Core.ViewModel.DataService
 
         public Boolean ValidatePODRequirements(PODRequirements requirement)
         {
-            return Convert.ToBoolean((int)this.PODRequirements & (int)requirement);
+            return Convert.ToBoolean(this.PODRequirements & (int)requirement);
         }
 
         public Boolean ValidatePOPRequirements(POPRequirements requirement)
         {
-            return Convert.ToBoolean((int)this.POPRequirements & (int)requirement);
+            return Convert.ToBoolean(this.POPRequirements & (int)requirement);
         }
 
         #endregion
