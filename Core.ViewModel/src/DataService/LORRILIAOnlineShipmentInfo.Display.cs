@@ -146,8 +146,8 @@ namespace Core.ViewModel.DataService
                     label += Core.Resource.Common.Field_ShipmentShipper + " ";
 
                     // Trimming after PadRightAndTrim only shortens to the limit without trailing
-                    // spaces, so ShipperName 2 is at most 10 characters.
-                    if (RoutingTypeID == 2)
+                    // spaces, so on a delivery ShipperName is at most 10 characters.
+                    if (RoutingTypeID == (int)RoutingTypeE.Delivery)
                     {
                         label += PadRightAndTrim(ShipperName, 10).Trim() + ", ";
                         label += ShipperCountryID + "-" + ShipperPLZ + " " + PadRightAndTrim(ShipperCity, 5).Trim() + System.Environment.NewLine;
@@ -164,7 +164,7 @@ namespace Core.ViewModel.DataService
                 {
                     // A null RoutingTypeID matches none of these checks, so only the shipper block
                     // can appear and the result may be empty.
-                    if (RoutingTypeID == 2 || RoutingTypeID == 3)
+                    if (RoutingTypeID == (int)RoutingTypeE.Delivery || RoutingTypeID == (int)RoutingTypeE.PickupAndDelivery)
                     {
                         label += Core.Resource.Common.Field_ShipmentReceiver + " ";
                         label += PadRightAndTrim(UnloadingPointName, 20).Trim() + System.Environment.NewLine;
@@ -175,8 +175,8 @@ namespace Core.ViewModel.DataService
 
                 if (!string.IsNullOrEmpty(LoadingPointName))
                 {
-                    // Routing type 1 shows the loading point under the receiver label.
-                    if (RoutingTypeID == 1)
+                    // A pickup shows the loading point under the receiver label.
+                    if (RoutingTypeID == (int)RoutingTypeE.Pickup)
                     {
                         label += Core.Resource.Common.Field_ShipmentReceiver + " ";
                         if (Core.Base.ConfigurationBase.ClientID == 30 || Core.Base.ConfigurationBase.ClientID == 99020)
