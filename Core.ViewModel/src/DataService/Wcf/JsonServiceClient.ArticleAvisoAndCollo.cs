@@ -45,8 +45,7 @@ namespace Core.ViewModel.DataService.Wcf {
             // The key "substractPickingPlan" is matched by the server as written, so its spelling
             // must not be changed to follow the C# argument name.
             inputParameters.Add(new WcfParameter("substractPickingPlan", substractPickingPlan));
-            System.Collections.Generic.List<ArticleInventoryDetails> result = host.CallServiceMethod("ArticleGetInventoryDetailsList", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ArticleGetInventoryDetailsList", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -82,8 +81,7 @@ namespace Core.ViewModel.DataService.Wcf {
             inputParameters.Add(new WcfParameter("articleNumber", articleNumber));
             inputParameters.Add(new WcfParameter("context", context));
             inputParameters.Add(new WcfParameter("contextValue", contextValue));
-            System.Collections.Generic.List<Article> result = host.CallServiceMethod("ArticleLookup", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ArticleLookup", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -121,8 +119,7 @@ namespace Core.ViewModel.DataService.Wcf {
             JsonServiceHost<System.Collections.Generic.List<AvisoPosColloAnnouncedInfo>> host = new JsonServiceHost<System.Collections.Generic.List<AvisoPosColloAnnouncedInfo>>();
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("searchString", searchString));
-            System.Collections.Generic.List<AvisoPosColloAnnouncedInfo> result = host.CallServiceMethod("AvisoPosColloAnnouncedLookup", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("AvisoPosColloAnnouncedLookup", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -175,8 +172,7 @@ namespace Core.ViewModel.DataService.Wcf {
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("colloCode", colloCode));
             inputParameters.Add(new WcfParameter("shipmentID", shipmentID));
-            Collo result = host.CallServiceMethod("ColloLookup", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloLookup", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -232,8 +228,7 @@ namespace Core.ViewModel.DataService.Wcf {
             System.Collections.Generic.List<WcfParameter> outputParameters = new System.Collections.Generic.List<WcfParameter>();
             JsonServiceHost<Collo> host = new JsonServiceHost<Collo>();
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
-            Collo result = host.CallServiceMethod("ColloInsert", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloInsert", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -245,8 +240,7 @@ namespace Core.ViewModel.DataService.Wcf {
             JsonServiceHost<Collo> host = new JsonServiceHost<Collo>();
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("shipmentID", shipmentID));
-            Collo result = host.CallServiceMethod("ColloInsertWithShipmentID", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloInsertWithShipmentID", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -259,8 +253,7 @@ namespace Core.ViewModel.DataService.Wcf {
             JsonServiceHost<Collo> host = new JsonServiceHost<Collo>();
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("collo", collo));
-            Collo result = host.CallServiceMethod("ColloInsertWithData", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloInsertWithData", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -272,8 +265,7 @@ namespace Core.ViewModel.DataService.Wcf {
             JsonServiceHost<int> host = new JsonServiceHost<int>();
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("collo", collo));
-            int result = host.CallServiceMethod("ColloSave", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloSave", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -299,8 +291,7 @@ namespace Core.ViewModel.DataService.Wcf {
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("colloID", colloID));
             inputParameters.Add(new WcfParameter("numberOfWarehouseLocations", numberOfWarehouseLocations));
-            System.Collections.Generic.List<Location> result = host.CallServiceMethod("ColloFreeWarehouseLocationGetList", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloFreeWarehouseLocationGetList", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -369,8 +360,7 @@ namespace Core.ViewModel.DataService.Wcf {
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("transportID", transportID));
             inputParameters.Add(new WcfParameter("statiToFilter", statiToFilter));
-            string result = host.CallServiceMethod("TransportGetCompleteInfo", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("TransportGetCompleteInfo", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -397,8 +387,7 @@ namespace Core.ViewModel.DataService.Wcf {
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("colloid", colloid));
             inputParameters.Add(new WcfParameter("transportnumber", transportnumber));
-            bool result = host.CallServiceMethod("ColloTransportLoadingScan", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloTransportLoadingScan", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -458,8 +447,7 @@ namespace Core.ViewModel.DataService.Wcf {
             inputParameters.Add(new WcfParameter("checkResolveCollo", checkResolveCollo));
             inputParameters.Add(new WcfParameter("isRequired", isRequired));
             inputParameters.Add(new WcfParameter("loadStock", loadStock));
-            Collo result = host.CallServiceMethod("ColloRetrieve", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloRetrieve", inputParameters, out outputParameters);
         }
         
         /// <summary>
@@ -508,8 +496,7 @@ namespace Core.ViewModel.DataService.Wcf {
             inputParameters.Add(new WcfParameter("sessionID", sessionID));
             inputParameters.Add(new WcfParameter("masterColloNumber", masterColloNumber));
             inputParameters.Add(new WcfParameter("colloList", colloList));
-            Collo result = host.CallServiceMethod("ColloConsolidateMasterLookup", inputParameters, out outputParameters);
-            return result;
+            return host.CallServiceMethod("ColloConsolidateMasterLookup", inputParameters, out outputParameters);
         }
     }
 }
