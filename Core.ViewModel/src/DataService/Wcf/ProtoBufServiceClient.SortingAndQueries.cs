@@ -16,41 +16,41 @@ namespace Core.ViewModel.DataService.Wcf
 		public WarehouseTransport WarehouseTransportGetNext(string sessionID, string operationID, int? warehouseTransportTypeID, int transportUnitID, string direction, int? articleID, string articleNumber, string serialnumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, string variantCode1, string variantCode2, string variantCode3, string variantCode4, int? colloID, string colloNumber, int? avisoID, string avisoNumber, int? picklistID, string picklistNumber, int? orderPosID, int? currentLocationID, string currentLocationName, int? warehouseTransportRootID, int? previousWarehouseTransportID, bool getPickedOrdersOnly, int? relationID, string locationDestNr, out WarehouseTransport previousWarehouseTransport)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("operationID", (object)operationID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("operationID", operationID, typeof(string), WcfParameterDirection.In));
 			// The declared type is int? rather than int. A null argument is boxed to a null
 			// object, so the type is what tells the handler which kind of value the slot holds.
-			parameters.Add(new WcfParameter("warehouseTransportTypeID", (object)warehouseTransportTypeID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("warehouseTransportTypeID", warehouseTransportTypeID, typeof(int?), WcfParameterDirection.In));
 			// Unlike most IDs here, transportUnitID is a plain int, so this slot always carries a
 			// number and never null.
-			parameters.Add(new WcfParameter("transportUnitID", (object)transportUnitID, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("direction", (object)direction, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("articleID", (object)articleID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("articleNumber", (object)articleNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("serialnumber", (object)serialnumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("charge", (object)charge, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("bestBeforeDate", (object)bestBeforeDate, typeof(DateTime?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("expirationDate", (object)expirationDate, typeof(DateTime?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode1", (object)variantCode1, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode2", (object)variantCode2, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode3", (object)variantCode3, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode4", (object)variantCode4, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloID", (object)colloID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloNumber", (object)colloNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("avisoID", (object)avisoID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("avisoNumber", (object)avisoNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("picklistID", (object)picklistID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("picklistNumber", (object)picklistNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("orderPosID", (object)orderPosID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("currentLocationID", (object)currentLocationID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("currentLocationName", (object)currentLocationName, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("warehouseTransportRootID", (object)warehouseTransportRootID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("previousWarehouseTransportID", (object)previousWarehouseTransportID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("transportUnitID", transportUnitID, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("direction", direction, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("articleID", articleID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("articleNumber", articleNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("serialnumber", serialnumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("charge", charge, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("bestBeforeDate", bestBeforeDate, typeof(DateTime?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("expirationDate", expirationDate, typeof(DateTime?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode1", variantCode1, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode2", variantCode2, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode3", variantCode3, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode4", variantCode4, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloID", colloID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloNumber", colloNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("avisoID", avisoID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("avisoNumber", avisoNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("picklistID", picklistID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("picklistNumber", picklistNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("orderPosID", orderPosID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("currentLocationID", currentLocationID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("currentLocationName", currentLocationName, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("warehouseTransportRootID", warehouseTransportRootID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("previousWarehouseTransportID", previousWarehouseTransportID, typeof(int?), WcfParameterDirection.In));
 			// getPickedOrdersOnly is a plain bool, so the service always receives true or false
 			// and never an absent value.
-			parameters.Add(new WcfParameter("getPickedOrdersOnly", (object)getPickedOrdersOnly, typeof(bool), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("relationID", (object)relationID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("locationDestNr", (object)locationDestNr, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("getPickedOrdersOnly", getPickedOrdersOnly, typeof(bool), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("relationID", relationID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("locationDestNr", locationDestNr, typeof(string), WcfParameterDirection.In));
 			// The output is registered with a null value and its declared type.
 			// Handler.CallService is expected to replace Value in this list with what the service
 			// returns.
@@ -73,9 +73,9 @@ namespace Core.ViewModel.DataService.Wcf
 		public void WarehouseTransportInsertStatus(string sessionID, int warehouseTransportID, string statusID)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("warehouseTransportID", (object)warehouseTransportID, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("statusID", (object)statusID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("warehouseTransportID", warehouseTransportID, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("statusID", statusID, typeof(string), WcfParameterDirection.In));
 			// The non-generic overload is used because the operation has no return value and no
 			// outputs to read back.
 			Handler.CallService("WarehouseTransportInsertStatus", parameters);
@@ -90,26 +90,26 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<Collo> WarehouseSortingGetArticleDestination(string sessionID, int? colloID, string colloNumber, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, int? warehouseTransportID, decimal quantity, string variantCode1, string variantCode2, string variantCode3, string variantCode4, out Order order, out decimal? quantityNeeded, out int? remainingArticles)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloID", (object)colloID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloNumber", (object)colloNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("articleID", (object)articleID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("articleNumber", (object)articleNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloID", colloID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloNumber", colloNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("articleID", articleID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("articleNumber", articleNumber, typeof(string), WcfParameterDirection.In));
 			// This operation spells the name "serialNumber" with a capital N, whereas line 25 uses
 			// "serialnumber". Each name is sent as written for its own operation, so they must not
 			// be made uniform.
-			parameters.Add(new WcfParameter("serialNumber", (object)serialNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("charge", (object)charge, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("bestBeforeDate", (object)bestBeforeDate, typeof(DateTime?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("expirationDate", (object)expirationDate, typeof(DateTime?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("warehouseTransportID", (object)warehouseTransportID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("serialNumber", serialNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("charge", charge, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("bestBeforeDate", bestBeforeDate, typeof(DateTime?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("expirationDate", expirationDate, typeof(DateTime?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("warehouseTransportID", warehouseTransportID, typeof(int?), WcfParameterDirection.In));
 			// quantity is a non-nullable decimal here, but in WarehouseSortingScan (line 106) it
 			// is decimal?. A value must always be supplied for this lookup.
-			parameters.Add(new WcfParameter("quantity", (object)quantity, typeof(decimal), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode1", (object)variantCode1, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode2", (object)variantCode2, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode3", (object)variantCode3, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode4", (object)variantCode4, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("quantity", quantity, typeof(decimal), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode1", variantCode1, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode2", variantCode2, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode3", variantCode3, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode4", variantCode4, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("order", null, typeof(Order), WcfParameterDirection.Out));
 			parameters.Add(new WcfParameter("quantityNeeded", null, typeof(decimal?), WcfParameterDirection.Out));
 			parameters.Add(new WcfParameter("remainingArticles", null, typeof(int?), WcfParameterDirection.Out));
@@ -136,25 +136,25 @@ namespace Core.ViewModel.DataService.Wcf
 		public bool WarehouseSortingScan(string sessionID, int? colloSrcID, string colloSrcNumber, int? articleID, string articleNumber, string serialNumber, string charge, DateTime? bestBeforeDate, DateTime? expirationDate, string variantCode1, string variantCode2, string variantCode3, string variantCode4, decimal? quantity, int? orderID, int? colloDestID, string colloDestNumber, int? warehouseTransportID, string comment)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloSrcID", (object)colloSrcID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloSrcNumber", (object)colloSrcNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("articleID", (object)articleID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("articleNumber", (object)articleNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("serialNumber", (object)serialNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("charge", (object)charge, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("bestBeforeDate", (object)bestBeforeDate, typeof(DateTime?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("expirationDate", (object)expirationDate, typeof(DateTime?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode1", (object)variantCode1, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode2", (object)variantCode2, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode3", (object)variantCode3, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("variantCode4", (object)variantCode4, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("quantity", (object)quantity, typeof(decimal?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("orderID", (object)orderID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloDestID", (object)colloDestID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("colloDestNumber", (object)colloDestNumber, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("warehouseTransportID", (object)warehouseTransportID, typeof(int?), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("comment", (object)comment, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloSrcID", colloSrcID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloSrcNumber", colloSrcNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("articleID", articleID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("articleNumber", articleNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("serialNumber", serialNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("charge", charge, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("bestBeforeDate", bestBeforeDate, typeof(DateTime?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("expirationDate", expirationDate, typeof(DateTime?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode1", variantCode1, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode2", variantCode2, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode3", variantCode3, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("variantCode4", variantCode4, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("quantity", quantity, typeof(decimal?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("orderID", orderID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloDestID", colloDestID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("colloDestNumber", colloDestNumber, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("warehouseTransportID", warehouseTransportID, typeof(int?), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("comment", comment, typeof(string), WcfParameterDirection.In));
 			// The result is unboxed to bool by the handler. A missing or null reply would not
 			// become false through this line.
 			return Handler.CallService<bool>("WarehouseSortingScan", parameters);
@@ -167,16 +167,16 @@ namespace Core.ViewModel.DataService.Wcf
 		public void DummyMethod(DeviceInfoSection b, ResourcePackageInstance c, ScheduleItem d, TransportPackageTypeTraded f, OrderPosStatus g, ShipmentDeliveryResult h, SessionAccessRight i, Message j, ShipmentPickupResult k, DispatchType l)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("b", (object)b, typeof(DeviceInfoSection), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("c", (object)c, typeof(ResourcePackageInstance), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("d", (object)d, typeof(ScheduleItem), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("f", (object)f, typeof(TransportPackageTypeTraded), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("g", (object)g, typeof(OrderPosStatus), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("h", (object)h, typeof(ShipmentDeliveryResult), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("i", (object)i, typeof(SessionAccessRight), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("j", (object)j, typeof(Message), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("k", (object)k, typeof(ShipmentPickupResult), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("l", (object)l, typeof(DispatchType), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("b", b, typeof(DeviceInfoSection), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("c", c, typeof(ResourcePackageInstance), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("d", d, typeof(ScheduleItem), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("f", f, typeof(TransportPackageTypeTraded), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("g", g, typeof(OrderPosStatus), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("h", h, typeof(ShipmentDeliveryResult), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("i", i, typeof(SessionAccessRight), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("j", j, typeof(Message), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("k", k, typeof(ShipmentPickupResult), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("l", l, typeof(DispatchType), WcfParameterDirection.In));
 			Handler.CallService("DummyMethod", parameters);
 		}
 
@@ -189,18 +189,18 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<Article> ArticleQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
 			// The filter parameters travel as a whole list under one name. A null list is boxed as
 			// a null object and sent typed as List<FilterParameter>.
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
 			// skip and top are plain ints, so both are always sent. The client does not check them
 			// for range; any value, including zero or a negative number, goes to the service
 			// unchanged.
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			// This output entry has to be in the list before CallService runs. The value is read
 			// back from this same list object after the call, not from the result.
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
@@ -215,13 +215,13 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<AvisoPos> AvisoPosQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
 			var result = Handler.CallService<List<AvisoPos>>("AvisoPosQuery", parameters);
 			// This has the same rule as line 144: a null Value for numberOfRecords throws when it
@@ -233,13 +233,13 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<AvisoPosColloAnnounced> AvisoPosColloAnnouncedQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
 			var result = Handler.CallService<List<AvisoPosColloAnnounced>>("AvisoPosColloAnnouncedQuery", parameters);
 			// This has the same rule as line 144: a null Value for numberOfRecords throws when it
@@ -251,13 +251,13 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<Collo> ColloQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
 			var result = Handler.CallService<List<Collo>>("ColloQuery", parameters);
 			// This has the same rule as line 144: a null Value for numberOfRecords throws when it
@@ -269,13 +269,13 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<ColloArticle> ColloArticleQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
 			var result = Handler.CallService<List<ColloArticle>>("ColloArticleQuery", parameters);
 			// This has the same rule as line 144: a null Value for numberOfRecords throws when it
@@ -287,13 +287,13 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<InventoryRecord> InventoryRecordQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
 			var result = Handler.CallService<List<InventoryRecord>>("InventoryRecordQuery", parameters);
 			// This has the same rule as line 144: a null Value for numberOfRecords throws when it
@@ -305,13 +305,13 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<Order> OrderQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
 			var result = Handler.CallService<List<Order>>("OrderQuery", parameters);
 			// This has the same rule as line 144: a null Value for numberOfRecords throws when it
@@ -327,21 +327,21 @@ namespace Core.ViewModel.DataService.Wcf
 		public List<OrgUnit> LookupOrgUnit(string sessionID, string name)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("name", (object)name, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("name", name, typeof(string), WcfParameterDirection.In));
 			return Handler.CallService<List<OrgUnit>>("LookupOrgUnit", parameters);
 		}
 
 		public List<Picklist> PicklistQuery(string sessionID, string include, string filterExpression, List<FilterParameter> filterParams, int skip, int top, string sortExpression, out int numberOfRecords)
 		{
 			var parameters = new List<WcfParameter>();
-			parameters.Add(new WcfParameter("sessionID", (object)sessionID, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("include", (object)include, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterExpression", (object)filterExpression, typeof(string), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("filterParams", (object)filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("skip", (object)skip, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("top", (object)top, typeof(int), WcfParameterDirection.In));
-			parameters.Add(new WcfParameter("sortExpression", (object)sortExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sessionID", sessionID, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("include", include, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterExpression", filterExpression, typeof(string), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("filterParams", filterParams, typeof(List<FilterParameter>), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("skip", skip, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("top", top, typeof(int), WcfParameterDirection.In));
+			parameters.Add(new WcfParameter("sortExpression", sortExpression, typeof(string), WcfParameterDirection.In));
 			parameters.Add(new WcfParameter("numberOfRecords", null, typeof(int), WcfParameterDirection.Out));
 			var result = Handler.CallService<List<Picklist>>("PicklistQuery", parameters);
 			// This has the same rule as line 144: a null Value for numberOfRecords throws when it
