@@ -4,15 +4,15 @@ namespace Core.ViewModel.DataService {
         private static void Write(global::Core.ViewModel.DataService.Device obj, global::ProtoBuf.ProtoWriter dest) {
             // Only an exact Device is accepted. A subclass would lose its extra members on the
             // wire, so it throws instead of being written as its base type.
-            if (((object) obj).GetType() != typeof(global::Core.ViewModel.DataService.Device))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Device), ((object) obj).GetType());
+            if (obj.GetType() != typeof(global::Core.ViewModel.DataService.Device))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Device), obj.GetType());
             global::Core.ViewModel.DataService.DeviceInfo val = obj.CurrentDeviceInfo;
             if (val != null) {
                 // Field 1 is a nested DeviceInfo, written as a length-delimited sub-message.
                 // StartSubItem and EndSubItem must pair around the nested Write so the length
                 // prefix covers exactly its bytes.
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-                global::ProtoBuf.SubItemToken tok = global::ProtoBuf.ProtoWriter.StartSubItem((object) val, dest);
+                global::ProtoBuf.SubItemToken tok = global::ProtoBuf.ProtoWriter.StartSubItem(val, dest);
                 global::Core.ViewModel.DataService.DataServiceSerializer.Write(val, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
             }
@@ -149,8 +149,8 @@ namespace Core.ViewModel.DataService {
         /// nullable members, it has a value. A flag set on a null value writes nothing.
         /// </summary>
         private static void Write(global::Core.ViewModel.DataService.DeviceInfo obj, global::ProtoBuf.ProtoWriter dest) {
-            if (((object) obj).GetType() != typeof(global::Core.ViewModel.DataService.DeviceInfo))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DeviceInfo), ((object) obj).GetType());
+            if (obj.GetType() != typeof(global::Core.ViewModel.DataService.DeviceInfo))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DeviceInfo), obj.GetType());
             if (obj.BATSpecified) {
                 int? val = obj.BAT;
                 if ((val != null) != false) {
@@ -464,8 +464,8 @@ namespace Core.ViewModel.DataService {
         /// nested values are written as sub-messages, and null members are omitted.
         /// </summary>
         private static void Write(global::Core.ViewModel.DataService.DeviceInfoSection obj, global::ProtoBuf.ProtoWriter dest) {
-            if (((object) obj).GetType() != typeof(global::Core.ViewModel.DataService.DeviceInfoSection))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DeviceInfoSection), ((object) obj).GetType());
+            if (obj.GetType() != typeof(global::Core.ViewModel.DataService.DeviceInfoSection))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DeviceInfoSection), obj.GetType());
             string val = obj.Comment;
             if (val != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
@@ -476,21 +476,21 @@ namespace Core.ViewModel.DataService {
             global::Core.ViewModel.DataService.DeviceInfo val0 = obj.DeviceInfoEnd;
             if (val0 != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-                global::ProtoBuf.SubItemToken tok = global::ProtoBuf.ProtoWriter.StartSubItem((object) val0, dest);
+                global::ProtoBuf.SubItemToken tok = global::ProtoBuf.ProtoWriter.StartSubItem(val0, dest);
                 global::Core.ViewModel.DataService.DataServiceSerializer.Write(val0, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok, dest);
             }
             global::Core.ViewModel.DataService.DeviceInfoSectionType val2 = obj.DeviceInfoSectionType;
             if (val2 != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-                global::ProtoBuf.SubItemToken tok3 = global::ProtoBuf.ProtoWriter.StartSubItem((object) val2, dest);
+                global::ProtoBuf.SubItemToken tok3 = global::ProtoBuf.ProtoWriter.StartSubItem(val2, dest);
                 global::Core.ViewModel.DataService.DataServiceSerializer.Write(val2, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok3, dest);
             }
             global::Core.ViewModel.DataService.DeviceInfo val4 = obj.DeviceInfoStart;
             if (val4 != null) {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
-                global::ProtoBuf.SubItemToken tok5 = global::ProtoBuf.ProtoWriter.StartSubItem((object) val4, dest);
+                global::ProtoBuf.SubItemToken tok5 = global::ProtoBuf.ProtoWriter.StartSubItem(val4, dest);
                 global::Core.ViewModel.DataService.DataServiceSerializer.Write(val4, dest);
                 global::ProtoBuf.ProtoWriter.EndSubItem(tok5, dest);
             }
@@ -581,8 +581,8 @@ namespace Core.ViewModel.DataService {
         /// and Name only when it is not null.
         /// </summary>
         private static void Write(global::Core.ViewModel.DataService.DeviceInfoSectionType obj, global::ProtoBuf.ProtoWriter dest) {
-            if (((object) obj).GetType() != typeof(global::Core.ViewModel.DataService.DeviceInfoSectionType))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DeviceInfoSectionType), ((object) obj).GetType());
+            if (obj.GetType() != typeof(global::Core.ViewModel.DataService.DeviceInfoSectionType))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DeviceInfoSectionType), obj.GetType());
             if (obj.IDSpecified) {
                 int val = obj.ID;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
@@ -626,8 +626,8 @@ namespace Core.ViewModel.DataService {
             return obj;
         }
         private static void Write(global::Core.ViewModel.DataService.DispatchType obj, global::ProtoBuf.ProtoWriter dest) {
-            if (((object) obj).GetType() != typeof(global::Core.ViewModel.DataService.DispatchType))
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DispatchType), ((object) obj).GetType());
+            if (obj.GetType() != typeof(global::Core.ViewModel.DataService.DispatchType))
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.DispatchType), obj.GetType());
             if (obj.IDSpecified) {
                 int val = obj.ID;
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);

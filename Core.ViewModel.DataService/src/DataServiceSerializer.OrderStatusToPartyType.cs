@@ -203,7 +203,7 @@ namespace Core.ViewModel.DataService {
                 // StartSubItem and EndSubItem bracket a length-prefixed nested message. They must
                 // stay paired, or the length written for this field and everything after it is
                 // corrupt.
-                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)Client, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(Client, dest);
                 Write(Client, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
@@ -225,21 +225,21 @@ namespace Core.ViewModel.DataService {
                 // type, and copying a block between the two writers must keep each type's own
                 // numbering.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, (ProtoBuf.WireType)2, dest);
-                ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem((object)OUAddress, dest);
+                ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(OUAddress, dest);
                 Write(OUAddress, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
             }
             Core.ViewModel.DataService.Address OUBillingAddress;
             if ((OUBillingAddress = instance.OUBillingAddress) != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, (ProtoBuf.WireType)2, dest);
-                ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem((object)OUBillingAddress, dest);
+                ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(OUBillingAddress, dest);
                 Write(OUBillingAddress, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token3, dest);
             }
             Core.ViewModel.DataService.Address OULoadingAddress;
             if ((OULoadingAddress = instance.OULoadingAddress) != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(8, (ProtoBuf.WireType)2, dest);
-                ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem((object)OULoadingAddress, dest);
+                ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(OULoadingAddress, dest);
                 Write(OULoadingAddress, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token4, dest);
             }
@@ -248,7 +248,7 @@ namespace Core.ViewModel.DataService {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(9, (ProtoBuf.WireType)2, dest);
                 // The parent is written in full as a nested OrgUnit. Each ancestor adds one more
                 // level of nesting and one more recursive call.
-                ProtoBuf.SubItemToken token5 = ProtoBuf.ProtoWriter.StartSubItem((object)Parent, dest);
+                ProtoBuf.SubItemToken token5 = ProtoBuf.ProtoWriter.StartSubItem(Parent, dest);
                 Write(Parent, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token5, dest);
             }
@@ -445,21 +445,21 @@ namespace Core.ViewModel.DataService {
             Core.ViewModel.DataService.Address OUAddress;
             if ((OUAddress = instance.OUAddress) != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(4, (ProtoBuf.WireType)2, dest);
-                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object)OUAddress, dest);
+                ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(OUAddress, dest);
                 Write(OUAddress, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token, dest);
             }
             Core.ViewModel.DataService.Address OUBillingAddress;
             if ((OUBillingAddress = instance.OUBillingAddress) != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, (ProtoBuf.WireType)2, dest);
-                ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem((object)OUBillingAddress, dest);
+                ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(OUBillingAddress, dest);
                 Write(OUBillingAddress, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
             }
             Core.ViewModel.DataService.Address OULoadingAddress;
             if ((OULoadingAddress = instance.OULoadingAddress) != null) {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(6, (ProtoBuf.WireType)2, dest);
-                ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem((object)OULoadingAddress, dest);
+                ProtoBuf.SubItemToken token3 = ProtoBuf.ProtoWriter.StartSubItem(OULoadingAddress, dest);
                 Write(OULoadingAddress, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token3, dest);
             }
@@ -468,7 +468,7 @@ namespace Core.ViewModel.DataService {
                 // Parent is an OrgUnit, not a depot, and is written through the OrgUnit writer
                 // with OrgUnit's numbering.
                 ProtoBuf.ProtoWriter.WriteFieldHeader(7, (ProtoBuf.WireType)2, dest);
-                ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem((object)Parent, dest);
+                ProtoBuf.SubItemToken token4 = ProtoBuf.ProtoWriter.StartSubItem(Parent, dest);
                 Write(Parent, dest);
                 ProtoBuf.ProtoWriter.EndSubItem(token4, dest);
             }

@@ -87,9 +87,9 @@ namespace Core.ViewModel.DataService
             // Only the exact type is accepted. A subclass makes ThrowUnexpectedSubtype throw,
             // because this model has no subtype handling, and the subclass's own members would
             // otherwise be dropped without notice.
-            if (((object) obj).GetType() != typeof(Picklist))
+            if (obj.GetType() != typeof(Picklist))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Picklist), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Picklist), obj.GetType());
             }
             string description = obj.Description;
             if (description != null)
@@ -384,9 +384,9 @@ namespace Core.ViewModel.DataService
         /// </summary>
         private static void Write(PicklistInfo obj, ProtoWriter writer)
         {
-            if (((object) obj).GetType() != typeof(PicklistInfo))
+            if (obj.GetType() != typeof(PicklistInfo))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(PicklistInfo), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(PicklistInfo), obj.GetType());
             }
             if (obj.FinishedWarehouseTransportCountSpecified)
             {
@@ -466,9 +466,9 @@ namespace Core.ViewModel.DataService
         {
             SubItemToken token;
             decimal quantity;
-            if (((object) obj).GetType() != typeof(PicklistPos))
+            if (obj.GetType() != typeof(PicklistPos))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(PicklistPos), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(PicklistPos), obj.GetType());
             }
             OrderPos orderPos = obj.OrderPos;
             if (orderPos != null)
@@ -610,9 +610,9 @@ namespace Core.ViewModel.DataService
         /// </summary>
         private static void Write(PicklistStatus obj, ProtoWriter writer)
         {
-            if (((object) obj).GetType() != typeof(PicklistStatus))
+            if (obj.GetType() != typeof(PicklistStatus))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(PicklistStatus), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(PicklistStatus), obj.GetType());
             }
             string description = obj.Description;
             if (description != null)
@@ -869,9 +869,9 @@ namespace Core.ViewModel.DataService
         /// </summary>
         private static void Write(Printer obj, ProtoWriter writer)
         {
-            if (((object) obj).GetType() != typeof(Printer))
+            if (obj.GetType() != typeof(Printer))
             {
-                TypeModel.ThrowUnexpectedSubtype(typeof(Printer), ((object) obj).GetType());
+                TypeModel.ThrowUnexpectedSubtype(typeof(Printer), obj.GetType());
             }
             string connectionType = obj.ConnectionType;
             if (connectionType != null)

@@ -237,9 +237,9 @@ namespace Core.ViewModel.DataService
 		{
 			// Only the exact ShipmentStatus type is accepted. A derived type throws, because its
 			// extra members would be silently lost.
-			if (((object)obj).GetType() != typeof(ShipmentStatus))
+			if (obj.GetType() != typeof(ShipmentStatus))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(ShipmentStatus), ((object)obj).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(ShipmentStatus), obj.GetType());
 			}
 			string description = obj.Description;
 			if (description != null)
@@ -626,9 +626,9 @@ namespace Core.ViewModel.DataService
 		/// </summary>
 		private static void Write(ShipmentSummary obj, ProtoWriter writer)
 		{
-			if (((object)obj).GetType() != typeof(ShipmentSummary))
+			if (obj.GetType() != typeof(ShipmentSummary))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(ShipmentSummary), ((object)obj).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(ShipmentSummary), obj.GetType());
 			}
 			List<string> colloNumberList = obj.ColloNumberList;
 			if (colloNumberList != null)
@@ -815,9 +815,9 @@ namespace Core.ViewModel.DataService
 		/// </summary>
 		private static void Write(Status obj, ProtoWriter writer)
 		{
-			if (((object)obj).GetType() != typeof(Status))
+			if (obj.GetType() != typeof(Status))
 			{
-				TypeModel.ThrowUnexpectedSubtype(typeof(Status), ((object)obj).GetType());
+				TypeModel.ThrowUnexpectedSubtype(typeof(Status), obj.GetType());
 			}
 			// Booleans with a Specified flag are written only when the flag is set. A false value
 			// with the flag set is still written, so it can be told apart from absent.

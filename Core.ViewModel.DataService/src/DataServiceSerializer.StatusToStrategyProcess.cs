@@ -229,9 +229,9 @@ namespace Core.ViewModel.DataService
         /// </summary>
         private static void Write(global::Core.ViewModel.DataService.StatusType obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object) ((object) obj).GetType()) != ((object) typeof(global::Core.ViewModel.DataService.StatusType)))
+            if (((object) obj.GetType()) != ((object) typeof(global::Core.ViewModel.DataService.StatusType)))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.StatusType), ((object) obj).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.StatusType), obj.GetType());
             }
             // Boolean fields are written only when their Specified flag is set, so an unset false
             // and an explicit false round-trip differently.
@@ -369,9 +369,9 @@ namespace Core.ViewModel.DataService
         /// </summary>
         private static void Write(global::Core.ViewModel.DataService.Stop obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object) ((object) obj).GetType()) != ((object) typeof(global::Core.ViewModel.DataService.Stop)))
+            if (((object) obj.GetType()) != ((object) typeof(global::Core.ViewModel.DataService.Stop)))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Stop), ((object) obj).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Stop), obj.GetType());
             }
             {
                 Core.ViewModel.DataService.Shipment x = obj.CurrentShipment;
@@ -768,9 +768,9 @@ namespace Core.ViewModel.DataService
         /// </summary>
         private static void Write(global::Core.ViewModel.DataService.Strategy obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object) ((object) obj).GetType()) != ((object) typeof(global::Core.ViewModel.DataService.Strategy)))
+            if (((object) obj.GetType()) != ((object) typeof(global::Core.ViewModel.DataService.Strategy)))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Strategy), ((object) obj).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.Strategy), obj.GetType());
             }
             // Integers with a Specified flag are written only when it is set; a set value of 0 is
             // still written.
@@ -940,9 +940,9 @@ namespace Core.ViewModel.DataService
         }
         private static void Write(global::Core.ViewModel.DataService.StrategyProcess obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if (((object) ((object) obj).GetType()) != ((object) typeof(global::Core.ViewModel.DataService.StrategyProcess)))
+            if (((object) obj.GetType()) != ((object) typeof(global::Core.ViewModel.DataService.StrategyProcess)))
             {
-                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.StrategyProcess), ((object) obj).GetType());
+                global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::Core.ViewModel.DataService.StrategyProcess), obj.GetType());
             }
             if (obj.IDSpecified)
             {
