@@ -104,8 +104,7 @@ namespace Core.ViewModel.DataService.Wcf
 
       try
       {
-        var result = wcfProtoCall.Execute();
-        return result;
+        return wcfProtoCall.Execute();
       }
       catch (Exception ex)
       {
