@@ -2,7 +2,7 @@ using System.Linq;
 
 namespace Core.ViewModel.DataService
 {
-    // Members the information screens (027 view models, 023 forms) read from the model.
+    // Members the information screens (Core.ViewModel.Information, Core.Gui.Base) read from the model.
 
     public partial class Collo
     {

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace Core.ViewModel.DataService
 {
-    // Members the tour screens (016 forms, 017 view models, 013) use on the model.
+    // Members the tour screens (Core.Gui.Transportation, Core.ViewModel.Transportation, Valbevia.Tour) use on the model.
 
     /// <summary>The collo status IDs the tour view models compare with.</summary>
     public static class ColloStatusEnum
