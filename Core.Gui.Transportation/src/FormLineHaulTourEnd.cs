@@ -98,7 +98,7 @@ namespace Core.Gui.Transportation
 
         private void TxtDepotKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Enter in the depot box sends focus back to the mileage box while no closing
                 // mileage above zero is entered, instead of trying to end the tour.
@@ -114,7 +114,7 @@ namespace Core.Gui.Transportation
 
         private void TourEnd(object sender, EventArgs e)
         {
-            this.TxtDepotKeyPress(sender, new KeyPressEventArgs((char)13));
+            this.TxtDepotKeyPress(sender, new KeyPressEventArgs((char)Keys.Enter));
         }
 
 

@@ -173,7 +173,7 @@ namespace Core.Gui.Transportation
 
         private void GridShipmentsKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 if (ViewModel.ShipmentCurrent != null)
                 {
@@ -294,7 +294,7 @@ namespace Core.Gui.Transportation
 
         void txtValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if(e.KeyChar == (char)13)
+            if(e.KeyChar == (char)Keys.Enter)
             {
                 // Enter in the text box submits the parcel number typed by hand, the same as a
                 // scan.

@@ -231,7 +231,7 @@ namespace Core.Gui.Transportation
         private void txtReceiverCleartext_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Check pressed key
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                btnOK.Focus();
             }

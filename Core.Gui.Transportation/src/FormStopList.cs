@@ -215,7 +215,7 @@ namespace Core.Gui.Transportation
         private void GridShipmentsKeyPress(object sender, KeyPressEventArgs e)
         {
 	        // Character 13 is the Enter key.
-	        if (e.KeyChar == (char) 13 && ViewModel.SelectedItem.ID >= 0)
+	        if (e.KeyChar == (char)Keys.Enter && ViewModel.SelectedItem.ID >= 0)
             {
                 ProceedActualStop();
 	        }

@@ -314,7 +314,7 @@ namespace Core.Gui.Warehousing {
 		}
 		
 		void TxtSearchKeyPress(object sender, KeyPressEventArgs e) {
-			if (e.KeyChar == ((char)13)) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				// Enter only triggers the query. SearchString already holds the text through the
 				// OnPropertyChanged binding.
 				ViewModel.Query();

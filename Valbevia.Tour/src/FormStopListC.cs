@@ -527,7 +527,7 @@ namespace Valbevia.Tour
 
         void gridShipments_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13 && ViewModel.SelectedItem != null && ViewModel.SelectedItem.ID > 0)
+            if (e.KeyChar == (char)Keys.Enter && ViewModel.SelectedItem != null && ViewModel.SelectedItem.ID > 0)
             {
                 if (gridShipments.CurrentRowIndex == 0)
                 {
