@@ -215,7 +215,7 @@ namespace Core.Gui.Transportation
         // For client N7 the signature step is checked before the recipient-name step. The branch
         // below checks them in the opposite order, so keep both orders as they are when changing
         // either one.
-        if (Core.Base.ConfigurationBase.ClientID == (int)ClientIDs.N7)
+        if (Core.Base.ConfigurationBase.ClientID == ClientIDs.N7)
         {
           if (ViewModel.StopCurrent.ValidatePOPRequirements(POPRequirements.PackageTypeRequired))
           {
@@ -273,7 +273,7 @@ namespace Core.Gui.Transportation
         {
           // Clients other than N7 get the newer package type scan form. The N7 branch above
           // already returned, so the fallback below only runs when the client check is false.
-          if (ConfigurationBase.ClientID != (int)ClientIDs.N7)
+          if (ConfigurationBase.ClientID != ClientIDs.N7)
           {
             FormShipmentPOPReqPackageTypeScanNew frm = new FormShipmentPOPReqPackageTypeScanNew(this.ViewModel);
             this.ShowForm(frm);
