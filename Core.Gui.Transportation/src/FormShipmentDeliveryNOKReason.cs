@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Core.Base;
+using Core.ClientData.Base;
 using Core.Controls;
 using Core.Gui.Base;
 using Core.ViewModel;
@@ -142,7 +143,7 @@ namespace Core.Gui.Transportation
             // Row height is measured only when ClientID is not 120; for 120 the designer value of
             // 60 is kept. Either way it is then divided by DataStoreManager.Multiplicator, so a
             // measured height must already be in the unscaled unit the divisor expects.
-            if (ConfigurationBase.ClientID != 120) this.gridDeliveryNOKReasons.PreferredRowHeight = this.CalculatePreferredRowHeight();
+            if (ConfigurationBase.ClientID != ClientIDs.Telderen) this.gridDeliveryNOKReasons.PreferredRowHeight = this.CalculatePreferredRowHeight();
 
             this.gridDeliveryNOKReasons.PreferredRowHeight = this.gridDeliveryNOKReasons.PreferredRowHeight/DataStoreManager.Multiplicator;
 
@@ -155,7 +156,7 @@ namespace Core.Gui.Transportation
             DataGridTextBoxColumn tbcName = new DataGridTextBoxColumn();
             // The column reads FormattedName, or Name when ClientID is 120, matching the row
             // height rule above.
-            tbcName.MappingName = ConfigurationBase.ClientID != 120 ? "FormattedName" : "Name";
+            tbcName.MappingName = ConfigurationBase.ClientID != ClientIDs.Telderen ? "FormattedName" : "Name";
             tbcName.HeaderText = Resource.Common.Field_Shipmentdetails;
             // Column width is 340 divided by Multiplicator, using integer division. Example: a
             // Multiplicator of 2 gives 170.

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Core.Base;
+using Core.ClientData.Base;
 using Core.Controls;
 using Core.Gui.Base;
 using Core.Resource;
@@ -328,7 +329,7 @@ namespace Core.Gui.Transportation
 
         private void ApplyTableLayoutDataFound()
         {
-            if (ConfigurationBase.ClientID != 120)
+            if (ConfigurationBase.ClientID != ClientIDs.Telderen)
             {
                 Graphics graphics = this.CreateGraphics();
                 // Works out how many characters of the grid font fit across the screen, using the
@@ -356,7 +357,7 @@ namespace Core.Gui.Transportation
             gridStyleText.MappingName = this.gridShipmentMissingReasons.DataSource.GetType().Name;
 
             var txtStyleText = new DataGridTextBoxColumn();
-            txtStyleText.MappingName = ConfigurationBase.ClientID != 120 ? "FormattedName" : "Name";
+            txtStyleText.MappingName = ConfigurationBase.ClientID != ClientIDs.Telderen ? "FormattedName" : "Name";
             txtStyleText.HeaderText = Common.Field_Shipmentdetails;
             // The column width is scaled by the same Multiplicator as the row height. For example,
             // 360 / 2 gives 180.

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Core.Base;
+using Core.ClientData.Base;
 using Core.Controls;
 using Core.Gui.Base;
 using Core.Resource;
@@ -162,7 +163,7 @@ namespace Core.Gui.Transportation
 
         private void gridColli_Click( object sender, EventArgs e )
         {
-            if ( ViewModel.StopCurrent != null && gridColli.Count > gridColli.CurrentRowIndex && ViewModel.ColloCurrent != null && ConfigurationBase.ClientID != 30)
+            if ( ViewModel.StopCurrent != null && gridColli.Count > gridColli.CurrentRowIndex && ViewModel.ColloCurrent != null && ConfigurationBase.ClientID != ClientIDs.VELNEZA)
             {
                 ViewModel.SetColloPUC();
                 RefreshControls();
