@@ -409,11 +409,11 @@ namespace Core.Gui.Warehousing
             this.txtReq.DataBindings.Clear();
             if (this.ViewModel.ColloArticle.Article.ID != 0)
             {
-                int num = this.ViewModel.CountRequirements();
+                int requirementCount = this.ViewModel.CountRequirements();
                 // With more than one requirement, the detail form is shown only if
                 // CheckRequirements fails. Otherwise its closing handler is called directly, so
                 // both paths continue in the same place.
-                if (num > 1)
+                if (requirementCount > 1)
                 {
                     if (this.ViewModel.CheckRequirements())
                     {
@@ -426,7 +426,7 @@ namespace Core.Gui.Warehousing
                         this.ShowForm(form);
                     }
                 }
-                else if (num == 1)
+                else if (requirementCount == 1)
                 {
                     // With exactly one requirement, a single inline field is used. Only the first
                     // flag in this order (charge, serial, best-before, expiration, variant 1 to 4)

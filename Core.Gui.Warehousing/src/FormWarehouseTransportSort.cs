@@ -164,10 +164,10 @@ namespace Core.Gui.Warehousing
             // and the article field is set up for a new scan.
             if (this.ViewModel.ColloArticle.Article.ID != 0)
             {
-                int num = this.ViewModel.CountRequirements();
+                int requirementCount = this.ViewModel.CountRequirements();
                 // With more than one required field, all of them are collected in the detail form.
                 // Returning here defers the destination lookup to FrmArticleDetailOnClosed.
-                if (num > 1)
+                if (requirementCount > 1)
                 {
                     FormArticleDetail formArticleDetail = new FormArticleDetail(this.ViewModel.ColloArticle, false);
                     formArticleDetail.Closing += new System.ComponentModel.CancelEventHandler(this.FrmArticleDetailOnClosed);
@@ -177,7 +177,7 @@ namespace Core.Gui.Warehousing
 
                 // With exactly one required field it is edited inline in txtReq. Destinations are
                 // looked up only when Enter is pressed there (see txtReq_KeyPress).
-                if (num == 1)
+                if (requirementCount == 1)
                 {
                     this.lblReq.Visible = true;
                     this.txtReq.Visible = true;
