@@ -106,9 +106,9 @@ namespace Core.Gui.Transportation
         /// </summary>
         private void BindingTypeFormat(object sender, ConvertEventArgs e)
         {
-            var comment1 = e.Value as string;
+            var logBookType = e.Value as string;
 
-            e.Value = this.SetImageForLogBookType(comment1, false);
+            e.Value = this.SetImageForLogBookType(logBookType, false);
         }
 
         /// <summary>
@@ -116,9 +116,9 @@ namespace Core.Gui.Transportation
         /// </summary>
         private void BindingTypeFormatPressed(object sender, ConvertEventArgs e)
         {
-            var comment1 = e.Value as string;
+            var logBookType = e.Value as string;
 
-            e.Value = this.SetImageForLogBookType(comment1, true);
+            e.Value = this.SetImageForLogBookType(logBookType, true);
         }
 
         private void BtnEndClick(object sender, EventArgs e)
@@ -213,38 +213,38 @@ namespace Core.Gui.Transportation
         /// <summary>
         /// Bilder für die jeweiligen Typen zuordnen
         /// </summary>
-        /// <param name="comment">Type in char</param>
+        /// <param name="logBookType">Type in char</param>
         /// <returns>Bild der entsprechenden Resource</returns>
-        private Bitmap SetImageForLogBookType(string comment, bool pressed)
+        private Bitmap SetImageForLogBookType(string logBookType, bool pressed)
         {
             // Picks the trip-type icon from resources by key "ButtonLogbook" + optional "Pressed"
             // + "Type" + code, for example "Business" pressed gives "ButtonLogbookPressedType200".
             // A null value falls back to the Type0 icon; a name outside the switch is used as the
             // code unchanged.
             var res = SystemMessage.ResourceManager;
-            if (comment == null)
+            if (logBookType == null)
             {
                 return (Bitmap)res.GetObject("ButtonLogbook" + (pressed ? "Pressed" : "") + "Type0");
             }
 
             // "Other" and "Unknown" share code 0, so both show the same icon as a null type.
-            switch (comment)
+            switch (logBookType)
             {
                 case "Other":
-                    comment = "0"; break;
+                    logBookType = "0"; break;
                 case "Unknown":
-                    comment = "0"; break;
+                    logBookType = "0"; break;
                 case "Private":
-                    comment = "100"; break;
+                    logBookType = "100"; break;
                 case "Business":
-                    comment = "200"; break;
+                    logBookType = "200"; break;
                 case "ToWork":
-                    comment = "300"; break;
+                    logBookType = "300"; break;
                 case "ToHome":
-                    comment = "400"; break;
+                    logBookType = "400"; break;
             }
 
-            return (Bitmap)res.GetObject("ButtonLogbook" + (pressed ? "Pressed" : "") + "Type" + comment);
+            return (Bitmap)res.GetObject("ButtonLogbook" + (pressed ? "Pressed" : "") + "Type" + logBookType);
         }
 
         private void SetDataBindings()
@@ -280,17 +280,17 @@ namespace Core.Gui.Transportation
             var startTypeImage = new XBinding("BackgroundImage", this.ViewModel, "Transport.DeviceInfoSectionCurrent.DeviceInfoStart.SD", true, DataSourceUpdateMode.OnPropertyChanged);
             startTypeImage.Format += this.BindingTypeFormat;
             this.btnFromType.DataBindings.Add(startTypeImage);
-            var startTypeImagePression = new XBinding("PressedImage", this.ViewModel, "Transport.DeviceInfoSectionCurrent.DeviceInfoStart.SD", true, DataSourceUpdateMode.OnPropertyChanged);
-            startTypeImagePression.Format += this.BindingTypeFormatPressed;
-            this.btnFromType.DataBindings.Add(startTypeImagePression);
+            var startTypeImagePressed = new XBinding("PressedImage", this.ViewModel, "Transport.DeviceInfoSectionCurrent.DeviceInfoStart.SD", true, DataSourceUpdateMode.OnPropertyChanged);
+            startTypeImagePressed.Format += this.BindingTypeFormatPressed;
+            this.btnFromType.DataBindings.Add(startTypeImagePressed);
 
             this.btnToType.DataBindings.Add(new XBinding("Enabled", this.ViewModel, "LogBookTypeEndButtonEnabled", true, DataSourceUpdateMode.OnValidation, false));
             var endTypeImage = new XBinding("BackgroundImage", this.ViewModel, "Transport.DeviceInfoSectionCurrent.DeviceInfoEnd.SD", true, DataSourceUpdateMode.OnPropertyChanged);
             endTypeImage.Format += this.BindingTypeFormat;
             this.btnToType.DataBindings.Add(endTypeImage);
-            var endTypeImagePression = new XBinding("PressedImage", this.ViewModel, "Transport.DeviceInfoSectionCurrent.DeviceInfoEnd.SD", true, DataSourceUpdateMode.OnPropertyChanged);
-            endTypeImagePression.Format += this.BindingTypeFormatPressed;
-            this.btnToType.DataBindings.Add(endTypeImagePression);
+            var endTypeImagePressed = new XBinding("PressedImage", this.ViewModel, "Transport.DeviceInfoSectionCurrent.DeviceInfoEnd.SD", true, DataSourceUpdateMode.OnPropertyChanged);
+            endTypeImagePressed.Format += this.BindingTypeFormatPressed;
+            this.btnToType.DataBindings.Add(endTypeImagePressed);
 
 
             this.txtShipmentNumberStart.DataBindings.Add(new XBinding("Text", this.ViewModel, "ShipmentNumberStart", true, DataSourceUpdateMode.OnValidation, string.Empty));
