@@ -442,10 +442,10 @@ namespace Core.Gui.Transportation
             TakePictureButton newTakePictureButton = new TakePictureButton();
             newTakePictureButton.toTempDirectory = true;
             newTakePictureButton.PictureTakenCompleted += TakePictureButton_PictureTakenCompleted;
-            bool flag = newTakePictureButton.TakePicture( "Collo", e.Info );
-            if ( !flag )
+            bool success = newTakePictureButton.TakePicture( "Collo", e.Info );
+            if ( !success )
                 _LinkMultimediaFileToColloDMGStatus = false;
-            e.Cancel = !flag;
+            e.Cancel = !success;
         }
 
         /// <summary>
