@@ -838,9 +838,9 @@ namespace Core.Gui.Warehousing
                 
                 if (frmDisplayTypePicker.SelectedItem != null)
                 {
-                    var temp = (KeyValuePair<string, string>)frmDisplayTypePicker.SelectedItem;
+                    var displayType = (KeyValuePair<string, string>)frmDisplayTypePicker.SelectedItem;
 
-                    switch (temp.Value)
+                    switch (displayType.Value)
                     {
                         case "Einlagern":   
                             this.ViewModel.WarehouseTransport = new WarehouseTransport

@@ -902,13 +902,13 @@ namespace Core.Gui.Warehousing
         {
             ViewModel.SetColloWeight();
 
-            var frm2 = new FormWarehouseTransportColloDimensions(this.ViewModel.ColloDest);
+            var frmColloDimensions = new FormWarehouseTransportColloDimensions(this.ViewModel.ColloDest);
 
-            ShowFormModal(frm2);
-            if (frm2.DialogResult == DialogResult.OK)
+            ShowFormModal(frmColloDimensions);
+            if (frmColloDimensions.DialogResult == DialogResult.OK)
 
             {
-                this.ViewModel.ColloDest = frm2.ViewModel.Collo;
+                this.ViewModel.ColloDest = frmColloDimensions.ViewModel.Collo;
             }
             else
 
