@@ -508,14 +508,14 @@ namespace Core.Gui.Transportation
             // Index 0 holds the number of further deliveries and index 1 the number of pickups for
             // the same recipient; either one above zero triggers the warning before the form
             // closes.
-            List<int> list = this.ViewModel.ShipmentsWithSameRecipient();//[0]-liefern/[1]-abholen
+            List<int> furtherShipments = this.ViewModel.ShipmentsWithSameRecipient();//[0]-liefern/[1]-abholen
           
-            if (list[0] > 0 || list[1] > 0)
+            if (furtherShipments[0] > 0 || furtherShipments[1] > 0)
             {
                 SoundManager.PlayError();
                 this.ShowFormModal(new MessageBoxExtended(Common.Field_Info, SystemMessage.Message_FurtherShipmentsExisting + ": " +
-                                                    Environment.NewLine + Common.Field_Pickups + ": " + list[1] +
-                                                    Environment.NewLine + Common.Field_Deliverys + ": " + list[0]));
+                                                    Environment.NewLine + Common.Field_Pickups + ": " + furtherShipments[1] +
+                                                    Environment.NewLine + Common.Field_Deliverys + ": " + furtherShipments[0]));
             }
             this.CloseOnChildWindowClose();
         }
