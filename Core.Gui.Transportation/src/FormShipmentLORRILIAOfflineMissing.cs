@@ -335,7 +335,7 @@ namespace Core.Gui.Transportation
                 // Works out how many characters of the grid font fit across the screen, using the
                 // width of "0" as the unit. For example, a 240-pixel screen with an 8-pixel "0"
                 // gives a text length of 30.
-                var subStatusTextLength = (int)((float)(Screen.PrimaryScreen.Bounds.Width) / graphics.MeasureString("0", this.gridShipmentMissingReasons.Font).Width);
+                var subStatusTextLength = (int)(Screen.PrimaryScreen.Bounds.Width / graphics.MeasureString("0", this.gridShipmentMissingReasons.Font).Width);
                 ViewModel.SetGridTextLength(subStatusTextLength);
 
                 string[] substatusTextRows = ViewModel.GetSubStatusText().Split(new[] { '\n' });

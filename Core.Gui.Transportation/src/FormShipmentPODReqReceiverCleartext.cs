@@ -199,7 +199,7 @@ namespace Core.Gui.Transportation
             // and empty entries stay in the list.
             if(!string.IsNullOrEmpty(this.ViewModel.StopCurrent.CurrentShipment.CustomDataVC1))
             {
-                var list = ((string)this.ViewModel.StopCurrent.CurrentShipment.CustomDataVC1).Split('|').ToList();
+                var list = this.ViewModel.StopCurrent.CurrentShipment.CustomDataVC1.Split('|').ToList();
 
                 txtReceiverCleartext.AutoCompleteList = list;
 
