@@ -786,7 +786,7 @@ namespace Core.Gui.Warehousing
           {
             FormArticleDetail frmArticleDetail = new FormArticleDetail(ViewModel.ColloArticle, false);
             frmArticleDetail.Closing += FrmArticleDetailOnClosed;
-            ShowForm((Form)frmArticleDetail);
+            ShowForm(frmArticleDetail);
           }
         }
         else if (requirementsCount == 1)

@@ -924,7 +924,7 @@ namespace Core.Gui.Warehousing
 		private void lblArticleDetails_Click(object sender, EventArgs e)
 		{
 			var frm = new FormArticleDetail(this.ViewModel.ColloArticle, false);
-			((Form)frm).Closing += FrmArticleDetailOnClosed;
+			frm.Closing += FrmArticleDetailOnClosed;
 			ShowFormModal(frm);
 		}
 
