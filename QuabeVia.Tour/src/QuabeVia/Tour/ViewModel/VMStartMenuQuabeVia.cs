@@ -48,7 +48,7 @@ namespace QuabeVia.Tour.ViewModel
 					base.StatusText = Core.Resource.SystemMessage.Message_TransportStarting;
 					// Start mileage is set to 1 before starting, or to 1234 in test mode. It is
 					// set in both branches, so callers can rely on a value.
-					DataStoreTransport.Transport.MileageStart = new decimal?(1m);
+					DataStoreTransport.Transport.MileageStart = 1m;
 					DataStoreTransport.Transport.Start(true);
 					base.StatusText = Core.Resource.SystemMessage.Message_TransportStarted;
 				}
@@ -65,7 +65,7 @@ namespace QuabeVia.Tour.ViewModel
 				// Returns false only when starting the transport threw an exception.
 				return result;
 			}
-			DataStoreTransport.Transport.MileageStart = new decimal?(1234m);
+			DataStoreTransport.Transport.MileageStart = 1234m;
 			return result;
 		}
 
