@@ -132,9 +132,9 @@ namespace QuabeVia.Tour
 
 		public void ShowMenuShipmentList()
 		{
-			FormStopList formStopListQuabeVia = new FormStopList();
-			base.ShowFormModal(formStopListQuabeVia);
-			formStopListQuabeVia.Dispose();
+			FormStopList formStopList = new FormStopList();
+			base.ShowFormModal(formStopList);
+			formStopList.Dispose();
 		}
 
 		public void ShowMenuTourEnd()
