@@ -185,15 +185,15 @@ namespace Core.Gui.Warehousing
 		{
 			if (e.KeyChar == '\r')
 			{
-				ScannerDataReceivedEventArgs scannerDataReceivedEventArg = new ScannerDataReceivedEventArgs(BarcodeType.UNKNOWN, this.txtColloNr.Text, ScannerManager.NumberTypeRegExpList);
+				ScannerDataReceivedEventArgs scanArgs = new ScannerDataReceivedEventArgs(BarcodeType.UNKNOWN, this.txtColloNr.Text, ScannerManager.NumberTypeRegExpList);
 				// When the parser recognises neither a location nor a package number, the raw text
 				// is passed on as a package number, so hand-typed numbers still reach the view
 				// model.
-				if (string.IsNullOrEmpty(scannerDataReceivedEventArg.Barcode.BarcodeData.WarehouseLocationNumber) && string.IsNullOrEmpty(scannerDataReceivedEventArg.Barcode.BarcodeData.ColloNumber))
+				if (string.IsNullOrEmpty(scanArgs.Barcode.BarcodeData.WarehouseLocationNumber) && string.IsNullOrEmpty(scanArgs.Barcode.BarcodeData.ColloNumber))
 				{
-					scannerDataReceivedEventArg.Barcode.BarcodeData.ColloNumber = this.txtColloNr.Text;
+					scanArgs.Barcode.BarcodeData.ColloNumber = this.txtColloNr.Text;
 				}
-				this.ViewModel.ScannerManagerDataReceived(this, scannerDataReceivedEventArg);
+				this.ViewModel.ScannerManagerDataReceived(this, scanArgs);
 			}
 		}
 

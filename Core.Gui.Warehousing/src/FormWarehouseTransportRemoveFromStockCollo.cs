@@ -924,9 +924,9 @@ namespace Core.Gui.Warehousing
                 // reported again on a later completion.
                 this.ViewModel.ListOrderCompleted = new List<string>();
 
-                MessageBoxExtended dbi = new MessageBoxExtended(Warehouse.Field_OrderInfo, SystemMessage.Message_OrdersCompleted + ":" + Environment.NewLine + names, MessageBoxButtons.OK);
+                MessageBoxExtended ordersCompletedBox = new MessageBoxExtended(Warehouse.Field_OrderInfo, SystemMessage.Message_OrdersCompleted + ":" + Environment.NewLine + names, MessageBoxButtons.OK);
 
-                this.ShowFormModal(dbi);
+                this.ShowFormModal(ordersCompletedBox);
             }
 
             // The form closes after every completed removal, whether or not the order summary was
@@ -944,11 +944,11 @@ namespace Core.Gui.Warehousing
                 this.ViewModel.SetColloWeight();
                 foreach (Collo c in this.ViewModel.Collis)
                 {
-                    FormWarehouseTransportColloDimensions fwtcd = new FormWarehouseTransportColloDimensions(c);
-                    this.ShowFormModal(fwtcd);
-                    if (fwtcd.DialogResult == DialogResult.OK)
+                    FormWarehouseTransportColloDimensions frmColloDimensions = new FormWarehouseTransportColloDimensions(c);
+                    this.ShowFormModal(frmColloDimensions);
+                    if (frmColloDimensions.DialogResult == DialogResult.OK)
                     {
-                        collis.Add(fwtcd.ViewModel.Collo);
+                        collis.Add(frmColloDimensions.ViewModel.Collo);
                     }
                     else
                     {
