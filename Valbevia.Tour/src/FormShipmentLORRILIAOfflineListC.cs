@@ -616,11 +616,11 @@ namespace Valbevia.Tour
         /// </summary>
         private void Scan()
         {
-            var flagDuplicate = ViewModel.Scan();
+            var scanResult = ViewModel.Scan();
 
             // 1 means the parcel was already scanned. The user is asked, and on Yes the scan is
             // repeated with the override flag set. 2 opens the stop's confirm dialog.
-            if (flagDuplicate == 1)
+            if (scanResult == 1)
             {
                 if (ShowFormModal(new MessageBoxExtended(Common.Field_ColloSPN, SystemMessage.Message_LORRILIA_ColloSPN, MessageBoxButtons.YesNo)) == DialogResult.Yes)
                 {
@@ -631,7 +631,7 @@ namespace Valbevia.Tour
                     ViewModel.SetSdgStatusText();
                 }
             }
-            else if (flagDuplicate == 2)
+            else if (scanResult == 2)
             {
                 OpenConfirm();
             }
