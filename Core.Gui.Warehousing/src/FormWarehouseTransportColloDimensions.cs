@@ -67,10 +67,10 @@ namespace Core.Gui.Warehousing
 		/// <summary>
 		/// Chains to the main constructor first, so the label exists before its text is set.
 		/// </summary>
-		public FormWarehouseTransportColloDimensions(Collo collo, string s)
+		public FormWarehouseTransportColloDimensions(Collo collo, string locationName)
             : this(collo)
 		{
-			lblLocationName.Text = s;
+			lblLocationName.Text = locationName;
         }
 
         public override void ApplyResources()
