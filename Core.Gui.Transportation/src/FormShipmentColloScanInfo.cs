@@ -27,7 +27,7 @@ namespace Core.Gui.Transportation
         private Core.Controls.LabelExtended lblShipper;
         private Core.Controls.StatusBarExtended StatusBar;
 
-        public FormShipmentColloScanInfo(Stop s)
+        public FormShipmentColloScanInfo(Stop stop)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace Core.Gui.Transportation
                 this.InitializeComponent();
                 // This overload passes an empty selection list, so the view model decides which
                 // shipments of the stop to page through.
-                this.ViewModel = new VMShipmentColloScanInfo(s, new List<Shipment>());
+                this.ViewModel = new VMShipmentColloScanInfo(stop, new List<Shipment>());
                 this.Text = Core.Resource.Caption.FRM_Information;
                 this.SetDataBindings();
                 // Set after the bindings exist so the status bar is updated through its binding
@@ -56,7 +56,7 @@ namespace Core.Gui.Transportation
             }
         }
 
-        public FormShipmentColloScanInfo(Stop s, List<Shipment> selectedShipments)
+        public FormShipmentColloScanInfo(Stop stop, List<Shipment> selectedShipments)
         {
             try
             {
@@ -64,7 +64,7 @@ namespace Core.Gui.Transportation
                 this.InitializeComponent();
                 // Unlike the other constructor, the caption is not set here; it comes only from
                 // ApplyResources or the designer text.
-                this.ViewModel = new VMShipmentColloScanInfo(s, selectedShipments);
+                this.ViewModel = new VMShipmentColloScanInfo(stop, selectedShipments);
                 this.SetDataBindings();
                 this.ViewModel.StatusText = "";
             }
