@@ -172,9 +172,7 @@ namespace Core.ViewModel.Base
 		{
 			get
 			{
-				Status dmgStat = DataCacheManager.Current.CllDMGStatus; 
-				List<SubStatus> subStats = dmgStat.SubStatusList;
-				return subStats;
+				return DataCacheManager.Current.CllDMGStatus.SubStatusList;
 			}
 		}
 

@@ -30,9 +30,7 @@ namespace Core.ViewModel.Base
         {
             get
             {
-                var status = DataCacheManager.Current.CllDMGStatus;
-                var subStatusList = status.SubStatusList;
-                return subStatusList;
+                return DataCacheManager.Current.CllDMGStatus.SubStatusList;
             }
         }
         /// <summary>
