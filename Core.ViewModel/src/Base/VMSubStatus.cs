@@ -44,20 +44,20 @@ namespace Core.ViewModel.Base
         {
             get
             {
-                List<SubStatus> SubStatusList;
+                List<SubStatus> subStatusList;
                 if (Mode == SubTypeMode.Colli)
                 {
                     var status = DataCacheManager.Current.StatusListCollo.Find(s => s.ID == StatusID);
-                    SubStatusList = status.SubStatusList.Where(x => x.Type == "Collo").ToList();
+                    subStatusList = status.SubStatusList.Where(x => x.Type == "Collo").ToList();
                 }
                 else
                 {
                     var status = DataCacheManager.Current.StatusListShipment.Find(s => s.ID == StatusID);
-                    SubStatusList = status.SubStatusList.Where(x => x.Type == "Shipment").ToList();
+                    subStatusList = status.SubStatusList.Where(x => x.Type == "Shipment").ToList();
                 }
 
                 
-                return SubStatusList;
+                return subStatusList;
             }
         }
 
