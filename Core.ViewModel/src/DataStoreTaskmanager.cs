@@ -130,8 +130,8 @@ namespace Core.ViewModel
         private static void ShipmentListReceived(XmlElement data)
         {
             XmlSerializer deserializer = new XmlSerializer(typeof(List<Shipment>), "");
-            XmlNodeReader xnr = new XmlNodeReader(data);
-            List<Shipment> sl = (List<Shipment>)deserializer.Deserialize(xnr);
+            XmlNodeReader reader = new XmlNodeReader(data);
+            List<Shipment> shipments = (List<Shipment>)deserializer.Deserialize(reader);
             
             if (TaskList == null)
                 TaskList = new List<ITaskItem>();
@@ -141,9 +141,9 @@ namespace Core.ViewModel
                 // Drops shipments that have no status and are absent from the incoming list.
                 // Shipments that already carry a status stay even if the server no longer sends
                 // them.
-                TaskList.RemoveAll(ti => ti.BaseType == "Shipment" && ti.StatusCurrent == null && !sl.Exists(s => s.ID == ti.TaskItemID));
+                TaskList.RemoveAll(ti => ti.BaseType == "Shipment" && ti.StatusCurrent == null && !shipments.Exists(s => s.ID == ti.TaskItemID));
 
-                foreach (Shipment shipment in sl)
+                foreach (Shipment shipment in shipments)
                 {
                     // Shipments with an ID of zero or less are ignored.
                     if (shipment.ID > 0)
@@ -151,35 +151,35 @@ namespace Core.ViewModel
                         // Ties each incoming shipment to the current transport, so Transport must
                         // be set before data arrives.
                         shipment.TransportID = Transport.ID;
-                        // s1 is any existing entry with this ID; s2 is set only when that entry
-                        // already has a status. Entries with a status are never replaced or
-                        // removed below.
-                        Shipment s1 = (Shipment)TaskList.Find(t => t.TaskItemID == shipment.ID);
-                        Shipment s2 = (Shipment)TaskList.Find(t => t.TaskItemID == shipment.ID && t.StatusCurrent != null);
+                        // existing is any existing entry with this ID; existingWithStatus is set
+                        // only when that entry already has a status. Entries with a status are
+                        // never replaced or removed below.
+                        Shipment existing = (Shipment)TaskList.Find(t => t.TaskItemID == shipment.ID);
+                        Shipment existingWithStatus = (Shipment)TaskList.Find(t => t.TaskItemID == shipment.ID && t.StatusCurrent != null);
                         switch (shipment.Operation)
                         {
                             case "Insert":
                                 // An Insert for an ID still without status replaces the old entry
                                 // rather than adding a duplicate.
-                                if (s1 != null && s2 == null)
-                                    TaskList.Remove(s1);
+                                if (existing != null && existingWithStatus == null)
+                                    TaskList.Remove(existing);
 
-                                if (s2 != null)
+                                if (existingWithStatus != null)
                                     continue;
                                 
                                 TaskList.Add(shipment);
                                 break;
                             case "Update":
                                 // An Update for an unknown ID is ignored instead of being added.
-                                if (s1 == null || s2 != null)
+                                if (existing == null || existingWithStatus != null)
                                     continue;
 
-                                TaskList.Remove(s1);
+                                TaskList.Remove(existing);
                                 TaskList.Add(shipment);
                                 break;
                             case "Delete":
-                                if (s1 != null && s2 == null)
-                                    TaskList.Remove(s1);
+                                if (existing != null && existingWithStatus == null)
+                                    TaskList.Remove(existing);
                                 break;
                         }                     
                     }
@@ -189,8 +189,8 @@ namespace Core.ViewModel
         private static void ScheduleItemReceived(XmlElement data)
         {            
             XmlSerializer deserializer = new XmlSerializer(typeof(List<ScheduleItem>), "");
-            XmlNodeReader xnr = new XmlNodeReader(data);
-            List<ScheduleItem> sl = (List<ScheduleItem>)deserializer.Deserialize(xnr);
+            XmlNodeReader reader = new XmlNodeReader(data);
+            List<ScheduleItem> scheduleItems = (List<ScheduleItem>)deserializer.Deserialize(reader);
 
             if (TaskList == null)
                 TaskList = new List<ITaskItem>();
@@ -201,7 +201,7 @@ namespace Core.ViewModel
 
             lock (TaskList)
             {
-                foreach (ScheduleItem scheduleItem in sl)
+                foreach (ScheduleItem scheduleItem in scheduleItems)
                 {
                     TaskList.Add(scheduleItem);
                 }
