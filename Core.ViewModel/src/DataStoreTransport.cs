@@ -240,11 +240,11 @@ namespace Core.ViewModel
                                     {
                                         // New shipments are reported by ID only after the first
                                         // batch since Init, and only while nothing has been
-                                        // re-routed. Routing types 1 and 3 and completed shipments
-                                        // are never listed.
+                                        // re-routed. Routing types Pickup (1) and PickupAndDelivery
+                                        // (3) and completed shipments are never listed.
                                         if (_FirstInsert == false && shipmentRouteRemoved == false)
                                         {
-                                            if (shipment.RoutingTypeID != 1 && shipment.RoutingTypeID != 3)
+                                            if (shipment.RoutingTypeID != (int)RoutingTypeE.Pickup && shipment.RoutingTypeID != (int)RoutingTypeE.PickupAndDelivery)
                                             {
                                                 if (shipment.IsCompleted == false)
                                                     stopListComperison += shipment.ID + "|";
@@ -254,7 +254,7 @@ namespace Core.ViewModel
 
                                         Stop stop = null;
 
-                                        if (ConfigurationBase.AggregateDeliveryShipments && shipment.RoutingTypeID == 2)
+                                        if (ConfigurationBase.AggregateDeliveryShipments && shipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                                         {
                                             // A delivery joins an existing stop only when the
                                             // unloading address matches, the stop is a delivery
@@ -264,7 +264,7 @@ namespace Core.ViewModel
                                             stop = StopList.FirstOrDefault(stopTemp => stopTemp.UnloadingPointAddress.AddressComparable == shipment.OUUnloadingPointAddress.AddressComparable && (ConfigurationBase.ClientID != 2100 || stopTemp.CurrentShipment.OURecipientContactPerson == shipment.OURecipientContactPerson) && stopTemp.RoutingTypeDelivery == true && ((stopTemp.IsCompleted == false && shipment.IsCompleted == false) || (stopTemp.IsCompleted && shipment.IsCompleted)));
                                         }
 
-                                        if (ConfigurationBase.AggregatePickupShipments && shipment.RoutingTypeID == 1)
+                                        if (ConfigurationBase.AggregatePickupShipments && shipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                                         {
                                             // This is the pickup counterpart: the loading address,
                                             // the pickup flag and the completion state must match,
@@ -300,14 +300,14 @@ namespace Core.ViewModel
                                                 // relevant address, routing type and stop kind still
                                                 // match. Only the object is swapped, which keeps the
                                                 // stop order.
-                                                if (stopOld.LoadingPointAddress.AddressComparable == shipment.OULoadingPointAddress.AddressComparable && shipment.RoutingTypeID == 1 && stopOld.RoutingTypePickup == true)
+                                                if (stopOld.LoadingPointAddress.AddressComparable == shipment.OULoadingPointAddress.AddressComparable && shipment.RoutingTypeID == (int)RoutingTypeE.Pickup && stopOld.RoutingTypePickup == true)
                                                 {
                                                     shipment.CurrentStopID = stopOld.ID;
                                                     stopOld.ShipmentList.Remove(s);
                                                     stopOld.ShipmentList.Add(shipment);
                                                     transportStopListChanged = true;
                                                 }
-                                                else if (stopOld.UnloadingPointAddress.AddressComparable == shipment.OUUnloadingPointAddress.AddressComparable && shipment.RoutingTypeID == 2 && stopOld.RoutingTypeDelivery == true)
+                                                else if (stopOld.UnloadingPointAddress.AddressComparable == shipment.OUUnloadingPointAddress.AddressComparable && shipment.RoutingTypeID == (int)RoutingTypeE.Delivery && stopOld.RoutingTypeDelivery == true)
                                                 {
                                                     shipment.CurrentStopID = stopOld.ID;
                                                     stopOld.ShipmentList.Remove(s);
@@ -322,12 +322,12 @@ namespace Core.ViewModel
                                                     stopOld.ShipmentList.Remove(s);
                                                     Stop stop = null;
 
-                                                    if (ConfigurationBase.AggregateDeliveryShipments && shipment.RoutingTypeID == 2)
+                                                    if (ConfigurationBase.AggregateDeliveryShipments && shipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
                                                     {
                                                         stop = StopList.FirstOrDefault(stopTemp => stopTemp.UnloadingPointAddress.AddressComparable == shipment.OUUnloadingPointAddress.AddressComparable && stopTemp.RoutingTypeDelivery == true && ((stopTemp.IsCompleted == false && shipment.IsCompleted == false) || (stopTemp.IsCompleted && shipment.IsCompleted)));
                                                     }
 
-                                                    if (ConfigurationBase.AggregatePickupShipments && shipment.RoutingTypeID == 1)
+                                                    if (ConfigurationBase.AggregatePickupShipments && shipment.RoutingTypeID == (int)RoutingTypeE.Pickup)
                                                     {
                                                         stop = StopList.FirstOrDefault(stopTemp => stopTemp.LoadingPointAddress.AddressComparable == shipment.OULoadingPointAddress.AddressComparable && stopTemp.RoutingTypePickup == true && ((stopTemp.IsCompleted == false && shipment.IsCompleted == false) || (stopTemp.IsCompleted && shipment.IsCompleted)));
                                                     }
