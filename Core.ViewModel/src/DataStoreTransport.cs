@@ -209,11 +209,11 @@ namespace Core.ViewModel
                                 c.ShipmentID = shipment.ID;
                             }
 
-                            Shipment s = StopList.SelectMany(s1 => s1.ShipmentList).FirstOrDefault(sh => sh.ID == shipment.ID);
-                            // sCompleted is non-null only when the shipment already held is
+                            Shipment existing = StopList.SelectMany(stopTemp => stopTemp.ShipmentList).FirstOrDefault(sh => sh.ID == shipment.ID);
+                            // existingCompleted is non-null only when the shipment already held is
                             // completed. Completed shipments are protected from Insert, Update and
                             // Delete unless the routing type changed.
-                            Shipment sCompleted = StopList.SelectMany(s1 => s1.ShipmentList).FirstOrDefault(sh => sh.ID == shipment.ID && sh.IsCompleted);
+                            Shipment existingCompleted = StopList.SelectMany(stopTemp => stopTemp.ShipmentList).FirstOrDefault(sh => sh.ID == shipment.ID && sh.IsCompleted);
 
                             switch (shipment.Operation)
                             {
@@ -222,12 +222,12 @@ namespace Core.ViewModel
                                     // unless a completed copy with the same routing type exists.
                                     // In that case the completed copy is kept and the insert is
                                     // ignored.
-                                    if (s != null && (sCompleted == null || (sCompleted != null && sCompleted.RoutingTypeID != shipment.RoutingTypeID)))
+                                    if (existing != null && (existingCompleted == null || (existingCompleted != null && existingCompleted.RoutingTypeID != shipment.RoutingTypeID)))
                                     {
                                         // The stop is looked up again by ID rather than taken from
-                                        // s. Removing s by reference only works because s came
-                                        // from this same StopList.
-                                        StopList.FirstOrDefault(s1 => s1.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null).ShipmentList.Remove(s);
+                                        // existing. Removing existing by reference only works
+                                        // because existing came from this same StopList.
+                                        StopList.FirstOrDefault(stopTemp => stopTemp.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null).ShipmentList.Remove(existing);
                                         // Once any shipment in this batch has been replaced, the
                                         // flag stays set for the rest of the batch. After that,
                                         // later inserts in the batch are no longer collected for
@@ -236,7 +236,7 @@ namespace Core.ViewModel
                                     }
 
 
-                                    if (sCompleted == null || (sCompleted != null && sCompleted.RoutingTypeID != shipment.RoutingTypeID))
+                                    if (existingCompleted == null || (existingCompleted != null && existingCompleted.RoutingTypeID != shipment.RoutingTypeID))
                                     {
                                         // New shipments are reported by ID only after the first
                                         // batch since Init, and only while nothing has been
@@ -289,11 +289,11 @@ namespace Core.ViewModel
 
                                     break;
                                 case "Update":
-                                    if (s != null)
+                                    if (existing != null)
                                     {
-                                        if (sCompleted == null || (sCompleted != null && sCompleted.RoutingTypeID != shipment.RoutingTypeID))
+                                        if (existingCompleted == null || (existingCompleted != null && existingCompleted.RoutingTypeID != shipment.RoutingTypeID))
                                         {
-                                            Stop stopOld = StopList.FirstOrDefault(sh => sh.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null);
+                                            Stop stopOld = StopList.FirstOrDefault(stopTemp => stopTemp.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null);
                                             if (stopOld != null)
                                             {
                                                 // The shipment stays at its old stop when the
@@ -303,14 +303,14 @@ namespace Core.ViewModel
                                                 if (stopOld.LoadingPointAddress.AddressComparable == shipment.OULoadingPointAddress.AddressComparable && shipment.RoutingTypeID == (int)RoutingTypeE.Pickup && stopOld.RoutingTypePickup == true)
                                                 {
                                                     shipment.CurrentStopID = stopOld.ID;
-                                                    stopOld.ShipmentList.Remove(s);
+                                                    stopOld.ShipmentList.Remove(existing);
                                                     stopOld.ShipmentList.Add(shipment);
                                                     transportStopListChanged = true;
                                                 }
                                                 else if (stopOld.UnloadingPointAddress.AddressComparable == shipment.OUUnloadingPointAddress.AddressComparable && shipment.RoutingTypeID == (int)RoutingTypeE.Delivery && stopOld.RoutingTypeDelivery == true)
                                                 {
                                                     shipment.CurrentStopID = stopOld.ID;
-                                                    stopOld.ShipmentList.Remove(s);
+                                                    stopOld.ShipmentList.Remove(existing);
                                                     stopOld.ShipmentList.Add(shipment);
                                                     transportStopListChanged = true;
                                                 }
@@ -319,7 +319,7 @@ namespace Core.ViewModel
                                                     // The shipment is moved. The completion match works
                                                     // as for an Insert, but no contact person check is
                                                     // made.
-                                                    stopOld.ShipmentList.Remove(s);
+                                                    stopOld.ShipmentList.Remove(existing);
                                                     Stop stop = null;
 
                                                     if (ConfigurationBase.AggregateDeliveryShipments && shipment.RoutingTypeID == (int)RoutingTypeE.Delivery)
@@ -358,9 +358,9 @@ namespace Core.ViewModel
 
                                     break;
                                 case "Delete":
-                                    if (s != null && sCompleted == null)
+                                    if (existing != null && existingCompleted == null)
                                     {
-                                        Stop stop = StopList.FirstOrDefault(sh => sh.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null);
+                                        Stop stop = StopList.FirstOrDefault(stopTemp => stopTemp.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null);
 
                                         //Eine Route mit nur dieser Sendung wird ganz gelöscht
                                         if (stop != null && stop.ShipmentList.Count() <= 1)
@@ -372,7 +372,7 @@ namespace Core.ViewModel
                                             Stop newStop = StopList.FirstOrDefault(stopTemp => stopTemp.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null);
                                             if (newStop != null)
                                             {
-                                                newStop.ShipmentList.Remove(s);
+                                                newStop.ShipmentList.Remove(existing);
                                             }
                                         }
 
