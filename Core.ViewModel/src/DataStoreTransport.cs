@@ -74,10 +74,10 @@ namespace Core.ViewModel
                 LogManagerBase.WriteToLog("AppConfigUpdate received: " + data);
 
                 // The empty default namespace lets the root element be read without a namespace.
-                XmlSerializer x = new XmlSerializer(typeof(ConfigurationWriterReader), "");
-                XmlNodeReader myXmlNodeReader = new XmlNodeReader(data);
+                XmlSerializer serializer = new XmlSerializer(typeof(ConfigurationWriterReader), "");
+                XmlNodeReader reader = new XmlNodeReader(data);
 
-                ConfigurationWriterReader configWriterReader = (ConfigurationWriterReader)x.Deserialize(myXmlNodeReader);
+                ConfigurationWriterReader configWriterReader = (ConfigurationWriterReader)serializer.Deserialize(reader);
 
                 // Logging and power notification are restarted so that they pick up the merged
                 // settings. Any error is only logged, and the earlier configuration stays in
@@ -107,22 +107,22 @@ namespace Core.ViewModel
                 XmlNamespaceManager nsmgr = new XmlNamespaceManager(doc.NameTable);
                 nsmgr.AddNamespace("ship", Core.ViewModel.DataService.Properties.NamespaceCoreModel);
 
-                IEnumerable<Shipment> s;
+                IEnumerable<Shipment> shipments;
                 Shipment shipment;
 
                 switch (e.Replication.Type)
                 {
                     case "ShipmentList":
                         if(StopList != null)
-                            foreach (XmlNode nod in doc.SelectNodes("//Shipment/ship:ID", nsmgr))
+                            foreach (XmlNode idNode in doc.SelectNodes("//Shipment/ship:ID", nsmgr))
                             {
-                                s = StopList.SelectMany(stop => stop.ShipmentList);
+                                shipments = StopList.SelectMany(stop => stop.ShipmentList);
 
-                                if (s != null)
+                                if (shipments != null)
                                 {
                                     // The IDs in the sent XML must be integers. Otherwise
                                     // Int32.Parse throws out of this handler.
-                                    shipment = s.FirstOrDefault(s1 => s1.ID == Int32.Parse(nod.InnerText));
+                                    shipment = shipments.FirstOrDefault(sh => sh.ID == Int32.Parse(idNode.InnerText));
 
                                     if (shipment != null)
                                     {
@@ -150,9 +150,9 @@ namespace Core.ViewModel
             Boolean transportStopListChanged = false;
             String stopListComperison = "";
 
-            XmlSerializer x = new XmlSerializer(typeof(List<Shipment>), "");
-            XmlNodeReader myXmlReader = new XmlNodeReader(data);
-            List<Shipment> shipmentList = (List<Shipment>)x.Deserialize(myXmlReader);
+            XmlSerializer serializer = new XmlSerializer(typeof(List<Shipment>), "");
+            XmlNodeReader reader = new XmlNodeReader(data);
+            List<Shipment> shipmentList = (List<Shipment>)serializer.Deserialize(reader);
             LogManagerBase.WriteToLog("ShipmentCount;" + shipmentList.Count());
 
             Shipment shipmentTemp = shipmentList.FirstOrDefault();
@@ -413,9 +413,9 @@ namespace Core.ViewModel
 
         private static void MessageListReceived(XmlElement data)
         {
-            XmlSerializer x = new XmlSerializer(typeof(List<Message>), "");
-            XmlNodeReader myXmlReader = new XmlNodeReader(data);
-            List<Message> messageList = (List<Message>)x.Deserialize(myXmlReader);
+            XmlSerializer serializer = new XmlSerializer(typeof(List<Message>), "");
+            XmlNodeReader reader = new XmlNodeReader(data);
+            List<Message> messageList = (List<Message>)serializer.Deserialize(reader);
 
             Message message = messageList.FirstOrDefault();
 
@@ -432,9 +432,9 @@ namespace Core.ViewModel
             string message = "";
             Boolean sendMessage = false;
 
-            XmlSerializer x = new XmlSerializer(typeof(List<TransportStatus>), "");
-            XmlNodeReader myXmlReader = new XmlNodeReader(data);
-            List<TransportStatus> transportStatusList = (List<TransportStatus>)x.Deserialize(myXmlReader);
+            XmlSerializer serializer = new XmlSerializer(typeof(List<TransportStatus>), "");
+            XmlNodeReader reader = new XmlNodeReader(data);
+            List<TransportStatus> transportStatusList = (List<TransportStatus>)serializer.Deserialize(reader);
 
             TransportStatus transportStatus = transportStatusList.FirstOrDefault();
             
@@ -487,21 +487,21 @@ namespace Core.ViewModel
                         shipment.SetStatusClient(statusNew, statusNew.SubStatusList.FirstOrDefault(), DateTime.UtcNow, "Vom Fahrer abgelehnt!", "", null, Session.Current.User.ID);
                     }
 
-                    ShipmentDeliveryResult sdr = new ShipmentDeliveryResult();
-                    sdr.ShipmentID = shipment.ID;
+                    ShipmentDeliveryResult deliveryResult = new ShipmentDeliveryResult();
+                    deliveryResult.ShipmentID = shipment.ID;
                     // ReferenceID carries the transport ID of the shipment.
-                    sdr.ReferenceID = shipment.TransportID;
+                    deliveryResult.ReferenceID = shipment.TransportID;
 
-                    sdr.ShipmentStatusList = new List<ShipmentStatus>();
+                    deliveryResult.ShipmentStatusList = new List<ShipmentStatus>();
 
                     // The statuses are copied into a new list. Later changes to the shipment's own
                     // list do not alter what is queued.
-                    foreach (ShipmentStatus ss in shipment.ShipmentStatusList)
+                    foreach (ShipmentStatus shipmentStatus in shipment.ShipmentStatusList)
                     {
-                        sdr.ShipmentStatusList.Add(ss);
+                        deliveryResult.ShipmentStatusList.Add(shipmentStatus);
                     }
 
-                    DataStoreManager.AddToSendingQueue(sdr, SystemReplicationTypes.ShipmentDeliveryResult);
+                    DataStoreManager.AddToSendingQueue(deliveryResult, SystemReplicationTypes.ShipmentDeliveryResult);
 
                     // The shipment is removed from its stop only after the result has been queued.
                     // The stop stays in the list even if this empties it.
@@ -525,18 +525,18 @@ namespace Core.ViewModel
                 }
 
 
-                ShipmentDeliveryResult sdr = new ShipmentDeliveryResult();
-                sdr.ShipmentID = shipment.ID;
-                sdr.ReferenceID = shipment.TransportID;
+                ShipmentDeliveryResult deliveryResult = new ShipmentDeliveryResult();
+                deliveryResult.ShipmentID = shipment.ID;
+                deliveryResult.ReferenceID = shipment.TransportID;
 
-                sdr.ShipmentStatusList = new List<ShipmentStatus>();
+                deliveryResult.ShipmentStatusList = new List<ShipmentStatus>();
 
-                foreach (ShipmentStatus ss in shipment.ShipmentStatusList)
+                foreach (ShipmentStatus shipmentStatus in shipment.ShipmentStatusList)
                 {
-                    sdr.ShipmentStatusList.Add(ss);
+                    deliveryResult.ShipmentStatusList.Add(shipmentStatus);
                 }
 
-                DataStoreManager.AddToSendingQueue(sdr, SystemReplicationTypes.ShipmentDeliveryResult);
+                DataStoreManager.AddToSendingQueue(deliveryResult, SystemReplicationTypes.ShipmentDeliveryResult);
 
                 // The acceptance status is taken back out after queuing. The shipment's status
                 // list therefore stays as it was, while the queued result keeps it.
