@@ -161,7 +161,7 @@ namespace Core.ViewModel
             // entry has an ID of 0 or below is dropped entirely.
             if(shipmentTemp != null && shipmentTemp.ID > 0)
             {
-                // A TransportID of 0 is accepted as belonging to this transport. Line 170 then
+                // A TransportID of 0 is accepted as belonging to this transport. The loop below then
                 // stamps the current transport ID on every shipment. This dereferences Transport,
                 // so it must be set before shipment lists arrive.
                 if (shipmentTemp.TransportID == DataStoreTransport.Transport.ID || shipmentTemp.TransportID == 0)
