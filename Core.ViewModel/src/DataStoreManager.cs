@@ -78,7 +78,7 @@ namespace Core.ViewModel
             }
         }
 
-        public static int GetNotReplicatedCount(SystemReplicationTypes replicationSchedule)
+        public static int GetNotReplicatedCount(SystemReplicationTypes replicationType)
         {
             if (DataCacheManager.Current == null || DataCacheManager.Current.ReplicationScheduleList == null)
             {
@@ -86,21 +86,21 @@ namespace Core.ViewModel
                 return 0;
             }
 
-            ReplicationSchedule rs = DataCacheManager.Current.ReplicationScheduleList.FirstOrDefault(x => x.ReplicationType == replicationSchedule.ToString());
+            ReplicationSchedule matchingSchedule = DataCacheManager.Current.ReplicationScheduleList.FirstOrDefault(x => x.ReplicationType == replicationType.ToString());
             int result = 0;
 
-            List<ReplicationSchedule> lstReplicationSchedule = new List<ReplicationSchedule>();
-            if (rs != null)
-                lstReplicationSchedule.Add(rs);
+            List<ReplicationSchedule> schedules = new List<ReplicationSchedule>();
+            if (matchingSchedule != null)
+                schedules.Add(matchingSchedule);
             else
             {
-                lstReplicationSchedule.AddRange(DataCacheManager.Current.ReplicationScheduleList);
-                lstReplicationSchedule = lstReplicationSchedule.OrderByDescending(x => x.Priority).ToList();
+                schedules.AddRange(DataCacheManager.Current.ReplicationScheduleList);
+                schedules = schedules.OrderByDescending(x => x.Priority).ToList();
             }
 
-            foreach (ReplicationSchedule r in lstReplicationSchedule)
+            foreach (ReplicationSchedule schedule in schedules)
             {
-                string directoryPath = System.IO.Path.Combine(SendingQueuePath, r.ReplicationType);
+                string directoryPath = System.IO.Path.Combine(SendingQueuePath, schedule.ReplicationType);
                 DirectoryInfo directory = new DirectoryInfo(directoryPath);
 
                 if (directory.Exists)
