@@ -247,7 +247,7 @@ namespace Core.ViewModel
 
         public static bool SendDataToServer(bool force)
         {
-            DateTime datNow = DateTime.Now;
+            DateTime now = DateTime.Now;
 
             if (DataCacheManager.Current == null || DataCacheManager.Current.ReplicationScheduleList == null)
             {
@@ -255,12 +255,12 @@ namespace Core.ViewModel
                 return false;
             }
 
-            List<ReplicationSchedule> ReplicationScheduleList = DataCacheManager.Current.ReplicationScheduleList.Where(x => x.ReplicationType != SystemReplicationTypes.DataForDevice.ToString() && (force || datNow.Subtract(x.LastReplication).TotalSeconds > x.Interval)).OrderByDescending(rs => rs.Priority).ToList();
+            List<ReplicationSchedule> dueSchedules = DataCacheManager.Current.ReplicationScheduleList.Where(x => x.ReplicationType != SystemReplicationTypes.DataForDevice.ToString() && (force || now.Subtract(x.LastReplication).TotalSeconds > x.Interval)).OrderByDescending(rs => rs.Priority).ToList();
 
             bool hasReplicated = false;
             try
             {
-                foreach (ReplicationSchedule replicationSchedule in ReplicationScheduleList)
+                foreach (ReplicationSchedule replicationSchedule in dueSchedules)
                 {
                     if(replicationSchedule.ReplicationType != SystemReplicationTypes.Upload.ToString())
                         hasReplicated = SendDataToServer(replicationSchedule) || hasReplicated;
@@ -273,7 +273,7 @@ namespace Core.ViewModel
             }
             catch (ReplicationConnectionException)
             {
-                ReplicationScheduleList.ForEach(x => x.LastReplication = datNow);
+                dueSchedules.ForEach(x => x.LastReplication = now);
                 throw;
             }
             return hasReplicated;
