@@ -527,22 +527,22 @@ namespace Core.ViewModel
             if (DataCacheManager.Current.ReplicationScheduleList.Any(rs => rs.ReplicationType == SystemReplicationTypes.ShipmentDeliveryResult.ToString()) && GetNotReplicatedCount(SystemReplicationTypes.ShipmentDeliveryResult) > 0)
                 return true;
 
-            DirectoryInfo di = new DirectoryInfo(ConfigurationBase.SaveDirectory);
-            if(!di.Exists)
+            DirectoryInfo saveDirectory = new DirectoryInfo(ConfigurationBase.SaveDirectory);
+            if(!saveDirectory.Exists)
             {
-                di.Create();
-                di.Refresh(); // Mono keeps the "does not exist" it read before Create
-                di.Attributes = FileAttributes.Temporary;
+                saveDirectory.Create();
+                saveDirectory.Refresh(); // Mono keeps the "does not exist" it read before Create
+                saveDirectory.Attributes = FileAttributes.Temporary;
             }
 
-            int cnt = 0;
-            foreach (FileInfo fI in di.GetFiles())
+            int fileCount = 0;
+            foreach (FileInfo file in saveDirectory.GetFiles())
             {
                 try
                 {
-                    cnt++;
-                    UploadFileBinary(fI.FullName, fI.Name);
-                    fI.Delete();
+                    fileCount++;
+                    UploadFileBinary(file.FullName, file.Name);
+                    file.Delete();
                 }
                 catch (WebException ex)
                 {
@@ -556,10 +556,10 @@ namespace Core.ViewModel
                     LogManagerBase.WriteToLog(ex);
                 }
             }
-            return cnt > 0;
+            return fileCount > 0;
         }
 
-        public static void AddToSendingQueue(object o, SystemReplicationTypes systemReplicationType)
+        public static void AddToSendingQueue(object item, SystemReplicationTypes systemReplicationType)
         {
             string replicationType = systemReplicationType.ToString();
 
@@ -570,23 +570,23 @@ namespace Core.ViewModel
                 if (replicationSchedule != null)
                 {
                     string dirPath = System.IO.Path.Combine(SendingQueuePath, replicationType);
-                    DirectoryInfo di = new DirectoryInfo(dirPath);
+                    DirectoryInfo directory = new DirectoryInfo(dirPath);
 
-                    if (!di.Exists)
+                    if (!directory.Exists)
                     {
-                        di.Create();
-                        di.Refresh(); // Mono keeps the "does not exist" it read before Create
-                        di.Attributes = FileAttributes.Temporary;
+                        directory.Create();
+                        directory.Refresh(); // Mono keeps the "does not exist" it read before Create
+                        directory.Attributes = FileAttributes.Temporary;
                     }
 
-                    FileInfo[] transferedFiles = di.GetFiles();
+                    FileInfo[] transferedFiles = directory.GetFiles();
                     if (transferedFiles != null && transferedFiles.Count() > 900)
                     {
                         LogManagerBase.WriteToLog(string.Format("AddToSendingQueue: More than 900 files are not allowed in a single directory!"));
                         return;
                     }
 
-                    if (GetDirectorySize(di) > replicationSchedule.MaxBufferSize && replicationSchedule.MaxBufferSize != null)
+                    if (GetDirectorySize(directory) > replicationSchedule.MaxBufferSize && replicationSchedule.MaxBufferSize != null)
                     {
                         LogManagerBase.WriteToLog(string.Format("AddToSendingQueue: SizeOfReplicationDirectoryExceeded!"));
                         return;
@@ -598,33 +598,33 @@ namespace Core.ViewModel
                     try
                     {
                         XmlWriterSettings settings = new XmlWriterSettings { OmitXmlDeclaration = true };
-                        FileInfo fI = new FileInfo(dirPath);
+                        FileInfo file = new FileInfo(dirPath);
 
-                        if (o is XmlDocument)
+                        if (item is XmlDocument)
                         {
                             lock (FileLockObject)
                             {
-                                using (StreamWriter sw = (fI.Exists ? fI.AppendText() : fI.CreateText()))
+                                using (StreamWriter streamWriter = (file.Exists ? file.AppendText() : file.CreateText()))
                                 {
-                                    using (XmlWriter xw = XmlWriter.Create(sw.BaseStream, settings))
+                                    using (XmlWriter xmlWriter = XmlWriter.Create(streamWriter.BaseStream, settings))
                                     {
-                                        ((XmlDocument)o).WriteTo(xw);
-                                        xw.Flush();
-                                        sw.Close();
+                                        ((XmlDocument)item).WriteTo(xmlWriter);
+                                        xmlWriter.Flush();
+                                        streamWriter.Close();
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            XmlSerializer xmlSerializer = new XmlSerializer(o.GetType(), "http://Core.Model");
+                            XmlSerializer xmlSerializer = new XmlSerializer(item.GetType(), "http://Core.Model");
                             lock (FileLockObject)
                             {
-                                using (StreamWriter sw = (fI.Exists ? fI.AppendText() : fI.CreateText()))
+                                using (StreamWriter streamWriter = (file.Exists ? file.AppendText() : file.CreateText()))
                                 {
-                                    using (XmlWriter xw = XmlWriter.Create(sw.BaseStream, settings))
+                                    using (XmlWriter xmlWriter = XmlWriter.Create(streamWriter.BaseStream, settings))
                                     {
-                                        xmlSerializer.Serialize(xw, o);
+                                        xmlSerializer.Serialize(xmlWriter, item);
                                     }
                                 }
                             }
@@ -648,16 +648,16 @@ namespace Core.ViewModel
             return DateTime.UtcNow.ToString("yyyy-MM-ddTHHmmss-fffffff") + ".rw";
         }
 
-        public static long GetDirectorySize(DirectoryInfo d)
+        public static long GetDirectorySize(DirectoryInfo directory)
         {
             long size = 0;
             try
             {
-                FileInfo[] fis = d.GetFiles();
-                size += fis.Sum(fi => fi.Exists ? fi.Length : 0);
+                FileInfo[] files = directory.GetFiles();
+                size += files.Sum(fi => fi.Exists ? fi.Length : 0);
 
-                DirectoryInfo[] dis = d.GetDirectories();
-                size += dis.Sum(di => GetDirectorySize(di));
+                DirectoryInfo[] subDirectories = directory.GetDirectories();
+                size += subDirectories.Sum(di => GetDirectorySize(di));
             }
             catch (Exception ex)
             {
@@ -683,16 +683,16 @@ namespace Core.ViewModel
 
                 using (Stream stream = request.GetRequestStream())
                 {
-                    using (FileStream fs = new FileStream(localFile, FileMode.Open))
+                    using (FileStream fileStream = new FileStream(localFile, FileMode.Open))
                     {
-                        byte[] bytes = new byte[4096];
-                        int n = fs.Read(bytes, 0, bytes.Length);
-                        while (n > 0)
+                        byte[] buffer = new byte[4096];
+                        int bytesRead = fileStream.Read(buffer, 0, buffer.Length);
+                        while (bytesRead > 0)
                         {
-                            stream.Write(bytes, 0, n);
-                            n = fs.Read(bytes, 0, bytes.Length);
+                            stream.Write(buffer, 0, bytesRead);
+                            bytesRead = fileStream.Read(buffer, 0, buffer.Length);
                         }
-                        fs.Close();
+                        fileStream.Close();
                     }
                     stream.Close();
                 }
