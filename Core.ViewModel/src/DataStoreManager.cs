@@ -349,28 +349,28 @@ namespace Core.ViewModel
                     string sendFilePath = repFiles[i];
                     FileInfo replicationFileInfo = new FileInfo(sendFilePath);
 
-                    XmlDocument xdoc = new XmlDocument();
+                    XmlDocument document = new XmlDocument();
                     try
                     {
-                        using (StreamReader sr = new StreamReader(replicationFileInfo.FullName))
+                        using (StreamReader reader = new StreamReader(replicationFileInfo.FullName))
                         {
                             if (replicationSchedule.Cumulate)
                             {
-                                XmlElement cumulationElement = xdoc.CreateElement(replicationSchedule.RootElement);
+                                XmlElement cumulationElement = document.CreateElement(replicationSchedule.RootElement);
                                 LogManagerBase.WritePerformanceLogRecord("Replication", false);
-                                cumulationElement.InnerXml = sr.ReadToEnd();
-                                xdoc.AppendChild(cumulationElement);
+                                cumulationElement.InnerXml = reader.ReadToEnd();
+                                document.AppendChild(cumulationElement);
                             }
                             else
-                                xdoc.LoadXml(sr.ReadToEnd());
-                            sr.Close();
+                                document.LoadXml(reader.ReadToEnd());
+                            reader.Close();
                         }
                     
                         Replication replication = new Replication();
                         replication.Device = Session.Current.Device;
                         replication.Direction = "TS";
                         replication.Type = replicationSchedule.RootElement ?? replicationSchedule.ReplicationType;
-                        replication.Data = xdoc.DocumentElement.OuterXml;
+                        replication.Data = document.DocumentElement.OuterXml;
 
                         LogManagerBase.WriteToLog("Replication.SendDataToServer: Sending data to server: " + replicationSchedule.ReplicationType + ", DataLength:" + replication.Data.Length);
                         replication.ID = VMBase.DataServiceClient.ReplicationSendDataToServer(Session.Current.ID, replication);
@@ -391,17 +391,17 @@ namespace Core.ViewModel
                             LogManagerBase.WriteToLog(string.Format("Replication.SendDataToServer: No Replication ID received: {0}!", replicationSchedule.ReplicationType));
                         }
                     }
-                    catch (System.Xml.XmlException xml)
+                    catch (System.Xml.XmlException xmlException)
                     {
-                        LogManagerBase.WriteToLog(xml);
+                        LogManagerBase.WriteToLog(xmlException);
 
                         Replication replication = new Replication();
                         replication.Device = Session.Current.Device;
                         replication.Direction = "TS";
                         replication.Type = "XMLException";
-                        using (StreamReader sr = new StreamReader(replicationFileInfo.FullName))
+                        using (StreamReader reader = new StreamReader(replicationFileInfo.FullName))
                         {
-                            replication.Data = xml + "|" + sr.ReadToEnd();
+                            replication.Data = xmlException + "|" + reader.ReadToEnd();
                         }
 
                         LogManagerBase.WriteToLog("Replication.SendDataToServer: Sending data to server: " + replicationSchedule.ReplicationType + ", DataLength:" + replication.Data.Length);
