@@ -597,32 +597,32 @@ namespace Core.ViewModel.Base
 		public override void ScannerManagerDataReceived(object sender, ScannerDataReceivedEventArgs e)
 		{
                 base.ScannerManagerDataReceived(sender, e);
-                BarcodeData bd = e.Barcode.BarcodeData;
+                BarcodeData barcodeData = e.Barcode.BarcodeData;
                 // Checked in order: collo number, package type, damage match code, then raw data
                 // as a collo number.
-                if (bd.ColloNumber != null)
+                if (barcodeData.ColloNumber != null)
                 {
                     SoundManager.PlaySuccess();
-                    ColloNumber = bd.ColloNumber;
+                    ColloNumber = barcodeData.ColloNumber;
                 }
-                else if (bd.PackageTypeID != null)
+                else if (barcodeData.PackageTypeID != null)
                 {
-                    if (PackageTypeList.Exists(x => x.ID == bd.PackageTypeID))
+                    if (PackageTypeList.Exists(x => x.ID == barcodeData.PackageTypeID))
                     {
                         SoundManager.PlaySuccess();
-                        PackageTypeSelected = PackageTypeList.FirstOrDefault(x => x.ID == bd.PackageTypeID);
+                        PackageTypeSelected = PackageTypeList.FirstOrDefault(x => x.ID == barcodeData.PackageTypeID);
                     }
                     else
                     {
                         SoundManager.PlayError();
                     }
                 }
-                else if (bd.SubStatusMatchCode != null)
+                else if (barcodeData.SubStatusMatchCode != null)
                 {
-                    if (DMGSubStatusList.Exists(x => x.MatchCode == bd.SubStatusMatchCode))
+                    if (DMGSubStatusList.Exists(x => x.MatchCode == barcodeData.SubStatusMatchCode))
                     {
                         SoundManager.PlaySuccess();
-                        DMGSubStatusSelected = DMGSubStatusList.FirstOrDefault(x => x.MatchCode == bd.SubStatusMatchCode);
+                        DMGSubStatusSelected = DMGSubStatusList.FirstOrDefault(x => x.MatchCode == barcodeData.SubStatusMatchCode);
                         // A damage code scan sets the reason first so ColloDamaged copies its ID
                         // onto the collo.
                         ColloDamaged = true;
@@ -632,10 +632,10 @@ namespace Core.ViewModel.Base
                         SoundManager.PlayError();
                     }
                 }
-                else if (bd.Data != null)
+                else if (barcodeData.Data != null)
                 {
                     SoundManager.PlaySuccess();
-                    ColloNumber = bd.Data;
+                    ColloNumber = barcodeData.Data;
                 }
                 else
                 {
@@ -646,7 +646,7 @@ namespace Core.ViewModel.Base
                 {
                     // Package type and damage code scans do not finish the scan; only
                     // number-bearing barcodes do.
-                    if (bd.ColloNumber != null || bd.TransportNumber != null || bd.Data != null)
+                    if (barcodeData.ColloNumber != null || barcodeData.TransportNumber != null || barcodeData.Data != null)
                     {
                         ScanFinished(this, new EventArgs());
                     }
