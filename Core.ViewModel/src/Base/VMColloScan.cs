@@ -384,7 +384,7 @@ namespace Core.ViewModel.Base
                 IsProcessing = true;
                 if (Collo.ID != null)
                 {
-                    // Always prints on printer 1 for this single collo.
+                    // Prints one copy of the label for this single collo.
                     List<string> labelData = DataServiceClient.ColloGetTransportLabelData(Session.Current.ID, PrinterManager.GetPrinter(1).ID, new List<int> { (int)Collo.ID });
                     PrinterManager.PrintLabels(labelData, 1, true);
                 }
