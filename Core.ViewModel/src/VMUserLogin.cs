@@ -223,13 +223,13 @@ namespace Core.ViewModel {
             LogManagerBase.WriteToLog("Checking for Update...");
             if (DataCacheManager.IsPrepared && !string.IsNullOrEmpty(Configuration.GetClientConfig(ClientConfigNames.MobileForcedVersionNumber))) {
                 LogManagerBase.WriteToLog("Update Version Number: " + Configuration.GetClientConfig(ClientConfigNames.MobileForcedVersionNumber));
-                var mversion = Configuration.GetClientConfig(ClientConfigNames.MobileForcedVersionNumber).Split('.');
-                if (DataStoreManager.Version.Major > int.Parse(mversion[0])) {
+                var forcedVersion = Configuration.GetClientConfig(ClientConfigNames.MobileForcedVersionNumber).Split('.');
+                if (DataStoreManager.Version.Major > int.Parse(forcedVersion[0])) {
                     return true;
-                } else if (DataStoreManager.Version.Major == int.Parse(mversion[0])) {
-                    if (DataStoreManager.Version.Minor > int.Parse(mversion[1])) {
+                } else if (DataStoreManager.Version.Major == int.Parse(forcedVersion[0])) {
+                    if (DataStoreManager.Version.Minor > int.Parse(forcedVersion[1])) {
                         return true;
-                    } else if (DataStoreManager.Version.Minor == int.Parse(mversion[1]) && DataStoreManager.Version.Build >= int.Parse(mversion[2])) {
+                    } else if (DataStoreManager.Version.Minor == int.Parse(forcedVersion[1]) && DataStoreManager.Version.Build >= int.Parse(forcedVersion[2])) {
                         return true;
                     }
                 }
