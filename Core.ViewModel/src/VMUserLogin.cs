@@ -286,8 +286,8 @@ namespace Core.ViewModel {
                         TestData.GenerateTransportWithShipmentsDeliveryScan();
                         result = true;
                     } else {
-                        var usrSalt = DataServiceClient.UserGetPasswordSalt(UserName);
-                        var usrHashtPW = CreateHashFromPassword(Password, usrSalt);
+                        var passwordSalt = DataServiceClient.UserGetPasswordSalt(UserName);
+                        var passwordHash = CreateHashFromPassword(Password, passwordSalt);
 
                         var deviceIdentifier = SystemInfo.LogicalSerialNumber;
 
@@ -296,7 +296,7 @@ namespace Core.ViewModel {
                         DataService.Transport outTransportProof;
                         DataService.Relation outRelationProof = null;
 
-                        DataService.Session.Current = DataServiceClient.UserProofLogin(clientID, CultureInfo.CurrentCulture.TwoLetterISOLanguageName, null, UserName, usrHashtPW, deviceIdentifier, autoCreateDevice, autoCreateUser, checkPassword, VersionInfo, TransportNumber, RelationName, LineHaulEnabled, out outOrgUnitList, out outOrgUnitSelected, out outTransportProof, out outRelationProof, SimInfo.ICCID, SimInfo.IMSI, SystemInfo.PlatformManufacturer, SystemInfo.PlatformName, SystemInfo.HardwareSerialNumber, SimInfo.PhoneOperatorName, SimInfo.PhoneNumber, null, SystemInfo.RomVersion, "MDE", ConfigurationBase.DataCacheLoadingTypes);
+                        DataService.Session.Current = DataServiceClient.UserProofLogin(clientID, CultureInfo.CurrentCulture.TwoLetterISOLanguageName, null, UserName, passwordHash, deviceIdentifier, autoCreateDevice, autoCreateUser, checkPassword, VersionInfo, TransportNumber, RelationName, LineHaulEnabled, out outOrgUnitList, out outOrgUnitSelected, out outTransportProof, out outRelationProof, SimInfo.ICCID, SimInfo.IMSI, SystemInfo.PlatformManufacturer, SystemInfo.PlatformName, SystemInfo.HardwareSerialNumber, SimInfo.PhoneOperatorName, SimInfo.PhoneNumber, null, SystemInfo.RomVersion, "MDE", ConfigurationBase.DataCacheLoadingTypes);
 
                         // Check time after starting service
                         DateTimeTools.SynchronizeTime(DataService.Session.Current.SysDateCreated);
