@@ -475,12 +475,12 @@ namespace Core.ViewModel
                 return DataStoreManager.Version.ToString();
             }
 
-            // get version info without using asm.GetName().Version which does not work on CF
-            System.Reflection.Assembly asm = System.Reflection.Assembly.GetExecutingAssembly();
-            if(asm != null)
+            // get version info without using assembly.GetName().Version which does not work on CF
+            System.Reflection.Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
+            if(assembly != null)
             {
-                string[] s = asm.FullName.Split(',');
-                return s[1].Split('=')[1];
+                string[] nameParts = assembly.FullName.Split(',');
+                return nameParts[1].Split('=')[1];
             }
             return null;            
         }
