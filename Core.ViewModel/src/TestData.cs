@@ -69,7 +69,7 @@ namespace Core.ViewModel
 				// RelationSelected is created first because LoadingScanType is set on it right
 				// after; setting it on a null relation would throw.
 				Session.Current.RelationSelected.LoadingScanType = "Offline";
-                var _stopList = new BindingList<Stop>();
+                var stopList = new BindingList<Stop>();
 				var addresList = new Address[10];
 				addresList[0] = new Address()
 				{
@@ -233,7 +233,7 @@ namespace Core.ViewModel
 					var stop = new Stop();
 					shipment.CurrentStopID = stop.ID;
 					stop.ShipmentList.Add(shipment);
-					_stopList.Add(stop);
+					stopList.Add(stop);
 				}
 				// The pickup shipments use IDs 62 to 64, which lie above the delivery IDs 50 to
 				// 59, so IDs do not collide across the stop list. They set RoutingTypeID 1 where
@@ -259,7 +259,7 @@ namespace Core.ViewModel
 					ColloList = new BindingList<Collo>()
 				};
 				stopPickup.ShipmentList.Add(pickupShipment);
-				_stopList.Add(stopPickup);
+				stopList.Add(stopPickup);
 
 				var stopPickup2 = new Stop();
 				
@@ -278,7 +278,7 @@ namespace Core.ViewModel
 					ColloList = new BindingList<Collo>()
 				};
 				stopPickup2.ShipmentList.Add(pickupShipment2);
-				_stopList.Add(stopPickup2);
+				stopList.Add(stopPickup2);
 
 				var stopPickup3 = new Stop();
 				var pickupShipment3 = new Shipment()
@@ -296,7 +296,7 @@ namespace Core.ViewModel
 					ColloList = new BindingList<Collo>()
 				};
 				stopPickup3.ShipmentList.Add(pickupShipment3);
-				_stopList.Add(stopPickup3);
+				stopList.Add(stopPickup3);
 
 				// LoadingScanFinished is true, so the sample transport starts past the loading
 				// step. The mileage values start at zero.
@@ -307,9 +307,9 @@ namespace Core.ViewModel
 					ID = 5,
 					LoadingScanFinished = true
 				};
-				// ToList copies the stops into a new List. Later changes to _stopList would not
+				// ToList copies the stops into a new List. Later changes to stopList would not
 				// reach DataStoreTransport.StopList, but the Stop objects themselves are shared.
-				DataStoreTransport.StopList = _stopList.ToList();
+				DataStoreTransport.StopList = stopList.ToList();
 			}
 		}
 	
@@ -375,14 +375,14 @@ namespace Core.ViewModel
 				Session.Current.OrgUnitList.Add(orgUnit);
 				Session.Current.OrgUnitSelected = orgUnit;
 				
-				var _transport = new Transport()
+				var transport = new Transport()
 				{
 					ID = 5,
 				};
 				// ResourcePackageInstance and ShipmentList are created before use, so screens
 				// reading them find empty objects rather than null.
-				_transport.ResourcePackageInstance = new ResourcePackageInstance();
-				_transport.ShipmentList = new BindingList<Shipment>();
+				transport.ResourcePackageInstance = new ResourcePackageInstance();
+				transport.ShipmentList = new BindingList<Shipment>();
 
 				var shipment1 = new Shipment() { ID = 1, Number = "20090101" };
 				shipment1.OURecipientAddress = new Address(){Name1="Fam. Müller", AddressLine1="Hansigasse 24", City = "Wien", PostalCode="1010", CountryID="AT"};
@@ -402,7 +402,7 @@ namespace Core.ViewModel
 					OrderPos = new OrderPos() { ID = 3, ArticleName = "Dichtung tauschen" },
 					Description = "Dichtung tauschen"
 				});
-				_transport.ShipmentList.Add(shipment1);
+				transport.ShipmentList.Add(shipment1);
 				var shipment2 = new Shipment() { ID = 2, Number = "20090102" };
 				shipment2.OURecipientAddress = new Address() { Name1 = "Herr Probe", AddressLine1 = "Probegasse 12", City = "Wien", PostalCode = "1010", CountryID = "AT" };
 				shipment2.ShipmentOrderPosList = new List<ShipmentOrderPos>();
@@ -416,9 +416,9 @@ namespace Core.ViewModel
 					OrderPos = new OrderPos() { ID = 5, ArticleName = "Rohrbruch beheben" },
 					Description = "Rohrbruch beheben"
 				});
-				_transport.ShipmentList.Add(shipment2);
+				transport.ShipmentList.Add(shipment2);
 				
-				DataStoreTransport.Transport = _transport;
+				DataStoreTransport.Transport = transport;
 			}
 		}
 
