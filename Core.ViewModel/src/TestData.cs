@@ -70,8 +70,8 @@ namespace Core.ViewModel
 				// after; setting it on a null relation would throw.
 				Session.Current.RelationSelected.LoadingScanType = "Offline";
                 var stopList = new BindingList<Stop>();
-				var addresList = new Address[10];
-				addresList[0] = new Address()
+				var addressList = new Address[10];
+				addressList[0] = new Address()
 				{
 					Name1 = "cyleto solutions GmbH",
 					AddressLine1 = "Beispielstraße 1",
@@ -82,7 +82,7 @@ namespace Core.ViewModel
 					Longitude = -12281.1874,
 					Tolerance = 100
 				};
-				addresList[1] = new Address()
+				addressList[1] = new Address()
 				{
 					Name1 = "Denzel Wolfgang AG",
 					AddressLine1 = "Richard Strauss Strasse 12",
@@ -93,7 +93,7 @@ namespace Core.ViewModel
 					Longitude = 16.426314,
 					Tolerance = 100
 				};
-				addresList[2] = new Address()
+				addressList[2] = new Address()
 				{
 					Name1 = "Denzel Wolfgang AG",
 					AddressLine1 = "Richard Strauss Strasse 12",
@@ -104,7 +104,7 @@ namespace Core.ViewModel
 					Longitude = 16.426314,
 					Tolerance=100
 				};
-				addresList[3] = new Address()
+				addressList[3] = new Address()
 				{
 					Name1 = "Opel Beyschlag",
 					AddressLine1 = "Muthgasse 52",
@@ -115,7 +115,7 @@ namespace Core.ViewModel
 					Longitude = 16.369441,
 					Tolerance = 100
 				};
-				addresList[4] = new Address()
+				addressList[4] = new Address()
 				{
 					Name1 = "Linde Foerdertechnik GmbH",
 					AddressLine1 = "Erdbergstr. 195",
@@ -126,7 +126,7 @@ namespace Core.ViewModel
 					Longitude = 16.426895,
 					Tolerance = 100
 				};
-				addresList[5] = new Address()
+				addressList[5] = new Address()
 				{
 					Name1 = "Siemens",
 					AddressLine1 = "Siemensstr. 92 Bau 51",
@@ -137,7 +137,7 @@ namespace Core.ViewModel
 					Longitude = 16.420400,
 					Tolerance = 100
 				};
-				addresList[6] = new Address()
+				addressList[6] = new Address()
 				{
 					Name1 = "Wolf",
 					AddressLine1 = "Bräuhausgasse 56",
@@ -148,7 +148,7 @@ namespace Core.ViewModel
 					Longitude = 16.350015,
 					Tolerance = 100
 				};
-				addresList[7] = new Address()
+				addressList[7] = new Address()
 				{
 					Name1 = "KSM ServiceTechnik GmbH",
 					AddressLine1 = "Geiereckstrasse 6",
@@ -159,7 +159,7 @@ namespace Core.ViewModel
 					Longitude = 16.399405,
 					Tolerance = 100
 				};
-				addresList[8] = new Address()
+				addressList[8] = new Address()
 				{
 					Name1 = "Arsenal Fahrzeug",
 					AddressLine1 = "Gänsbachergasse 1",
@@ -170,7 +170,7 @@ namespace Core.ViewModel
 					Longitude = 16.398471,
 					Tolerance = 100
 				};
-				addresList[9] = new Address()
+				addressList[9] = new Address()
 				{
 					Name1 = "Ralberel IT Solutions GmbH",
 					AddressLine1 = "Probestrasse 3",
@@ -181,13 +181,13 @@ namespace Core.ViewModel
 					Longitude = 16.398271,
 					Tolerance = 100
 				};
-				// The bound of 10 has to match the length of addresList. Both addresList[i] and
-				// addresList[9 - i] are read, so a smaller array or a larger bound throws
+				// The bound of 10 has to match the length of addressList. Both addressList[i] and
+				// addressList[9 - i] are read, so a smaller array or a larger bound throws
 				// IndexOutOfRangeException.
 				for (int i = 0; i < 10; i++)
 				{
 					// Worked values for i = 3: ID 53, Number "ABCD3", GrossWeight 23, three colli.
-					// The unloading point is addresList[3] and the shipper is addresList[6].
+					// The unloading point is addressList[3] and the shipper is addressList[6].
 					// ShippingDateTimeTo is three hours before now, so each later shipment lies
 					// further in the past.
 					var shipment = new Shipment()
@@ -200,8 +200,8 @@ namespace Core.ViewModel
 						SortOrder = 0,
 						RoutingTypeID = 2,
 						NumberOfColliToDeliver = i,
-						OUUnloadingPointAddress = addresList[i],
-						OUShipperAddress = addresList[9 - i],
+						OUUnloadingPointAddress = addressList[i],
+						OUShipperAddress = addressList[9 - i],
 						ShippingDateTimeTo=DateTime.Now.AddHours(-i),
 						PODRequirements=7
 						
@@ -252,9 +252,9 @@ namespace Core.ViewModel
 					GrossWeight = 0,
 					ID = 62,
 					Number = string.Format("ABCD{0}", 62),
-					OULoadingPointAddress = addresList[2],
-					OUUnloadingPointAddress = addresList[2],
-					OUShipperAddress = addresList[1],
+					OULoadingPointAddress = addressList[2],
+					OUUnloadingPointAddress = addressList[2],
+					OUShipperAddress = addressList[1],
 					CurrentStopID = stopPickup.ID,
 					ColloList = new BindingList<Collo>()
 				};
@@ -271,9 +271,9 @@ namespace Core.ViewModel
 					NumberOfColliToPick = 2,
 					ID = 63,
 					Number = string.Format("ABCD{0}", 63),
-					OULoadingPointAddress = addresList[5],
-					OUUnloadingPointAddress = addresList[5],
-					OUShipperAddress = addresList[4],
+					OULoadingPointAddress = addressList[5],
+					OUUnloadingPointAddress = addressList[5],
+					OUShipperAddress = addressList[4],
 					CurrentStopID = stopPickup2.ID,
 					ColloList = new BindingList<Collo>()
 				};
@@ -289,9 +289,9 @@ namespace Core.ViewModel
 					NumberOfColliToPick = 6,
 					ID = 64,
 					Number = string.Format("ABCD{0}", 64),
-					OULoadingPointAddress = addresList[8],
-					OUUnloadingPointAddress = addresList[8],
-					OUShipperAddress = addresList[4],
+					OULoadingPointAddress = addressList[8],
+					OUUnloadingPointAddress = addressList[8],
+					OUShipperAddress = addressList[4],
 					CurrentStopID = stopPickup3.ID,
 					ColloList = new BindingList<Collo>()
 				};
