@@ -243,51 +243,51 @@ namespace Core.ViewModel.Base
             if (barcodeData.VariantCode1 != null)
             {
                 ColloArticle.VariantCode1 = barcodeData.VariantCode1;
-                RaisePropertyChanged(("ColloArticle"));
+                RaisePropertyChanged("ColloArticle");
                 isSuccess = true;
             }
             if (barcodeData.VariantCode2 != null)
             {
                 ColloArticle.VariantCode2 = barcodeData.VariantCode2;
-                RaisePropertyChanged(("ColloArticle"));
+                RaisePropertyChanged("ColloArticle");
                 isSuccess = true;
             }
             if (barcodeData.VariantCode3 != null)
             {
                 ColloArticle.VariantCode3 = barcodeData.VariantCode3;
-                RaisePropertyChanged(("ColloArticle"));
+                RaisePropertyChanged("ColloArticle");
                 isSuccess = true;
             }
             if (barcodeData.VariantCode4 != null)
             {
                 ColloArticle.VariantCode4 = barcodeData.VariantCode4;
-                RaisePropertyChanged(("ColloArticle"));
+                RaisePropertyChanged("ColloArticle");
                 isSuccess = true;
             }
             if (barcodeData.Charge != null)
             {
                 ColloArticle.Charge = barcodeData.Charge;
-                RaisePropertyChanged(("ColloArticle"));
+                RaisePropertyChanged("ColloArticle");
                 isSuccess = true;
             }
             if (barcodeData.SerialNumber != null)
             {
                 ColloArticle.SerialNumber = barcodeData.SerialNumber;
-                RaisePropertyChanged(("ColloArticle"));
+                RaisePropertyChanged("ColloArticle");
                 isSuccess = true;
             }
             if (barcodeData.BestBeforeDate.HasValue)
             {
                 ColloArticle.BestBeforeDate = barcodeData.BestBeforeDate;
-                RaisePropertyChanged(("ColloArticle"));
-                RaisePropertyChanged(("BestBeforeDate"));
+                RaisePropertyChanged("ColloArticle");
+                RaisePropertyChanged("BestBeforeDate");
                 isSuccess = true;
             }
             if (barcodeData.ExpirationDate.HasValue)
             {
                 ColloArticle.ExpirationDate = barcodeData.ExpirationDate;
-                RaisePropertyChanged(("ColloArticle"));
-                RaisePropertyChanged(("ExpirationDate"));
+                RaisePropertyChanged("ColloArticle");
+                RaisePropertyChanged("ExpirationDate");
                 isSuccess = true;
             }
             if (isSuccess)
