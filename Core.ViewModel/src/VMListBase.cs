@@ -56,7 +56,7 @@ namespace Core.ViewModel
 		{
 			// Rounds up so a partial last page counts, e.g. 61 records at 30 per page gives 3
 			// pages; with 0 records this is 0 pages.
-			get { return (Int32)Math.Ceiling((Double)this.NumberOfRecords / (Double)this.PageSize); }
+			get { return (Int32)Math.Ceiling((Double)this.NumberOfRecords / this.PageSize); }
 		}
 
 		public int PageSize
