@@ -107,9 +107,7 @@ namespace Core.ViewModel
 
         public static void PrintLabels(List<string> labels, int numberOfCopies, bool sort)
         {
-            Printer printer = GetPrinter(numberOfCopies);
-
-            PrintLabels(labels, numberOfCopies, printer, sort);
+            PrintLabels(labels, numberOfCopies, GetPrinter(numberOfCopies), sort);
         }
 
         public static void PrintLabels(List<string> labels, int numberOfCopies, Core.ViewModel.DataService.Printer printer, bool sort)
