@@ -76,10 +76,10 @@ namespace Core.ViewModel
         /// <summary>
         /// Create ViewModel instance with passed dataobject
         /// </summary>
-        /// <param name="s">The Shipment instance.</param>
-        public VMEfficiencyJudging(Shipment s)
+        /// <param name="shipment">The Shipment instance.</param>
+        public VMEfficiencyJudging(Shipment shipment)
         {
-            ShipmentCurrent = s;
+            ShipmentCurrent = shipment;
         }
 
         /// <summary>

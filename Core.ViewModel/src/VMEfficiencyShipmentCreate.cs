@@ -141,11 +141,11 @@ namespace Core.ViewModel
 
                 if (articleGroupList.Count > 0)
                 {
-                    foreach (ArticleGroup ag in articleGroupList)
+                    foreach (ArticleGroup articleGroup in articleGroupList)
                     {
                         // Adds to the existing list, so repeated loads append to it rather than
                         // replacing it.
-                        ArticleGroupList.Add(ag);
+                        ArticleGroupList.Add(articleGroup);
                     }
 
                     StatusText = SystemMessage.Message_ArticleGroupLoadingFinished;
