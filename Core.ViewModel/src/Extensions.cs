@@ -7,14 +7,15 @@ namespace Core.ViewModel
     public static class Extensions
     {
         /// <summary>
-        /// Parses with the current culture. On null or bad input it returns false and od stays 0.
+        /// Parses with the current culture. On null or bad input it returns false and result
+        /// stays 0.
         /// </summary>
-        public static bool TryParse(string s, out decimal od)
+        public static bool TryParse(string s, out decimal result)
         {
-            od = 0;
+            result = 0;
             try
             {
-                od = decimal.Parse(s);
+                result = decimal.Parse(s);
             }
             catch (Exception)
             {
@@ -24,12 +25,12 @@ namespace Core.ViewModel
             return true;
         }
 
-        public static bool TryParse(string s, out int od)
+        public static bool TryParse(string s, out int result)
         {
-            od = 0;
+            result = 0;
             try
             {
-                od = int.Parse(s);
+                result = int.Parse(s);
             }
             catch (Exception)
             {
@@ -124,10 +125,10 @@ namespace Core.ViewModel
             if(input % 1 == 0) {
                 return 0;
             }
-            char decimal_seperator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator[0];
-            string[] tk = input.ToString().Split(new char[] { decimal_seperator });
-            if (tk.Length>1)
-                return tk[1].Length;
+            char decimalSeparator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator[0];
+            string[] parts = input.ToString().Split(new char[] { decimalSeparator });
+            if (parts.Length>1)
+                return parts[1].Length;
             else
                 return 0;
         }
