@@ -55,14 +55,14 @@ namespace Core.ViewModel.Base
         public bool PackageTypeChanged = false;
 
         /// <summary>
-        /// anz may be negative. The total never drops below 0, for example 2 + (-5) gives 0. The
-        /// selected PackageTypeID must exist in the list, otherwise First throws.
+        /// quantityChange may be negative. The total never drops below 0, for example 2 + (-5)
+        /// gives 0. The selected PackageTypeID must exist in the list, otherwise First throws.
         /// </summary>
-        public void ChangeNumberOfPT(int anz) 
+        public void ChangeNumberOfPT(int quantityChange) 
         {
             if (SelectedPackageType != null)
             {
-                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity += anz;
+                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity += quantityChange;
                 if (ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity < 0)
                     ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = 0;
                 // Quantity drives the sort order, so bound views must re-read the list.
@@ -72,13 +72,13 @@ namespace Core.ViewModel.Base
         }
 
         /// <summary>
-        /// A negative anz is stored as 0.
+        /// A negative quantity is stored as 0.
         /// </summary>
-        public void SetQuantity(int anz)
+        public void SetQuantity(int quantity)
         {
             if (SelectedPackageType != null)
             {
-                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = anz;
+                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = quantity;
                 if (ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity < 0)
                     ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = 0;
                 RaisePropertyChanged("ColloPackageTypeList");
