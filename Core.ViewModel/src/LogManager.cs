@@ -196,13 +196,13 @@ namespace Core.ViewModel
       }
     }
 
-    public static string Compress(FileInfo fi)
+    public static string Compress(FileInfo file)
     {
-      var outputpath = fi.FullName;
+      var outputpath = file.FullName;
 
-      using (var inFile = fi.OpenRead())
+      using (var inFile = file.OpenRead())
       {
-        if (fi.Extension != ".gz")
+        if (file.Extension != ".gz")
         {
           outputpath += ".gz";
 
