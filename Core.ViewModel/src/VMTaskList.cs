@@ -35,13 +35,13 @@ namespace Core.ViewModel
 				{
                     // Only the first set flag applies; if none is set the list is empty.
                     if (this.ShowAll == true)
-                        return ((IEnumerable<ITaskItem>)DataStoreTaskmanager.TaskList).OrderBy(s => s.LocalDateTimeFrom).ToBindingList<ITaskItem>();
+                        return DataStoreTaskmanager.TaskList.OrderBy(s => s.LocalDateTimeFrom).ToBindingList<ITaskItem>();
                     // Items with no current status count as open; only status "DVD" counts as
                     // done.
                     if (this.ShowOpen == true)
-                        return ((IEnumerable<ITaskItem>)DataStoreTaskmanager.TaskList).Where(s => s.StatusCurrent == null || (s.StatusCurrent != null && s.StatusCurrent.ID != "DVD")).OrderBy(s => s.LocalDateTimeFrom).ToBindingList<ITaskItem>();
+                        return DataStoreTaskmanager.TaskList.Where(s => s.StatusCurrent == null || (s.StatusCurrent != null && s.StatusCurrent.ID != "DVD")).OrderBy(s => s.LocalDateTimeFrom).ToBindingList<ITaskItem>();
                     if (this.ShowDone == true)
-                        return ((IEnumerable<ITaskItem>)DataStoreTaskmanager.TaskList).Where(s => s.StatusCurrent != null && s.StatusCurrent.ID == "DVD").OrderBy(s => s.LocalDateTimeFrom).ToBindingList<ITaskItem>();
+                        return DataStoreTaskmanager.TaskList.Where(s => s.StatusCurrent != null && s.StatusCurrent.ID == "DVD").OrderBy(s => s.LocalDateTimeFrom).ToBindingList<ITaskItem>();
 
                     return new BindingList<ITaskItem>();
 				}
