@@ -146,21 +146,21 @@ namespace Core.ViewModel
                     sopCurrent.OrderPos.QuantityPacked += quantity;
 
                 // Below 0 wraps to 10
-                var sopMinimun = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
-                if (sopMinimun != null && sopMinimun.OrderPos.QuantityPacked < 0)
+                var sopMinimum = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
+                if (sopMinimum != null && sopMinimum.OrderPos.QuantityPacked < 0)
                 {
-                    var sopToZero = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
-                    if (sopToZero != null)
-                        sopToZero.OrderPos.QuantityPacked = 10;
+                    var sopToTen = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
+                    if (sopToTen != null)
+                        sopToTen.OrderPos.QuantityPacked = 10;
                 }
 
                 // More than 10 wraps to 0
                 var sopMax = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
                 if (sopMax != null && sopMax.OrderPos.QuantityPacked > 10)
                 {
-                    var sopToMax = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
-                    if (sopToMax != null)
-                        sopToMax.OrderPos.QuantityPacked = 0;
+                    var sopToZero = ShipmentCurrent.ShipmentOrderPosList.FirstOrDefault(sop => sop.OrderPosArticleName == this.SelectedItem.OrderPosArticleName);
+                    if (sopToZero != null)
+                        sopToZero.OrderPos.QuantityPacked = 0;
                 }
 
                 // Update delivered
