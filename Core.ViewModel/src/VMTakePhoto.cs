@@ -416,7 +416,7 @@ namespace Core.ViewModel
             var strBakFile = TempPhotoFilePath + ".bak";
             try
             {
-                IBitmapImage thumb;
+                IBitmapImage bitmapImage;
 
                 ImagingFactoryClass objImagingFactory = new ImagingFactoryClass();
                 IImage objImage;
@@ -427,10 +427,10 @@ namespace Core.ViewModel
                 objImage.GetImageInfo(out objImageInfo);
 
                 objImagingFactory.CreateBitmapFromImage(objImage, objImageInfo.Width, objImageInfo.Height, objImageInfo.PixelFormat,
-                    InterpolationHint.InterpolationHintDefault, out thumb);
+                    InterpolationHint.InterpolationHintDefault, out bitmapImage);
 
                 // Rotate
-                using (var source = ImageUtils.IBitmapImageToBitmap(thumb))
+                using (var source = ImageUtils.IBitmapImageToBitmap(bitmapImage))
                 using (var dest = ImageUtils.Rotate(source, angle))
                 {
                     dest.Save(strBakFile, ImageFormat.Jpeg);
@@ -449,7 +449,7 @@ namespace Core.ViewModel
             var strBakFile = TempPhotoFilePath + ".bak";
             try
             {
-                IBitmapImage thumb;
+                IBitmapImage bitmapImage;
 
                 ImagingFactoryClass objImagingFactory = new ImagingFactoryClass();
                 IImage objImage;
@@ -460,9 +460,9 @@ namespace Core.ViewModel
                 objImage.GetImageInfo(out objImageInfo);
 
                 objImagingFactory.CreateBitmapFromImage(objImage, objImageInfo.Width, objImageInfo.Height, objImageInfo.PixelFormat,
-                    InterpolationHint.InterpolationHintDefault, out thumb);
+                    InterpolationHint.InterpolationHintDefault, out bitmapImage);
 
-                var source = ImageUtils.IBitmapImageToBitmap(thumb);
+                var source = ImageUtils.IBitmapImageToBitmap(bitmapImage);
                 Rectangle rect = new Rectangle(10, 10, 500, 200);
                 Graphics graph = Graphics.FromImage(source);
 
