@@ -236,15 +236,15 @@ namespace Core.ViewModel
                             // On the H22 the image is rotated into a ".bak" file, which then
                             // replaces the temp photo; if rotation failed and no ".bak" exists,
                             // the unrotated photo is kept.
-                            string strBakFile = RotatePic(stream, RotationAngle.Angle270);
+                            string bakFilePath = RotatePic(stream, RotationAngle.Angle270);
                             stream.Close();
-                            if (File.Exists(strBakFile))
+                            if (File.Exists(bakFilePath))
                             {
                                 if (File.Exists(TempPhotoFilePath))
                                 {
                                     File.Delete(TempPhotoFilePath);
                                 }
-                                File.Move(strBakFile, TempPhotoFilePath);
+                                File.Move(bakFilePath, TempPhotoFilePath);
                             }
 
                             stream = new FileStream(TempPhotoFilePath, FileMode.Open);
@@ -384,16 +384,16 @@ namespace Core.ViewModel
         {
             IBitmapImage thumb;
 
-            ImagingFactoryClass objImagingFactory = new ImagingFactoryClass();
-            IImage objImage;
+            ImagingFactoryClass imagingFactory = new ImagingFactoryClass();
+            IImage image;
 
-            objImagingFactory.CreateImageFromStream(new StreamOnFile(stream), out objImage);
+            imagingFactory.CreateImageFromStream(new StreamOnFile(stream), out image);
 
-            ImageInfo objImageInfo;
-            objImage.GetImageInfo(out objImageInfo);
+            ImageInfo imageInfo;
+            image.GetImageInfo(out imageInfo);
 
-            uint width = objImageInfo.Width;
-            uint height = objImageInfo.Height;
+            uint width = imageInfo.Width;
+            uint height = imageInfo.Height;
 
             // Scales to fit the box while keeping the aspect ratio: a 1600x1200 photo in a 240x180
             // box gives ratio 1.33, so 240x180; a 1200x1600 photo gives 135x180.
@@ -402,8 +402,8 @@ namespace Core.ViewModel
             uint newWidth = (uint)(ratio > 1 ? size.Width : size.Height * ratio);
             uint newHeight = (uint)(ratio > 1 ? size.Width / ratio : size.Height);
 
-            objImagingFactory.CreateBitmapFromImage(objImage, newWidth,
-                newHeight, objImageInfo.PixelFormat,
+            imagingFactory.CreateBitmapFromImage(image, newWidth,
+                newHeight, imageInfo.PixelFormat,
                 InterpolationHint.InterpolationHintDefault, out thumb);
 
             return thumb;
@@ -413,27 +413,27 @@ namespace Core.ViewModel
         {
             // Returns the ".bak" path even when rotation failed, so callers must check that the
             // file exists.
-            var strBakFile = TempPhotoFilePath + ".bak";
+            var bakFilePath = TempPhotoFilePath + ".bak";
             try
             {
                 IBitmapImage bitmapImage;
 
-                ImagingFactoryClass objImagingFactory = new ImagingFactoryClass();
-                IImage objImage;
+                ImagingFactoryClass imagingFactory = new ImagingFactoryClass();
+                IImage image;
 
-                objImagingFactory.CreateImageFromStream(new StreamOnFile(stream), out objImage);
+                imagingFactory.CreateImageFromStream(new StreamOnFile(stream), out image);
 
-                ImageInfo objImageInfo;
-                objImage.GetImageInfo(out objImageInfo);
+                ImageInfo imageInfo;
+                image.GetImageInfo(out imageInfo);
 
-                objImagingFactory.CreateBitmapFromImage(objImage, objImageInfo.Width, objImageInfo.Height, objImageInfo.PixelFormat,
+                imagingFactory.CreateBitmapFromImage(image, imageInfo.Width, imageInfo.Height, imageInfo.PixelFormat,
                     InterpolationHint.InterpolationHintDefault, out bitmapImage);
 
                 // Rotate
                 using (var source = ImageUtils.IBitmapImageToBitmap(bitmapImage))
                 using (var dest = ImageUtils.Rotate(source, angle))
                 {
-                    dest.Save(strBakFile, ImageFormat.Jpeg);
+                    dest.Save(bakFilePath, ImageFormat.Jpeg);
                 }
             }
             catch (Exception ex)
@@ -441,25 +441,25 @@ namespace Core.ViewModel
                 CheckException(ex);
             }
 
-            return strBakFile;
+            return bakFilePath;
         }
 
         private string PrintDateOnPic(Stream stream)
         {
-            var strBakFile = TempPhotoFilePath + ".bak";
+            var bakFilePath = TempPhotoFilePath + ".bak";
             try
             {
                 IBitmapImage bitmapImage;
 
-                ImagingFactoryClass objImagingFactory = new ImagingFactoryClass();
-                IImage objImage;
+                ImagingFactoryClass imagingFactory = new ImagingFactoryClass();
+                IImage image;
 
-                objImagingFactory.CreateImageFromStream(new StreamOnFile(stream), out objImage);
+                imagingFactory.CreateImageFromStream(new StreamOnFile(stream), out image);
 
-                ImageInfo objImageInfo;
-                objImage.GetImageInfo(out objImageInfo);
+                ImageInfo imageInfo;
+                image.GetImageInfo(out imageInfo);
 
-                objImagingFactory.CreateBitmapFromImage(objImage, objImageInfo.Width, objImageInfo.Height, objImageInfo.PixelFormat,
+                imagingFactory.CreateBitmapFromImage(image, imageInfo.Width, imageInfo.Height, imageInfo.PixelFormat,
                     InterpolationHint.InterpolationHintDefault, out bitmapImage);
 
                 var source = ImageUtils.IBitmapImageToBitmap(bitmapImage);
@@ -472,14 +472,14 @@ namespace Core.ViewModel
                 graph.DrawString("23.02.2017", new Font("Tahoma", 8, FontStyle.Bold), new SolidBrush(Color.Red),
                     rect);
 
-                source.Save(strBakFile, ImageFormat.Jpeg);
+                source.Save(bakFilePath, ImageFormat.Jpeg);
             }
             catch (Exception ex)
             {
                 CheckException(ex);
             }
 
-            return strBakFile;
+            return bakFilePath;
         }
 
         #region PropertyDefenition
