@@ -187,11 +187,11 @@ namespace Core.ViewModel
 
                             if (shipment.TransportShipmentPackageTypeTradedList != null && shipment.TransportShipmentPackageTypeTradedList.Any())
                             {
-                                foreach (TransportShipmentPackageTypeTraded t in shipment.TransportShipmentPackageTypeTradedList)
+                                foreach (TransportShipmentPackageTypeTraded traded in shipment.TransportShipmentPackageTypeTradedList)
                                  {
                                    // A traded package type without a matching entry in the
                                    // cached package type list gets no name.
-                                   t.PackageTypeName = DataCacheManager.Current.PackageTypeList.Where(pt => pt.ID == t.PackageTypeID).Select(pt => pt.Name).FirstOrDefault();   
+                                   traded.PackageTypeName = DataCacheManager.Current.PackageTypeList.Where(pt => pt.ID == traded.PackageTypeID).Select(pt => pt.Name).FirstOrDefault();   
                                  }
                             }
                             else
@@ -202,11 +202,11 @@ namespace Core.ViewModel
                             if (shipment.ColloList == null)
                                 shipment.ColloList = new BindingList<Collo>();
                             else
-                            foreach (Collo c in shipment.ColloList)
+                            foreach (Collo collo in shipment.ColloList)
                             {
                                 // Collos carry the ID of their parent shipment so they can be
                                 // matched later without the shipment object.
-                                c.ShipmentID = shipment.ID;
+                                collo.ShipmentID = shipment.ID;
                             }
 
                             Shipment existing = StopList.SelectMany(stopTemp => stopTemp.ShipmentList).FirstOrDefault(sh => sh.ID == shipment.ID);
