@@ -148,7 +148,7 @@ namespace Core.ViewModel
             LogManagerBase.WriteToLog("DataReceived;" + data);
             Boolean shipmentRouteRemoved = false;
             Boolean transportStopListChanged = false;
-            String stopListComperison = "";
+            String stopListComparison = "";
 
             XmlSerializer serializer = new XmlSerializer(typeof(List<Shipment>), "");
             XmlNodeReader reader = new XmlNodeReader(data);
@@ -247,7 +247,7 @@ namespace Core.ViewModel
                                             if (shipment.RoutingTypeID != (int)RoutingTypeE.Pickup && shipment.RoutingTypeID != (int)RoutingTypeE.PickupAndDelivery)
                                             {
                                                 if (shipment.IsCompleted == false)
-                                                    stopListComperison += shipment.ID + "|";
+                                                    stopListComparison += shipment.ID + "|";
                                             }
                                         }
 
@@ -392,14 +392,14 @@ namespace Core.ViewModel
                         // An empty argument tells listeners to reload everything. This happens on
                         // the first batch or when no single new shipment was collected. Otherwise
                         // they receive a list such as "17|42".
-                        if (_FirstInsert || stopListComperison == "")
+                        if (_FirstInsert || stopListComparison == "")
                         {
                             OnStopListChanged(new StringEventArgs(""));
                         }
                         else
                         {
-                            stopListComperison = stopListComperison.Substring(0, stopListComperison.Length - 1);
-                            OnStopListChanged(new StringEventArgs(stopListComperison));
+                            stopListComparison = stopListComparison.Substring(0, stopListComparison.Length - 1);
+                            OnStopListChanged(new StringEventArgs(stopListComparison));
                         }
                     }
                 }
