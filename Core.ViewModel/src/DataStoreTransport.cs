@@ -369,10 +369,10 @@ namespace Core.ViewModel
                                         }
                                         else //Die einzelne Sendung wird aus der Route herausgenommen
                                         {
-                                            Stop newStop = StopList.FirstOrDefault(stopTemp => stopTemp.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null);
-                                            if (newStop != null)
+                                            Stop holdingStop = StopList.FirstOrDefault(stopTemp => stopTemp.ShipmentList.FirstOrDefault(shp => shp.ID == shipment.ID) != null);
+                                            if (holdingStop != null)
                                             {
-                                                newStop.ShipmentList.Remove(existing);
+                                                holdingStop.ShipmentList.Remove(existing);
                                             }
                                         }
 
