@@ -23,7 +23,7 @@ namespace Core.ViewModel
 
         public static Transport Transport { get; set; }
         public static List<Stop> StopList { get; set; }
-        private static bool _IsNotInitalized = true;
+        private static bool _IsNotInitialized = true;
         private static bool _FirstInsert = true;
 
         #endregion
@@ -34,12 +34,12 @@ namespace Core.ViewModel
         {
             // Event handlers are attached only once, however often Init runs. Calling it again
             // only restarts the first-load phase.
-            if (_IsNotInitalized)
+            if (_IsNotInitialized)
             {
                 DataStoreManager.DataReceived += DataStoreManagerDataReceived;
                 DataStoreManager.DataSent += DataStoreDataSent;
 
-                _IsNotInitalized = false;
+                _IsNotInitialized = false;
             }
 
             _FirstInsert = true;
