@@ -578,13 +578,13 @@ namespace Core.ViewModel.Shipping
                 IsProcessing = true;
                 if (mode == 1)
                 {
-                    int aint = 0;
-                    int bint = 0;
+                    int actual = 0;
+                    int total = 0;
                     // Mode 1 adds a child collo and mode 2 loads the master collo. Any other mode
-                    // does nothing. The lookup gets the collos scanned so far, and aint/bint feed
+                    // does nothing. The lookup gets the collos scanned so far, and actual/total feed
                     // the counter.
                     this._ColloCurrent = DataServiceClient.ColloConsolidateLookup(Session.Current.ID, ColloNumber,
-                         ColloList.ToList(), out aint, out bint);
+                         ColloList.ToList(), out actual, out total);
                     if (_ColloCurrent != null && _ColloCurrent.ID > 0)
                     {
                         ColloList.Add(_ColloCurrent);
@@ -593,10 +593,10 @@ namespace Core.ViewModel.Shipping
                         RaisePropertyChanged("IsEnabled");
                     }
                     // The counter reads "done/total". The done part is the server's count plus the
-                    // scanned collos that have no parent yet. For example, aint 3, two top-level
-                    // scanned collos and bint 10 give "5/10". It is refreshed even when the lookup
+                    // scanned collos that have no parent yet. For example, actual 3, two top-level
+                    // scanned collos and total 10 give "5/10". It is refreshed even when the lookup
                     // found nothing.
-                    ShipmentInfo = string.Format("{0}/{1}", aint + ColloList.Count(c => c.ParentID == null), bint);
+                    ShipmentInfo = string.Format("{0}/{1}", actual + ColloList.Count(c => c.ParentID == null), total);
                 }
                 else if (mode == 2)
                 {
@@ -711,15 +711,15 @@ namespace Core.ViewModel.Shipping
         {
             base.ScannerManagerDataReceived(sender, e);
             BarcodeData barcodeData = e.Barcode.BarcodeData;
-            var flag = false;
+            var hasColloNumber = false;
             // Only barcodes that carry a collo number count as a successful scan. ScanFinished is
             // raised in both cases so the view can go on to process ColloNumber.
             if (barcodeData.ColloNumber != null)
             {
                 this.ColloNumber = barcodeData.ColloNumber;
-                flag = true;
+                hasColloNumber = true;
             }
-            if (flag)
+            if (hasColloNumber)
                 SoundManager.PlaySuccess();
             else
                 SoundManager.PlayError();
