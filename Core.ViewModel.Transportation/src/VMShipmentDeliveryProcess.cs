@@ -937,8 +937,8 @@ namespace Core.ViewModel.Transportation
                         {
                             // Their DVD collo statuses for that shipment are withdrawn first, and
                             // the current collo status is cleared where any was removed.
-                            int n = c.ColloStatusList == null ? 0 : c.ColloStatusList.RemoveAll(cs => cs.StatusID == "DVD" && cs.ShipmentID == shp.ID);
-                            if (n > 0)
+                            int removedCount = c.ColloStatusList == null ? 0 : c.ColloStatusList.RemoveAll(cs => cs.StatusID == "DVD" && cs.ShipmentID == shp.ID);
+                            if (removedCount > 0)
                                 c.ColloStatusCurrent = null;
                         }
                         try
@@ -1454,16 +1454,16 @@ namespace Core.ViewModel.Transportation
             
             foreach (var pt in StopCurrent.TransportPackageTypeTradedList)
             {
-                int n;
-                int n2;
+                int packageTypeQuantity;
+                int colloQuantity;
                 StopCurrent.TransportPackageTypeTradedSelected = pt;
                 //ColloType quantity
-                n = StopCurrent.ColloList.Where(c => (c.ColloStatusCurrent != null && c.ColloStatusCurrent.StatusID.Equals("DVD") && c.ColloPackageTypeList != null)).SelectMany(x => x.ColloPackageTypeList).ToList().Where(cpt => cpt.PackageTypeID == pt.PackageTypeID).Sum(y => y.Quantity);
+                packageTypeQuantity = StopCurrent.ColloList.Where(c => (c.ColloStatusCurrent != null && c.ColloStatusCurrent.StatusID.Equals("DVD") && c.ColloPackageTypeList != null)).SelectMany(x => x.ColloPackageTypeList).ToList().Where(cpt => cpt.PackageTypeID == pt.PackageTypeID).Sum(y => y.Quantity);
                 //ShipmentType quantity
-                n += StopCurrent.ShipmentPackageTypeList.Where(sp => sp.PackageTypeID.Equals(pt.PackageTypeID)).Sum(sp => sp.Quantity);
+                packageTypeQuantity += StopCurrent.ShipmentPackageTypeList.Where(sp => sp.PackageTypeID.Equals(pt.PackageTypeID)).Sum(sp => sp.Quantity);
                 //Coli quantity
-                n2 = StopCurrent.ColloList.Where(c => (c.ColloStatusCurrent != null && c.ColloStatusCurrent.StatusID.Equals("DVD") && c.PackageTypeID != null && c.PackageTypeID.Equals(pt.PackageTypeID))).Sum(s => s.QtyPackageType) ?? 0;
-                StopCurrent.SetQuantityTransportPackageTypeTraded(n2 + n, true);
+                colloQuantity = StopCurrent.ColloList.Where(c => (c.ColloStatusCurrent != null && c.ColloStatusCurrent.StatusID.Equals("DVD") && c.PackageTypeID != null && c.PackageTypeID.Equals(pt.PackageTypeID))).Sum(s => s.QtyPackageType) ?? 0;
+                StopCurrent.SetQuantityTransportPackageTypeTraded(colloQuantity + packageTypeQuantity, true);
                 // Received amount is QtyPackageType of PUC colli of the type; the bool selects
                 // received over delivered.
                 StopCurrent.SetQuantityTransportPackageTypeTraded(StopCurrent.ColloList.Where(c => (c.ColloStatusCurrent != null && c.ColloStatusCurrent.StatusID.Equals("PUC") && c.PackageTypeID != null && c.PackageTypeID.Equals(pt.PackageTypeID))).Sum(s => s.QtyPackageType) ?? 0, false);
