@@ -1122,11 +1122,11 @@ namespace Core.ViewModel.Transportation
             // a usable ID, the driver chooses from a list or cancels.
             if (StopCurrent.ShipmentList.Count > 1)
             {
-                Shipment tmpFnd = null;
+                Shipment targetShipment = null;
                 if (collosToAssign.First().ShipmentID != null && collosToAssign.First().ShipmentID != 0)
-                    tmpFnd = StopCurrent.ShipmentList.FirstOrDefault(s => s.ID == collosToAssign.First().ShipmentID);
+                    targetShipment = StopCurrent.ShipmentList.FirstOrDefault(s => s.ID == collosToAssign.First().ShipmentID);
 
-                if (tmpFnd == null)
+                if (targetShipment == null)
                 {
                     var message = collosToAssign.Count > 1 ? SystemMessage.Message_PackingPieceUnkown : SystemMessage.Message_PackingPiecesUnkown;
                     if (ShowMessageBox(SystemMessage.Message_Error, message, MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -1147,7 +1147,7 @@ namespace Core.ViewModel.Transportation
                 }
                 else
                 {
-                    ShipmentCurrent = tmpFnd;
+                    ShipmentCurrent = targetShipment;
                 }
             }
 
@@ -1287,14 +1287,14 @@ namespace Core.ViewModel.Transportation
                         Stop stpFnd = DataStoreTransport.StopList.FirstOrDefault(s => s.CurrentShipment.RoutingTypeID == 1 && s.ShipmentList.Exists(shp => shp.ColloList != null && shp.ColloList.Any(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(code => code.Code == cloNew.DisplayNumber)))));
                         if (stpFnd != null)
                         {
-                            Shipment tmpshp = stpFnd.ShipmentList.FirstOrDefault(shp => shp.ColloList != null && shp.ColloList.Any(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(code => code.Code == cloNew.DisplayNumber))));
+                            Shipment shipmentWithCollo = stpFnd.ShipmentList.FirstOrDefault(shp => shp.ColloList != null && shp.ColloList.Any(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(code => code.Code == cloNew.DisplayNumber))));
                             //packstück blanko angelegt auslieferung
-                            if (tmpshp != null && StopCurrent.ShipmentList.Any(s => s.ID == tmpshp.ID))
+                            if (shipmentWithCollo != null && StopCurrent.ShipmentList.Any(s => s.ID == shipmentWithCollo.ID))
                             {
-                                var cllToComplete = tmpshp.ColloList.FirstOrDefault(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(code => code.Code == cloNew.DisplayNumber)));
+                                var cllToComplete = shipmentWithCollo.ColloList.FirstOrDefault(c => c.DisplayNumber == cloNew.DisplayNumber || (c.ColloCodeList != null && c.ColloCodeList.Exists(code => code.Code == cloNew.DisplayNumber)));
                                 cllToComplete.SetStatusClient(DataCacheManager.Current.StatusListCollo.Find(s => s.ID == ColloStatusEnum.SCN), "", Core.ViewModel.DataService.Session.Current.User.ID);
                                 cllToComplete.SetStatusClient(DataCacheManager.Current.StatusListCollo.Find(s => s.ID == ColloStatusEnum.PUC), "", Core.ViewModel.DataService.Session.Current.User.ID);
-                                StopCurrent.ShipmentList.FirstOrDefault(s => s.ID == tmpshp.ID).ColloList.Add(cllToComplete);
+                                StopCurrent.ShipmentList.FirstOrDefault(s => s.ID == shipmentWithCollo.ID).ColloList.Add(cllToComplete);
                                 RaisePropertyChanged("StopCurrent");
                                 return 7;
                             }
