@@ -211,16 +211,16 @@ namespace Core.ViewModel.Information
                 Type type = typeof(BarcodeType);
                 // An instance is created only to pass to GetValue. For static fields the instance
                 // argument is ignored.
-                object o = Activator.CreateInstance(type);
+                object instance = Activator.CreateInstance(type);
 
                 FieldInfo[] fields = type.GetFields(BindingFlags.Static | BindingFlags.Public);
-                Array l = Array.CreateInstance(type, fields.Length);
-                for (int i = 0; i < l.Length; i++)
+                Array barcodeTypes = Array.CreateInstance(type, fields.Length);
+                for (int i = 0; i < barcodeTypes.Length; i++)
                 {
-                    l.SetValue(fields[i].GetValue(o), i);
+                    barcodeTypes.SetValue(fields[i].GetValue(instance), i);
                 }
 
-                return l;
+                return barcodeTypes;
             }
         }
 
