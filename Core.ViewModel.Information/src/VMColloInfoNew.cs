@@ -300,11 +300,11 @@ namespace Core.ViewModel.Information
             try
             {
                 IsProcessing = true;
-                List<string> tlpl;
-                tlpl = DataServiceClient.ColloGetWarehouseLabelData(Session.Current.ID,
+                List<string> labels;
+                labels = DataServiceClient.ColloGetWarehouseLabelData(Session.Current.ID,
                                                                 PrinterManager.GetPrinter(1).ID,
                                                                 new List<int> {Collo.ID});
-                PrinterManager.PrintLabels(tlpl, 1, true);
+                PrinterManager.PrintLabels(labels, 1, true);
             }
             catch (PrinterNotConfiguredException ex)
             {
@@ -341,15 +341,15 @@ namespace Core.ViewModel.Information
                 var sum = (int)Collo.ColloArticleList.Sum(x => x.Quantity).Value;
                 foreach (var colloArticle in Collo.ColloArticleList)
                 {
-                    var agg = new List<int>();
+                    var articleIDs = new List<int>();
                     for (var i = 0; i < colloArticle.Quantity; i++)
                     {
-                        agg.Add(colloArticle.Article.ID);
+                        articleIDs.Add(colloArticle.Article.ID);
                     }
                     list.AddRange(
                         DataServiceClient.ArticleGetWarehouseLabelData(Session.Current.ID,
                                                                        PrinterManager.GetPrinter(sum).ID,
-                                                                       agg, colloArticle.Charge,
+                                                                       articleIDs, colloArticle.Charge,
                                                                        colloArticle.SerialNumber,
                                                                        colloArticle.ExpirationDate,
                                                                        colloArticle.VariantCode1,
@@ -391,12 +391,12 @@ namespace Core.ViewModel.Information
                 var sum = Collo.ColloArticleList.Count();
                 foreach (var colloArticle in Collo.ColloArticleList)
                 {
-                    var agg = new List<int>();
-                    agg.Add(colloArticle.Article.ID);
+                    var articleIDs = new List<int>();
+                    articleIDs.Add(colloArticle.Article.ID);
                     list.AddRange(
                         DataServiceClient.ArticleGetWarehouseLabelData(Session.Current.ID,
                                                                        PrinterManager.GetPrinter(sum).ID,
-                                                                       agg, colloArticle.Charge,
+                                                                       articleIDs, colloArticle.Charge,
                                                                        colloArticle.SerialNumber,
                                                                        colloArticle.ExpirationDate,
                                                                        colloArticle.VariantCode1,
