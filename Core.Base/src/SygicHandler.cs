@@ -111,17 +111,17 @@ namespace Core.Base {
         /// CApplicationAPI.CloseApi is called in either case.
         /// </summary>
         public static bool CloseApi() {
-            bool b;
+            bool wasRunning;
             if (IsApplicationRunning) {
                 NotifyMainWindow("CloseApi() was called, there is no connection with Drive.");
-                b = true;
+                wasRunning = true;
             }
             else {
                 NotifyMainWindow("CloseApi() was called, but Drive is not running");
-                b = false;
+                wasRunning = false;
             }
             CApplicationAPI.CloseApi();
-            return b;
+            return wasRunning;
         }
 
         /// <summary>
@@ -129,18 +129,18 @@ namespace Core.Base {
         /// EndApplication succeeded.
         /// </summary>
         public static bool EndApplication(int timeoutIn) {
-            bool b;
+            bool wasRunning;
             if (IsApplicationRunning) {
                 NotifyMainWindow("EndApplication() was called. Communication is still alive");
-                b = true;
+                wasRunning = true;
             }
             else {
                 NotifyMainWindow("EndApplication() was called, but Drive is not running");
-                b = false;
+                wasRunning = false;
             }
             // The error from EndApplication is stored in _MySerror but not checked here.
             CApplicationAPI.EndApplication(out _MySerror, timeoutIn);
-            return b;
+            return wasRunning;
         }
 
         public static bool IsApplicationRunning {
@@ -243,11 +243,11 @@ namespace Core.Base {
             CheckSerror();
         }
 
-        public static void ChangeWindowSize(Int32[] p) {
+        public static void ChangeWindowSize(Int32[] windowPropertiesIn) {
             // If the value count is wrong, nothing is sent to the API, and
             // CheckWindowPropertyParameters has already reported the problem.
-            if (CheckWindowPropertyParameters(p) == 1) {
-                Int32 nResult = CApplicationAPI.ChangeAppRectangle(out _MySerror, p[0], p[1], p[2], p[3], MyTimeout);
+            if (CheckWindowPropertyParameters(windowPropertiesIn) == 1) {
+                Int32 nResult = CApplicationAPI.ChangeAppRectangle(out _MySerror, windowPropertiesIn[0], windowPropertiesIn[1], windowPropertiesIn[2], windowPropertiesIn[3], MyTimeout);
                 if (nResult == 1) {
                     NotifyMainWindow("Drive window's rectangle has been changed");
                     return;
@@ -268,8 +268,8 @@ namespace Core.Base {
             CheckSerror();
         }
 
-        public static void FlashMessage(string p, bool p2) {
-            int nResult = CApplicationAPI.FlashMessage(out _MySerror, p, p2, MyTimeout);
+        public static void FlashMessage(string message, bool showApplication) {
+            int nResult = CApplicationAPI.FlashMessage(out _MySerror, message, showApplication, MyTimeout);
             if (nResult == 1) {
                 NotifyMainWindow("Message shown via FlasMessage() function!");
                 return;
@@ -508,10 +508,10 @@ namespace Core.Base {
         /// <summary>
         /// Calls the OnMenuCommand API function.
         /// </summary>
-        /// <param name="p"></param>
-        /// <param name="p2"></param>
-        internal static void OnMenuCommand(int p, int p2) {
-            CApplicationAPI.OnMenuCommand(out _MySerror, p, p2, true, MyTimeout);
+        /// <param name="id"></param>
+        /// <param name="subId"></param>
+        internal static void OnMenuCommand(int id, int subId) {
+            CApplicationAPI.OnMenuCommand(out _MySerror, id, subId, true, MyTimeout);
             CheckSerror();
         }
 
