@@ -36,7 +36,7 @@ namespace Core.Base
         public static void SendKey(byte key)
         {
             keybd_event(key, 0, 0, 0); //key down
-            keybd_event(key, 0, (int)2, 0); //key up
+            keybd_event(key, 0, 2, 0); //key up
         }
 
         /// <summary>
