@@ -105,7 +105,7 @@ namespace Core.Base
                     {
                         DevicePowerState powerState = DevicePowerState.D0;
                         GetDevicePower(deviceName, PowerName | PowerForce, ref powerState);
-                        if ((int) powerState == 0)
+                        if (powerState == DevicePowerState.D0)
                             return true;
                     }
                 }
