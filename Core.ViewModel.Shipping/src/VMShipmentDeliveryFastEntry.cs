@@ -217,7 +217,7 @@ namespace Core.ViewModel.Shipping
             try {
                 base.Load(id);
                 // The id must parse as an integer, or the catch reports a loading failure.
-                Collo = DataServiceClient.ColloLoadDetails(Session.Current.ID, (int)(int.Parse(id.ToString())));
+                Collo = DataServiceClient.ColloLoadDetails(Session.Current.ID, int.Parse(id.ToString()));
                 if (Collo == null) {
                     StatusText = SystemMessage.Message_RecordNotFound;
                 }
