@@ -694,7 +694,7 @@ namespace Core.ViewModel.Warehousing
                 // A missing quantity becomes 0 and is prefilled as 0.
                 quantity = NextWarehouseTransport.QuantityToPick != null ? (Decimal)NextWarehouseTransport.QuantityToPick : 0;
                 if (decimal.Floor(quantity) == quantity)
-                    QuantityPicked = (decimal)(decimal.ToInt32(quantity)); 
+                    QuantityPicked = decimal.ToInt32(quantity); 
             }
             else
             {
