@@ -97,9 +97,8 @@ namespace Core.Base {
         private static System.IO.Stream SoundGetResourceStream(string filename) {
             // A resource that is missing or not a byte array gives null here, and the MemoryStream
             // constructor then throws.
-            var b = SystemMessage.ResourceManager.GetObject(filename) as byte[];
-            var memoryStream = new System.IO.MemoryStream(b);
-            return memoryStream;
+            var bytes = SystemMessage.ResourceManager.GetObject(filename) as byte[];
+            return new System.IO.MemoryStream(bytes);
         }
 
         #endregion
