@@ -148,8 +148,7 @@ namespace Core.ViewModel.Shipping
             get
             {
                 var status = DataCacheManager.Current.CllDMGStatus;
-                var sl = status.SubStatusList;
-                return sl;
+                return status.SubStatusList;
             }
         }
         private SubStatus _DMGSubStatusSelected = null;

@@ -345,8 +345,7 @@ namespace Core.ViewModel.Shipping
             get 
             {
                 Status status = DataCacheManager.Current.CllDMGStatus;
-                List<SubStatus> list = status.SubStatusList;
-                return list;
+                return status.SubStatusList;
             }
         }
         /// <summary>
