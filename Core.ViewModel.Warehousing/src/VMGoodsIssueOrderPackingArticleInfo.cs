@@ -98,8 +98,7 @@ namespace Core.ViewModel.Warehousing
         public bool MoreThanOneReq
         {
             get {
-                bool multipleRequirements = CountRequirements() > 1;
-                return multipleRequirements;
+                return CountRequirements() > 1;
             }
         }
 
