@@ -338,13 +338,13 @@ namespace Core.ViewModel.Warehousing
                 // InventoryID must have a value. Without one the exception is caught and reported
                 // as a loading failure.
                 var inventoryID = WarehouseTransport.InventoryID.Value;
-                var wht = DataServiceClient.InventoryAddLocation(Session.Current.ID, inventoryID, null, locationName);
-                if (wht != null)
+                var newTransport = DataServiceClient.InventoryAddLocation(Session.Current.ID, inventoryID, null, locationName);
+                if (newTransport != null)
                 {
                     // The current transport is cancelled before it is replaced by the one the
                     // server created for the added location.
                     WarehouseTransportCancel();
-                    WarehouseTransport = wht;
+                    WarehouseTransport = newTransport;
                     // reset collo and location
                     Collo = new Collo();
                     Location = new Core.ViewModel.DataService.Location();
