@@ -545,7 +545,7 @@ namespace Core.ViewModel.Warehousing
                         var unannouncedArticleWarningReceived = 0;
                         decimal? articleWeight = 0;
                         string errorText;
-                        GoodsReceiptTransaction val = new GoodsReceiptTransaction {
+                        GoodsReceiptTransaction transaction = new GoodsReceiptTransaction {
                   ArticleID = ColloArticle.Article.ID,
                   AvisoID = AvisoPosSelected.AvisoID,
                   OrderPosID = AvisoPosSelected?.OrderPosID,
@@ -573,7 +573,7 @@ namespace Core.ViewModel.Warehousing
                         // label handling below never sees null. The service can still return an
                         // error text after booking, and that text is shown but does not make the
                         // method fail.
-                        List<string> labels = DataServiceClient.WarehouseGoodsReceiptAndComplete(Session.Current.ID, val, printer != null ? printer.ID : 0, NumberOfArticleLabels, ref unannouncedArticleWarningReceived, out articleWeight, out errorText) ?? new List<string>();
+                        List<string> labels = DataServiceClient.WarehouseGoodsReceiptAndComplete(Session.Current.ID, transaction, printer != null ? printer.ID : 0, NumberOfArticleLabels, ref unannouncedArticleWarningReceived, out articleWeight, out errorText) ?? new List<string>();
                         if (labels != null && labels.Count > 0)
                         {
                             // Labels are kept for reprinting and printed only when a positive
