@@ -166,7 +166,7 @@ namespace Core.Controls
                 TextBox.Visible = true;
                 TextBox.Focus();
             }
-            else if (e.KeyChar == 08)
+            else if (e.KeyChar == (char)Keys.Back)
             {
                 // Typed keys are marked handled and applied by hand, so typed text is upper-cased
                 // the same way as key clicks.

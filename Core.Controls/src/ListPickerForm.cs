@@ -280,7 +280,7 @@ namespace Core.Controls
 
         private void ListPickerForm_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((int)e.KeyChar == (int)Keys.Enter)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 Finish();
             }
