@@ -200,7 +200,7 @@ namespace Core.Gui.Base
     private void gridDVDSubStati_KeyPress(object sender, KeyPressEventArgs e)
     {
       // Enter goes through the same checks as the OK button.
-      if (e.KeyChar == (char)13)
+      if (e.KeyChar == (char)Keys.Enter)
       {
         btnDone_Click(sender, new EventArgs());
       }

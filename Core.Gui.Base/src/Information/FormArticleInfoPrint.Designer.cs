@@ -386,7 +386,7 @@ namespace Core.Gui.Base.Information
         
         private void TxtArticleSearchStringKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.ViewModel.LookupArticle(0);
             }

@@ -594,7 +594,7 @@ namespace Core.Gui.Base.Information
 		{
 			// 13 is the carriage return sent by Enter, so a lookup runs only when input is
 			// confirmed.
-			if (e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				ViewModel.LookupArticle(0);
 			}

@@ -412,7 +412,7 @@ namespace Core.Gui.Base.Information
 		{
 			// AcceptsReturn lets the search box receive Enter, which starts the lookup for the
 			// typed or scanned text.
-			if (e.KeyChar == Convert.ToChar(Keys.Return)) {
+			if (e.KeyChar == (char)Keys.Return) {
 				ViewModel.LookupCollo();
 			}
 		}

@@ -80,7 +80,7 @@ namespace Core.Gui.Base.Information
         {
             // Enter (character 13) starts a lookup with the search string, which the binding has
             // already pushed to the view model.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.ViewModel.LookupCollo();
             }

@@ -340,7 +340,7 @@ namespace Core.Gui.Base.Information
 		{
 			// The search text binding updates on every change, so the view model already holds the
 			// typed text when Enter arrives.
-			if (e.KeyChar == Convert.ToInt16(Keys.Enter))
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				ViewModel.LookupCollo();
 			}

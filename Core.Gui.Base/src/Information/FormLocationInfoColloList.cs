@@ -81,14 +81,14 @@ namespace Core.Gui.Base.Information
     private void TxtWarehouseLocationSearchStringKeyPress(object sender, KeyPressEventArgs e)
     {
       // 13 is the Enter key (carriage return).
-      if (e.KeyChar == 13)
+      if (e.KeyChar == (char)Keys.Enter)
       {
         ViewModel.LookupLocation();
       }
     }
     private void GridColloListKeyPress(object sender, KeyPressEventArgs e)
     {
-      if (e.KeyChar == 13 && this.gridColloList.SelectedItem != null)
+      if (e.KeyChar == (char)Keys.Enter && this.gridColloList.SelectedItem != null)
       {
         var formColloInfo = new FormColloInfo();
         var collo = gridColloList.SelectedItem as Collo;

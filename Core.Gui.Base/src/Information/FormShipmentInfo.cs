@@ -109,9 +109,8 @@ namespace Core.Gui.Base.Information
 
         private void txtSearchString_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 13 is the Enter key, which starts the lookup for the typed or scanned
-            // number.
-            if (e.KeyChar == 13) //Enter
+            // Enter starts the lookup for the typed or scanned number.
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 this.ViewModel.LookupShipment();
             }
