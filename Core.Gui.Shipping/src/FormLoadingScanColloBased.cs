@@ -330,7 +330,7 @@ namespace Core.Gui.Shipping
 
         private void TxtShipmentSearchStringKeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 // Lookup runs before focus moves, so the bound labels update while the collo box
                 // is still active. Focus then moves forward in tab order without wrapping.
@@ -343,7 +343,7 @@ namespace Core.Gui.Shipping
         {
             // Enter with an empty transport number is ignored, so nothing is saved without a
             // target transport.
-            if (e.KeyChar == (char)13 && !string.IsNullOrEmpty(this.ViewModel.TransportNumber))
+            if (e.KeyChar == (char)Keys.Enter && !string.IsNullOrEmpty(this.ViewModel.TransportNumber))
                 this.ViewModel.SaveCollo();
         }
 

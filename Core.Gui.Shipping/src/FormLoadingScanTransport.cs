@@ -63,7 +63,7 @@ namespace Core.Gui.Shipping
       private void txtTransportSearchString_KeyPress(object sender, KeyPressEventArgs e)
       {
          // Enter (char 13) starts the lookup, as the Next button does.
-         if (e.KeyChar == (char)13)
+         if (e.KeyChar == (char)Keys.Enter)
          {
             ViewModel.GetTransportByNumber();
          }

@@ -142,7 +142,7 @@ namespace Core.Gui.Shipping
         private void GridTransportListKeyPress(object sender, KeyPressEventArgs e)
         {
             // Char 13 is Enter, which a typed or scanned entry ends with.
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 BtnNextClick(this, new EventArgs());
         }
 
@@ -168,7 +168,7 @@ namespace Core.Gui.Shipping
 
         void txtTransportSearchString_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ViewModel.LoadTransportList();
                 ViewModel_TransportListLoaded(this, new EventArgs());
@@ -191,7 +191,7 @@ namespace Core.Gui.Shipping
 
         private void txtGate_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
                 ViewModel.LookupGate();
         }
 

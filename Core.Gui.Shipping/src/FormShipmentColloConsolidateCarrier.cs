@@ -150,7 +150,7 @@ namespace Core.Gui.Shipping
 		void TxtDestColloKeyPress(object sender, KeyPressEventArgs e)
 		{
 			// 13 is Enter, so typing a number and pressing Enter starts the scan.
-			if (e.KeyChar == 13)
+			if (e.KeyChar == (char)Keys.Enter)
 			{
 				ViewModel.ColloScan(2);
 			}

@@ -121,7 +121,7 @@ namespace Core.Gui.Shipping
         /// </summary>
         private void txtGateNr_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ViewModel.LookupLocation();
             }
@@ -129,7 +129,7 @@ namespace Core.Gui.Shipping
 
         private void txtShipmentNr_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ViewModel.LookupShipment();
             }
@@ -137,7 +137,7 @@ namespace Core.Gui.Shipping
 
         private void txtColloNr_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ViewModel.LookupCollo();
             }
@@ -145,7 +145,7 @@ namespace Core.Gui.Shipping
 
         private void txtArticleNr_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 ViewModel.LookupArticle();
             }
@@ -334,7 +334,7 @@ namespace Core.Gui.Shipping
         {
             // The article line is reset only when booking succeeds. Gate, shipment, collo and
             // label count stay, so the next article goes into the same collo.
-            if (e.KeyChar == (char)13 && ViewModel.ShipmentGoodsReceipt())
+            if (e.KeyChar == (char)Keys.Enter && ViewModel.ShipmentGoodsReceipt())
             {
                 ViewModel.ColloArticle = new Core.ViewModel.DataService.ColloArticle { Article = new Core.ViewModel.DataService.Article() };
                 // A fresh line starts with quantity 1.

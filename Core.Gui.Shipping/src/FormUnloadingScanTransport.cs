@@ -95,7 +95,7 @@ namespace Core.Gui.Shipping
 		{
 			// Enter, which reaches the box because AcceptsReturn is set. Same branching as the
 			// Next button; keep the two in step.
-			if (e.KeyChar == (char)13) {
+			if (e.KeyChar == (char)Keys.Enter) {
 				// An empty search offers unloading without a transport instead of a lookup.
 				if (string.IsNullOrEmpty (ViewModel.TransportSearchString))
 					IndependentQuestion ();
