@@ -2,7 +2,7 @@ namespace Core.Gui.Base
 {
     /// <summary>
     /// Client IDs (ConfigurationBase.ClientID) that the screens name. RENVITEC is the client whose
-    /// cancelled damage dialog is answered with the rejection notice (DamageInfoButton tests 2040).
+    /// cancelled damage dialog is answered with the rejection notice (also in DamageInfoButton).
     /// </summary>
     public enum ClientID
     {

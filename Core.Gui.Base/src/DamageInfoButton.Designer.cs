@@ -105,7 +105,7 @@ namespace Core.Gui.Base
         {
             FormSubStatus frmDamageInfo = new FormSubStatus("DMG", ReferenceID, Mode);
             System.Windows.Forms.DialogResult dialogResult = frmDamageInfo.ShowDialog();
-            if (ConfigurationBase.ClientID == 2040 && dialogResult == System.Windows.Forms.DialogResult.Cancel)
+            if (ConfigurationBase.ClientID == (int)ClientID.RENVITEC && dialogResult == System.Windows.Forms.DialogResult.Cancel)
             {
                 MessageBoxExtended ShowRejectedMessage = new MessageBoxExtended(Resource.Common.Field_Info, Resource.SystemMessage.Message_DMGStatusRejected, System.Windows.Forms.MessageBoxButtons.OK);
                 ShowRejectedMessage.Show();

@@ -157,7 +157,7 @@ namespace Core.Gui.Base
       ViewModel.StatusText = string.Empty;
       // Only for client 2040 with status "DMG". The message is shown modally before the form
       // closes.
-      if (ConfigurationBase.ClientID == 2040 && ViewModel.StatusID == "DMG")
+      if (ConfigurationBase.ClientID == (int)ClientID.RENVITEC && ViewModel.StatusID == "DMG")
       {
         ShowFormModal(new MessageBoxExtended(Common.Field_Info, SystemMessage.Message_DMGStatusRejected, MessageBoxButtons.OK));
       }

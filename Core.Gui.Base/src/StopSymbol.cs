@@ -608,7 +608,7 @@ namespace Core.Gui.Base
 			// and is placed above rr's top edge.
 			if (_INTRoutingTypeID.HasValue && (_INTRoutingTypeID.Value == 1 || _INTRoutingTypeID == 3))
 			{
-				if (Core.Base.ConfigurationBase.ClientID == 2040)
+				if (Core.Base.ConfigurationBase.ClientID == (int)ClientID.RENVITEC)
 				{
 					Rectangle pRectangle = new Rectangle(rr.Left, rr.Top - (int)(rr.Height / 1.7), (int)(rr.Height / 2 * 1.7), (int)(rr.Height / 2 * 1.7));
 					g.FillEllipse(new SolidBrush(Color.Blue), pRectangle);
