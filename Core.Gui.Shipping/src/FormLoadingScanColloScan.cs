@@ -194,7 +194,7 @@ namespace Core.Gui.Shipping
                         }
 
                         // Every client except ID 2040 reloads the carrier list after completion.
-                        if (ConfigurationBase.ClientID != 2040)
+                        if (ConfigurationBase.ClientID != (int)ClientID.RENVITEC)
                         {
                             ViewModel.LoadCarrierList();
                         }

@@ -136,7 +136,7 @@ namespace Core.Gui.Shipping
 
       // For client 2040 in the |LORRILIA| flow, confirming is refused while CllSCNDiff is above zero.
       // Zero or a negative difference lets the user confirm.
-      if (ConfigurationBase.ClientID == 2040 && ViewModel.StatiToFilter == "|LORRILIA|" && ViewModel.CllSCNDiff > 0)
+      if (ConfigurationBase.ClientID == (int)ClientID.RENVITEC && ViewModel.StatiToFilter == "|LORRILIA|" && ViewModel.CllSCNDiff > 0)
       {
         this.ShowFormModal(new MessageBoxExtended("", Core.Resource.SystemMessage.Message_ColloLoadingScanNotFinished, MessageBoxButtons.OK));
         return;
