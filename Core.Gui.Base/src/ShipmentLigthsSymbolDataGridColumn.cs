@@ -113,8 +113,7 @@ namespace Core.Gui.Base
         {
             // Virtual so a derived column can shade rows by rowNum; it receives the full cell,
             // before the 2 pixel shrink.
-            var b = backBrush;
-            g.FillRectangle(b, bounds);
+            g.FillRectangle(backBrush, bounds);
         }
     }
 }

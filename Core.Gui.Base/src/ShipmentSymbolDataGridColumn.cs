@@ -96,8 +96,7 @@ namespace Core.Gui.Base
 
         protected virtual void DrawBackground(Graphics g, Rectangle bounds, int rowNum, Brush backBrush)
         {
-            Brush b = backBrush;
-            g.FillRectangle(b, bounds);
+            g.FillRectangle(backBrush, bounds);
         }
     }
 }
