@@ -213,7 +213,7 @@ namespace Core.Gui.Base.Information
 
                                 ShowFormModal(msg);
 
-                                if (((Form)msg).DialogResult == DialogResult.Yes)
+                                if (msg.DialogResult == DialogResult.Yes)
                                 {
                                     ViewModel.LockUnlockCollo("LOK");
                                 }
@@ -224,7 +224,7 @@ namespace Core.Gui.Base.Information
 
                                 ShowFormModal(msg);
 
-                                if (((Form)msg).DialogResult == DialogResult.Yes)
+                                if (msg.DialogResult == DialogResult.Yes)
                                 {
                                     ViewModel.LockUnlockCollo("ULK");
                                 }
