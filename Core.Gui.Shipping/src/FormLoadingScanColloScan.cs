@@ -170,8 +170,7 @@ namespace Core.Gui.Shipping
                     ConfigurationBase.IsTestMode)
                 {
                     ViewModel.SaveCollo();
-                    FormUSCLSCCompletion temp = new FormUSCLSCCompletion(ViewModel.TransportCurrent, "|LORRILIA|");
-                    res = ShowFormModal(temp);
+                    res = ShowFormModal(new FormUSCLSCCompletion(ViewModel.TransportCurrent, "|LORRILIA|"));
 
                 }
                 else
