@@ -341,9 +341,9 @@ namespace Core.Controls
 
                 if ((ctrl.Controls != null) && (ctrl.Controls.Count > 0))
                 {
-                    Control ctrl2 = GetActiveControl(ctrl);
-                    if (ctrl2 != null)
-                        return ctrl2;
+                    Control activeChild = GetActiveControl(ctrl);
+                    if (activeChild != null)
+                        return activeChild;
                 }
             }
             return null;

@@ -296,11 +296,11 @@ namespace Core.Controls
                 }
                 // The property is looked up on the first item's type, so every item must expose
                 // _bindingName.
-                PropertyInfo attribute = list[0].GetType().GetProperty(_bindingName);
+                PropertyInfo property = list[0].GetType().GetProperty(_bindingName);
 
                 for (int i = 0, len = list.Count; i < len; i++)
                 {
-                    var value = attribute.GetValue(list[i], null);
+                    var value = property.GetValue(list[i], null);
                     
                     if (!string.IsNullOrEmpty(value.ToString()))
                     {
