@@ -168,8 +168,8 @@ namespace Core.Gui.Base
                 var w = r.Width - 2 * nH - 2;
                 var h = r.Height - 2;
                 var dx = w / 4;
-                var dy = h / 7;
-                using (Pen penRed = new Pen(Color.Red, dy))
+                var strokeWidth = h / 7;
+                using (Pen penRed = new Pen(Color.Red, strokeWidth))
                 {
                     g.DrawLine(penRed, r.Left + nH, delDmgY + (h / 2), delDmgX, delDmgY + (h / 3));
                     g.DrawLine(penRed, delDmgX - 2, delDmgY + (h / 3) - 2, delDmgX + (dx / 3), delDmgY + h - dx);

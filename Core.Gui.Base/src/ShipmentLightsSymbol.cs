@@ -49,13 +49,13 @@ namespace Core.Gui.Base
             if (Damaged)
             {
                 // The mark starts one client-height right of the lamp's left edge. With client
-                // 60x20: left +20, width 38, height 18, d1 9, and pen width d2 2.
+                // 60x20: left +20, width 38, height 18, d1 9, and strokeWidth 2.
                 int left = rect.Left + this.ClientRectangle.Height, top = rect.Top, width = rect.Width - this.ClientRectangle.Height - 2, height = rect.Height - 2;
                 int d1 = width / 4;
-                int d2 = height / 7;
-                g.DrawLine(new Pen(System.Drawing.Color.Red, d2), rect.Left + (this.ClientRectangle.Height / 2), top + (height / 2), left, top + (height / 3));
-                g.DrawLine(new Pen(System.Drawing.Color.Red, d2), left - 2, top + (height / 3) - 2, left + (d1 / 3), top + (height - d1));
-                g.DrawLine(new Pen(System.Drawing.Color.Red, d2), left + (d1 / 3) - 2, top + (height - d1), rect.Left + (this.ClientRectangle.Height / 2) + 32, top + (height / 2));
+                int strokeWidth = height / 7;
+                g.DrawLine(new Pen(System.Drawing.Color.Red, strokeWidth), rect.Left + (this.ClientRectangle.Height / 2), top + (height / 2), left, top + (height / 3));
+                g.DrawLine(new Pen(System.Drawing.Color.Red, strokeWidth), left - 2, top + (height / 3) - 2, left + (d1 / 3), top + (height - d1));
+                g.DrawLine(new Pen(System.Drawing.Color.Red, strokeWidth), left + (d1 / 3) - 2, top + (height - d1), rect.Left + (this.ClientRectangle.Height / 2) + 32, top + (height / 2));
             }
         }
     }

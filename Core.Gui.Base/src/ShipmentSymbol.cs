@@ -448,10 +448,10 @@ namespace Core.Gui.Base
                 int w = rectInner.Width - 2 * iBorderW - 2;
                 int h = rectInner.Height - 2;
                 int ll = w / 4;
-                int l2 = h / 3;
-                g.DrawLine(new Pen(Color.Red, l2), rectInner.Left + iBorderW, t + h / 2, l, t + h / 3);
-                g.DrawLine(new Pen(Color.Red, l2), l - 2, t + h / 3 - 2, l + ll / 3, t + h - ll);
-                g.DrawLine(new Pen(Color.Red, l2), l + ll / 3 - 2, t + h - ll, rectInner.Left + iBorderW + 32, t + h / 2);
+                int strokeWidth = h / 3;
+                g.DrawLine(new Pen(Color.Red, strokeWidth), rectInner.Left + iBorderW, t + h / 2, l, t + h / 3);
+                g.DrawLine(new Pen(Color.Red, strokeWidth), l - 2, t + h / 3 - 2, l + ll / 3, t + h - ll);
+                g.DrawLine(new Pen(Color.Red, strokeWidth), l + ll / 3 - 2, t + h - ll, rectInner.Left + iBorderW + 32, t + h / 2);
             }
 
             // Roter Kreis mit weißem Balken
@@ -474,10 +474,10 @@ namespace Core.Gui.Base
                 int w = rectInner.Width - 2 * iBorderW - 2;
                 int h = rectInner.Height - 2;
                 int ll = w / 4;
-                int l2 = h / 5;
+                int strokeWidth = h / 5;
                 g.FillEllipse(_BrushError, l, t, w, h);
-                g.DrawLine(new Pen(Color.White, l2), l + ll, t + ll, l + w - ll, t + h - ll);
-                g.DrawLine(new Pen(Color.White, l2), l + w - ll, t + ll, l + ll, t + h - ll);
+                g.DrawLine(new Pen(Color.White, strokeWidth), l + ll, t + ll, l + w - ll, t + h - ll);
+                g.DrawLine(new Pen(Color.White, strokeWidth), l + w - ll, t + ll, l + ll, t + h - ll);
             }
 
             // Warndreieck
@@ -503,10 +503,10 @@ namespace Core.Gui.Base
                 int w = rectInner.Width - 2 * iBorderW - 2;
                 int h = rectInner.Height - 2;
                 int ll = w / 4;
-                int l2 = h / 5;
+                int strokeWidth = h / 5;
                 // The stroke is h / 5, the same as the finished cross.
-                g.DrawLine(new Pen(Color.DarkGreen, l2), l + ll, t + ll, l + w - ll, t + h - ll);
-                g.DrawLine(new Pen(Color.DarkGreen, l2), l + w - ll, t + ll, l + ll, t + h - ll);
+                g.DrawLine(new Pen(Color.DarkGreen, strokeWidth), l + ll, t + ll, l + w - ll, t + h - ll);
+                g.DrawLine(new Pen(Color.DarkGreen, strokeWidth), l + w - ll, t + ll, l + ll, t + h - ll);
             }
 
             // Ladescan läuft
