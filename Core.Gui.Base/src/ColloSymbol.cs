@@ -131,10 +131,10 @@ namespace Core.Gui.Base
                     break;
             }
             // Half the height is kept as a margin on each side, and the rest is split into three
-            // columns. Example: a 60 x 30 client gives nH = 15, n2 = 10 and delY = 10.
+            // columns. Example: a 60 x 30 client gives nH = 15, columnWidth = 10, rowHeight = 10.
             var nH = ClientRectangle.Height / 2;
-            var n2 = (ClientSize.Width - nH * 2) / 3;
-            var delY = ClientSize.Height / 3;
+            var columnWidth = (ClientSize.Width - nH * 2) / 3;
+            var rowHeight = ClientSize.Height / 3;
 
             // Centres a client-sized rectangle in bounds; if bounds is smaller, the offsets go
             // negative and the drawing spills past it.
@@ -154,7 +154,7 @@ namespace Core.Gui.Base
                     // between cells. In the example each cell is 8 x 8, at x = left + 17 + 10 *
                     // cx.
                     if (aBrushes[(cy * 3) + cx] != null)
-                        g.FillRectangle(aBrushes[(cy * 3) + cx], r.Left + nH + 2 + (cx * n2), r.Top + 2 + (cy * delY), n2 - 2, delY - 2);
+                        g.FillRectangle(aBrushes[(cy * 3) + cx], r.Left + nH + 2 + (cx * columnWidth), r.Top + 2 + (cy * rowHeight), columnWidth - 2, rowHeight - 2);
                 }
             }
 
