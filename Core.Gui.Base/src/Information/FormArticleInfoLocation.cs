@@ -144,7 +144,7 @@ namespace Core.Gui.Base.Information
 		{
 			// A null article or ID 0 means not found. Selecting the text lets the next input
 			// replace it.
-			if (ViewModel.Article == null || ViewModel.Article.ID == 0) // SAG91148: Markiert den Artikel selbst, wenn er nicht gefunden wurde
+			if (ViewModel.Article == null || ViewModel.Article.ID == 0) // Markiert den Artikel selbst, wenn er nicht gefunden wurde
 			{txtArticleSearchString.SelectAll();}// Allows to type a complete text below the selected areas
 		}
 
