@@ -108,8 +108,7 @@ namespace Core.Gui.Base
 
         protected virtual void DrawBackground(Graphics g, Rectangle bounds, Int32 rowNum, Brush backBrush)
         {
-            Brush background = backBrush;
-            g.FillRectangle(background, bounds);
+            g.FillRectangle(backBrush, bounds);
         }
  	
 	    #endregion

@@ -51,8 +51,7 @@ namespace Core.Gui.Base
         /// </summary>
         protected virtual void DrawBackground(Graphics g, Rectangle bounds, int rowNum, Brush backBrush)
         {
-            Brush brush = backBrush;
-            g.FillRectangle(brush, bounds);
+            g.FillRectangle(backBrush, bounds);
         }
     }
     

@@ -40,8 +40,7 @@ namespace Core.Gui.Base
         }
         protected virtual void DrawBackground(Graphics g, Rectangle bounds, int rowNum, Brush backBrush)
         {
-            Brush brush = backBrush;
-            g.FillRectangle(brush, bounds);
+            g.FillRectangle(backBrush, bounds);
         }
     }
     

@@ -46,8 +46,7 @@ namespace Core.Gui.Base
 
         protected virtual void DrawBackground(Graphics g, Rectangle bounds, int rowNum, Brush backBrush)
         {
-            Brush target = backBrush;
-            g.FillRectangle(target, bounds);
+            g.FillRectangle(backBrush, bounds);
         }
         #endregion
     }
