@@ -81,8 +81,7 @@ namespace Core.Gui.Shipping
 
         public override void ApplyResources()
         {
-            var m = 150 / DataStoreManager.Multiplicator;
-            btnBack.LabelWidth = m;
+            btnBack.LabelWidth = 150 / DataStoreManager.Multiplicator;
             btnBack.Caption = Caption.BTN_Back;
             
             lblGateNr.Text = Common.Field_Gate;
