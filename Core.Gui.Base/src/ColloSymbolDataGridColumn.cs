@@ -49,7 +49,7 @@ namespace Core.Gui.Base
             //// Diminuisci le dimensioni della cella per il simbolo
             bounds.Inflate(-2, -2);
             // The bound property must return a non-null Collo for every row.
-            Collo col = ((Collo)PropertyDescriptor.GetValue(source.List[rowNum]));
+            Collo collo = ((Collo)PropertyDescriptor.GetValue(source.List[rowNum]));
                 // A new ColloSymbol is created for each painted cell and disposed once it has
                 // drawn.
                 using (ColloSymbol cs = new ColloSymbol())
@@ -60,14 +60,14 @@ namespace Core.Gui.Base
                     cs.Height = SymbolHeight;
                     cs.Font = this.SymbolFont;
                     // A parcel with no current status is drawn as "MAN".
-                    cs.StatusID = (col.ColloStatusCurrent != null) ? col.ColloStatusCurrent.StatusID : "MAN";
+                    cs.StatusID = (collo.ColloStatusCurrent != null) ? collo.ColloStatusCurrent.StatusID : "MAN";
                     // During loading scans, "LORRILIA" anywhere in the status history replaces the
                     // current status.
                     if (this.LoadingScan == true)
                     {
-                        if (col.ColloStatusList != null)
+                        if (collo.ColloStatusList != null)
                         {
-                            if (col.ColloStatusList.Exists(status => status.StatusID == "LORRILIA"))
+                            if (collo.ColloStatusList.Exists(status => status.StatusID == "LORRILIA"))
                             {
                                 cs.StatusID = "LORRILIA";
                             }
@@ -76,16 +76,16 @@ namespace Core.Gui.Base
                     // The flag is set on every paint, and "SPN" anywhere in the history turns it
                     // on.
                     cs.Supernumerous = false;
-                    if (col.ColloStatusList != null)
+                    if (collo.ColloStatusList != null)
                     {
-                        if (col.ColloStatusList.Exists(status => status.StatusID == "SPN"))
+                        if (collo.ColloStatusList.Exists(status => status.StatusID == "SPN"))
                         {
                             cs.Supernumerous = true;
                         }
                     }
 
 
-                    cs.Damaged = col.Damaged;
+                    cs.Damaged = collo.Damaged;
                     // The bounds here are already 4 pixels smaller per side pair, so a 40x20 cell
                     // becomes 36x16.
                     cs.DrawControl(g, bounds);
