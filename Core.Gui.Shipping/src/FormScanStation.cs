@@ -227,9 +227,7 @@ namespace Core.Gui.Shipping
         {
             // Assumes the sender is a FormShipmentPackageType, so attach this handler to no other
             // event source.
-            var colloPackageTypeList = ((global::Core.Gui.Base.FormShipmentPackageType)sender).ViewModel.ColloPackageTypeList;
-
-            ViewModel.ColloPackageTypeList = colloPackageTypeList;
+            ViewModel.ColloPackageTypeList = ((global::Core.Gui.Base.FormShipmentPackageType)sender).ViewModel.ColloPackageTypeList;
 
             
         }
