@@ -253,7 +253,7 @@ namespace Core.Gui.Base
         public void DrawControl(Graphics g, Rectangle bounds)
         {
             // Flags für die zusätzlichen Symbole je nach Status
-            bool bSupFibrush = false;
+            bool drawBarredCircle = false;
             bool bFinished = false;
             bool doScan = false;
             // Wir erstmal die Summe der Brushes erzeugen, nachher werden die Brushes versetzt, die man gerade für nichts benötigt
@@ -342,7 +342,7 @@ namespace Core.Gui.Base
                 case "DOS":
                     for (int i = 0; i < Brushes.Length; i++)
                         Brushes[i] = brushDark;
-                    bSupFibrush = true;
+                    drawBarredCircle = true;
                     break;
                 case "DRD":
                     for (int i = 0; i < Brushes.Length; i++)
@@ -363,7 +363,7 @@ namespace Core.Gui.Base
                     Brushes[2] = brushDark;
                     Brushes[4] = brushDark;
                     Brushes[7] = brushDark;
-                    bSupFibrush = true;
+                    drawBarredCircle = true;
                     break;
                 case "PRD":
                     Brushes[1] = brushDark;
@@ -455,7 +455,7 @@ namespace Core.Gui.Base
             }
 
             // Roter Kreis mit weißem Balken
-            if (bSupFibrush)
+            if (drawBarredCircle)
             {
                 // Used by DOS and POS: a red disc with a 2 px white bar across its middle, inset 2
                 // px at each end.
