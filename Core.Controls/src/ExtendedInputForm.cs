@@ -143,50 +143,50 @@ namespace Core.Controls
         public void RenderControls(string buttons, int numberOfCells)
         {
             buttons +=",Leer,BackSp";
-            int _CurrentCell = 1;
-            int _CurrentLeftPosition = 5;
-            int _CurrentTopPosition = 50;
+            int currentCell = 1;
+            int currentLeftPosition = 5;
+            int currentTopPosition = 50;
             // Keys split the form width minus a 5-pixel margin on each side; with a 240-wide form
             // and 6 cells each key is 38 wide and 34 high.
-            int _ButtonWidth = ((this.Width - 10) / numberOfCells);
-            int _ButtonHeight = _ButtonWidth - 4;
+            int buttonWidth = ((this.Width - 10) / numberOfCells);
+            int buttonHeight = buttonWidth - 4;
 
-            string[] _ButtonValues = buttons.Split(',');
-            foreach (string _ButtonValue in _ButtonValues)
+            string[] buttonValues = buttons.Split(',');
+            foreach (string buttonValue in buttonValues)
             {
                 Button btn = new Button();
 
-                btn.Location = new System.Drawing.Point(_CurrentLeftPosition, _CurrentTopPosition);
+                btn.Location = new System.Drawing.Point(currentLeftPosition, currentTopPosition);
                 btn.Name = "button1";
-                if ((_ButtonValue == "Leer")||(_ButtonValue=="BackSp"))
+                if ((buttonValue == "Leer")||(buttonValue=="BackSp"))
                 {
                     // Space and backspace keys are twice as wide, but still count as a single cell
                     // when deciding where a row ends.
-                    _ButtonWidth = ((this.Width - 10) / numberOfCells) * 2;
+                    buttonWidth = ((this.Width - 10) / numberOfCells) * 2;
                 }
                 else
                 {
-                    _ButtonWidth = ((this.Width - 10) / numberOfCells);
+                    buttonWidth = ((this.Width - 10) / numberOfCells);
                 }
 
-                btn.Size = new System.Drawing.Size(_ButtonWidth, _ButtonHeight);
+                btn.Size = new System.Drawing.Size(buttonWidth, buttonHeight);
                 btn.TabIndex = 1;
-                btn.Text = _ButtonValue;
+                btn.Text = buttonValue;
                 btn.Click += new System.EventHandler(ButtonDrawClick);
                 btn.BackColor = System.Drawing.Color.FromArgb(45, 39, 35);
                 btn.ForeColor = System.Drawing.Color.White;
                 this.Controls.Add(btn);
                 // A row ends after numberOfCells keys, or right after "Z" in numeric mode.
-                if ((_CurrentCell == numberOfCells)||(_Numeric && _ButtonValue=="Z"))
+                if ((currentCell == numberOfCells)||(_Numeric && buttonValue=="Z"))
                 {
-                    _CurrentTopPosition = _CurrentTopPosition + _ButtonHeight;
-                    _CurrentLeftPosition = 5;
-                    _CurrentCell = 1;
+                    currentTopPosition = currentTopPosition + buttonHeight;
+                    currentLeftPosition = 5;
+                    currentCell = 1;
                 }
                 else
                 {
-                    _CurrentLeftPosition = _CurrentLeftPosition + _ButtonWidth;
-                    _CurrentCell = _CurrentCell + 1;
+                    currentLeftPosition = currentLeftPosition + buttonWidth;
+                    currentCell = currentCell + 1;
                 }
             }
         }

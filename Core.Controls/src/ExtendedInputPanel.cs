@@ -44,35 +44,35 @@ namespace Core.Controls
             // Every key grid ends with a space key and the editing keys; " " is a real key whose
             // click appends a space through the default branch.
             buttons += ", ,BK,ENT,DEL,OK";
-            int _CurrentCell = 1;
-            int _CurrentLeftPosition = 5;
-            int _CurrentTopPosition = 100;
+            int currentCell = 1;
+            int currentLeftPosition = 5;
+            int currentTopPosition = 100;
 
-            string[] _ButtonValues = buttons.Split(',');
-            foreach (string _ButtonValue in _ButtonValues)
+            string[] buttonValues = buttons.Split(',');
+            foreach (string buttonValue in buttonValues)
             {
                 Button btn = new Button();
-                btn.Location = new System.Drawing.Point(_CurrentLeftPosition, _CurrentTopPosition);
+                btn.Location = new System.Drawing.Point(currentLeftPosition, currentTopPosition);
                 btn.Name = "button1";
                 // Keys have a fixed size of 66 pixels, so the row length, not the panel width,
                 // decides how wide the grid gets.
                 btn.Size = new System.Drawing.Size(66, 66);
                 btn.TabIndex = 1;
-                btn.Text = _ButtonValue;
+                btn.Text = buttonValue;
                 btn.Click += new System.EventHandler(ButtonDrawClick);
                 btn.BackColor = ButtonBackgroundColor;
                 btn.ForeColor = ButtonForeColor;
                 this.Controls.Add(btn);
-                if (_CurrentCell == numberOfCells)
+                if (currentCell == numberOfCells)
                 {
-                    _CurrentTopPosition = _CurrentTopPosition + 66;
-                    _CurrentLeftPosition = 5;
-                    _CurrentCell = 1;
+                    currentTopPosition = currentTopPosition + 66;
+                    currentLeftPosition = 5;
+                    currentCell = 1;
                 }
                 else
                 {
-                    _CurrentLeftPosition = _CurrentLeftPosition + 66;
-                    _CurrentCell = _CurrentCell + 1;
+                    currentLeftPosition = currentLeftPosition + 66;
+                    currentCell = currentCell + 1;
                 }
             }
         }
