@@ -107,8 +107,8 @@ namespace Core.Gui.Base
             System.Windows.Forms.DialogResult dialogResult = frmDamageInfo.ShowDialog();
             if (ConfigurationBase.ClientID == (int)ClientID.RENVITEC && dialogResult == System.Windows.Forms.DialogResult.Cancel)
             {
-                MessageBoxExtended ShowRejectedMessage = new MessageBoxExtended(Resource.Common.Field_Info, Resource.SystemMessage.Message_DMGStatusRejected, System.Windows.Forms.MessageBoxButtons.OK);
-                ShowRejectedMessage.Show();
+                MessageBoxExtended rejectedMessage = new MessageBoxExtended(Resource.Common.Field_Info, Resource.SystemMessage.Message_DMGStatusRejected, System.Windows.Forms.MessageBoxButtons.OK);
+                rejectedMessage.Show();
             }
         }
 
