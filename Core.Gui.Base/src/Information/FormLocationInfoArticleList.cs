@@ -78,10 +78,10 @@ namespace Core.Gui.Base.Information
 			//Zeilenhoehe (height) anpassen
 			this.gridArticleList.PreferredRowHeight = this.gridArticleList.PreferredRowHeight / DataStoreManager.Multiplicator;
 			
-			DataGridTableStyle ts1 = new DataGridTableStyle();
+			DataGridTableStyle tableStyle = new DataGridTableStyle();
 			// The style applies only if MappingName equals the bound list's type name. A null
 			// DataSource throws here and lands in the constructor's catch.
-			ts1.MappingName = this.gridArticleList.DataSource.GetType().Name;
+			tableStyle.MappingName = this.gridArticleList.DataSource.GetType().Name;
 			
 			DataGridTextBoxColumn boxColumn;
 			
@@ -92,33 +92,33 @@ namespace Core.Gui.Base.Information
 			// Widths are divided by the multiplicator with integer division; with 2, 180 becomes
 			// 90 and 100 becomes 50.
 			boxColumn.Width = 180 / DataStoreManager.Multiplicator;
-			ts1.GridColumnStyles.Add(boxColumn);
+			tableStyle.GridColumnStyles.Add(boxColumn);
 			
 			//Quantity
 			boxColumn = new DataGridTextBoxColumn();
 			boxColumn.MappingName = "Quantity";
 			boxColumn.HeaderText = Warehouse.Field_Quantity;
 			boxColumn.Width = 100 / DataStoreManager.Multiplicator;
-			ts1.GridColumnStyles.Add(boxColumn);
+			tableStyle.GridColumnStyles.Add(boxColumn);
 			
 			//Systemmeinheit
 			boxColumn = new DataGridTextBoxColumn();
 			boxColumn.MappingName = "ArticleSystemUnitName";
 			boxColumn.HeaderText = Warehouse.Field_SystemUnit_Short;
 			boxColumn.Width = 100 / DataStoreManager.Multiplicator;
-			ts1.GridColumnStyles.Add(boxColumn);
+			tableStyle.GridColumnStyles.Add(boxColumn);
 			
 			//Info
 			boxColumn = new DataGridTextBoxColumn();
 			boxColumn.MappingName = "Info";
 			boxColumn.HeaderText = Common.Field_SM_Info;
 			boxColumn.Width = 150 / DataStoreManager.Multiplicator;
-			ts1.GridColumnStyles.Add(boxColumn);
+			tableStyle.GridColumnStyles.Add(boxColumn);
 			
-			// Clearing first leaves ts1 as the only style.
+			// Clearing first leaves tableStyle as the only style.
 			this.gridArticleList.TableStyles.Clear();
 
-			this.gridArticleList.TableStyles.Add(ts1);
+			this.gridArticleList.TableStyles.Add(tableStyle);
 		}
 		
 		#region Events
