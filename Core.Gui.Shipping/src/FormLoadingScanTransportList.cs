@@ -98,21 +98,21 @@ namespace Core.Gui.Shipping
             // data source, so the name is taken from the bound list itself.
             tableStyleDataFound.MappingName = this.gridTransportList.DataSource.GetType().Name;
 
-            DataGridTextBoxColumn col2 = new DataGridTextBoxColumn();
+            DataGridTextBoxColumn infoColumn = new DataGridTextBoxColumn();
 
             // The carrier's ExpandInDispo flag decides which text property fills the single info
             // column.
             if (ViewModel.CarrierCurrent.ExpandInDispo)
-                col2.MappingName = "InfoWithRelation";
+                infoColumn.MappingName = "InfoWithRelation";
             else
-                col2.MappingName = "InfoWithOUEndPointName";
+                infoColumn.MappingName = "InfoWithOUEndPointName";
 
-            col2.NullText = "-";
-            col2.HeaderText = Caption.BTN_Info;
+            infoColumn.NullText = "-";
+            infoColumn.HeaderText = Caption.BTN_Info;
             // Integer division scales the width, so a Multiplicator of 2 gives 375 / 2 = 187.
-            col2.Width = 375 / DataStoreManager.Multiplicator;
+            infoColumn.Width = 375 / DataStoreManager.Multiplicator;
 
-            tableStyleDataFound.GridColumnStyles.Add(col2);
+            tableStyleDataFound.GridColumnStyles.Add(infoColumn);
 
             this.gridTransportList.TableStyles.Clear();
             this.gridTransportList.TableStyles.Add(tableStyleDataFound);

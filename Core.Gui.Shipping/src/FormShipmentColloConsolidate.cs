@@ -340,22 +340,22 @@ namespace Core.Gui.Shipping
             // The mapping name is taken from the bound list's runtime type, so this must run after
             // SetDataBindings; if DataSource is still null this throws, and the constructor's
             // catch handles it.
-            var dataGridTableStyle1 = new DataGridTableStyle { MappingName = this.gridColli.DataSource.GetType().Name };
+            var tableStyle = new DataGridTableStyle { MappingName = this.gridColli.DataSource.GetType().Name };
 
-            var collectionCol1 = new DataGridTextBoxColumn
+            var colloColumn = new DataGridTextBoxColumn
                 {
                     MappingName = "ColloInfo", 
                     HeaderText = Resource.Common.Field_Collo, 
                     Width = 360 / DataStoreManager.Multiplicator
                 };
 
-            dataGridTableStyle1.GridColumnStyles.Add(collectionCol1);
+            tableStyle.GridColumnStyles.Add(colloColumn);
 
             // Clearing first means a repeated call replaces the style instead of adding a second
             // one with the same mapping name.
             this.gridColli.TableStyles.Clear();
 
-            this.gridColli.TableStyles.Add(dataGridTableStyle1);
+            this.gridColli.TableStyles.Add(tableStyle);
         }
 
         #region Event Handlers
