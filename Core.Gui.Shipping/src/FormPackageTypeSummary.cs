@@ -76,11 +76,11 @@ namespace Core.Gui.Shipping
          var tableStyle = new DataGridTableStyle { MappingName = this.gridPackageTypes.DataSource.GetType().Name };
          // Widths are scaled by the same divisor as the row height; with Multiplicator 2 the
          // columns get 135 and 45.
-         var column1 = new DataGridTextBoxColumn { MappingName = "ID", HeaderText = Resource.Common.Field_PackageType, Width = 270 / DataStoreManager.Multiplicator };
-         tableStyle.GridColumnStyles.Add(column1);
+         var packageTypeColumn = new DataGridTextBoxColumn { MappingName = "ID", HeaderText = Resource.Common.Field_PackageType, Width = 270 / DataStoreManager.Multiplicator };
+         tableStyle.GridColumnStyles.Add(packageTypeColumn);
 
-         var column2 = new DataGridTextBoxColumn { MappingName = "Anzahl", HeaderText = Resource.Warehouse.Field_Quantity, Width = 90 / DataStoreManager.Multiplicator, NullText = "-" };
-         tableStyle.GridColumnStyles.Add(column2);
+         var quantityColumn = new DataGridTextBoxColumn { MappingName = "Anzahl", HeaderText = Resource.Warehouse.Field_Quantity, Width = 90 / DataStoreManager.Multiplicator, NullText = "-" };
+         tableStyle.GridColumnStyles.Add(quantityColumn);
 
          // Clearing first leaves exactly one style on the grid, so its MappingName decides the
          // layout.
