@@ -59,15 +59,15 @@ namespace Core.Gui.Base
 			stops.Add(new Stop { ShipmentList = new List<Shipment>() });
 			// One status instance is shared as current status and list entry by the next three
 			// shipments, so changing it changes all three rows.
-			ShipmentStatus status1 = new ShipmentStatus { StatusID = "INF", MultimediaFileName = "abs" };
-			stops[14].ShipmentList.Add(new Shipment { Number = "1238", DispatchTypeID = 100, ShipmentStatusCurrent = status1, ShipmentStatusList = new List<ShipmentStatus>() });
-			stops[14].ShipmentList[0].ShipmentStatusList.Add(status1);
+			ShipmentStatus infoStatus = new ShipmentStatus { StatusID = "INF", MultimediaFileName = "abs" };
+			stops[14].ShipmentList.Add(new Shipment { Number = "1238", DispatchTypeID = 100, ShipmentStatusCurrent = infoStatus, ShipmentStatusList = new List<ShipmentStatus>() });
+			stops[14].ShipmentList[0].ShipmentStatusList.Add(infoStatus);
 			stops.Add(new Stop { ShipmentList = new List<Shipment>() });
-			stops[15].ShipmentList.Add(new Shipment { Number = "1239", Description = "ACB", DispatchTypeID = 100, ShipmentStatusCurrent = status1, ShipmentStatusList = new List<ShipmentStatus>() });
-			stops[15].ShipmentList[0].ShipmentStatusList.Add(status1);
+			stops[15].ShipmentList.Add(new Shipment { Number = "1239", Description = "ACB", DispatchTypeID = 100, ShipmentStatusCurrent = infoStatus, ShipmentStatusList = new List<ShipmentStatus>() });
+			stops[15].ShipmentList[0].ShipmentStatusList.Add(infoStatus);
 			stops.Add(new Stop { ShipmentList = new List<Shipment>() });
-			stops[16].ShipmentList.Add(new Shipment { Number = "1240", Description = "ACB", DispatchTypeID = 100, ShipmentStatusCurrent = status1, ShipmentStatusList = new List<ShipmentStatus>() });
-			stops[16].ShipmentList[0].ShipmentStatusList.Add(status1);
+			stops[16].ShipmentList.Add(new Shipment { Number = "1240", Description = "ACB", DispatchTypeID = 100, ShipmentStatusCurrent = infoStatus, ShipmentStatusList = new List<ShipmentStatus>() });
+			stops[16].ShipmentList[0].ShipmentStatusList.Add(infoStatus);
 			// The last stop alone carries two statuses in its list.
 			stops[16].ShipmentList[0].ShipmentStatusList.Add(new ShipmentStatus { StatusID = "DMG" });
 
@@ -84,22 +84,22 @@ namespace Core.Gui.Base
 			// List<Stop> that is "List`1", so binding another collection type changes it.
 			tableStyle.MappingName = this.dataGridExtended.DataSource.GetType().Name;
 
-			StopSymbolDataGridColumn column1 = new StopSymbolDataGridColumn();
+			StopSymbolDataGridColumn statusColumn = new StopSymbolDataGridColumn();
 			// Mapping names must match property names on Stop, or the column stays empty.
-			column1.MappingName = "StopRef";
-			column1.HeaderText = "Status";
-			column1.Width = 60;
-			column1.SymbolWidth = 64;
-			column1.SymbolHeight = 40;
-			column1.NullText = "-";
-			column1.LORRILIAFinished = true;
-			tableStyle.GridColumnStyles.Add(column1);
+			statusColumn.MappingName = "StopRef";
+			statusColumn.HeaderText = "Status";
+			statusColumn.Width = 60;
+			statusColumn.SymbolWidth = 64;
+			statusColumn.SymbolHeight = 40;
+			statusColumn.NullText = "-";
+			statusColumn.LORRILIAFinished = true;
+			tableStyle.GridColumnStyles.Add(statusColumn);
 
-			DataGridTextBoxColumn column2 = new DataGridTextBoxColumn();
-			column2.MappingName = "CurrentShipment.Number";
-			column2.HeaderText = "Number";
-			column2.Width = 90;
-			tableStyle.GridColumnStyles.Add(column2);
+			DataGridTextBoxColumn numberColumn = new DataGridTextBoxColumn();
+			numberColumn.MappingName = "CurrentShipment.Number";
+			numberColumn.HeaderText = "Number";
+			numberColumn.Width = 90;
+			tableStyle.GridColumnStyles.Add(numberColumn);
 			
 			// Clearing first leaves this as the only style, so calling the method again leaves no
 			// older style with the same mapping name.
