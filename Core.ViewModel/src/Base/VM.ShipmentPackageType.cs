@@ -55,14 +55,14 @@ namespace Core.ViewModel.Base
         public bool PackageTypeChanged = false;
 
         /// <summary>
-        /// quantityChange may be negative. The total never drops below 0, for example 2 + (-5)
-        /// gives 0. The selected PackageTypeID must exist in the list, otherwise First throws.
+        /// anz may be negative. The total never drops below 0, for example 2 + (-5) gives 0. The
+        /// selected PackageTypeID must exist in the list, otherwise First throws.
         /// </summary>
-        public void ChangeNumberOfPT(int quantityChange) 
+        public void ChangeNumberOfPT(int anz) 
         {
             if (SelectedPackageType != null)
             {
-                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity += quantityChange;
+                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity += anz;
                 if (ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity < 0)
                     ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = 0;
                 // Quantity drives the sort order, so bound views must re-read the list.
@@ -72,13 +72,13 @@ namespace Core.ViewModel.Base
         }
 
         /// <summary>
-        /// A negative quantity is stored as 0.
+        /// A negative anz is stored as 0.
         /// </summary>
-        public void SetQuantity(int quantity)
+        public void SetQuantity(int anz)
         {
             if (SelectedPackageType != null)
             {
-                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = quantity;
+                ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = anz;
                 if (ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity < 0)
                     ColloPackageTypeList.First(pt => pt.PackageTypeID == SelectedPackageType.PackageTypeID).Quantity = 0;
                 RaisePropertyChanged("ColloPackageTypeList");
