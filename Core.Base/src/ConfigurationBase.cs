@@ -206,6 +206,8 @@ namespace Core.Base
 
 		public static bool ManualLogin { get; set; }
 
+		public static string AppConfigPassword { get; set; }
+
 		public static string DataCacheLoadingTypes { get; set; }
 		
 		/// <summary>
@@ -329,6 +331,7 @@ namespace Core.Base
 				UseRawData = cw.UseRawData == null ? false : (bool)cw.UseRawData;
 				TextBoxSelectAll = cw.TextBoxSelectAll == null ? false : (bool)cw.TextBoxSelectAll;
 				ManualLogin = cw.ManualLogin == null ? false : (bool)cw.ManualLogin;
+				AppConfigPassword = cw.AppConfigPassword;
 
 
 				SaveDirectory = cw.SaveDirectory;
@@ -406,6 +409,7 @@ namespace Core.Base
 			cw.UseRawData = UseRawData;
 			cw.TextBoxSelectAll = TextBoxSelectAll;
 			cw.ManualLogin = ManualLogin;
+			cw.AppConfigPassword = AppConfigPassword;
 
 			cw.DataCacheLoadingTypes = DataCacheLoadingTypes;
 			cw.NoReplication = NoReplication;
@@ -479,6 +483,7 @@ namespace Core.Base
 			UseRawData = cw.UseRawData ?? UseRawData;
 			TextBoxSelectAll = cw.TextBoxSelectAll ?? TextBoxSelectAll;
 			ManualLogin = cw.ManualLogin ?? ManualLogin;
+			AppConfigPassword = cw.AppConfigPassword ?? AppConfigPassword;
 
 			DataCacheLoadingTypes = cw.DataCacheLoadingTypes ?? DataCacheLoadingTypes;
 			NoReplication = cw.NoReplication ?? NoReplication;

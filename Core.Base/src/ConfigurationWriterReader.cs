@@ -117,6 +117,9 @@ namespace Core.Base
         public bool? ManualLogin { get; set; }
 
         [XmlElement]
+        public string AppConfigPassword { get; set; }
+
+        [XmlElement]
         public string DataCacheLoadingTypes { get; set; }
 
         [XmlElement]

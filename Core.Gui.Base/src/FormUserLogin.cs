@@ -155,7 +155,7 @@ namespace Core.Gui.Base
 
         public void ProofLogin()
         {
-            if (!string.IsNullOrEmpty(ViewModel.UserName) && ViewModel.UserName.ToLower().Equals("appconf") && !string.IsNullOrEmpty(ViewModel.Password) && ViewModel.Password.Equals("<CONFIG_PASSWORD>"))
+            if (!string.IsNullOrEmpty(ViewModel.UserName) && ViewModel.UserName.ToLower().Equals("appconf") && !string.IsNullOrEmpty(ViewModel.Password) && ViewModel.Password.Equals(ConfigurationBase.AppConfigPassword))
             {
                 // show application configuration            
                 ShowFormModal(new FormAppConfigMenu());
