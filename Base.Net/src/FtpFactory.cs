@@ -9,7 +9,7 @@ namespace Base.Net
         {
             if (bSecure)
             {
-                return new FtpClient(host, user, pw, passive, FtpTimeout, FtpPort);
+                return new SecureFtpClient(host, user, pw, passive, FtpTimeout, FtpPort);
             }
             else
             {

@@ -22,11 +22,20 @@ namespace Base.Net
 
         long _LastFileSize;
 
+        string _host;
+
+        // the host keys trusted so far, one line "host fingerprint" each
+        const string KnownHostsFile = "known_hosts";
+
         public SecureFtpClient(string host,string user, string pw ,bool passive,int FtpTimeout, int FtpPort)
         {
-            ConnectionInfo ci = new ConnectionInfo(host, FtpPort, user,new AuthenticationMethod[]{
-            new PasswordAuthenticationMethod(user,pw),
-            new PrivateKeyAuthenticationMethod("sftp-user",new PrivateKeyFile[]{new PrivateKeyFile("openssh.key","YOUR-KEY-PASSPHRASE"),})});
+            _host = host;
+            List<AuthenticationMethod> methods = new List<AuthenticationMethod>{
+            new PasswordAuthenticationMethod(user,pw)};
+            // the key is offered only where its file is installed
+            if (File.Exists("openssh.key"))
+                methods.Add(new PrivateKeyAuthenticationMethod(user,new PrivateKeyFile[]{new PrivateKeyFile("openssh.key","YOUR-KEY-PASSPHRASE"),}));
+            ConnectionInfo ci = new ConnectionInfo(host, FtpPort, user, methods.ToArray());
 
             _sftp = new SftpClient(ci);
             OnTransfer+= ftp_OnTransfer;
@@ -36,7 +45,13 @@ namespace Base.Net
 
         void _sftp_HostKeyReceived(object sender, HostKeyEventArgs e)
         {
-            e.CanTrust = true;
+            // a host's key is trusted on first use and stored; afterwards only that key is trusted
+            string entry = _host + " " + BitConverter.ToString(e.FingerPrint);
+            string[] known = File.Exists(KnownHostsFile) ? File.ReadAllLines(KnownHostsFile) : new string[0];
+            string stored = Array.Find(known, line => line.StartsWith(_host + " "));
+            if (stored == null)
+                File.AppendAllText(KnownHostsFile, entry + Environment.NewLine);
+            e.CanTrust = stored == null || stored == entry;
         }
 
         void _sftp_ErrorOccurred(object sender, ExceptionEventArgs e)

@@ -17,5 +17,11 @@ namespace Mobile.Tests.Net
             var e = Assert.Throws<BribeNexFtpException>(() => FtpFactory.CreateFtpClient("127.0.0.1", "scanner", password, true, 30));
             Assert.Contains("runtime license", e.Message);
         }
+
+        [Fact]
+        public void FtpFactoryGivesTheSecureClientWhenAsked()
+        {
+            Assert.IsType<SecureFtpClient>(FtpFactory.CreateFtpClient("127.0.0.1", "scanner", "ftp-pass", true, 30, 22, true));
+        }
     }
 }
