@@ -245,7 +245,7 @@ namespace Velrara.API {
         /// <returns>The barcode data read.</returns>
         public string ReadString(int reqID, ref CodeId codeID)
         {
-            string retStr = String.Empty;
+            StringBuilder retStr = new StringBuilder();
             IntPtr nBytes = WinCEApi.AllocHLocal(4);
             GCHandle gcHandle = GCHandle.Alloc(nBytes, GCHandleType.Pinned);
             // Zeroing the count first means that if the size query writes nothing, the result is
@@ -260,7 +260,7 @@ namespace Velrara.API {
                 DecodeWrapApi.Unmanaged_DecodeReadString(rcHandle.hFile, reqID, nBytes, retStr, 0, ref codeID);
                 int nLen = Marshal.ReadInt32(nBytes);
 
-                retStr = new String('\0', nLen);
+                retStr = new StringBuilder(nLen);
                 DecodeWrapApi.Unmanaged_DecodeReadString(rcHandle.hFile, reqID, nBytes, retStr, nLen, ref codeID);
             }
             finally
@@ -268,7 +268,7 @@ namespace Velrara.API {
                 gcHandle.Free();
                 WinCEApi.FreeHLocal(nBytes);
             }
-            return retStr;
+            return retStr.ToString();
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace Velrara.API
         public static extern bool Unmanaged_DecodeCancelRequest(IntPtr hFile, int reqID);
 
         [DllImport("decodeApi.dll", EntryPoint = "DecodeReadString", SetLastError = true, CharSet = CharSet.Unicode)]
-        public static extern int Unmanaged_DecodeReadString(IntPtr hFile, int reqID, IntPtr strLen, String lpString, int nMaxLen, ref CodeId codeID);
+        public static extern int Unmanaged_DecodeReadString(IntPtr hFile, int reqID, IntPtr strLen, StringBuilder lpString, int nMaxLen, ref CodeId codeID);
 
         [DllImport("decodeApi.dll", EntryPoint = "DecodeFlushData", SetLastError = true)]
         public static extern bool Unmanaged_DecodeFlushData(IntPtr hFile);
