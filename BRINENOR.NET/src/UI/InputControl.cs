@@ -529,16 +529,16 @@ namespace BRINENOR.NET.UI
         public void ScanCodeReceived(string scanCode)
         {
             Controller.LastBarcode = scanCode;
-            // After one scan is submitted, later scans are not submitted until setParas clears
-            // LIInProgress. TryEnter does not block, so a scan that arrives during another one
-            // goes to the buffer, and only when fastScan is set.
+            // After one scan is submitted, later scans are not submitted until setParas, or a failed
+            // send, clears LIInProgress. TryEnter does not block, so a scan that arrives during
+            // another one goes to the buffer, and only when fastScan is set.
             if (!LIInProgress && Monitor.TryEnter(lockobject))
             {
                 try
                 {
                     txtInput.Text = scanCode;
-                    btnOk_Click(null, null);
                     LIInProgress = true;
+                    btnOk_Click(null, null);
                 }
                 catch (Exception ex)
                 {

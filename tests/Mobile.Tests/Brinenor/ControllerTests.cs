@@ -146,6 +146,29 @@ namespace Mobile.Tests.Brinenor
             Console.SetIn(new StringReader(lines));
         }
 
+        /// <summary>
+        /// Two scans into a prompt whose first send fails; the number of sends made.
+        /// </summary>
+        public int SendsOfTwoScansAfterAFailedSend()
+        {
+            StartScreenShown();
+            return OnUi(() =>
+            {
+                // the chosen profile, as Start makes it the current one
+                typeof(MainForm).Assembly.GetType("BRINENOR.NET.Common").GetField("Setting").SetValue(null, ((ComboBox)Find(main, c => c is ComboBox)).SelectedItem);
+                using (var input = new InputControl())
+                {
+                    input.setParas(new[] { "Label" });
+                    input.Show();
+                    int sends = 0;
+                    input.Send += (s, text) => { if (sends++ == 0) throw new IOException("line down"); };
+                    input.ScanCodeReceived("LBL-1");
+                    input.ScanCodeReceived("LBL-2");
+                    return sends;
+                }
+            });
+        }
+
         public bool StartScreenShown()
         {
             for (int i = 0; i < 100; i++)
@@ -330,6 +353,15 @@ namespace Mobile.Tests.Brinenor
             Assert.Equal("No tour.", terminal.Text("ErrorControl"));
             Assert.DoesNotContain("answer", WaitFor(log, "session closed"));
             server.Stop();
+        }
+
+        /// <summary>
+        /// A scan whose send fails leaves the prompt open to the next scan.
+        /// </summary>
+        [Fact]
+        public void ScanAfterAFailedSendIsSent()
+        {
+            Assert.Equal(2, terminal.SendsOfTwoScansAfterAFailedSend());
         }
 
         [Fact]
