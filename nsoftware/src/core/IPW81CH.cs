@@ -514,7 +514,7 @@ internal class ipw81ch : ipw81fd {
     int i = 0;
     for ( ; (i < namespaces.ad()); i++) {
       ipw81gq ns = (ipw81gq)namespaces.an(i);
-      output.ag("");
+      output.ag(" xmlns");
       if ((!ns.a().Equals("xmlns"))) {
         output.ag(":");
         output.ag(ns.a());
