@@ -11,7 +11,7 @@ internal class ipw81f7 {
     }
     
     public static string b(string messageId, string address) {
-    if (((address.IndexOf("<")) > (0))) {
+    if (((address.IndexOf("<")) >= (0))) {
       int start = (address.IndexOf("<") + 1);
       if ((start > 0)) {
         int end = address.IndexOf(">", start);
