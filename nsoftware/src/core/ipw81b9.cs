@@ -494,7 +494,7 @@ namespace nsoftware.core
       buf.k(methodName);
       if (methodURI.Length > 0)
       {
-        buf.k("");
+        buf.k(" xmlns");
         if (methodPrefix.Length > 0)
         {
           buf.k(":" + methodPrefix);
