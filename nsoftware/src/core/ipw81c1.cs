@@ -110,6 +110,8 @@ namespace nsoftware.core {
 				for (int count = this.fileVars.ad(); count < i; count++) {
 					this.fileVars.Add(new ipw81eb());
 				}
+			} else {
+				this.fileVars.al(i);
 			}
 		}
 
