@@ -28,7 +28,7 @@ namespace nsoftware.core
 			{
 				tagName = "image/" + tagName;
 			}
-			else if (pImageNode != null && pImageNode.k().Equals("textinput"))
+			else if (pImageNode != null && pImageNode.k().ToLower().Equals("textinput"))
 			{
 				tagName = "textInput/" + tagName;
 			} // if
