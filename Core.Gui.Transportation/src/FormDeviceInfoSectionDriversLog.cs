@@ -190,7 +190,7 @@ namespace Core.Gui.Transportation
             dgTableStyle.GridColumnStyles.Add(column);
 
             column = new DataGridTextBoxColumn();
-            column.MappingName = "TransportLogbookTypeInfo";
+            column.MappingName = "DeviceInfoSectionTypeInfo";
             column.HeaderText = Core.Resource.Transportation.Field_TypeInfo;
             column.Width = 120 / Core.ViewModel.DataStoreManager.Multiplicator;
             dgTableStyle.GridColumnStyles.Add(column);
