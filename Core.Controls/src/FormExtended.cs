@@ -31,6 +31,8 @@ namespace Core.Controls
                 if (!value)
                     _LastActiveControl = this.ActiveControl;
 
+                base.Enabled = value;
+
                 if (value && _LastActiveControl != null && _LastActiveControl == this.ActiveControl)
                 {
                     _LastActiveControl.Focus();

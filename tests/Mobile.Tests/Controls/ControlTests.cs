@@ -257,6 +257,28 @@ namespace Mobile.Tests.Controls
             Assert.Equal("", item.Name);
         }
 
+        /// <summary>
+        /// A screen takes no input while it processes, and has its focused box back after.
+        /// </summary>
+        [Fact]
+        public void ProcessingScreenIsDisabledAndKeepsItsFocus()
+        {
+            using (var form = new FormExtended())
+            {
+                var box = new TextBox();
+                form.Controls.Add(box);
+                form.Show();
+                Application.DoEvents();
+                box.Focus();
+
+                form.IsProcessing = true;
+                Assert.False(form.Enabled);
+                form.IsProcessing = false;
+                Assert.True(form.Enabled);
+                Assert.True(box.Focused);
+            }
+        }
+
         [Fact]
         public void ComboBoxChoiceReachesItsSource()
         {
