@@ -96,7 +96,7 @@ namespace Core.Gui.Base
 			tableStyle.GridColumnStyles.Add(statusColumn);
 
 			DataGridTextBoxColumn numberColumn = new DataGridTextBoxColumn();
-			numberColumn.MappingName = "CurrentShipment.Number";
+			numberColumn.MappingName = "CurrentShipmentNumber";
 			numberColumn.HeaderText = "Number";
 			numberColumn.Width = 90;
 			tableStyle.GridColumnStyles.Add(numberColumn);

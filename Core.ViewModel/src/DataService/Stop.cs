@@ -91,6 +91,12 @@ namespace Core.ViewModel.DataService
             }
         }
 
+        [ProtoIgnore, XmlIgnore, JsonIgnore]
+        public string CurrentShipmentNumber
+        {
+            get { return CurrentShipment != null ? CurrentShipment.Number : null; }
+        }
+
         private List<Shipment> _ShipmentList = new List<Shipment>();
         /// <summary>
         /// Liste der zu einem Stop gehörigen Sendungen
