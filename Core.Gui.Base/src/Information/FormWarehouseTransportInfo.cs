@@ -60,11 +60,10 @@ namespace Core.Gui.Base.Information
             this.lblPriority.DataBindings.Add(new XBinding("Text", this.ViewModel, "Picklist.Priority", true, DataSourceUpdateMode.OnPropertyChanged, ""));
             this.lblDescription.DataBindings.Add(new XBinding("Text", this.ViewModel, "Picklist.Description", true, DataSourceUpdateMode.OnPropertyChanged, ""));
 
-            this.progressBarTrans.DataBindings.Add(new XBinding("Value", this.ViewModel, "Picklist.PicklistInfo.FinishedWarehouseTransportCount", true, DataSourceUpdateMode.OnPropertyChanged, ""));
-            // ProgressBar rejects a Value above its current Maximum. Value is bound just before
-            // this, while Maximum is still the designer's 5, so the order of these two bindings
-            // matters.
+            // ProgressBar rejects a Value above its current Maximum, so Maximum is bound before
+            // Value, which would otherwise meet the designer's Maximum of 5.
             this.progressBarTrans.DataBindings.Add(new XBinding("Maximum", this.ViewModel, "Picklist.PicklistInfo.WarehouseTransportCount", true, DataSourceUpdateMode.OnPropertyChanged, ""));
+            this.progressBarTrans.DataBindings.Add(new XBinding("Value", this.ViewModel, "Picklist.PicklistInfo.FinishedWarehouseTransportCount", true, DataSourceUpdateMode.OnPropertyChanged, ""));
         }
 
         #endregion of Bindings
