@@ -195,12 +195,12 @@ namespace Core.ViewModel
             if (TaskList == null)
                 TaskList = new List<ITaskItem>();
             
-            // Schedule items are replaced wholesale on each message, unlike shipments, which are
-            // merged by operation.
-            TaskList.RemoveAll(t => t.BaseType == "ScheduleItem");
-
             lock (TaskList)
             {
+                // Schedule items are replaced wholesale on each message, unlike shipments, which are
+                // merged by operation.
+                TaskList.RemoveAll(t => t.BaseType == "ScheduleItem");
+
                 foreach (ScheduleItem scheduleItem in scheduleItems)
                 {
                     TaskList.Add(scheduleItem);
