@@ -78,10 +78,9 @@ namespace Core.ViewModel
                 try
                 {
                     IsProcessing = true;
-                    // This reads Session.Current.OrgUnitSelected.ID and value.ID without a null
-                    // check. If either is null, the exception goes to the catch, which reports a
-                    // data loading failure.
-                    if (Session.Current != null && Session.Current.OrgUnitSelected.ID != value.ID)
+                    // A null value (the getter's answer while the session's unit is not in the
+                    // list) leaves the selected unit as it is.
+                    if (Session.Current != null && value != null && Session.Current.OrgUnitSelected.ID != value.ID)
                     {
                         // Printers are cleared only when the cache is prepared. Before that, the
                         // unit is switched without touching the printer choice.

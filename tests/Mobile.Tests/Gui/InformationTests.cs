@@ -95,6 +95,19 @@ namespace Mobile.Tests.Gui
         }
 
         [Fact]
+        public void StartMenuKeepsItsOrgUnitWhenThePickerHasNone()
+        {
+            Login("demo", "demo");
+            using (var menu = new VMStartMenu())
+            {
+                var unit = Session.Current.OrgUnitSelected;
+                menu.OrgUnitSelected = null;
+                Assert.NotEqual(SystemMessage.Message_DataLoadingFailed, menu.StatusText);
+                Assert.Same(unit, Session.Current.OrgUnitSelected);
+            }
+        }
+
+        [Fact]
         public void ColloInfoFindsTheColloByItsCode()
         {
             Login("demo", "demo");
