@@ -250,8 +250,8 @@ namespace Core.ViewModel
                     return true;
                 }
                // Consolidation is the reverse of the shipment list: it is open only while the tour
-               // is not started. Here Transport is read without a null check.
-               return !DataStoreTransport.Transport.IsStarted && DataCacheManager.IsPrepared; 
+               // is not started.
+               return DataStoreTransport.Transport != null && !DataStoreTransport.Transport.IsStarted && DataCacheManager.IsPrepared; 
             }
         }
         public bool MenuLoadingScanEnabled
@@ -356,7 +356,7 @@ namespace Core.ViewModel
                     return true;
                 }
                 // Line-haul start accepts either loading-scan flag, finished or completed.
-                return !DataStoreTransport.Transport.IsLineHaulStarted && (DataStoreTransport.Transport.LoadingScanFinished || DataStoreTransport.Transport.LoadingScanCompleted) && DataCacheManager.IsPrepared; 
+                return DataStoreTransport.Transport != null && !DataStoreTransport.Transport.IsLineHaulStarted && (DataStoreTransport.Transport.LoadingScanFinished || DataStoreTransport.Transport.LoadingScanCompleted) && DataCacheManager.IsPrepared; 
             }
         }
         public bool MenuLineHaulTourEndEnabled
@@ -367,7 +367,7 @@ namespace Core.ViewModel
                 {
                     return true;
                 }
-                return DataStoreTransport.Transport.IsLineHaulStarted && DataCacheManager.IsPrepared; 
+                return DataStoreTransport.Transport != null && DataStoreTransport.Transport.IsLineHaulStarted && DataCacheManager.IsPrepared; 
             }
         }
         

@@ -108,6 +108,15 @@ namespace Mobile.Tests.Gui
         }
 
         [Fact]
+        public void StartMenuWithoutTransportHasConsolidationClosed()
+        {
+            Login("demo", "demo");
+            DataStoreTransport.Transport = null;
+            using (var menu = new VMStartMenu())
+                Assert.False(menu.MenuConsolidateEnabled);
+        }
+
+        [Fact]
         public void ColloInfoFindsTheColloByItsCode()
         {
             Login("demo", "demo");
