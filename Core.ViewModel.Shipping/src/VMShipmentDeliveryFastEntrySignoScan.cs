@@ -368,6 +368,11 @@ namespace Core.ViewModel.Shipping
                                                                            null,
                                                                            PrinterManager.GetPrinter(1).ID);
 
+                    // Reset runs after a save, so the next scan starts a new shipment, while
+                    // LastLabelData is kept for reprinting; it comes before the status, as its
+                    // setters clear the status text.
+                    Reset();
+
                     StatusText = SystemMessage.Message_Saved;
 
                     if (lstLabels != null)
@@ -378,10 +383,6 @@ namespace Core.ViewModel.Shipping
                         // printer error.
                         PrintColloTransportLabel();
                     }
-
-                    // Reset runs after a save, so the next scan starts a new shipment, while
-                    // LastLabelData is kept for reprinting.
-                    Reset();
 
                     return true;
                 }

@@ -54,8 +54,8 @@ namespace Mobile.Tests.Shipping
         }
 
         /// <summary>
-        /// The shipment scanned, then its sign code: the delivery is booked and its labels printed.
-        /// Without a sign code nothing is saved.
+        /// The shipment scanned, then its sign code: the delivery is booked, reported saved and its
+        /// labels printed. Without a sign code nothing is saved.
         /// </summary>
         [Fact]
         public void ShipmentIsDeliveredUnderItsSignCode()
@@ -73,6 +73,7 @@ namespace Mobile.Tests.Shipping
 
                 vm.Signo = "SIGN-7";
                 Assert.True(vm.SaveShipment());
+                Assert.Equal(SystemMessage.Message_Saved, vm.StatusText);
                 Assert.Equal("SIGN-7", Data.FindShipment(3002).ShipmentOrderPosList.Single().Sign);
                 Assert.True(HasStatus(Data.FindCollo(10), "DVD"));
                 Assert.True(printer.WaitForJobs(1, 5000));
