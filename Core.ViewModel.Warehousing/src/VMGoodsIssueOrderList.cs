@@ -225,8 +225,8 @@ namespace Core.ViewModel.Warehousing
         }
 
         /// <summary>
-        /// A barcode can carry an order number, a location, or both; the order list is looked up
-        /// before the location.
+        /// A barcode can carry an order number, a location, or both; with both, the order list is
+        /// looked up once the location is (the screen does so when LocationLookupCompleted fires).
         /// </summary>
         public override void ScannerManagerDataReceived(object sender, ScannerDataReceivedEventArgs e)
         {
@@ -238,9 +238,10 @@ namespace Core.ViewModel.Warehousing
             {
                 OrderSearchString = barcodeData.OrderNumber;
                 isValid = true;
-                // Uses the gate location from before this scan, because the location part of the
-                // same barcode is handled afterwards.
-                LookupOrderList();
+                // With a location in the same barcode, the order list waits for that location,
+                // handled below, instead of using the gate of the previous scan.
+                if (barcodeData.WarehouseLocationNumber == null)
+                    LookupOrderList();
             }
             if (barcodeData.WarehouseLocationNumber != null)
             {

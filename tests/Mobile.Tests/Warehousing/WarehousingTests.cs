@@ -586,6 +586,24 @@ namespace Mobile.Tests.Warehousing
             Assert.Equal(10, vm.OrderList.Single(o => o.OrderID == 602).QuantityToPack);
         }
 
+        /// <summary>
+        /// A barcode with an order number and a gate: its orders are looked up at that gate, as
+        /// the screen does once the gate's lookup completes (not before, at the gate of the last scan).
+        /// </summary>
+        [Fact]
+        public void GoodsIssueOrderListScanOfOrderAndGateLooksUpTheOrdersAtThatGate()
+        {
+            var vm = new VMGoodsIssueOrderList();
+            vm.LocationLookupCompleted += (sender, e) => vm.LookupOrderList();
+            var gates = new System.Collections.Generic.List<int>();
+            vm.OrderListLookupCompleted += (sender, e) => gates.Add(vm.LocationGate.ID);
+            var scan = new ScannerDataReceivedEventArgs(BarcodeType.EAN128, "]C1400ORD-1002", null);
+            scan.Barcode.BarcodeData.WarehouseLocationNumber = "A-01-02";
+            vm.ScannerManagerDataReceived(null, scan);
+            Assert.Equal(new[] { 702 }, gates);
+            Assert.Equal("ORD-1002", vm.OrderCurrent.OrderNumber);
+        }
+
         [Fact]
         public void InventoryCountsTheLocationShowsItsCountsAndCancelsOne()
         {
