@@ -421,7 +421,7 @@ namespace Core.Gui.Transportation
         private void btnBack_Click(object sender, System.EventArgs e)
         {
             // The list is cleared with a flag that is true only when the carrier type name
-            // contains "ZUS"; the form stays open afterwards.
+            // contains "ZUS"; the form then closes, as on Done.
             ViewModel.StopCurrent.ClearPackageTypeCodeList(ViewModel.StopCurrent.PackageTypeTradedSelected.PackageTypeName.Contains("ZUS"));
             // The quantity is only recorded while the scanned count does not exceed
             // ViewModel.Quantity; with more codes than that, nothing is recorded.
@@ -429,6 +429,7 @@ namespace Core.Gui.Transportation
             {
                 ViewModel.StopCurrent.SetQuantityTransportPackageTypeTradedTotal(ViewModel.Quantity);
             }
+            this.Close();
         }
 
         #endregion

@@ -351,5 +351,22 @@ namespace Mobile.Tests.Tours
             Assert.True(pickupStop.ValidatePOPRequirements(POPRequirements.ReceiverCleartext));
             Assert.True(pickupStop.ValidatePOPRequirements(POPRequirements.Signature));
         }
+
+        /// <summary>
+        /// The pickup's scan of a package type's codes: Back clears them and goes back.
+        /// </summary>
+        [Fact]
+        public void PickupPackageTypeCodeScanGoesBack()
+        {
+            PrepareAndStart("T1000");
+            var pickupStop = DataStoreTransport.StopList.Single(s => s.RoutingTypePickup);
+            pickupStop.PackageTypeTradedSelected = pickupStop.PackageTypeTradedList.First();
+            using (var form = new global::Core.Gui.Transportation.FormShipmentPOPReqPackageTypeScanSpecific(new VMShipmentPickupProcess { StopCurrent = pickupStop }))
+            {
+                form.Show();
+                typeof(global::Core.Gui.Transportation.FormShipmentPOPReqPackageTypeScanSpecific).GetMethod("btnBack_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                Assert.True(form.IsDisposed);
+            }
+        }
     }
 }
