@@ -164,6 +164,8 @@ namespace Core.Base
                                    System.Reflection.BindingFlags.Instance 
                                    | System.Reflection.BindingFlags.Public
                                    | System.Reflection.BindingFlags.IgnoreCase);
+                    if (property == null)
+                        return;
                     curType = property.PropertyType;
                     stringParts.RemoveAt(0);
                 }

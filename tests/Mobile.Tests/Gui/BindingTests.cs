@@ -90,6 +90,11 @@ namespace Mobile.Tests.Gui
             }
         }
 
+        public class Holder
+        {
+            public object Current { get; set; }
+        }
+
         public class Choice : System.ComponentModel.INotifyPropertyChanged
         {
             public CarrierService Selected { get; set; }
@@ -113,6 +118,25 @@ namespace Mobile.Tests.Gui
                 form.Show();
 
                 Assert.True(form.ValidateChildren());
+            }
+        }
+
+        /// <summary>
+        /// A path may go through a property whose declared type lacks the next member; the
+        /// control shows the member of the object it holds.
+        /// </summary>
+        [Fact]
+        public void BindingFollowsThePathThroughAPropertyOfTypeObject()
+        {
+            var holder = new Holder { Current = new Collo { DisplayNumber = "C-1" } };
+            using (var form = new Form())
+            {
+                var number = new Label();
+                form.Controls.Add(number);
+                number.DataBindings.Add(new XBinding("Text", holder, "Current.DisplayNumber"));
+                form.Show();
+
+                Assert.Equal("C-1", number.Text);
             }
         }
     }
