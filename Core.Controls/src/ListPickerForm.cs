@@ -302,7 +302,7 @@ namespace Core.Controls
                 {
                     var value = property.GetValue(list[i], null);
                     
-                    if (!string.IsNullOrEmpty(value.ToString()))
+                    if (value != null && !string.IsNullOrEmpty(value.ToString()))
                     {
                         // The first case-insensitive prefix match wins. Pressing the same letter
                         // again lands on the same item.

@@ -334,6 +334,19 @@ namespace Mobile.Tests.Controls
         }
 
         [Fact]
+        public void PickerLetterJumpsToTheFirstItemItBeginsEvenPastOneWithoutName()
+        {
+            var model = NewModel();
+            model.Items[0].Name = null;
+            using (var form = new ListPickerForm(model.Items, model.Items[1], "Name"))
+            {
+                form.Show();
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyPressEventArgs('c') });
+                Assert.Same(model.Items[2], form.Controls.OfType<DataGridExtended>().Single().SelectedItem);
+            }
+        }
+
+        [Fact]
         public void MessageBoxAnswersWithThePressedButtonAndClosesOnAScanWhenAsked()
         {
             var box = new MessageBoxExtended("Question", "Go on?", MessageBoxButtons.YesNo);
