@@ -15,6 +15,7 @@ namespace Core.Controls.Styling
     [XmlRoot]
     [XmlInclude(typeof(StyleLabel))]
     [XmlInclude(typeof(StyleButton))]
+    [XmlInclude(typeof(StyleExtendedInputPanel))]
     public class Style
     {
         [XmlAttribute]

@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 namespace Core.Controls.Styling
 {
-    internal class StyleExtendedInputPanel : Style
+    public class StyleExtendedInputPanel : Style
     {
         [XmlIgnore]
         public Color ButtonBackgroundColor { get { return ButtonBackgroundColorSerializable.ToColor(); } set { ButtonBackgroundColorSerializable = SerializableColor.FromColor(value); } }

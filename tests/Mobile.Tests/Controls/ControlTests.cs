@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Core.Base;
 using Core.Controls;
+using Core.Controls.Styling;
 using Xunit;
 
 namespace Mobile.Tests.Controls
@@ -344,6 +345,18 @@ namespace Mobile.Tests.Controls
                 typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyPressEventArgs('c') });
                 Assert.Same(model.Items[2], form.Controls.OfType<DataGridExtended>().Single().SelectedItem);
             }
+        }
+
+        [Fact]
+        public void InputPanelStyleIsReadFromTheStyleFile()
+        {
+            var xml = "<Styles xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"><Style xsi:type=\"StyleExtendedInputPanel\" Name=\"ExtendedInputPanelDefault\">"
+                + "<ButtonBackgroundColor Value=\"#2D2723\" /><ButtonForeColorColor Value=\"#DCDCDC\" /></Style></Styles>";
+            var serializer = new System.Xml.Serialization.XmlSerializer(typeof(List<Style>), new System.Xml.Serialization.XmlRootAttribute("Styles"));
+            var panel = new ExtendedInputPanel();
+            ((List<Style>)serializer.Deserialize(new System.IO.StringReader(xml))).Single().ApplyStyle(panel);
+            Assert.Equal(Color.FromArgb(45, 39, 35).ToArgb(), panel.ButtonBackgroundColor.ToArgb());
+            Assert.Equal(Color.FromArgb(220, 220, 220).ToArgb(), panel.ButtonForeColor.ToArgb());
         }
 
         [Fact]
