@@ -69,7 +69,7 @@ namespace BRINENOR.NET
         }
 
         /// <summary>
-        /// The text may hold several replies, and it is padded with null characters.
+        /// The text may hold several replies, each ended by a null character.
         /// </summary>
         private void socket_OnReceived(object sender, string data)
         {

@@ -469,9 +469,9 @@ namespace BRINENOR.NET.Network
                         charLen = decoder.GetChars(packet.dataBuffer, 0, bytesRead, chars, 0);
                     }
 
-                    // The whole array is turned into a string, including unused slots past
-                    // charLen, which stay as '\0'. Those trailing nulls are what end a reply.
-                    string txt = new string(chars);
+                    // Only the decoded chars are turned into a string; the null characters that
+                    // the backend sends are what end a reply.
+                    string txt = new string(chars, 0, charLen);
 
                     _data.Append(txt);
 
@@ -498,7 +498,7 @@ namespace BRINENOR.NET.Network
                         _data = new StringBuilder();
                         if (remaining.Length > 0)
                         {
-                            _data.Append(fullyreadDataString);
+                            _data.Append(remaining);
                         }
                     }
                     else

@@ -296,6 +296,20 @@ namespace Mobile.Tests.Brinenor
             server.Stop();
         }
 
+        /// <summary>
+        /// A reply longer than one receive shows whole, as one message, also behind a shorter one.
+        /// </summary>
+        [Fact]
+        public void LongMessageShowsWhole()
+        {
+            string text = new string('a', 5000) + " end";
+            var log = Session("BEEP 1\n\nFORM 1\n" + text, out var server);
+            Assert.Equal(text, terminal.Text("PromptControl"));
+            terminal.Menu("PromptControl", "OK");
+            Assert.Contains("answer to FORM 1: [OK]", WaitFor(log, "answer to FORM 1"));
+            server.Stop();
+        }
+
         [Fact]
         public void YesNoMessageAnswersNo()
         {
