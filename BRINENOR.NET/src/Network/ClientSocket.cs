@@ -69,6 +69,11 @@ namespace BRINENOR.NET.Network
         /// </summary>
         System.Text.StringBuilder _data = new System.Text.StringBuilder();
 
+        /// <summary>
+        /// Keeps the bytes of a UTF-8 character that ends a chunk until the next chunk completes it.
+        /// </summary>
+        System.Text.Decoder utf8Decoder = System.Text.Encoding.GetEncoding("utf-8").GetDecoder();
+
         #region "Constructor"
         public ClientSocket()
             : base(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp)
@@ -458,9 +463,9 @@ namespace BRINENOR.NET.Network
                     int charLen;
                     if (Common.Setting.Unicode)
                     {
-                        // A new decoder is made for each chunk, so a multi-byte UTF-8 character
-                        // split across two chunks is not joined.
-                        decoder = System.Text.Encoding.GetEncoding("utf-8").GetDecoder();
+                        // One decoder serves every chunk, so a multi-byte UTF-8 character split
+                        // across two chunks is joined.
+                        decoder = utf8Decoder;
                         charLen = decoder.GetChars(packet.dataBuffer, 0, bytesRead, chars, 0);
                     }
                     else

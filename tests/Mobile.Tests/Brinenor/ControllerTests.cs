@@ -310,6 +310,20 @@ namespace Mobile.Tests.Brinenor
             server.Stop();
         }
 
+        /// <summary>
+        /// The u umlaut comes in two bytes, the first at the end of the first receive.
+        /// </summary>
+        [Fact]
+        public void UmlautAcrossTwoReceivesShows()
+        {
+            string text = new string('a', 4096 - 19) + "\u00fcber";
+            var log = Session("FORM 1\n" + text, out var server);
+            Assert.Equal(text, terminal.Text("PromptControl"));
+            terminal.Menu("PromptControl", "OK");
+            WaitFor(log, "answer to FORM 1");
+            server.Stop();
+        }
+
         [Fact]
         public void YesNoMessageAnswersNo()
         {
