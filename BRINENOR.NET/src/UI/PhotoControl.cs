@@ -336,9 +336,10 @@ namespace BRINENOR.NET.UI
                 catch (Exception exc)
                 {
                     ScanLog.err("SavePhoto File",exc);
+                    return false;
                 }
-                // Success is judged only by whether the file exists afterwards, not by whether
-                // Save threw. FileMode.Create truncates any file already at that path.
+                // A Save that threw has returned false above; otherwise success is judged by
+                // whether the file exists. FileMode.Create truncates any file already at that path.
                 FileInfo fileInfo = new FileInfo(pathToSaveFileOnMobile);
 
                 if (fileInfo.Exists)
