@@ -618,7 +618,17 @@ namespace BRINENOR.NET
 
         internal void RaiseSend(String toSend)
         {
-            _ElralioLi.Send(toSend);
+            try
+            {
+                _ElralioLi.Send(toSend);
+            }
+            catch (System.Net.Sockets.SocketException se)
+            {
+                // The send runs on its own thread, so form_Send never sees this. ClientSocket has
+                // closed the socket, whose OnClosed ends the session with -50.
+                ScanLog.err("RaiseSend", se);
+                _ElralioLi_Beep(this, 5);
+            }
         }
 
         #region Device
