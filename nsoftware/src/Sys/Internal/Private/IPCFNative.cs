@@ -291,8 +291,8 @@ namespace nsoftware.Sys.Internal.Private
 				if (dns != null)
 				{
 					parameters.c = dns.c().a();
+					dns = dns.a();
 				}
-				dns = dns.a();
 			}
 
 			parameters.d = JoinAddresses(dns);
