@@ -325,10 +325,11 @@ string address = "";
 for (int i = 0; i < addresses.Length; i++) {
 if((addresses[i].AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)) {
 address = StripScopeId(addresses[i]);
+break;
 }
 } System.Text.StringBuilder otherAddresses = new System.Text.StringBuilder();
 for (int i = 0; i < addresses.Length; i++) {
-if((addresses[i].AddressFamily ==  System.Net.Sockets.AddressFamily.InterNetwork)) {
+if((StripScopeId(addresses[i]) == address)) {
 continue;
 } if((address.Length == 0)) {
 address = StripScopeId(addresses[i]);
