@@ -309,6 +309,7 @@ HostLookupRequest request = (HostLookupRequest) state;
 System.Net.IPHostEntry entry;
 if(!(pendingRequests.Contains(request)))
 {
+request.Done = true;
 return;
 }
 entry = null;
