@@ -541,7 +541,7 @@ internal class ipw81ch : ipw81fd {
         parts[1] = attrName;
         parts[2] =
         "=\"";
-        parts[3] = attr.a();
+        parts[3] = escapeText(attr.a(), true);
         parts[4] =
         "\"";
         target.ag(string.Concat(parts));

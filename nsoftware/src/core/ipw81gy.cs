@@ -586,7 +586,7 @@ namespace nsoftware.core
                 {
                     ipw81ah attribute = (ipw81ah)child.awc.am(j);
                     string qualifiedName = attribute.b().Length > 0 ? attribute.b() + ":" + attribute.c() : attribute.c();
-                    writer.ag(" " + qualifiedName + "=\"" + attribute.a() + "\"");
+                    writer.ag(" " + qualifiedName + "=\"" + EscapeText(attribute.a(), true) + "\"");
                 }
                 if (child.b() == 0 && child.c().Length == 0)
                 {
