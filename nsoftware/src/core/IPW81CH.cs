@@ -576,7 +576,7 @@ internal class ipw81ch : ipw81fd {
     
     private void writeContent(ipw81a1 node, ipw81bh output) {
     if (((findAttribute(node.awc, "type") == null))) {
-      output.ag(node.c());
+      output.ag(escapeText(node.c(), false));
     }
     else {
     string type = findAttribute(node.awc, "type").a();

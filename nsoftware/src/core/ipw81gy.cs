@@ -614,7 +614,7 @@ namespace nsoftware.core
         {
             if (dv(element.awc, "type") == null)
             {
-                writer.ag(element.c());
+                writer.ag(EscapeText(element.c(), false));
             }
             else
             {
