@@ -431,6 +431,7 @@ internal class ipw81ch : ipw81fd {
         node.awc.Add(attr);
       }
       else attr.avt = (value);
+      this.an = (true);
     }
     else {
       node.ax(value);
