@@ -195,6 +195,7 @@ if(!((ipw81c3)this).f) {
 hu();
 } int replySize = d1();
 System.IntPtr replyBuffer = nsoftware.Sys.Internal.Public.ipw81j.k(replySize);
+try {
 nsoftware.Sys.Internal.Public.ipw81j.f();
 int replyCount = nsoftware.Sys.Internal.Public.ipw81a.d(icmpHandle, (int) (uint) ac.Address, buffer, (System.Int16) (int) (short) buffer.Length, ref options, replyBuffer, replySize, (System.Int32) (System.Int64) (tw*g));
 if((replyCount == 0)) {
@@ -227,7 +228,9 @@ ab(replyData.Length);
 a6(replyType, 0, replyData, false, new IPAddress((System.Int64) (uint) reply.a).ToString());
 replyPtr += entrySize;
 }
+} finally {
 nsoftware.Sys.Internal.Public.ipw81j.h(ref replyBuffer);
+}
 }
 internal void cn(int size) {
 if(size > 65516)
