@@ -371,11 +371,13 @@ namespace BRINENOR.NET.Network
                     {
                         try
                         {
-                            if (queueresults.Count > 0)
+                            if (queueresults.Count > 0 || asyn == null)
                             {
                                 while (queueresults.Count > 0)
                                 {
-                                    ReadData(queueresults.Dequeue());
+                                    IAsyncResult queued;
+                                    lock (queueresults) queued = queueresults.Dequeue();
+                                    ReadData(queued);
                                 }
                                 // Null only on the self-triggered pass, which has no completion of
                                 // its own to read.
@@ -405,12 +407,20 @@ namespace BRINENOR.NET.Network
                         {
                             System.Threading.Monitor.Exit(lockobj);
                         }
+                        // A completion queued after the last look inside the lock gets a pass of
+                        // its own.
+                        if (queueresults.Count > 0)
+                        {
+                            trigger = true;
+                        }
                     }
-                    else
+                    else if (asyn != null)
                     {
-                        // The lock holder will pick this up in its drain loop, or on its next pass
-                        // with null.
-                        queueresults.Enqueue(asyn);
+                        // The lock holder will pick this up in its drain loop, or on its pass after
+                        // the lock; the pass with null tries the lock again in case the holder has
+                        // already looked.
+                        lock (queueresults) queueresults.Enqueue(asyn);
+                        trigger = true;
                     }
                     if (trigger)
                     {
