@@ -269,7 +269,8 @@ namespace BRINENOR.NET.Network
                     else
                     {
                         ScanLog.err("Send is NOT connected - Poll");
-                        base.Poll(-1, SelectMode.SelectRead);
+                        // The command can't go out: a socket error, which closes the socket.
+                        throw new SocketException((int)SocketError.NotConnected);
                     }
                 }
                 if (waitForData) WaitForData();

@@ -169,6 +169,21 @@ namespace Mobile.Tests.Brinenor
             });
         }
 
+        /// <summary>
+        /// A send on a socket that is not connected: whether it fails as a socket error and closes.
+        /// </summary>
+        public bool SendWithoutConnectionFailsAndCloses()
+        {
+            StartScreenShown();
+            typeof(MainForm).Assembly.GetType("BRINENOR.NET.Common").GetField("Setting").SetValue(null, OnUi(() => ((ComboBox)Find(main, c => c is ComboBox)).SelectedItem));
+            bool closed = false;
+            var socket = new BRINENOR.NET.Network.ClientSocket();
+            socket.OnClosed += s => closed = true;
+            try { socket.Send("1", false); }
+            catch (System.Net.Sockets.SocketException) { return closed; }
+            return false;
+        }
+
         public bool StartScreenShown()
         {
             for (int i = 0; i < 100; i++)
@@ -421,6 +436,15 @@ namespace Mobile.Tests.Brinenor
             }
             Assert.True(terminal.StartScreenShown());
             listener.Stop();
+        }
+
+        /// <summary>
+        /// A send without a connection goes out nowhere: it fails as a socket error and closes.
+        /// </summary>
+        [Fact]
+        public void SendWithoutConnectionFailsAndCloses()
+        {
+            Assert.True(terminal.SendWithoutConnectionFailsAndCloses());
         }
 
         /// <summary>
