@@ -387,9 +387,9 @@ namespace BRINENOR.NET.UI
       {
         Point start = new Point(0, 0);
         Brush b = new SolidBrush(this.ForeColor);
-        // Only the text before the first '|' and the column after it are drawn, the second in bold
-        // blue Courier; any further columns are not shown.
-        string[] texts = this.Text.Split('|');
+        // The text before the first '|' is drawn, then the columns after it in bold blue Courier,
+        // with the '|' between them.
+        string[] texts = this.Text.Split(new char[] { '|' }, 2);
         if (texts.Length >= 2)
         {
           Font f1 = this.Font;

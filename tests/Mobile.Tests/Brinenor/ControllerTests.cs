@@ -184,6 +184,30 @@ namespace Mobile.Tests.Brinenor
             return false;
         }
 
+        /// <summary>
+        /// The blue pixels of each row of the visible dialog's pick list.
+        /// </summary>
+        public int[] BluePixelsOfRows(string type)
+        {
+            Form f = Dialog(type);
+            ShowsRows(type, OnUi(() => Find(f, c => c is TouchListView).Controls.Cast<Control>().Select(c => c.Text).ToArray()));
+            return OnUi(() => Find(f, c => c is TouchListView).Controls.Cast<Control>().Select(row =>
+            {
+                using (var shot = new System.Drawing.Bitmap(row.Right, row.Bottom))
+                {
+                    row.DrawToBitmap(shot, row.Bounds);
+                    int blue = 0;
+                    for (int x = 0; x < shot.Width; x++)
+                        for (int y = 0; y < shot.Height; y++)
+                        {
+                            var p = shot.GetPixel(x, y);
+                            if (p.B > 150 && p.R < 120) blue++;
+                        }
+                    return blue;
+                }
+            }).ToArray());
+        }
+
         public bool StartScreenShown()
         {
             for (int i = 0; i < 100; i++)
@@ -285,6 +309,19 @@ namespace Mobile.Tests.Brinenor
             Assert.Contains("answer to FORM 0: 2", ScanUntil(log, "Hamburg", "answer to FORM 0: 2"));
             Assert.True(terminal.ShowsRows("AuswahlControl", "7  Red", "8  Green", "9  Blue"));
             Assert.Contains("answer to FORM 0: 3", ScanUntil(log, "Blue", "answer to FORM 0: 3"));
+            server.Stop();
+        }
+
+        /// <summary>
+        /// Every extra column is drawn: the rows differ only in the second, which one leaves empty.
+        /// </summary>
+        [Fact]
+        public void PickListDrawsEveryColumn()
+        {
+            var log = Session("FORM 0\n1\nChoose /*HIDDEN*/PROPERTY:TRENNER=|&SCANCOL=1\n1\na|Berlin|North\n2\nb|Berlin|", out var server);
+            int[] blue = terminal.BluePixelsOfRows("AuswahlControl");
+            Assert.True(blue[0] > blue[1]);
+            Assert.Contains("answer to FORM 0: 2", ScanUntil(log, "b", "answer to FORM 0"));
             server.Stop();
         }
 
