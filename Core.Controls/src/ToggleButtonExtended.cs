@@ -147,9 +147,11 @@ namespace Core.Controls
             ForeColor = Color.Gray;
 
             var brush = new SolidBrush(BackColor);
-            // The fill size and DrawImage's source rectangle come from BackgroundImage, so
-            // BackgroundImage must be set before the control paints.
-            e.Graphics.FillRectangle(brush, new Rectangle(0, 0, BackgroundImage.Width, BackgroundImage.Height));
+            // The fill size and DrawImage's source rectangle come from BackgroundImage; without
+            // one, the background stays as OnPaintBackground left it and each image maps its own
+            // size.
+            if (BackgroundImage != null)
+                e.Graphics.FillRectangle(brush, new Rectangle(0, 0, BackgroundImage.Width, BackgroundImage.Height));
 
             //Choose the current Image (Pressed, Disabled, or Normal)
             if (IsPressed && PressedImage != null)
@@ -228,15 +230,17 @@ namespace Core.Controls
         #endregion
 
         /// <summary>
-        /// Every image is mapped using BackgroundImage's size, so the other images should match it.
+        /// Every image is mapped using BackgroundImage's size, so the other images should match it;
+        /// without a BackgroundImage, an image is mapped using its own size.
         /// </summary>
         public virtual void DrawImage(PaintEventArgs e, Image image)
         {
             #region Paint-Image
+            Image sizeImage = BackgroundImage ?? image;
 
             if (StretchImage && string.IsNullOrEmpty(Caption))
             {
-                e.Graphics.DrawImage(image, ClientRectangle, new Rectangle(0, 0, BackgroundImage.Width, BackgroundImage.Height), GraphicsUnit.Pixel);
+                e.Graphics.DrawImage(image, ClientRectangle, new Rectangle(0, 0, sizeImage.Width, sizeImage.Height), GraphicsUnit.Pixel);
             }
             else
             {
@@ -245,7 +249,7 @@ namespace Core.Controls
                     // Extends the source past the image, which squeezes it into the upper part.
                     // For example, a 40 pixel image with margin 5 and font size 7 gives a source
                     // of 52, so the image fills about 42 of 55 pixels.
-                    e.Graphics.DrawImage(image, ClientRectangle, new Rectangle(0, 0, BackgroundImage.Width, BackgroundImage.Height + CaptionMargin + (int)Font.Size), GraphicsUnit.Pixel);
+                    e.Graphics.DrawImage(image, ClientRectangle, new Rectangle(0, 0, sizeImage.Width, sizeImage.Height + CaptionMargin + (int)Font.Size), GraphicsUnit.Pixel);
                 }
                 else
                 {

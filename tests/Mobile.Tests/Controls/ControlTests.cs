@@ -348,6 +348,20 @@ namespace Mobile.Tests.Controls
         }
 
         [Fact]
+        public void ToggleWithOnlyAPressedImagePaintsIt()
+        {
+            using (var pressed = new Bitmap(10, 10))
+            using (var toggle = new ToggleButtonExtended { Size = new Size(20, 20), PressedImage = pressed })
+            using (var shot = new Bitmap(20, 20))
+            {
+                using (var g = Graphics.FromImage(pressed)) g.Clear(Color.Red);
+                toggle.IsPressed = true;
+                toggle.DrawToBitmap(shot, new Rectangle(0, 0, 20, 20));
+                Assert.Equal(Color.Red.ToArgb(), shot.GetPixel(10, 10).ToArgb());
+            }
+        }
+
+        [Fact]
         public void InputPanelStyleIsReadFromTheStyleFile()
         {
             var xml = "<Styles xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"><Style xsi:type=\"StyleExtendedInputPanel\" Name=\"ExtendedInputPanelDefault\">"
