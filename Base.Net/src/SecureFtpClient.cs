@@ -199,14 +199,25 @@ namespace Base.Net
             {
                 this.RemoteFile = "";
             }
-            IEnumerable<FileInfo> syncfiles = _sftp.SynchronizeDirectories("",RemotePath,filter);
-
-            return FtpClientFileInfo.Create(syncfiles);
+            // the filter is a wildcard, as the plain client's
+            return GetFilesRegex("", filter);
         }
 
         public List<FtpClientFileInfo> GetFiles(string path, Regex mask)
         {
-            return GetFiles(path, mask == null ? string.Empty : mask.ToString());
+            if (!string.IsNullOrEmpty(path))
+            {
+                this.RemotePath = path;
+            }
+            List<FtpClientFileInfo> fileInfos = new List<FtpClientFileInfo>();
+            foreach (var entry in _sftp.ListDirectory(RemotePath))
+            {
+                if (entry.Name != "." && entry.Name != ".." && (mask == null || mask.IsMatch(entry.Name)))
+                {
+                    fileInfos.Add(new FtpClientFileInfo { Name = entry.Name, IsDirectory = entry.IsDirectory, Size = entry.Length });
+                }
+            }
+            return fileInfos;
         }
 
         public List<FtpClientFileInfo> GetFilesRegex(string path, string filter)
