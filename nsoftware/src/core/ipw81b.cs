@@ -203,7 +203,7 @@ int error = nsoftware.Sys.Internal.Public.ipw81j.d();
 if((error == 11010)) {
 throw new ipw81ex(201, "Timeout.");
 } throw new ipw81ex(700, nsoftware.Sys.Internal.Public.ipw81j.e());
-} int replyPtr = (int) replyBuffer;
+} System.IntPtr replyPtr = replyBuffer;
 int entrySize = System.Runtime.InteropServices.Marshal.SizeOf(typeof(nsoftware.Sys.Internal.Public.ipw81g));
 for (int i = 0; i < replyCount; i++) {
 nsoftware.Sys.Internal.Public.ipw81g reply = (nsoftware.Sys.Internal.Public.ipw81g) System.Runtime.InteropServices.Marshal.PtrToStructure((System.IntPtr) replyPtr, typeof(nsoftware.Sys.Internal.Public.ipw81g));
@@ -226,7 +226,7 @@ break;
 byte[] replyData = nsoftware.Sys.Internal.Public.ipw81j.i(reply.f, reply.d);
 ab(replyData.Length);
 a6(replyType, 0, replyData, false, new IPAddress((System.Int64) (uint) reply.a).ToString());
-replyPtr += entrySize;
+replyPtr = new System.IntPtr(replyPtr.ToInt64() + entrySize);
 }
 } finally {
 nsoftware.Sys.Internal.Public.ipw81j.h(ref replyBuffer);
