@@ -524,7 +524,8 @@ namespace nsoftware.core
             {
               dialDone = false;
               hDial = IntPtr.Zero;
-              nsoftware.Sys.Internal.Public.ipw81v dialExtensions = null;
+              nsoftware.Sys.Internal.Public.ipw81v dialExtensions = new nsoftware.Sys.Internal.Public.ipw81v();
+              dialExtensions.y((int)dialOptions);
               if (!interactiveDial)
               {
                 // Dialing is asynchronous. Progress is posted to udlg.Hwnd as WM_RASDIALEVENT

@@ -39,5 +39,12 @@ namespace nsoftware.Sys.Internal.Public
 		{
 			return base.cb();
 		}
+		/// <summary>
+		/// The dial options, at b.
+		/// </summary>
+		public void y(int value)
+		{
+			u(b, value);
+		}
 	}
 }
