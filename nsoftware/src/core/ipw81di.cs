@@ -393,7 +393,7 @@ namespace nsoftware.core
 		}// method
 		public void na(int p_iIndex, string _URI, string _Title, string _Link)
 		{
-			if (!(p_iIndex >= 0 && (dz() <= 0 || p_iIndex < dz())))
+			if (!(p_iIndex >= 0 && p_iIndex <= dz()))
 			{
 				throw new ipw81ex (202, "Index must be between 0 and ItemCount.");
 			} // if
