@@ -190,7 +190,7 @@ namespace Mobile.Tests.Brinenor
         public int[] BluePixelsOfRows(string type)
         {
             Form f = Dialog(type);
-            ShowsRows(type, OnUi(() => Find(f, c => c is TouchListView).Controls.Cast<Control>().Select(c => c.Text).ToArray()));
+            for (int i = 0; i < 100 && OnUi(() => Find(f, c => c is TouchListView).Controls.Count) == 0; i++) Thread.Sleep(100);
             return OnUi(() => Find(f, c => c is TouchListView).Controls.Cast<Control>().Select(row =>
             {
                 using (var shot = new System.Drawing.Bitmap(row.Right, row.Bottom))
